@@ -1,0 +1,32 @@
+using DevExpress.XtraBars;
+
+namespace App
+{
+    public sealed partial class MainRibbonForm2 : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        private void ApplyToggleState(bool isFull)
+        {
+            BarButtonItem fullScreenItem = toggleItem;
+
+            string text = isFull
+                ? StaticVariable.multiLanguageDictionary.GetValueOrDefault("Restore", "") + (StaticVariable.userLanguage == 0 ? "\r\n(Esc)" : "")
+                : StaticVariable.multiLanguageDictionary.GetValueOrDefault("FullScreen", "") + (StaticVariable.userLanguage == 0 ? "\r\n(F11)" : "");
+            ribbonControl.SetToRibbonButton(fullScreenItem, text);
+
+            ActiveView?.InteractionWhileFullscreen(isFull);
+        }
+
+        /// <summary>
+        /// 사용 중인 모든 리소스를 정리합니다.
+        /// </summary>
+        /// <param name="disposing">관리되는 리소스를 삭제해야 하면 true이고, 그렇지 않으면 false입니다.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,166 @@
+namespace App {
+    using System;
+    using System.Collections.Generic;
+    using DevExpress.XtraTreeList.Nodes;
+
+    public sealed partial class MainRibbonForm2 : DevExpress.XtraBars.Ribbon.RibbonForm {
+        private sealed partial class NodeUpdateContext {
+            internal void AddItems() {
+                // The item is added when either check passes, so a supported sender is enough even
+                // if the item's own check fails.
+                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6) || c7251a58572b65755226406c98ca26bd4.IsSupportedControl(c932e7c969adc51878fc97fdf378a6a46)) {
+                    c7251a58572b65755226406c98ca26bd4.AddMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6));
+                }
+                // The tree state is set whether or not anything was added, so it is reset on every
+                // call.
+                c7251a58572b65755226406c98ca26bd4.SetTreeState(EmbeddedPayload.ReadInt32(107808) != 0, EmbeddedPayload.ReadInt32(107812) != 0, EmbeddedPayload.ReadInt32(107816) != 0);
+                if (c7251a58572b65755226406c98ca26bd4.HasSecondaryTree) {
+                    // Node counts are refreshed only when the grouped count is strictly above the
+                    // stored threshold. A count equal to the threshold leaves the counts as they
+                    // are.
+                    if (TreeListHelper.CountGroupedProfiles(c7251a58572b65755226406c98ca26bd4.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6)) > EmbeddedPayload.ReadInt32(107820)) {
+                        c7251a58572b65755226406c98ca26bd4.UpdateNodeCounts();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This mirrors the add path in NodeUpdateContext but removes items and tests the
+        /// enabled-profile count instead of the grouped one. Change both together if the flow
+        /// changes.
+        /// </summary>
+        private sealed class NodeRefreshContext {
+            public ItemInfo Item;
+            public MainRibbonForm2 Owner;
+            public object Sender;
+            internal void RemoveItems() {
+                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item) || Owner.IsSupportedControl(Sender)) {
+                    Owner.RemoveMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item));
+                }
+                // The state flags come from offsets separate from the add path's, so adding and
+                // removing can leave the tree in different states.
+                Owner.SetTreeState(EmbeddedPayload.ReadInt32(107824) != 0, EmbeddedPayload.ReadInt32(107828) != 0, EmbeddedPayload.ReadInt32(107832) != 0);
+                if (Owner.HasSecondaryTree) {
+                    if (TreeListHelper.CountEnabledProfiles(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107836)) {
+                        Owner.UpdateNodeCounts();
+                    }
+                }
+            }
+        }
+
+        private sealed class ImportWorker {
+            public MainRibbonForm2 Owner;
+            public ItemInfo Item;
+            internal void CountNodes() {
+                if (Owner.HasSecondaryTree) {
+                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107840) != 0);
+                }
+            }
+        }
+
+        private sealed class ExportWorker {
+            public MainRibbonForm2 Owner;
+            public ItemRef Item;
+            internal void CountNodes() {
+                if (Owner.HasSecondaryTree) {
+                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107844) != 0);
+                }
+            }
+        }
+
+        private sealed class DeleteWorker {
+            public MainRibbonForm2 Owner;
+            public ItemInfo Item;
+            /// <summary>
+            /// The same item feeds both arguments, which keeps the match and the key paired.
+            /// </summary>
+            internal void UpdateItems() {
+                Owner.UpdateMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item));
+            }
+        }
+
+        private sealed class MoveWorker {
+            public MainRibbonForm2 Owner;
+            public ItemInfo Item;
+            /// <summary>
+            /// The node lookup happens only with a secondary tree, a value above the stored
+            /// threshold and a resolved column. Otherwise the method ends without effect.
+            /// </summary>
+            internal void FocusItemNode() {
+                bool hasSelection = Owner.HasActiveSelection();
+                if (Owner.HasSecondaryTree) {
+                    if (SingletonHolder0512.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107848)) {
+                        ColumnDef column = ItemAccessor.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107852)).c7f3a2d3322a11510e72e147871905e9f;
+                        // A null column ends the lookup before the tree is searched.
+                        if (column != null) {
+                            TreeListNode node = TreeListHelper.ca972acac2cf2951e4693d5ed639801af(Owner.treeList2, column, NodeTextHelper.c70fc87078425622d23bc7c76b1121b23(Owner), Owner.CurrentNode);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// AddFilter, ItemMatchCheck and ItemMatchTest run the same comparison. A change to one
+        /// match rule should be made in all three.
+        /// </summary>
+        private sealed class AddFilter {
+            public CellItem Cell;
+            internal bool Matches(DataRow row) {
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+            }
+        }
+
+        private sealed class ItemMatchCheck {
+            public CellItem Cell;
+            internal bool Matches(DataRow row) {
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+            }
+        }
+
+        private sealed class ItemMatchTest {
+            public CellItem Cell;
+            internal bool Matches(DataRow row) {
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+            }
+        }
+
+        /// <summary>
+        /// A null Key accepts a row with any key. When the key matches, a null or empty Names list
+        /// falls through to the stored result and skips the name test.
+        /// </summary>
+        private sealed class NameListFilter {
+            public string Key;
+            public List<string> Names;
+            internal bool Matches(DataRow row) {
+                // The predicate carries the row so the per-name test can reach it.
+                NameMatchPredicate predicate = new NameMatchPredicate();
+                predicate.Row = row;
+                // The || skips the key comparison when Key is null.
+                if (Key == null || StringEquality.c70fc87078425622d23bc7c76b1121b23(predicate.Row.cab3f0e1f99b40777274314c8c21d0779, Key)) {
+                    if (Names != null) {
+                        if (DuneRack.c5ea946ce2a328b351bf34f51cb276f9d(Names) != 0) {
+                            return StaticSelfHolder020.c5ea946ce2a328b351bf34f51cb276f9d(Names, new Predicate<string>(predicate.Matches));
+                        }
+                    }
+                    // This is reached when Names is null or has a count of zero.
+                    return EmbeddedPayload.ReadInt32(107856) != 0;
+                }
+                // This is the result for a row whose key differs from a non-null Key.
+                return EmbeddedPayload.ReadInt32(107860) != 0;
+            }
+        }
+
+        /// <summary>
+        /// This holds one row so a list of names can be tested against it through a
+        /// Predicate&lt;string&gt;.
+        /// </summary>
+        private sealed class NameMatchPredicate {
+            public DataRow Row;
+            internal bool Matches(string name) {
+                return InstanceHolder0933.c5ea946ce2a328b351bf34f51cb276f9d(Row.c4ea84e3922d387b4481ceeb7aaa9818c, name);
+            }
+        }
+    }
+}

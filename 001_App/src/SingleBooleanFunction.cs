@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Text;
+using DevExpress.Spreadsheet;
+using DevExpress.Spreadsheet.Functions;
+
+namespace App
+{
+    /// <summary>
+    /// Искомое значение (X)
+    /// </summary>
+    public sealed class SingleBooleanFunction : CustomFunctionBase
+    {
+        /// <summary>
+        /// The instance field starts from the static name; the base class may overwrite it through
+        /// _functionName.
+        /// </summary>
+        private string functionName = FunctionName;
+		public SingleBooleanFunction() { }
+
+		private static readonly string staticFunctionName = ResourceStrings.GetString(9176);
+		public static string FunctionName
+		{
+			get { return staticFunctionName; }
+		}
+
+        protected override string _functionName
+        {
+            get { return this.functionName; }
+            set { this.functionName = value; }
+        }
+
+        protected override double Evaluate(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
+        {
+            // Arguments and parameters are ignored; only the item's flag value is returned.
+            return number.BooleanValue;
+        }
+
+		public static string BuildExpression(string value_str)
+		{
+			// Uses the same two-slot template as the other single-value functions.
+			return string.Format(ResourceStrings.GetString(8487), FunctionName, value_str);
+		}
+    }
+    // 'Класс Искомое значение (X)'
+
+}
