@@ -50,11 +50,11 @@ namespace Teigha.Visualize {
     /// <summary>
     /// Builds a new native version from a major version alone. This wrapper owns it.
     /// </summary>
-    public OdTvVSFVersion(OdTvVSFVersion.Version ver) : this(TV_GlobalsPINVOKE.new_OdTvVSFVersion__SWIG_1((int)ver), true) {
+    public OdTvVSFVersion(Version ver) : this(TV_GlobalsPINVOKE.new_OdTvVSFVersion__SWIG_1((int)ver), true) {
       if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public OdTvVSFVersion(OdTvVSFVersion.Version majorVer, OdTvVSFVersion.MinorVersion minorVer) : this(TV_GlobalsPINVOKE.new_OdTvVSFVersion__SWIG_2((int)majorVer, (int)minorVer), true) {
+    public OdTvVSFVersion(Version majorVer, MinorVersion minorVer) : this(TV_GlobalsPINVOKE.new_OdTvVSFVersion__SWIG_2((int)majorVer, (int)minorVer), true) {
       if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     }
 
