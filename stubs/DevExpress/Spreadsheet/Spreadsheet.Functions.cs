@@ -1,0 +1,82 @@
+// Stand-in for the DevExpress suite: DevExpress.Spreadsheet.Functions, the custom function contract and its values.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace DevExpress.Spreadsheet.Functions
+{
+    public enum ParameterType { Value, Number, String, Reference, Array, Any }
+    public enum ParameterAttributes { None, Optional, Required, IsRequired = Required }
+
+    public partial interface IFunction
+    {
+        string Name { get; }
+        string GetName(CultureInfo culture);
+        ParameterInfo[] Parameters { get; }
+        ParameterType ReturnType { get; }
+        bool Volatile { get; }
+    }
+
+    public partial interface ICustomFunction : IFunction
+    {
+        ParameterValue Evaluate(IList<ParameterValue> parameters, EvaluationContext context);
+    }
+
+    public partial class ParameterInfo
+    {
+        public ParameterInfo(ParameterType type, ParameterAttributes attributes)
+        {
+            Type = type;
+            Attributes = attributes;
+        }
+        public ParameterInfo(ParameterType type) : this(type, ParameterAttributes.Required) { }
+        public ParameterType Type { get; }
+        public ParameterAttributes Attributes { get; }
+    }
+
+    public partial class EvaluationContext
+    {
+        internal EvaluationContext(Workbook workbook, Worksheet sheet, int row, int column)
+        {
+            Workbook = workbook;
+            Sheet = sheet;
+            Row = row;
+            Column = column;
+        }
+        public IWorkbook Workbook { get; }
+        public Worksheet Sheet { get; }
+        public int Row { get; }
+        public int Column { get; }
+    }
+
+    public partial class ParameterValue
+    {
+        internal readonly object Raw;
+        internal readonly CellRange Range;
+        internal ParameterValue(object raw) { Raw = raw; }
+        internal ParameterValue(CellRange range) { Range = range; }
+        public static readonly ParameterValue ErrorReference = new ParameterValue(CellValue.ErrorReference.Raw);
+        public static readonly ParameterValue ErrorInvalidValueInFunction = new ParameterValue(CellValue.ErrorInvalidValueInFunction.Raw);
+        public static readonly ParameterValue ErrorValueNotAvailable = new ParameterValue(CellValue.ErrorValueNotAvailable.Raw);
+        public bool IsEmpty { get { return Raw == null && Range == null; } }
+        public bool IsText { get { return Raw is string; } }
+        public bool IsNumeric { get { return Raw is double; } }
+        public bool IsBoolean { get { return Raw is bool; } }
+        public bool IsDateTime { get { return Raw is DateTime; } }
+        public bool IsError { get { return Raw is ErrorValueInfo; } }
+        public bool IsRange { get { return Range != null; } }
+        public string TextValue { get { return Raw as string; } }
+        public double NumericValue { get { return Raw is double d ? d : Raw is DateTime t ? t.ToOADate() : 0d; } }
+        public bool BooleanValue { get { return Raw is bool b && b; } }
+        public DateTime DateTimeValue { get { return Raw is DateTime t ? t : Raw is double d ? DateTime.FromOADate(d) : DateTime.MinValue; } }
+        public CellRange RangeValue { get { return Range; } }
+        public string AsString { get { return Range != null ? Range.GetReferenceA1() : ValueText.Format(Raw); } }
+        public override string ToString() { return AsString; }
+        public static implicit operator ParameterValue(string value) { return new ParameterValue(CellValue.Normalize(value)); }
+        public static implicit operator ParameterValue(double value) { return new ParameterValue(value); }
+        public static implicit operator ParameterValue(int value) { return new ParameterValue((double)value); }
+        public static implicit operator ParameterValue(bool value) { return new ParameterValue(value); }
+        public static implicit operator ParameterValue(DateTime value) { return new ParameterValue(value); }
+        public static implicit operator ParameterValue(CellValue value) { return value == null ? null : new ParameterValue(value.Raw); }
+    }
+}
