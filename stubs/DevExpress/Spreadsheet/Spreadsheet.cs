@@ -255,9 +255,10 @@ namespace DevExpress.Spreadsheet
         public void Clear() { }
     }
 
-    public partial class StyleCollection
+    public partial class StyleCollection : IEnumerable<Style>
     {
         readonly Dictionary<BuiltInStyleId, Style> styles = new Dictionary<BuiltInStyleId, Style>();
+        internal StyleCollection() { styles[BuiltInStyleId.Normal] = new Style(BuiltInStyleId.Normal.ToString()); }
         public Style this[BuiltInStyleId id]
         {
             get
@@ -267,6 +268,8 @@ namespace DevExpress.Spreadsheet
                 return style;
             }
         }
+        public IEnumerator<Style> GetEnumerator() { return styles.Values.ToList().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public partial class Style
@@ -394,7 +397,9 @@ namespace DevExpress.Spreadsheet
                 }
         }
 
-        public void ScrollTo(int rowIndex, int columnIndex) { }
+        internal int TopRow, LeftColumn;
+
+        public void ScrollToRow(int rowIndex) { TopRow = Math.Max(0, rowIndex); }
 
         internal static long Key(int row, int column) { return ((long)row << 20) | (uint)column; }
 

@@ -136,8 +136,8 @@ namespace DevExpress.XtraSpreadsheet
 
     public partial class ColumnWidthChangedEventArgs : EventArgs
     {
-        public ColumnWidthChangedEventArgs(Worksheet sheet, int columnIndex) { Worksheet = sheet; ColumnIndex = columnIndex; }
-        public Worksheet Worksheet { get; }
+        public ColumnWidthChangedEventArgs(string sheetName, int columnIndex) { SheetName = sheetName; ColumnIndex = columnIndex; }
+        public string SheetName { get; }
         public int ColumnIndex { get; }
     }
 
@@ -179,7 +179,7 @@ namespace DevExpress.XtraSpreadsheet
         readonly Dictionary<Keys, SpreadsheetCommandId> shortcuts = new Dictionary<Keys, SpreadsheetCommandId>();
         readonly List<EditRecord> undo = new List<EditRecord>(), redo = new List<EditRecord>();
         Workbook document = new Workbook();
-        int firstRow, firstColumn, updateLevel;
+        int updateLevel;
         WinFormsCellInplaceEditor editor;
         CellRange copied;
 
@@ -228,7 +228,6 @@ namespace DevExpress.XtraSpreadsheet
                 if (value == old)
                     return;
                 document.Worksheets.ActiveWorksheet = value;
-                firstRow = firstColumn = 0;
                 ActiveSheetChanged?.Invoke(this, new ActiveSheetChangedEventArgs(old?.Name, value?.Name));
                 Invalidate();
             }
@@ -269,7 +268,7 @@ namespace DevExpress.XtraSpreadsheet
                 var columns = VisibleColumns().ToList();
                 var rows = VisibleRows().ToList();
                 var sheet = ActiveWorksheet;
-                return sheet.Range.FromLTRB(firstColumn, firstRow, columns.Count > 0 ? columns.Last().index : firstColumn, rows.Count > 0 ? rows.Last().index : firstRow);
+                return sheet.Range.FromLTRB(sheet.LeftColumn, sheet.TopRow, columns.Count > 0 ? columns.Last().index : sheet.LeftColumn, rows.Count > 0 ? rows.Last().index : sheet.TopRow);
             }
         }
 
@@ -321,7 +320,6 @@ namespace DevExpress.XtraSpreadsheet
         void AfterLoad()
         {
             CloseCellEditor(CellEditorEnterValueMode.Cancel);
-            firstRow = firstColumn = 0;
             undo.Clear();
             redo.Clear();
             copied = null;
@@ -332,6 +330,7 @@ namespace DevExpress.XtraSpreadsheet
         public void AssignShortcutKeyToCommand(Keys key, Keys modifier, SpreadsheetCommandId commandId) { shortcuts[key | modifier] = commandId; }
         public void ReplaceShortcut(Keys key, Keys modifier, SpreadsheetCommandId commandId) { shortcuts[key | modifier] = commandId; }
         public void RemoveShortcutKey(Keys key, Keys modifier) { shortcuts.Remove(key | modifier); }
+        public void RemoveShortcut(Keys key, Keys modifier) { RemoveShortcutKey(key, modifier); }
 
         public T ReplaceService<T>(T newService) where T : class
         {
@@ -496,7 +495,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             var sheet = ActiveWorksheet;
             int x = HeaderWidth;
-            for (int c = firstColumn; x < Math.Max(Width, HeaderWidth + 1) && c <= CellRange.MaxColumn; c++)
+            for (int c = sheet.LeftColumn; x < Math.Max(Width, HeaderWidth + 1) && c <= CellRange.MaxColumn; c++)
             {
                 var column = sheet.Columns[c];
                 if (!column.Visible)
@@ -511,7 +510,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             var sheet = ActiveWorksheet;
             int y = HeaderHeight;
-            for (int r = firstRow; y < Math.Max(Height, HeaderHeight + 1) && r <= CellRange.MaxRow; r++)
+            for (int r = sheet.TopRow; y < Math.Max(Height, HeaderHeight + 1) && r <= CellRange.MaxRow; r++)
             {
                 var row = sheet.Rows[r];
                 if (!row.Visible)
@@ -625,7 +624,7 @@ namespace DevExpress.XtraSpreadsheet
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            firstRow = Math.Max(0, firstRow - Math.Sign(e.Delta) * 3);
+            ActiveWorksheet.TopRow = Math.Max(0, ActiveWorksheet.TopRow - Math.Sign(e.Delta) * 3);
             Invalidate();
         }
 
@@ -662,11 +661,12 @@ namespace DevExpress.XtraSpreadsheet
             }
             if (row < 0 || column < 0)
                 return;
-            SelectedCell = ActiveWorksheet[row, column];
-            if (row < firstRow) firstRow = row;
-            if (column < firstColumn) firstColumn = column;
-            if (!VisibleRows().Take(Math.Max(1, VisibleRows().Count() - 1)).Any(r => r.index == row) && row > firstRow) firstRow++;
-            if (!VisibleColumns().Take(Math.Max(1, VisibleColumns().Count() - 1)).Any(c => c.index == column) && column > firstColumn) firstColumn++;
+            var sheet = ActiveWorksheet;
+            SelectedCell = sheet[row, column];
+            if (row < sheet.TopRow) sheet.TopRow = row;
+            if (column < sheet.LeftColumn) sheet.LeftColumn = column;
+            if (!VisibleRows().Take(Math.Max(1, VisibleRows().Count() - 1)).Any(r => r.index == row) && row > sheet.TopRow) sheet.TopRow++;
+            if (!VisibleColumns().Take(Math.Max(1, VisibleColumns().Count() - 1)).Any(c => c.index == column) && column > sheet.LeftColumn) sheet.LeftColumn++;
             e.Handled = true;
             Invalidate();
         }
