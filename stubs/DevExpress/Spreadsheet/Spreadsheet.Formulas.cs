@@ -40,7 +40,7 @@ namespace DevExpress.Spreadsheet.Formulas
             var text = formula.StartsWith("=") ? formula.Substring(1) : formula;
             try
             {
-                var node = FormulaParser<object, Expression, Workbook>.CellFormulaA1(text, workbook, AstFactory.Instance);
+                var node = FormulaParser<object, Expression, ParseContext>.CellFormulaA1(text, new ParseContext(workbook), AstFactory.Instance);
                 return new ParsedExpression(node, "=" + text);
             }
             catch (ParsingException ex)
@@ -55,6 +55,58 @@ namespace DevExpress.Spreadsheet.Formulas
             var sheet = context.Sheet ?? workbook.Worksheets.ActiveWorksheet;
             var evaluation = new EvaluationContext(workbook, sheet, context.Row, context.Column);
             return new ParameterValue(FormulaEvaluator.Scalar(parsed.Expression.Evaluate(evaluation)));
+        }
+    }
+
+    sealed class ParseContext
+    {
+        internal ParseContext(Workbook workbook) { Workbook = workbook; }
+        internal readonly Workbook Workbook;
+        internal List<(SymbolRange range, string sheet, ReferenceArea area)> References;
+    }
+
+    // Moves the row references of a formula that point at or below an inserted or removed block of rows;
+    // a reference into removed rows becomes #REF!.
+    static class RowShifter
+    {
+        internal static string Shift(string formula, Cell cell, string changedSheet, int start, int count)
+        {
+            var text = formula.Substring(1);
+            var context = new ParseContext(cell.Worksheet.Workbook) { References = new List<(SymbolRange, string, ReferenceArea)>() };
+            FormulaParser<object, Expression, ParseContext>.CellFormulaA1(text, context, AstFactory.Instance);
+            foreach (var reference in context.References.OrderByDescending(r => r.range.Start))
+            {
+                if (!string.Equals(reference.sheet ?? cell.Worksheet.Name, changedSheet, StringComparison.OrdinalIgnoreCase) || reference.area.First.RowType == ReferenceAxisType.None)
+                    continue;
+                var token = text.Substring(reference.range.Start, reference.range.Length);
+                var moved = Move(reference.area, start + 1, count);
+                var replacement = moved == null ? "#REF!" : token.Substring(0, token.LastIndexOf('!') + 1) + moved.Value.GetDisplayStringA1();
+                text = text.Substring(0, reference.range.Start) + replacement + text.Substring(reference.range.End);
+            }
+            return "=" + text;
+        }
+
+        static ReferenceArea? Move(ReferenceArea area, int start, int count)
+        {
+            var first = area.First;
+            bool single = area.Second.RowType == ReferenceAxisType.None && area.Second.ColumnType == ReferenceAxisType.None;
+            var second = single ? first : area.Second;
+            int top = first.RowValue, bottom = second.RowValue;
+            if (count > 0)
+            {
+                top += top >= start ? count : 0;
+                bottom += bottom >= start ? count : 0;
+            }
+            else
+            {
+                int end = start - count;
+                if (top >= start && bottom < end)
+                    return null;
+                top = top < start ? top : top >= end ? top + count : start;
+                bottom = bottom < start ? bottom : bottom >= end ? bottom + count : start - 1;
+            }
+            var newFirst = new RowCol(first.RowType, top, first.ColumnType, first.ColumnValue, first.Style);
+            return single ? new ReferenceArea(newFirst) : new ReferenceArea(newFirst, new RowCol(second.RowType, bottom, second.ColumnType, second.ColumnValue, second.Style));
         }
     }
 
@@ -241,7 +293,7 @@ namespace DevExpress.Spreadsheet.Formulas
         public bool Volatile { get { return false; } }
     }
 
-    sealed class AstFactory : IAstFactory<object, Expression, Workbook>
+    sealed class AstFactory : IAstFactory<object, Expression, ParseContext>
     {
         internal static readonly AstFactory Instance = new AstFactory();
         static Expression Constant(object raw) { return new ConstantExpression(new CellValue(raw)); }
@@ -253,46 +305,51 @@ namespace DevExpress.Spreadsheet.Formulas
                     return e.Raw;
             return new ErrorValueInfo(text);
         }
-        static Expression Call(Workbook book, string name, IReadOnlyList<Expression> args)
+        static Expression Call(ParseContext ctx, string name, IReadOnlyList<Expression> args)
         {
             var bare = name.StartsWith("_xlfn.", StringComparison.OrdinalIgnoreCase) ? name.Substring(6) : name;
-            IFunction function = book.CustomFunctions.Find(bare) ?? (IFunction)new BuiltInFunction(bare.ToUpperInvariant());
+            IFunction function = ctx.Workbook.CustomFunctions.Find(bare) ?? (IFunction)new BuiltInFunction(bare.ToUpperInvariant());
             return new FunctionExpression(function, args.ToList());
         }
         static Exception Unsupported() { return new NotSupportedException("Unsupported formula element."); }
 
-        public object LogicalValue(Workbook ctx, SymbolRange range, bool value) { return value; }
-        public object NumberValue(Workbook ctx, SymbolRange range, double value) { return value; }
-        public object TextValue(Workbook ctx, SymbolRange range, string text) { return text; }
-        public object ErrorValue(Workbook ctx, SymbolRange range, ReadOnlySpan<char> error) { return Error(error); }
-        public Expression ArrayNode(Workbook ctx, SymbolRange range, int rows, int columns, IReadOnlyList<object> elements) { return Constant(elements.Count > 0 ? elements[0] : null); }
-        public Expression BlankNode(Workbook ctx, SymbolRange range) { return Constant(null); }
-        public Expression LogicalNode(Workbook ctx, SymbolRange range, bool value) { return Constant(value); }
-        public Expression ErrorNode(Workbook ctx, SymbolRange range, ReadOnlySpan<char> error) { return Constant(Error(error)); }
-        public Expression NumberNode(Workbook ctx, SymbolRange range, double value) { return Constant(value); }
-        public Expression TextNode(Workbook ctx, SymbolRange range, string text) { return Constant(text); }
-        public Expression Reference(Workbook ctx, SymbolRange range, ReferenceArea reference) { return new ReferenceExpression(null, reference); }
-        public Expression SheetReference(Workbook ctx, SymbolRange range, string sheet, ReferenceArea reference) { return new ReferenceExpression(sheet, reference); }
-        public Expression BangReference(Workbook ctx, SymbolRange range, ReferenceArea reference) { return new ReferenceExpression(null, reference); }
-        public Expression Reference3D(Workbook ctx, SymbolRange range, string firstSheet, string lastSheet, ReferenceArea reference) { return new ReferenceExpression(firstSheet, reference); }
-        public Expression ExternalSheetReference(Workbook ctx, SymbolRange range, int workbookIndex, string sheet, ReferenceArea reference) { throw Unsupported(); }
-        public Expression ExternalReference3D(Workbook ctx, SymbolRange range, int workbookIndex, string firstSheet, string lastSheet, ReferenceArea reference) { throw Unsupported(); }
-        public Expression Function(Workbook ctx, SymbolRange range, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { return Call(ctx, functionName.ToString(), arguments); }
-        public Expression Function(Workbook ctx, SymbolRange range, string sheetName, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { return Call(ctx, functionName.ToString(), arguments); }
-        public Expression ExternalFunction(Workbook ctx, SymbolRange range, int workbookIndex, string sheetName, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
-        public Expression ExternalFunction(Workbook ctx, SymbolRange range, int workbookIndex, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
-        public Expression CellFunction(Workbook ctx, SymbolRange range, RowCol cell, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
-        public Expression StructureReference(Workbook ctx, SymbolRange range, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
-        public Expression StructureReference(Workbook ctx, SymbolRange range, string table, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
-        public Expression ExternalStructureReference(Workbook ctx, SymbolRange range, int workbookIndex, string table, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
-        public Expression Name(Workbook ctx, SymbolRange range, string name) { return Constant(CellValue.ErrorName.Raw); }
-        public Expression SheetName(Workbook ctx, SymbolRange range, string sheet, string name) { return Constant(CellValue.ErrorName.Raw); }
-        public Expression BangName(Workbook ctx, SymbolRange range, string name) { return Constant(CellValue.ErrorName.Raw); }
-        public Expression ExternalName(Workbook ctx, SymbolRange range, int workbookIndex, string name) { throw Unsupported(); }
-        public Expression ExternalSheetName(Workbook ctx, SymbolRange range, int workbookIndex, string sheet, string name) { throw Unsupported(); }
-        public Expression Nested(Workbook ctx, SymbolRange range, Expression node) { return node; }
+        public object LogicalValue(ParseContext ctx, SymbolRange range, bool value) { return value; }
+        public object NumberValue(ParseContext ctx, SymbolRange range, double value) { return value; }
+        public object TextValue(ParseContext ctx, SymbolRange range, string text) { return text; }
+        public object ErrorValue(ParseContext ctx, SymbolRange range, ReadOnlySpan<char> error) { return Error(error); }
+        public Expression ArrayNode(ParseContext ctx, SymbolRange range, int rows, int columns, IReadOnlyList<object> elements) { return Constant(elements.Count > 0 ? elements[0] : null); }
+        public Expression BlankNode(ParseContext ctx, SymbolRange range) { return Constant(null); }
+        public Expression LogicalNode(ParseContext ctx, SymbolRange range, bool value) { return Constant(value); }
+        public Expression ErrorNode(ParseContext ctx, SymbolRange range, ReadOnlySpan<char> error) { return Constant(Error(error)); }
+        public Expression NumberNode(ParseContext ctx, SymbolRange range, double value) { return Constant(value); }
+        public Expression TextNode(ParseContext ctx, SymbolRange range, string text) { return Constant(text); }
+        static Expression Ref(ParseContext ctx, SymbolRange range, string sheet, ReferenceArea reference)
+        {
+            ctx.References?.Add((range, sheet, reference));
+            return new ReferenceExpression(sheet, reference);
+        }
+        public Expression Reference(ParseContext ctx, SymbolRange range, ReferenceArea reference) { return Ref(ctx, range, null, reference); }
+        public Expression SheetReference(ParseContext ctx, SymbolRange range, string sheet, ReferenceArea reference) { return Ref(ctx, range, sheet, reference); }
+        public Expression BangReference(ParseContext ctx, SymbolRange range, ReferenceArea reference) { return Ref(ctx, range, null, reference); }
+        public Expression Reference3D(ParseContext ctx, SymbolRange range, string firstSheet, string lastSheet, ReferenceArea reference) { return Ref(ctx, range, firstSheet, reference); }
+        public Expression ExternalSheetReference(ParseContext ctx, SymbolRange range, int workbookIndex, string sheet, ReferenceArea reference) { throw Unsupported(); }
+        public Expression ExternalReference3D(ParseContext ctx, SymbolRange range, int workbookIndex, string firstSheet, string lastSheet, ReferenceArea reference) { throw Unsupported(); }
+        public Expression Function(ParseContext ctx, SymbolRange range, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { return Call(ctx, functionName.ToString(), arguments); }
+        public Expression Function(ParseContext ctx, SymbolRange range, string sheetName, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { return Call(ctx, functionName.ToString(), arguments); }
+        public Expression ExternalFunction(ParseContext ctx, SymbolRange range, int workbookIndex, string sheetName, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
+        public Expression ExternalFunction(ParseContext ctx, SymbolRange range, int workbookIndex, ReadOnlySpan<char> functionName, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
+        public Expression CellFunction(ParseContext ctx, SymbolRange range, RowCol cell, IReadOnlyList<Expression> arguments) { throw Unsupported(); }
+        public Expression StructureReference(ParseContext ctx, SymbolRange range, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
+        public Expression StructureReference(ParseContext ctx, SymbolRange range, string table, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
+        public Expression ExternalStructureReference(ParseContext ctx, SymbolRange range, int workbookIndex, string table, StructuredReferenceArea area, string firstColumn, string lastColumn) { throw Unsupported(); }
+        public Expression Name(ParseContext ctx, SymbolRange range, string name) { return Constant(CellValue.ErrorName.Raw); }
+        public Expression SheetName(ParseContext ctx, SymbolRange range, string sheet, string name) { return Constant(CellValue.ErrorName.Raw); }
+        public Expression BangName(ParseContext ctx, SymbolRange range, string name) { return Constant(CellValue.ErrorName.Raw); }
+        public Expression ExternalName(ParseContext ctx, SymbolRange range, int workbookIndex, string name) { throw Unsupported(); }
+        public Expression ExternalSheetName(ParseContext ctx, SymbolRange range, int workbookIndex, string sheet, string name) { throw Unsupported(); }
+        public Expression Nested(ParseContext ctx, SymbolRange range, Expression node) { return node; }
 
-        public Expression BinaryNode(Workbook ctx, SymbolRange range, BinaryOperation operation, Expression leftNode, Expression rightNode)
+        public Expression BinaryNode(ParseContext ctx, SymbolRange range, BinaryOperation operation, Expression leftNode, Expression rightNode)
         {
             string op;
             switch (operation)
@@ -314,7 +371,7 @@ namespace DevExpress.Spreadsheet.Formulas
             return new OperatorExpression(op, leftNode, rightNode);
         }
 
-        public Expression Unary(Workbook ctx, SymbolRange range, UnaryOperation operation, Expression node)
+        public Expression Unary(ParseContext ctx, SymbolRange range, UnaryOperation operation, Expression node)
         {
             switch (operation)
             {

@@ -430,6 +430,11 @@ namespace DevExpress.Spreadsheet
                 else
                     to.Value = cell.Value;
             }
+            foreach (var formulaCell in Workbook.Worksheets.SelectMany(s => s.CellMap.Values).Where(c => c.HasFormula).ToList())
+            {
+                try { formulaCell.Formula = RowShifter.Shift(formulaCell.Formula, formulaCell, Name, count > 0 ? startRow : startRow + count, count); }
+                catch (Exception) { }
+            }
             Workbook.Changed();
         }
 
