@@ -47,7 +47,7 @@ namespace DevExpress.Data.Filtering
     {
         static readonly Dictionary<string, ICustomFunctionOperator> customFunctions = new Dictionary<string, ICustomFunctionOperator>(StringComparer.OrdinalIgnoreCase);
 
-        public static CriteriaOperator Parse(string criteria, params object[] parameters) { return CriteriaParser.Parse(criteria, parameters); }
+        public static CriteriaOperator Parse(string criteria, params object[] parameters) { return CriteriaTextParser.Parse(criteria, parameters); }
         public static void RegisterCustomFunction(ICustomFunctionOperator function) { customFunctions[function.Name] = function; }
         public static ICustomFunctionOperator GetCustomFunction(string functionName)
         {
@@ -90,7 +90,7 @@ namespace DevExpress.Data.Filtering
         public object Value { get; set; }
         internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperand(this); }
         internal override object Evaluate(Func<string, object> property) { return Value; }
-        internal override void Write(StringBuilder text) { text.Append(CriteriaParser.FormatValue(Value)); }
+        internal override void Write(StringBuilder text) { text.Append(CriteriaTextParser.FormatValue(Value)); }
     }
 
     public partial class ConstantValue : OperandValue
@@ -117,11 +117,11 @@ namespace DevExpress.Data.Filtering
         public BinaryOperatorType OperatorType { get; set; }
         internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
         internal override object Evaluate(Func<string, object> property) { return CriteriaEvaluator.Binary(OperatorType, LeftOperand.Evaluate(property), RightOperand.Evaluate(property)); }
-        internal override int Precedence { get { return CriteriaParser.BinaryPrecedence(OperatorType); } }
+        internal override int Precedence { get { return CriteriaTextParser.BinaryPrecedence(OperatorType); } }
         internal override void Write(StringBuilder text)
         {
             WriteChild(text, LeftOperand);
-            text.Append(' ').Append(CriteriaParser.BinaryText(OperatorType)).Append(' ');
+            text.Append(' ').Append(CriteriaTextParser.BinaryText(OperatorType)).Append(' ');
             WriteChild(text, RightOperand, true);
         }
     }
@@ -449,19 +449,19 @@ namespace DevExpress.Data.Filtering
         }
     }
 
-    sealed class CriteriaParser
+    sealed class CriteriaTextParser
     {
         readonly string text;
         readonly object[] parameters;
         int pos, parameterIndex;
 
-        CriteriaParser(string text, object[] parameters) { this.text = text; this.parameters = parameters ?? new object[0]; }
+        CriteriaTextParser(string text, object[] parameters) { this.text = text; this.parameters = parameters ?? new object[0]; }
 
         internal static CriteriaOperator Parse(string text, object[] parameters)
         {
             if (string.IsNullOrWhiteSpace(text))
                 return null;
-            var parser = new CriteriaParser(text, parameters);
+            var parser = new CriteriaTextParser(text, parameters);
             var result = parser.ParseOr();
             parser.SkipSpace();
             if (parser.pos < text.Length)

@@ -43,7 +43,7 @@ namespace DevExpress.Spreadsheet.Formulas
                 var node = FormulaParser<object, Expression, ParseContext>.CellFormulaA1(text, new ParseContext(workbook), AstFactory.Instance);
                 return new ParsedExpression(node, "=" + text);
             }
-            catch (ParsingException ex)
+            catch (Exception ex) when (ex is ParsingException || ex is NotSupportedException)
             {
                 throw new ArgumentException("Invalid formula: " + formula, ex);
             }
@@ -54,7 +54,7 @@ namespace DevExpress.Spreadsheet.Formulas
             var parsed = Parse(formula);
             var sheet = context.Sheet ?? workbook.Worksheets.ActiveWorksheet;
             var evaluation = new EvaluationContext(workbook, sheet, context.Row, context.Column);
-            return new ParameterValue(FormulaEvaluator.Scalar(parsed.Expression.Evaluate(evaluation)));
+            return new ParameterValue(FormulaCalculator.Scalar(parsed.Expression.Evaluate(evaluation)));
         }
     }
 
@@ -145,7 +145,7 @@ namespace DevExpress.Spreadsheet.Formulas
             foreach (var inner in InnerExpressions)
             {
                 var value = inner.Evaluate(context);
-                arguments.Add(value is CellRange range && range.RowCount * range.ColumnCount > 1 ? new ParameterValue(range) : new ParameterValue(FormulaEvaluator.Scalar(value)));
+                arguments.Add(value is CellRange range && range.RowCount * range.ColumnCount > 1 ? new ParameterValue(range) : new ParameterValue(FormulaCalculator.Scalar(value)));
             }
             try
             {
@@ -204,12 +204,12 @@ namespace DevExpress.Spreadsheet.Formulas
         }
         internal override object Evaluate(EvaluationContext context)
         {
-            var values = operands.Select(o => FormulaEvaluator.Scalar(o.Evaluate(context))).ToArray();
-            return FormulaEvaluator.Apply(op, values);
+            var values = operands.Select(o => FormulaCalculator.Scalar(o.Evaluate(context))).ToArray();
+            return FormulaCalculator.Apply(op, values);
         }
     }
 
-    static class FormulaEvaluator
+    static class FormulaCalculator
     {
         internal static object Scalar(object value)
         {

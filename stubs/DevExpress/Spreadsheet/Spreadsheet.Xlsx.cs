@@ -30,7 +30,7 @@ namespace DevExpress.Spreadsheet
                     {
                         var cell = sheet[from.Address.RowNumber - 1, from.Address.ColumnNumber - 1];
                         if (from.HasFormula)
-                            cell.Formula = "=" + from.FormulaA1;
+                            cell.LoadFormula("=" + from.FormulaA1);
                         else
                             cell.SetValue(ReadValue(from.Value));
                         var style = from.Style;

@@ -669,6 +669,20 @@ namespace DevExpress.Spreadsheet
             }
         }
 
+        // Binds the formula text again (to functions registered since); text that does not parse evaluates to #NAME?.
+        internal void Rebind()
+        {
+            try { parsed = Worksheet.Workbook.FormulaEngine.Parse(formula); }
+            catch (ArgumentException) { parsed = null; }
+        }
+
+        internal void LoadFormula(string text)
+        {
+            formula = text;
+            raw = null;
+            Rebind();
+        }
+
         void SetRaw(object value)
         {
             raw = value;
@@ -689,7 +703,7 @@ namespace DevExpress.Spreadsheet
             {
                 int version = book.Version;
                 var context = new EvaluationContext(book, Worksheet, RowIndex, ColumnIndex);
-                var result = FormulaEvaluator.Scalar(parsed.Expression.Evaluate(context));
+                var result = parsed == null ? CellValue.ErrorName.Raw : FormulaCalculator.Scalar(parsed.Expression.Evaluate(context));
                 cached = result;
                 cachedVersion = version == book.Version ? version : -1;
                 return result;
@@ -794,6 +808,9 @@ namespace DevExpress.Spreadsheet
         {
             functions.RemoveAll(f => string.Equals(f.Name, function.Name, StringComparison.OrdinalIgnoreCase));
             functions.Add(function);
+            // Formulas parsed before the function was known are bound to it now.
+            foreach (var cell in workbook.Worksheets.SelectMany(s => s.CellMap.Values).Where(c => c.HasFormula))
+                cell.Rebind();
             workbook.Version++;
         }
         public bool Contains(string name) { return Find(name) != null; }
