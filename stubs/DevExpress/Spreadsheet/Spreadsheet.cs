@@ -165,6 +165,7 @@ namespace DevExpress.Spreadsheet
         WorkbookHistory History { get; }
         StyleCollection Styles { get; }
         bool Modified { get; set; }
+        object Tag { get; set; }
         bool LoadDocument(string fileName);
         bool LoadDocument(byte[] buffer, DocumentFormat format);
         bool SaveDocument(string fileName);
@@ -193,6 +194,7 @@ namespace DevExpress.Spreadsheet
         public WorkbookHistory History { get; }
         public StyleCollection Styles { get; }
         public bool Modified { get; set; }
+        public object Tag { get; set; }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void Dispose() { }

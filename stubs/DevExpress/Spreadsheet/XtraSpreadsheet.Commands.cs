@@ -74,7 +74,8 @@ namespace DevExpress.XtraSpreadsheet.Commands
         protected override void ExecuteCore() { Owner?.Redo(); }
     }
 
-    // The function commands write NAME(range) below a column selection, or into the active cell over the numbers above it.
+    // The function commands write NAME(column) below a selection of several rows, NAME(row) right of a one-row selection
+    // (the selection then takes in the results), or NAME over the numbers above the active cell.
     public abstract partial class FunctionsInsertFunctionCommand : SpreadsheetCommand
     {
         readonly string function;
@@ -86,25 +87,31 @@ namespace DevExpress.XtraSpreadsheet.Commands
                 return;
             var sheet = owner.ActiveWorksheet;
             var range = owner.Selection;
-            Cell target;
-            CellRange source;
             if (range.RowCount > 1)
             {
-                source = range;
-                target = sheet[range.BottomRowIndex + 1, range.LeftColumnIndex];
+                for (int c = range.LeftColumnIndex; c <= range.RightColumnIndex; c++)
+                    Write(owner, sheet[range.BottomRowIndex + 1, c], sheet.Range.FromLTRB(c, range.TopRowIndex, c, range.BottomRowIndex));
+                owner.Selection = sheet.Range.FromLTRB(range.LeftColumnIndex, range.TopRowIndex, range.RightColumnIndex, range.BottomRowIndex + 1);
+            }
+            else if (range.ColumnCount > 1)
+            {
+                Write(owner, sheet[range.TopRowIndex, range.RightColumnIndex + 1], range);
+                owner.Selection = sheet.Range.FromLTRB(range.LeftColumnIndex, range.TopRowIndex, range.RightColumnIndex + 1, range.TopRowIndex);
             }
             else
             {
-                target = owner.ActiveCell;
+                var target = owner.ActiveCell;
                 int top = target.RowIndex;
                 while (top > 0 && sheet[top - 1, target.ColumnIndex].Value.IsNumeric)
                     top--;
-                if (top == target.RowIndex)
-                    return;
-                source = sheet.Range.FromLTRB(target.ColumnIndex, top, target.ColumnIndex, target.RowIndex - 1);
+                if (top < target.RowIndex)
+                    Write(owner, target, sheet.Range.FromLTRB(target.ColumnIndex, top, target.ColumnIndex, target.RowIndex - 1));
             }
+        }
+
+        void Write(SpreadsheetControl owner, Cell target, CellRange source)
+        {
             owner.SetCellText(target, "=" + function + "(" + source.GetReferenceA1() + ")", true);
-            owner.SelectedCell = target;
         }
     }
 
