@@ -79,7 +79,7 @@ namespace DevExpress.Data.Filtering
     {
         public OperandProperty(string propertyName) { PropertyName = propertyName; }
         public string PropertyName { get; set; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperand(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property) { return property(PropertyName); }
         internal override void Write(StringBuilder text) { text.Append('[').Append(PropertyName).Append(']'); }
     }
@@ -88,7 +88,7 @@ namespace DevExpress.Data.Filtering
     {
         public OperandValue(object value) { Value = value; }
         public object Value { get; set; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperand(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property) { return Value; }
         internal override void Write(StringBuilder text) { text.Append(CriteriaTextParser.FormatValue(Value)); }
     }
@@ -115,7 +115,7 @@ namespace DevExpress.Data.Filtering
         public CriteriaOperator LeftOperand { get; set; }
         public CriteriaOperator RightOperand { get; set; }
         public BinaryOperatorType OperatorType { get; set; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property) { return CriteriaEvaluator.Binary(OperatorType, LeftOperand.Evaluate(property), RightOperand.Evaluate(property)); }
         internal override int Precedence { get { return CriteriaTextParser.BinaryPrecedence(OperatorType); } }
         internal override void Write(StringBuilder text)
@@ -131,7 +131,7 @@ namespace DevExpress.Data.Filtering
         public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand) { OperatorType = type; Operand = operand; }
         public CriteriaOperator Operand { get; set; }
         public UnaryOperatorType OperatorType { get; set; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property) { return CriteriaEvaluator.Unary(OperatorType, Operand.Evaluate(property)); }
         internal override int Precedence { get { return OperatorType == UnaryOperatorType.Not ? 2 : OperatorType == UnaryOperatorType.IsNull ? 3 : 8; } }
         internal override void Write(StringBuilder text)
@@ -152,7 +152,7 @@ namespace DevExpress.Data.Filtering
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) { OperatorType = type; Operands = operands.ToList(); }
         public GroupOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override int Precedence { get { return OperatorType == GroupOperatorType.Or ? 0 : 1; } }
         internal override object Evaluate(Func<string, object> property)
         {
@@ -177,7 +177,7 @@ namespace DevExpress.Data.Filtering
         public InOperator(CriteriaOperator leftOperand, IEnumerable<CriteriaOperator> operands) { LeftOperand = leftOperand; Operands = operands.ToList(); }
         public CriteriaOperator LeftOperand { get; set; }
         public List<CriteriaOperator> Operands { get; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override int Precedence { get { return 3; } }
         internal override object Evaluate(Func<string, object> property)
         {
@@ -208,7 +208,7 @@ namespace DevExpress.Data.Filtering
         public CriteriaOperator TestExpression { get; set; }
         public CriteriaOperator BeginExpression { get; set; }
         public CriteriaOperator EndExpression { get; set; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override int Precedence { get { return 3; } }
         internal override object Evaluate(Func<string, object> property)
         {
@@ -234,7 +234,7 @@ namespace DevExpress.Data.Filtering
             : this(FunctionOperatorType.Custom, new CriteriaOperator[] { new OperandValue(customFunctionName) }.Concat(operands)) { }
         public FunctionOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; }
-        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.VisitOperator(this); }
+        internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property)
         {
             if (OperatorType == FunctionOperatorType.Iif)
@@ -814,45 +814,36 @@ namespace DevExpress.Data.Filtering.Helpers
     {
         public CriteriaOperator Process(CriteriaOperator input) { return ReferenceEquals(input, null) ? null : input.Accept(this); }
 
-        internal CriteriaOperator VisitOperand(OperandProperty operand) { return Visit(operand); }
-        internal CriteriaOperator VisitOperand(OperandValue operand) { return Visit(operand); }
-        internal CriteriaOperator VisitOperator(BinaryOperator op) { return Visit(op); }
-        internal CriteriaOperator VisitOperator(UnaryOperator op) { return Visit(op); }
-        internal CriteriaOperator VisitOperator(GroupOperator op) { return Visit(op); }
-        internal CriteriaOperator VisitOperator(InOperator op) { return Visit(op); }
-        internal CriteriaOperator VisitOperator(BetweenOperator op) { return Visit(op); }
-        internal CriteriaOperator VisitOperator(FunctionOperator op) { return Visit(op); }
+        protected internal virtual CriteriaOperator Visit(OperandProperty theOperand) { return theOperand; }
+        protected internal virtual CriteriaOperator Visit(OperandValue theOperand) { return theOperand; }
 
-        protected virtual CriteriaOperator Visit(OperandProperty theOperand) { return theOperand; }
-        protected virtual CriteriaOperator Visit(OperandValue theOperand) { return theOperand; }
-
-        protected virtual CriteriaOperator Visit(BinaryOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(BinaryOperator theOperator)
         {
             var left = Process(theOperator.LeftOperand);
             var right = Process(theOperator.RightOperand);
             return ReferenceEquals(left, theOperator.LeftOperand) && ReferenceEquals(right, theOperator.RightOperand) ? theOperator : new BinaryOperator(left, right, theOperator.OperatorType);
         }
 
-        protected virtual CriteriaOperator Visit(UnaryOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(UnaryOperator theOperator)
         {
             var operand = Process(theOperator.Operand);
             return ReferenceEquals(operand, theOperator.Operand) ? theOperator : new UnaryOperator(theOperator.OperatorType, operand);
         }
 
-        protected virtual CriteriaOperator Visit(GroupOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(GroupOperator theOperator)
         {
             var operands = theOperator.Operands.Select(Process).ToList();
             return operands.SequenceEqual(theOperator.Operands) ? theOperator : new GroupOperator(theOperator.OperatorType, operands.ToArray());
         }
 
-        protected virtual CriteriaOperator Visit(InOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(InOperator theOperator)
         {
             var left = Process(theOperator.LeftOperand);
             var operands = theOperator.Operands.Select(Process).ToList();
             return ReferenceEquals(left, theOperator.LeftOperand) && operands.SequenceEqual(theOperator.Operands) ? theOperator : new InOperator(left, operands);
         }
 
-        protected virtual CriteriaOperator Visit(BetweenOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(BetweenOperator theOperator)
         {
             var test = Process(theOperator.TestExpression);
             var begin = Process(theOperator.BeginExpression);
@@ -861,7 +852,7 @@ namespace DevExpress.Data.Filtering.Helpers
                 ? theOperator : new BetweenOperator(test, begin, end);
         }
 
-        protected virtual CriteriaOperator Visit(FunctionOperator theOperator)
+        protected internal virtual CriteriaOperator Visit(FunctionOperator theOperator)
         {
             var operands = theOperator.Operands.Select(Process).ToList();
             return operands.SequenceEqual(theOperator.Operands) ? theOperator : new FunctionOperator(theOperator.OperatorType, operands);

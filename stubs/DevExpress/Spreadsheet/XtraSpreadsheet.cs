@@ -280,11 +280,6 @@ namespace DevExpress.XtraSpreadsheet
                 Invalidate();
         }
 
-        public override void Refresh()
-        {
-            base.Refresh();
-        }
-
         public bool LoadDocument(string fileName)
         {
             document.LoadDocument(fileName);
