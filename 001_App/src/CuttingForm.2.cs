@@ -137,7 +137,7 @@ namespace App
 
 			if (columnWidths.ContainsKey(column))
 			{
-				Color color = AlignmentLabelsSource.Current.Theme == ColorTheme.Light ? Color.FromArgb(255, 141, 145) : Color.FromArgb(255, 255, 255);
+				Color color = AlignmentLabelsSource.Current.Theme == AppTheme.Light ? Color.FromArgb(255, 141, 145) : Color.FromArgb(255, 255, 255);
 				e.Graphics.DrawRectangle(new Pen(color), e.Bounds);
 			}
 		}

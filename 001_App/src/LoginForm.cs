@@ -46,7 +46,7 @@ namespace App
                 Startup.LoadAppConfig();
                 // Configuration must be loaded first, because this reads the saved language from
                 // it.
-                Startup.InitializeFileArgument(AppConfig.Instance.Language);
+                Startup.InitializeFileArgument(Startup.AppConfig.Language);
                 LayoutControls();
             }
         }
@@ -170,7 +170,7 @@ namespace App
             // Clicking the language already in use does nothing.
             if (Localizer.CurrentLanguage != language)
             {
-                AppConfig.Instance.Language = language;
+                Startup.AppConfig.Language = language;
                 Localizer.ApplyLanguage(language);
                 LayoutControls();
                 Startup.WriteErrorReport();

@@ -38,7 +38,7 @@ namespace App
             {
                 // The fill colour depends on the current theme, so light and dark themes get
                 // different RGB components.
-                Color color = (AlignmentLabelsSource.Create().Theme == ThemeKind.Light) ?
+                Color color = (AlignmentLabelsSource.Create().Theme == AppTheme.Light) ?
                         Color.FromArgb(EmbeddedPayload.ReadInt32(69608), EmbeddedPayload.ReadInt32(69612), EmbeddedPayload.ReadInt32(69616)) :
                         Color.FromArgb(EmbeddedPayload.ReadInt32(69596), EmbeddedPayload.ReadInt32(69600), EmbeddedPayload.ReadInt32(69604));
 

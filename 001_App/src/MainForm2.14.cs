@@ -238,7 +238,7 @@ namespace App
 
         #endregion
 
-        public void ApplyRowValues(AppConfig config)
+        public void ApplyRowValues(AlignmentLabels config)
         {
             // Both value columns share one format string, so they always display alike.
             string valueFormat = config.ValueFormat;

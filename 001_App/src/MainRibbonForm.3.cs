@@ -26,11 +26,11 @@ namespace App
             ContentReader.ApplyBackground();
             // ColorMode is cast to a display mode only when it lies within the inclusive range
             // read from the payload; values outside it leave the display mode unchanged.
-            if (AlignmentLabelsSource.GetInstance().ColorMode >= EmbeddedPayload.ReadInt32(77948))
+            if (AlignmentLabelsSource.GetInstance().RenderMode >= EmbeddedPayload.ReadInt32(77948))
             {
-                if (AlignmentLabelsSource.GetInstance().ColorMode <= EmbeddedPayload.ReadInt32(77952))
+                if (AlignmentLabelsSource.GetInstance().RenderMode <= EmbeddedPayload.ReadInt32(77952))
                 {
-                    ContentReader.SetDisplayMode((Rendering.DisplayMode)AlignmentLabelsSource.GetInstance().ColorMode);
+                    ContentReader.SetDisplayMode((Rendering.DisplayMode)AlignmentLabelsSource.GetInstance().RenderMode);
                 }
             }
             DesignerSettings.PrimaryOption = AlignmentLabelsSource.GetInstance().PrimaryOption;

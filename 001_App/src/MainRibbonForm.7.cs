@@ -135,7 +135,7 @@ namespace App
                 // options object in place. Without them the later comparisons would always see
                 // equal values.
                 var initExcelDirectory = bitFieldStatisticsOptions.ExcelDirectory;
-                var initSkin = bitFieldStatisticsOptions.Skin;
+                var initSkin = bitFieldStatisticsOptions.Theme;
                 var initCurView = bitFieldStatisticsOptions.IsLayoutView;
                 var initMutiSelBlock = bitFieldStatisticsOptions.MultiSelectBlock;
                 var initMergBlock = bitFieldStatisticsOptions.MergeBlock;
@@ -176,7 +176,7 @@ namespace App
 
                     // The skin is re-applied only when it changed, which avoids restyling every
                     // form on an unchanged save.
-                    if (initSkin != bitFieldStatisticsOptions.Skin)
+                    if (initSkin != bitFieldStatisticsOptions.Theme)
                     {
                         Startup.ApplySkin();
                     }

@@ -96,7 +96,7 @@ namespace App
         private int fontSize;
         private int maxItems;
         private int pageLimit;
-        private AppSettings settings;
+        private AlignmentLabels settings;
         private bool isDebugMode;
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace App
 
             // Settings and the child forms are created before the splash block so that the build
             // and initialize steps below can rely on them being non-null.
-            settings = new AppSettings();
+            settings = new AlignmentLabels();
 
             trayIcon = new NotifyIcon();
             mainView = new ItemTreeForm();

@@ -71,7 +71,7 @@ namespace App
                 UpdatePageState(sender, node, page, true);
                 UpdateItemState(sender, page);
                 ReadOnlyItem.Enabled = view.CanToggleReadOnly();
-                infoItem.Caption = string.Concat(ResourceStrings.GetString(19917), SettingsForm.DescribeMode((Rendering.DisplayMode)AlignmentLabelsSource.Get().Mode));
+                infoItem.Caption = string.Concat(ResourceStrings.GetString(19917), SettingsForm.DescribeMode((Rendering.DisplayMode)AlignmentLabelsSource.Get().RenderMode));
                 if (node == null)
                 {
                     // With no selected node the pages panel is shown; UpdatePageState shows the

@@ -109,7 +109,7 @@ namespace App
 			InstanceHolder1353.Invoke(this, e);
 			Startup.LoadAppConfig();
 			Startup.ApplySkin();
-			Startup.InitializeFileArgument(AlignmentLabelsSource.Invoke().Argument);
+			Startup.InitializeFileArgument(AlignmentLabelsSource.Invoke().Language);
 			SetSubtitle();
 			string key;
 			string secret;
@@ -138,7 +138,7 @@ namespace App
 				message = primaryKey,
 				detail = secondaryKey
 			};
-			string argument = AlignmentLabelsSource.Invoke().Argument;
+			string argument = AlignmentLabelsSource.Invoke().Language;
 			LoadState target = state;
 			int attempts;
 			// The attempt value passed to Authenticate depends only on whether the startup

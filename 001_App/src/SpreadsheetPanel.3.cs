@@ -25,7 +25,7 @@ namespace App
 				string numberFormat = ResourceStrings.GetString(15162);
 				// Decimals come from the alignment labels so the caption number matches the
 				// precision shown elsewhere.
-				decimals = labels.DecimalPlaces;
+				decimals = labels.Precision;
 				text = Marker068.Create(prefix, caption, sheetTitle, NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, TokenIssuer.Create(ref decimals))));
 			}
 			else
@@ -112,7 +112,7 @@ namespace App
 				var numberIndex = EmbeddedPayload.ReadInt32(7660);
 				number = NumericValueReader.Invoke(InstanceHolder0593.Invoke(binding.Cell));
 				string numberFormat = ResourceStrings.GetString(15162);
-				decimals = labels.DecimalPlaces;
+				decimals = labels.Precision;
 				args[numberIndex] = NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, TokenIssuer.Create(ref decimals)));
 				text = ErrorFormatter.Create(format, args);
 			}
