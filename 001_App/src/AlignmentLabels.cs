@@ -59,6 +59,40 @@ namespace App
 
         public string AlternateLabel { get; set; }
 
+        public string Code { get; set; }
+
+        public ExportType ExportType { get; set; }
+
+        public string AddClosing { get; set; }
+
+        public string LimitPath { get; set; }
+
+        public bool NotCheckLevels { get; set; }
+
+        public bool NotCheckTypes { get; set; }
+
+        public bool IgnoreTopographyLevels { get; set; }
+
+        public bool IgnorePointLevels { get; set; }
+
+        public bool IgnoreCotLevels { get; set; }
+
+        public bool AddBetween { get; set; }
+
+        public bool SaveSettingsEnabled { get; set; }
+
+        public double PolyGeoZScale { get; set; }
+
+        public int PolyPointMultiplier { get; set; }
+
+        public int TruDPointMultiplier { get; set; }
+
+        public int YawPointMultiplier { get; set; }
+
+        public int AcadMultiplier { get; set; }
+
+        public int MultiYZ { get; set; }
+
         /// <summary>
         /// Reads the settings from the file; a missing or empty file gives the defaults.
         /// </summary>
@@ -108,5 +142,16 @@ namespace App
         public static AlignmentLabels Get() { return AlignmentLabels.Default; }
 
         public static AlignmentLabels Call() { return AlignmentLabels.Default; }
+    }
+
+    /// <summary>
+    /// The settings a SettingsForm edits.
+    /// </summary>
+    public static partial class SettingsAccess
+    {
+        public static AlignmentLabels GetSettings(SettingsForm form)
+        {
+            return form.TheConfig;
+        }
     }
 }

@@ -8,18 +8,18 @@ namespace App {
 		/// </summary>
 		private bool MatchesCode(CodeItem item)
 		{
-			return Settings.Code == item.Code;
+			return TheConfig.Code == item.Code;
 		}
 
 		private bool MatchesDevice(DeviceItem item)
 		{
 			// The enum is cast to int because the setting stores the device as an integer.
-			return (int)item.RenderingDevice == Settings.RenderingDevice;
+			return (int)item.RenderingDevice == TheConfig.RenderMode;
 		}
 
 		private bool MatchesLoadType(LoadTypeItem item)
 		{
-			return item.LoadType == Settings.LoadType;
+			return item.LoadType == TheConfig.DefaultKind;
 		}
 
 		/// <summary>

@@ -16,8 +16,8 @@ namespace App
             var settings = SettingsAccess.GetSettings(this);
             // Each drop-down needs a selected item of the expected type here. A null or mismatched
             // item throws, and the remaining fields stay uncopied.
-            settings.DeleteObjectType = (modeComboBox.SelectedItem as CodeItem).Code;
-            settings.ClearExisting = (int)(cacheModeBox.SelectedItem as DeviceItem).Value;
+            settings.Code = (modeComboBox.SelectedItem as CodeItem).Code;
+            settings.RenderMode = (int)(cacheModeBox.SelectedItem as DeviceItem).RenderingDevice;
             // EditValue must hold a boxed int; any other boxed type throws InvalidCastException on
             // unboxing.
             settings.ExportType = (ExportType)((int)displayModeGroup.EditValue);
@@ -32,7 +32,7 @@ namespace App
             settings.YawPointMultiplier = Convert.ToInt32(pageCountSpin.Value);
             settings.IgnoreTopographyLevels = persistCheck.Checked;
             settings.AddBetween = compressCheck.Checked;
-            settings.LoadType = (outputComboBox.SelectedItem as LoadTypeItem).Value;
+            settings.DefaultKind = (outputComboBox.SelectedItem as LoadTypeItem).LoadType;
             settings.AcadMultiplier = Convert.ToInt32(marginSpin.Value);
             settings.LimitPath = folderEdit.Text;
             settings.IgnorePointLevels = enabledCheck.Checked;
