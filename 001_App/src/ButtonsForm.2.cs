@@ -44,7 +44,7 @@ namespace App
 			}
 			// One mapper, built from the RptDxItemContext type, converts every text field below.
 			// ValidateForm receives the same instance.
-			mapper = new DisplayNameMapper(SingletonHolder145.Invoke(typeof(GalbeTix.Entity.Report.RptDxItemContext).TypeHandle));
+			mapper = new DisplayNameMapper(SingletonHolder145.Invoke(typeof(DimensionX.Entity.Report.RptDxItemContext).TypeHandle));
 			InstanceHolder1154.Invoke(this).PageNumber = mapper.ToDisplayCriteria(TextReader.Call(this.pageNumberEdit));
 			InstanceHolder1154.Invoke(this).Title = mapper.ToDisplayCriteria(TextReader.Call(this.titleEdit));
 			InstanceHolder1154.Invoke(this).Keywords = mapper.ToDisplayCriteria(TextReader.Call(this.keywordsEdit));

@@ -5,7 +5,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.DataAccess.UI.ExpressionEditor;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using GalbeTix.Entity.Report;
+using DimensionX.Entity.Report;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -16,7 +16,7 @@ using System.IO;
 using System.Drawing.Printing;
 
 
-using tblSetting = DoubleX.UserMgr.Client.tblSetting;
+using tblSetting = GarvaDex.UserMgr.Client.tblSetting;
 
 using DevExpress.XtraTreeList.Nodes;
 

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using GalbeTix.Entity.Report;
+using DimensionX.Entity.Report;
 
 namespace App
 {

@@ -1,4 +1,4 @@
-using GalbeTix.Entity.Report;
+using DimensionX.Entity.Report;
 
 namespace App
 {

@@ -38,7 +38,7 @@ namespace App
         /// </summary>
         private sealed class DescFilter
         {
-            public Func<GalbeTix.Entity.Report.RptDxObjectDescContext, bool> Filter;
+            public Func<DimensionX.Entity.Report.RptDxObjectDescContext, bool> Filter;
 
             internal bool Matches(EntryRecord column)
             {

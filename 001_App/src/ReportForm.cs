@@ -170,8 +170,8 @@ namespace App
                 // The user writes the filter with display names; this maps it to the criteria text
                 // CriteriaOperator.Parse can read. A syntax error in the expression throws here or
                 // in Parse and ends in the error box below.
-                string whereCondition = new DisplayNameMapper(typeof(GalbeTix.Entity.Report.RptDxObjectDescContext)).ToDisplayCriteria(path);
-                descFilter.Filter = CriteriaCompiler.ToPredicate<GalbeTix.Entity.Report.RptDxObjectDescContext>(CriteriaOperator.Parse(whereCondition), CriteriaCompilerDescriptor.Get<GalbeTix.Entity.Report.RptDxObjectDescContext>());
+                string whereCondition = new DisplayNameMapper(typeof(DimensionX.Entity.Report.RptDxObjectDescContext)).ToDisplayCriteria(path);
+                descFilter.Filter = CriteriaCompiler.ToPredicate<DimensionX.Entity.Report.RptDxObjectDescContext>(CriteriaOperator.Parse(whereCondition), CriteriaCompilerDescriptor.Get<DimensionX.Entity.Report.RptDxObjectDescContext>());
 
                 // Collect receives the page dictionary, the compiled match predicate and all six
                 // working lists by ref, so it may replace any of them. The lists are fields, so

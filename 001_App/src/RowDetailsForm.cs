@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using GalbeTix.Entity.Report;
+using DimensionX.Entity.Report;
 
 
 namespace App
