@@ -32,7 +32,7 @@ namespace App
             this.Font = AppearanceObject.DefaultFont;
             // The website link shows the stored value itself, and OpenLink opens that same text
             // when it is clicked.
-            linkLabel2.Text = AppConstants.ReadValue(ResourceStrings.GetString(182050));
+            linkLabel2.Text = AppConstants.GetSetting(ResourceStrings.GetString(182050));
             LocalizeLinks();
         }
 
@@ -160,7 +160,7 @@ namespace App
         {
             // The settings key is built from the startup path; when it reads as null or empty,
             // clicking the link does nothing.
-            string url = AppConstants.ReadValue(string.Format(ResourceStrings.GetString(181047), Application.StartupPath));
+            string url = AppConstants.GetSetting(string.Format(ResourceStrings.GetString(181047), Application.StartupPath));
             if (!string.IsNullOrEmpty(url))
             {
                 OpenLink(url);
@@ -169,7 +169,7 @@ namespace App
 
         private void linkLabel3_LinkClicked(object sender, EventArgs e)
         {
-            string url = AppConstants.ReadValue(string.Format(ResourceStrings.GetString(181080), Application.StartupPath));
+            string url = AppConstants.GetSetting(string.Format(ResourceStrings.GetString(181080), Application.StartupPath));
             if (!string.IsNullOrEmpty(url))
             {
                 OpenLink(url);
@@ -180,7 +180,7 @@ namespace App
         {
             // The same rule applies to the feedback address: when no address is configured, the
             // mail draft is not shown.
-            string address = AppConstants.ReadValue(string.Format(ResourceStrings.GetString(160314), Application.StartupPath));
+            string address = AppConstants.GetSetting(string.Format(ResourceStrings.GetString(160314), Application.StartupPath));
             if (!string.IsNullOrEmpty(address))
             {
                 using (MailDraft mail = new MailDraft

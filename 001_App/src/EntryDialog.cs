@@ -68,7 +68,7 @@ namespace App
         {
             base.OnShown(e);
 
-            infoLabel.Text = Answer(ResourceStrings.GetString(108990)) + AppConstants.ProductTitle;
+            infoLabel.Text = Answer(ResourceStrings.GetString(108990)) + Startup.ProductTitle;
             dateLabel.Text = Answer(ResourceStrings.GetString(109011)) + AppConstants.ReleaseDate.ToString(ResourceStrings.GetString(109032));
 
             string method, equip;

@@ -36,7 +36,7 @@ namespace App
         public LoginForm()
         {
             InitializeComponent();
-            this.Icon = IconManager.AppIcon;
+            this.Icon = Properties.Resources.AppIcon;
             // The splash screen stays up only while configuration loads and the first layout runs,
             // and it is disposed before the form is shown.
             using (SplashScreenController splash = new SplashScreenController())
@@ -325,7 +325,7 @@ namespace App
         {
             bool moduleEnabled = false, deviceEnabled = false;
             int interval = 0;
-            string settings = AppConstants.Decrypt(ResourceStrings.GetString(110248));
+            string settings = StringCipher.Decrypt(ResourceStrings.GetString(110248));
             char[] separator = new char[1];
             separator[0] = (char)EmbeddedPayload.ReadInt32(53256);
             // The decrypted settings must split into at least six fields. These lines are outside
@@ -343,8 +343,8 @@ namespace App
             // This query runs before the connection fields below are set and lies outside the try,
             // so its exceptions are not caught here.
             AppConstants.Query(userQuery, userArgs);
-            ConnectionInfo.Address = AppConstants.Decrypt(address);
-            ConnectionInfo.Account = AppConstants.Decrypt(account);
+            ConnectionInfo.Address = StringCipher.Decrypt(address);
+            ConnectionInfo.Account = StringCipher.Decrypt(account);
             try
             {
                 List<string> deviceResult = AppConstants.Query(deviceQuery, new List<string>());
@@ -401,7 +401,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                AppLog.Instance.Error(ex, ResourceStrings.GetString(110341));
+                Localizer.Instance.LogError(ex, ResourceStrings.GetString(110341));
                 this.Invoke(new ThreadStart(() => ShowError(ex)));
                 return false;
             }

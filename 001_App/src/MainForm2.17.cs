@@ -159,7 +159,7 @@ namespace App
 					int byteLength = EmbeddedPayload.ReadInt32(44008);
 					StaticSelfHolder005.Add(fileNamesList, TokenIssuer.Create(ref byteLength));
 					StaticSelfHolder005.Add(fileNamesList, InstanceHolder0846.Create());
-					var csvList = AppConstants.Execute(pdfSavePath, fileNamesList);
+					var csvList = AppConstants.Request(pdfSavePath, fileNamesList);
 					if (DuneRack.Count(csvList) > EmbeddedPayload.ReadInt32(44012))
 					{
 						if (!SingletonHolder059.IsEmpty(InstanceHolder139.GetAt(csvList, EmbeddedPayload.ReadInt32(44016))))

@@ -42,7 +42,7 @@ namespace App
             catch (FileNotFoundException) { listRecentFile = new List<PinEntry>(); return 0; }
             catch (Exception ex)
             {
-                UserLog.Inst().Add(ex, "RecentOpenedFile.cs->LoadFromFile()");
+                Localizer.Instance.LogError(ex, "RecentOpenedFile.cs->LoadFromFile()");
                 listRecentFile = new List<PinEntry>();
                 return 0;
             }
@@ -59,7 +59,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                UserLog.Inst().Add(ex, "RecentOpenedFile.cs->SaveToFile()");
+                Localizer.Instance.LogError(ex, "RecentOpenedFile.cs->SaveToFile()");
             }
         }
         /// <summary>
@@ -68,7 +68,7 @@ namespace App
         /// <returns>最近打开文档记录文件名称(全文路径)</returns>
         private static string GetRecentOpenedFileFullFilename()
         {
-            return Path.Combine(ModClass.SubSystemDataDirectory, RecentOpenedFilenName);
+            return Path.Combine(AlignmentLabels.Default.DataFolder, RecentOpenedFilenName);
         }
         /// <summary>
         /// 添加指定文件到文件打开记录中

@@ -166,7 +166,7 @@ namespace App
 		{
 			bool keyFlag = default;
 			bool noticeFlag = default;
-			string settings = AppConstants.Decode(ResourceStrings.GetString(110248));
+			string settings = StringCipher.Decrypt(ResourceStrings.GetString(110248));
 			char[] separators = new char[1] { '.' };
 			string[] parts = SingletonHolder1137.Apply(settings, separators);
 			string firstPart = parts[0];
@@ -178,18 +178,18 @@ namespace App
 			string query = versionQuery;
 			List<string> versionArguments = SingletonHolder050.Invoke();
 			StaticSelfHolder005.Apply(versionArguments, System.String.Concat(ResourceStrings.GetString(110259), SingletonHolder148.Invoke()));
-			List<string> versionResult = AppConstants.RunQuery(query, versionArguments);
+			List<string> versionResult = AppConstants.Query(query, versionArguments);
 			// The session values are set after the version query and before the access queries
 			// that follow.
-			SessionSettings.PrimaryValue = AppConstants.Decode(firstPart);
-			SessionSettings.SecondaryValue = AppConstants.Decode(secondPart);
+			ConnectionInfo.Address = StringCipher.Decrypt(firstPart);
+			ConnectionInfo.Account = StringCipher.Decrypt(secondPart);
 			try
 			{
-				List<string> accessResult = AppConstants.RunQuery(accessQuery, SingletonHolder050.Invoke());
+				List<string> accessResult = AppConstants.Query(accessQuery, SingletonHolder050.Invoke());
 				string keyText = keyQuery;
 				List<string> keyArguments = SingletonHolder050.Invoke();
-				StaticSelfHolder005.Apply(keyArguments, AppConstants.ClientId);
-				List<string> keyResult = AppConstants.RunQuery(keyText, keyArguments);
+				StaticSelfHolder005.Apply(keyArguments, AppConstants.UserId);
+				List<string> keyResult = AppConstants.Query(keyText, keyArguments);
 				// An empty access or key result is turned into an exception so it reaches the
 				// shared error dialog below.
 				if (DuneRack.Apply(accessResult) == 0 || DuneRack.Apply(keyResult) == 0)
@@ -206,9 +206,9 @@ namespace App
 					string machineId = TextFormatter.Invoke(ShellHelper.GetFirstWmiValue(), ResourceStrings.GetString(110317), ShellHelper.QueryWmiValue(ResourceStrings.GetString(72942)));
 					string noticeText = noticeQuery;
 					List<string> noticeArguments = SingletonHolder050.Invoke();
-					StaticSelfHolder005.Apply(noticeArguments, AppConstants.ClientId);
+					StaticSelfHolder005.Apply(noticeArguments, AppConstants.UserId);
 					StaticSelfHolder005.Apply(noticeArguments, machineId);
-					List<string> noticeResult = AppConstants.RunQuery(noticeText, noticeArguments);
+					List<string> noticeResult = AppConstants.Query(noticeText, noticeArguments);
 					// A non-empty text at element 1 of the notice result blocks startup. The
 					// session is cleared before the error is shown, and false makes RunLoad close
 					// the splash instead of opening the main window.
@@ -216,7 +216,7 @@ namespace App
 					{
 						if (!SingletonHolder059.Invoke(retryState.errorText = InstanceHolder139.Apply(noticeResult, 1)))
 						{
-							AppConstants.ClearSession();
+							AppConstants.Logout();
 							object result = Marker003.Invoke(this, new ThreadStart(retryState.ShowRetryError));
 							return false;
 						}

@@ -1,0 +1,35 @@
+namespace App
+{
+    using System.IO;
+
+    /// <summary>
+    /// Keeps a backup copy of a document before it is overwritten.
+    /// </summary>
+    public static partial class ActiveLite
+    {
+        private static string backupFolder;
+
+        /// <summary>
+        /// Sets the folder backups go to; until then a backup lies beside its file.
+        /// </summary>
+        public static void Initialize(string folder)
+        {
+            backupFolder = folder;
+        }
+
+        /// <summary>
+        /// Copies the file to its backup (the name with ".bak" added) and returns the backup's
+        /// path; null when the file does not exist.
+        /// </summary>
+        public static string BackupFile(string path)
+        {
+            if (!File.Exists(path))
+                return null;
+            string folder = string.IsNullOrEmpty(backupFolder) ? Path.GetDirectoryName(path) : backupFolder;
+            Directory.CreateDirectory(folder);
+            string backup = Path.Combine(folder, Path.GetFileName(path) + ".bak");
+            File.Copy(path, backup, true);
+            return backup;
+        }
+    }
+}
