@@ -37,6 +37,8 @@ namespace App
 
         public string DisplayFormat { get; set; }
 
+        public string ValueFormat { get; set; }
+
         public int Precision { get; set; }
 
         public bool IsLayoutView { get; set; }
@@ -64,8 +66,6 @@ namespace App
         public ExportType ExportType { get; set; }
 
         public string AddClosing { get; set; }
-
-        public string LimitPath { get; set; }
 
         public bool NotCheckLevels { get; set; }
 

@@ -34,7 +34,7 @@ namespace App
             settings.AddBetween = compressCheck.Checked;
             settings.DefaultKind = (outputComboBox.SelectedItem as LoadTypeItem).LoadType;
             settings.AcadMultiplier = Convert.ToInt32(marginSpin.Value);
-            settings.LimitPath = folderEdit.Text;
+            settings.ExcelDirectory = folderEdit.Text;
             settings.IgnorePointLevels = enabledCheck.Checked;
             settings.SaveSettingsEnabled = logCheck.Checked;
             settings.MultiYZ = Convert.ToInt32(spacingSpin.Value);

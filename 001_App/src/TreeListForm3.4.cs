@@ -231,21 +231,21 @@ namespace App {
             // IsExtend is mapped to 0 or 1 and compared with the configured value. The result
             // enables or disables the three items below.
             bool isEx = ((node.Tag as ColumnInfo2).IsExtend ? 1 : 0) == EmbeddedPayload.ReadInt32(73744);
-            DXMenuItem menuItem = new DXMenuItem(Localize(ResourceStrings.GetString(154892)), new EventHandler(OnShowPropertiesClick), global::WeldeVia.Properties.Resources.add, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73748)) { Enabled = EmbeddedPayload.ReadInt32(73752) != 0 };
+            DXMenuItem menuItem = new DXMenuItem(Localize(ResourceStrings.GetString(154892)), new EventHandler(OnShowPropertiesClick), global::App.Properties.Resources.add, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73748)) { Enabled = EmbeddedPayload.ReadInt32(73752) != 0 };
             // Each item keeps its node in Tag so its click handler knows which node it acts on.
             menuItem.Tag = node;
 
-            DXMenuItem viewMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(77364)), new EventHandler(OnConfirmClick), global::WeldeVia.Properties.Resources.input, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73756)) { BeginGroup = EmbeddedPayload.ReadInt32(73760) != 0 };
+            DXMenuItem viewMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(77364)), new EventHandler(OnConfirmClick), global::App.Properties.Resources.input, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73756)) { BeginGroup = EmbeddedPayload.ReadInt32(73760) != 0 };
             viewMenuItem.Enabled = isEx;
             viewMenuItem.Shortcut = (Shortcut)EmbeddedPayload.ReadInt32(73764);
             viewMenuItem.Tag = node;
 
-            DXMenuItem editMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(65032)), new EventHandler(OnSelectNodeClick), global::WeldeVia.Properties.Resources.Edit, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73768));
+            DXMenuItem editMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(65032)), new EventHandler(OnSelectNodeClick), global::App.Properties.Resources.Edit, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73768));
             editMenuItem.Enabled = isEx;
             editMenuItem.Shortcut = (Shortcut)EmbeddedPayload.ReadInt32(73772);
             editMenuItem.Tag = node;
 
-            DXMenuItem copyMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(65045)), new EventHandler(OnConfirmExpandClick), global::WeldeVia.Properties.Resources.copy, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73776));
+            DXMenuItem copyMenuItem = new DXMenuItem(Localize(ResourceStrings.GetString(65045)), new EventHandler(OnConfirmExpandClick), global::App.Properties.Resources.copy, (DXMenuItemPriority)EmbeddedPayload.ReadInt32(73776));
             copyMenuItem.BeginGroup = EmbeddedPayload.ReadInt32(73780) != 0;
             copyMenuItem.Enabled = isEx;
             copyMenuItem.Shortcut = (Shortcut)EmbeddedPayload.ReadInt32(73784);

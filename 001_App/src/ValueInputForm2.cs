@@ -33,7 +33,7 @@ namespace App
         {
             InitializeComponent();
 
-            this.Icon = global::WeldeVia.Properties.Resources.AppIcon;
+            this.Icon = global::App.Properties.Resources.AppIcon;
             // Cancel is the default result, so closing the window any other way than OK reports a
             // cancel.
             this.DialogResult = DialogResult.Cancel;
@@ -328,7 +328,7 @@ namespace App
             // 
             // buttonHelp
             // 
-            this.buttonHelp.ImageOptions.Image = global::WeldeVia.Properties.Resources.help16x16;
+            this.buttonHelp.ImageOptions.Image = global::App.Properties.Resources.help16x16;
             this.buttonHelp.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
             this.buttonHelp.Location = new System.Drawing.Point(13, 119);
             this.buttonHelp.Name = "buttonHelp";

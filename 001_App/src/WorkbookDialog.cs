@@ -25,7 +25,7 @@ namespace App
         public WorkbookDialog()
         {
             InitializeComponent();
-            this.Icon = Icon_Helper.GetPhoto();
+            this.Icon = Properties.Resources.AppIcon;
             InitLayout();
         }
         public Localizer Session
@@ -223,7 +223,7 @@ namespace App
             this.ClientSize = new System.Drawing.Size(567, 524);
             this.Controls.Add(this.AxSpreadsheetControl1);
             this.Controls.Add(this.ePanel);
-            this.Icon = Icon_Helper.DefaultIcon;
+            this.Icon = Properties.Resources.AppIcon;
             this.Name = "FrmFixtureManager";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "MainExcel";
