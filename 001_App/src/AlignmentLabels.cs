@@ -51,6 +51,8 @@ namespace App
 
         public bool IsSuspended { get; set; }
 
+        public bool FileHistoryIsPinAtFirst { get; set; }
+
         public bool PrimaryOption { get; set; }
 
         public bool SecondaryOption { get; set; }

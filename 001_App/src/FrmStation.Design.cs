@@ -165,7 +165,7 @@ namespace App
       // The checked state comes from whether any record in the list matches the shared selector,
       // so a single match applies that state to the whole list.
       SetPagesChecked(items,
-          SingletonHolder084.Exists(items, DelegateCache.Selectors.MatchesItem));
+          SingletonHolder084.Exists(items, DelegateCache.Instance.HasMatch));
     }
 
     private void OnRecordsSelectClick(object sender, EventArgs e)

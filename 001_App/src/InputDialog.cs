@@ -45,7 +45,7 @@ namespace App
             listValue = string.Empty;
             bindingList = new System.Collections.Generic.List<object>();
             InitializeComponent();
-            Icon = AppResources.Icon;
+            Icon = Properties.Resources.AppIcon;
             // The form starts with no result. Only btnOk_Click sets OK, which closes the dialog,
             // and Cancel comes from btnCancel.
             DialogResult = DialogResult.None;

@@ -80,9 +80,9 @@ namespace App
             if (index < 0)
             {
                 if (listRecentFile.Count == 0)
-                    listRecentFile.Add(new PinEntry { Filename = strFilename, IsPinned = Properties.Settings.Default.FileHistoryIsPinAtFirst });
+                    listRecentFile.Add(new PinEntry { Filename = strFilename, IsPinned = AlignmentLabels.Default.FileHistoryIsPinAtFirst });
                 else
-                    listRecentFile.Insert(0, new PinEntry { Filename = strFilename, IsPinned = Properties.Settings.Default.FileHistoryIsPinAtFirst ? true : false });
+                    listRecentFile.Insert(0, new PinEntry { Filename = strFilename, IsPinned = AlignmentLabels.Default.FileHistoryIsPinAtFirst ? true : false });
             }
             else
             {
