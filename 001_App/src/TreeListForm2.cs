@@ -35,7 +35,7 @@ namespace App
         public TreeListForm2()
         {
             InitializeComponent();
-            Icon = AppImages.AppIcon;
+            Icon = Properties.Resources.AppIcon;
             InitializeColumns();
         }
 
