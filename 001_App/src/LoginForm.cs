@@ -36,7 +36,7 @@ namespace App
         public LoginForm()
         {
             InitializeComponent();
-            this.Icon = IconManager.AppIcon;
+            this.Icon = Properties.Resources.AppIcon;
             // The splash screen stays up only while configuration loads and the first layout runs,
             // and it is disposed before the form is shown.
             using (SplashScreenController splash = new SplashScreenController())
@@ -46,7 +46,7 @@ namespace App
                 Startup.LoadAppConfig();
                 // Configuration must be loaded first, because this reads the saved language from
                 // it.
-                Startup.InitializeFileArgument(AppConfig.Instance.Language);
+                Startup.InitializeFileArgument(Startup.AppConfig.Language);
                 LayoutControls();
             }
         }
@@ -170,7 +170,7 @@ namespace App
             // Clicking the language already in use does nothing.
             if (Localizer.CurrentLanguage != language)
             {
-                AppConfig.Instance.Language = language;
+                Startup.AppConfig.Language = language;
                 Localizer.ApplyLanguage(language);
                 LayoutControls();
                 Startup.WriteErrorReport();
@@ -325,7 +325,7 @@ namespace App
         {
             bool moduleEnabled = false, deviceEnabled = false;
             int interval = 0;
-            string settings = AppConstants.Decrypt(ResourceStrings.GetString(110248));
+            string settings = StringCipher.Decrypt(ResourceStrings.GetString(110248));
             char[] separator = new char[1];
             separator[0] = (char)EmbeddedPayload.ReadInt32(53256);
             // The decrypted settings must split into at least six fields. These lines are outside
@@ -343,8 +343,8 @@ namespace App
             // This query runs before the connection fields below are set and lies outside the try,
             // so its exceptions are not caught here.
             AppConstants.Query(userQuery, userArgs);
-            ConnectionInfo.Address = AppConstants.Decrypt(address);
-            ConnectionInfo.Account = AppConstants.Decrypt(account);
+            ConnectionInfo.Address = StringCipher.Decrypt(address);
+            ConnectionInfo.Account = StringCipher.Decrypt(account);
             try
             {
                 List<string> deviceResult = AppConstants.Query(deviceQuery, new List<string>());
@@ -401,7 +401,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                AppLog.Instance.Error(ex, ResourceStrings.GetString(110341));
+                Localizer.Instance.LogError(ex, ResourceStrings.GetString(110341));
                 this.Invoke(new ThreadStart(() => ShowError(ex)));
                 return false;
             }
