@@ -1,0 +1,273 @@
+// Stand-in for the DevExpress WinForms suite: DevExpress.Utils and its sub-namespaces.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils.Design;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.Utils.Svg;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public enum VertAlignment { Default, Top, Center, Bottom }
+
+    public enum ToolTipAnchor { Default, Object, Cursor }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public enum WordWrap { Default, NoWrap, Wrap }
+
+    public partial class KeyShortcut
+    {
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+    }
+
+    public partial class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    public partial class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+    }
+
+    public partial class AppearanceObject
+    {
+        public static Font DefaultFont => Control.DefaultFont;
+        public Font Font { get; set; } = Control.DefaultFont;
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BorderColor { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+    }
+
+    public partial class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+
+    public partial class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+    }
+
+    public partial class ToolTipItemCollection : Collection<BaseToolTipItem>
+    {
+    }
+
+    public abstract partial class BaseToolTipItem
+    {
+    }
+
+    public partial class ToolTipItem : BaseToolTipItem
+    {
+        public string Text { get; set; } = "";
+    }
+
+    public partial class ToolTipTitleItem : ToolTipItem
+    {
+    }
+
+    public partial class ToolTipSeparatorItem : BaseToolTipItem
+    {
+    }
+
+    public partial class SuperToolTip
+    {
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
+    }
+
+    public partial class ToolTipControlInfo
+    {
+        public object Object { get; set; }
+        public string Text { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
+
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point position)
+        {
+            SelectedControl = control;
+            ControlMousePosition = position;
+        }
+        public Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    public partial class ToolTipController : Component
+    {
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+    }
+
+    public partial class ImageCollectionStreamer
+    {
+    }
+
+    public partial class ImageCollection : Component
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public ImageCollectionStreamer ImageStream { get; set; }
+        public List<Image> Images { get; } = new List<Image>();
+    }
+
+    public partial class SvgImageCollection : Component
+    {
+        private readonly Dictionary<string, SvgImage> images = new Dictionary<string, SvgImage>();
+        public SvgImageCollection() { }
+        public SvgImageCollection(IContainer container) { container?.Add(this); }
+        public void Add(string name, SvgImage image) { images[name] = image; }
+        public SvgImage this[string name] => images.TryGetValue(name, out SvgImage image) ? image : null;
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+
+    public partial class GraphicsCache
+    {
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+        public Graphics Graphics { get; }
+    }
+}
+
+namespace DevExpress.Utils.Design
+{
+    public interface ISvgPaletteProvider
+    {
+    }
+}
+
+namespace DevExpress.Utils.Svg
+{
+    public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
+
+    [Serializable]
+    public partial class SvgImage
+    {
+    }
+
+    public partial class SvgColor
+    {
+        public SvgColor(string name, Color value)
+        {
+            Name = name;
+            Value = value;
+        }
+        public string Name { get; }
+        public Color Value { get; }
+    }
+
+    public partial class SvgPalette : ISvgPaletteProvider
+    {
+        public List<SvgColor> Colors { get; } = new List<SvgColor>();
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    public enum DXMenuItemPriority { Normal, Low, High }
+
+    public partial class DXMenuItemCollection : Collection<DXMenuItem>
+    {
+    }
+
+    public partial class DXMenuItem
+    {
+        public DXMenuItem() : this("") { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) : this(caption) { Click += click; }
+        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
+        public DXMenuItem(string caption, EventHandler click, Image image, DXMenuItemPriority priority) : this(caption, click, image) { Priority = priority; }
+        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage) : this(caption, click) { SvgImage = svgImage; }
+        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage, DXMenuItemPriority priority) : this(caption, click, svgImage) { Priority = priority; }
+        public string Caption { get; set; }
+        public Image Image { get; set; }
+        public SvgImage SvgImage { get; set; }
+        public DXMenuItemPriority Priority { get; set; }
+        public bool BeginGroup { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public event EventHandler Click;
+        public void GenerateClickEvent() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public partial class DXSubMenuItem : DXMenuItem
+    {
+        public DXSubMenuItem() { }
+        public DXSubMenuItem(string caption) : base(caption) { }
+        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
+    }
+
+    public partial class DXPopupMenu : DXSubMenuItem
+    {
+        public void ShowPopup(Control control, Point position)
+        {
+            ContextMenuStrip strip = new ContextMenuStrip();
+            Fill(strip.Items, Items);
+            strip.Show(control, position);
+        }
+
+        private static void Fill(ToolStripItemCollection target, DXMenuItemCollection items)
+        {
+            foreach (DXMenuItem item in items)
+            {
+                if (!item.Visible)
+                {
+                    continue;
+                }
+                if (item.BeginGroup && target.Count > 0)
+                {
+                    target.Add(new ToolStripSeparator());
+                }
+                ToolStripMenuItem menuItem = new ToolStripMenuItem(item.Caption, item.Image) { Enabled = item.Enabled };
+                if (item is DXSubMenuItem sub)
+                {
+                    Fill(menuItem.DropDownItems, sub.Items);
+                }
+                else
+                {
+                    DXMenuItem source = item;
+                    menuItem.Click += (sender, e) => source.GenerateClickEvent();
+                }
+                target.Add(menuItem);
+            }
+        }
+    }
+}
+
+namespace DevExpress.Utils.Behaviors
+{
+    public partial class BehaviorManager : Component
+    {
+        public BehaviorManager() { }
+        public BehaviorManager(IContainer container) { container?.Add(this); }
+    }
+}

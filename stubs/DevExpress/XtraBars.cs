@@ -1,0 +1,362 @@
+// Stand-in for the DevExpress WinForms suite: DevExpress.XtraBars and its sub-namespaces.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+
+    public enum BarItemLinkAlignment { Default, Left, Right }
+
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+
+    [Flags]
+    public enum BarItemStyle { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+
+    public partial class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+    }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public partial class BarItemImageOptions
+    {
+        public Image Image { get; set; }
+        public Image LargeImage { get; set; }
+        public SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+
+    public partial class BarItem : Component
+    {
+        public string Caption { get; set; } = "";
+        public string Description { get; set; }
+        public string Hint { get; set; }
+        public bool Enabled { get; set; } = true;
+        public BarItemVisibility Visibility { get; set; }
+        public object Tag { get; set; }
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarItemStyle RibbonStyle { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemDoubleClick;
+
+        public virtual void PerformClick()
+        {
+            if (Enabled)
+            {
+                OnClick();
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            }
+        }
+
+        protected virtual void OnClick()
+        {
+        }
+    }
+
+    public partial class BarItemLink
+    {
+        public BarItemLink(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+    }
+
+    public partial class BarItemLinkCollection : Collection<BarItemLink>
+    {
+        public BarItemLink Add(BarItem item)
+        {
+            BarItemLink link = new BarItemLink(item);
+            Add(link);
+            return link;
+        }
+
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            BarItemLink link = Add(item);
+            link.BeginGroup = beginGroup;
+            return link;
+        }
+    }
+
+    public partial class BarButtonItem : BarItem
+    {
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
+        public bool Down { get; set; }
+    }
+
+    public partial class BarCheckItem : BarItem
+    {
+        private bool isChecked;
+
+        public bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked != value)
+                {
+                    isChecked = value;
+                    CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                }
+            }
+        }
+
+        public event ItemClickEventHandler CheckedChanged;
+
+        protected override void OnClick()
+        {
+            Checked = !Checked;
+        }
+    }
+
+    public partial class BarStaticItem : BarItem
+    {
+    }
+
+    public partial class BarHeaderItem : BarItem
+    {
+    }
+
+    public partial class BarSubItem : BarItem
+    {
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class BarButtonGroup : BarItem
+    {
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class BarEditItem : BarItem
+    {
+        private object editValue;
+
+        public RepositoryItem Edit { get; set; }
+
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (!Equals(editValue, value))
+                {
+                    editValue = value;
+                    EditValueChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+    }
+
+    public partial class BarItems : Collection<BarItem>
+    {
+        public void AddRange(BarItem[] items)
+        {
+            foreach (BarItem item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+
+    public partial class BarManager : Component
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public BarItems Items { get; } = new BarItems();
+    }
+
+    public partial class PopupControlContainer : PanelControl
+    {
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container?.Add(this); }
+        public bool ShowCloseButton { get; set; }
+        public bool ShowSizeGrip { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, OfficeUniversal, Office2019 }
+
+    public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
+
+    public delegate void LinksChangedEventHandler(CollectionChangeEventArgs e);
+
+    public partial class RibbonForm : XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+    }
+
+    public partial class RibbonBarItems : BarItems
+    {
+    }
+
+    public partial class RibbonBarManager : BarManager
+    {
+    }
+
+    public partial class RibbonPageGroup : Component
+    {
+        public RibbonPageGroup() { }
+        public RibbonPageGroup(string text) { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+    {
+    }
+
+    public partial class RibbonPage : Component
+    {
+        public RibbonPage() { }
+        public RibbonPage(string text) { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+    }
+
+    public partial class RibbonPageCollection : Collection<RibbonPage>
+    {
+    }
+
+    public partial class RibbonPageChangingEventArgs : CancelEventArgs
+    {
+        public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
+        public RibbonPage Page { get; }
+    }
+
+    public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
+
+    public partial class RibbonMergeEventArgs : EventArgs
+    {
+        public RibbonMergeEventArgs(RibbonControl mergedChild, RibbonControl mergeOwner)
+        {
+            MergedChild = mergedChild;
+            MergeOwner = mergeOwner;
+        }
+        public RibbonControl MergedChild { get; }
+        public RibbonControl MergeOwner { get; }
+    }
+
+    public delegate void RibbonMergeEventHandler(object sender, RibbonMergeEventArgs e);
+
+    public partial class RibbonControl : Control, ISupportInitialize
+    {
+        public RibbonBarItems Items { get; } = new RibbonBarItems();
+        public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
+        public RibbonStatusBar StatusBar { get; set; }
+        public RibbonControlStyle RibbonStyle { get; set; }
+        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class RibbonStatusBar : Control
+    {
+        public RibbonControl Ribbon { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class BackstageViewItemEventArgs : EventArgs
+    {
+        public BackstageViewItemEventArgs(BackstageViewItemBase item) { Item = item; }
+        public BackstageViewItemBase Item { get; }
+    }
+
+    public delegate void BackstageViewItemEventHandler(object sender, BackstageViewItemEventArgs e);
+
+    public partial class BackstageViewItemBase : Component
+    {
+        public string Caption { get; set; } = "";
+        public string Name { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public SuperToolTip SuperTip { get; set; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public event BackstageViewItemEventHandler ItemClick;
+
+        public void PerformClick()
+        {
+            ItemClick?.Invoke(this, new BackstageViewItemEventArgs(this));
+        }
+    }
+
+    public partial class BackstageViewButtonItem : BackstageViewItemBase
+    {
+    }
+
+    public partial class BackstageViewTabItem : BackstageViewItemBase
+    {
+        public BackstageViewClientControl ContentControl { get; set; }
+    }
+
+    public partial class BackstageViewItemSeparator : BackstageViewItemBase
+    {
+    }
+
+    public partial class BackstageViewClientControl : Panel
+    {
+    }
+
+    public partial class BackstageViewControl : Control, ISupportInitialize
+    {
+        public List<BackstageViewItemBase> Items { get; } = new List<BackstageViewItemBase>();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class RecentItemControl : Control
+    {
+        public string Title { get; set; }
+    }
+
+    public partial class RecentStackPanel : Component
+    {
+    }
+
+    public partial class RecentPinItem : Component
+    {
+        public string Caption { get; set; }
+        public string Description { get; set; }
+        public object Tag { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Commands
+{
+    public partial class CommandBarGalleryDropDown : Component
+    {
+        public CommandBarGalleryDropDown() { }
+        public CommandBarGalleryDropDown(IContainer container) { container?.Add(this); }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking
+{
+}

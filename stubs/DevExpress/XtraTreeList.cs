@@ -1,0 +1,729 @@
+// Stand-in for the DevExpress WinForms suite: DevExpress.XtraTreeList and its sub-namespaces.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Menu;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public enum HitInfoType { None, Empty, Cell, Column, Row, Button, StateImage, SelectImage, RowIndicator, Check }
+
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
+    public partial class TreeListHitInfo
+    {
+        public HitInfoType HitInfoType { get; internal set; }
+        public TreeListNode Node { get; internal set; }
+        public TreeListColumn Column { get; internal set; }
+        public Point MousePoint { get; internal set; }
+    }
+
+    public partial class TreeListOptionsView
+    {
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowTreeLines { get; set; } = true;
+        public bool ShowRoot { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public bool ShowColumns { get; set; } = true;
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+    }
+
+    public partial class TreeListOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+    }
+
+    public partial class TreeListOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+    }
+
+    public partial class TreeListOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableNodeMenu { get; set; } = true;
+        public bool ShowExpandCollapseItems { get; set; } = true;
+    }
+
+    public partial class NodeEventArgs : EventArgs
+    {
+        public NodeEventArgs(TreeListNode node) { Node = node; }
+        public TreeListNode Node { get; }
+    }
+
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+
+    public partial class FocusedNodeChangedEventArgs : NodeEventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
+        public TreeListNode OldNode { get; }
+    }
+
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+
+    public partial class BeforeFocusNodeEventArgs : CancelEventArgs
+    {
+        public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node)
+        {
+            OldNode = oldNode;
+            Node = node;
+        }
+        public TreeListNode OldNode { get; }
+        public TreeListNode Node { get; }
+        public bool CanFocus { get; set; } = true;
+    }
+
+    public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
+
+    public partial class BeforeDragNodeEventArgs : NodeEventArgs
+    {
+        public BeforeDragNodeEventArgs(TreeListNode node) : base(node) { }
+        public bool CanDrag { get; set; } = true;
+    }
+
+    public delegate void BeforeDragNodeEventHandler(object sender, BeforeDragNodeEventArgs e);
+
+    public partial class AfterDropNodeEventArgs : NodeEventArgs
+    {
+        public AfterDropNodeEventArgs(TreeListNode node, TreeListNode destinationNode) : base(node) { DestinationNode = destinationNode; }
+        public TreeListNode DestinationNode { get; }
+    }
+
+    public delegate void AfterDropNodeEventHandler(object sender, AfterDropNodeEventArgs e);
+
+    public partial class CalcNodeDragImageIndexEventArgs : NodeEventArgs
+    {
+        public CalcNodeDragImageIndexEventArgs(TreeListNode node, Point point, DragEventArgs dragArgs) : base(node)
+        {
+            PtClient = point;
+            DragArgs = dragArgs;
+        }
+        public int ImageIndex { get; set; } = -1;
+        public Point PtClient { get; }
+        public DragEventArgs DragArgs { get; }
+    }
+
+    public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
+
+    public partial class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(TreeListMenu menu, Point point, TreeListHitInfo hitInfo)
+        {
+            Menu = menu;
+            Point = point;
+            HitInfo = hitInfo;
+        }
+        public TreeListMenu Menu { get; }
+        public Point Point { get; }
+        public TreeListHitInfo HitInfo { get; }
+        public bool Allow { get; set; } = true;
+    }
+
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public partial class CustomDrawNodeCellEventArgs : EventArgs
+    {
+        public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, object cellValue, string cellText)
+        {
+            Cache = cache;
+            Bounds = bounds;
+            Appearance = appearance;
+            Node = node;
+            Column = column;
+            CellValue = cellValue;
+            CellText = cellText;
+        }
+        public GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public TreeListNode Node { get; }
+        public TreeListColumn Column { get; }
+        public object CellValue { get; }
+        public string CellText { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
+
+    public partial class TreeListSelection : Collection<TreeListNode>
+    {
+    }
+
+    public partial class TreeList : Control, ISupportInitialize
+    {
+        private TreeListNode focusedNode;
+        private int unboundLoad;
+
+        public TreeList()
+        {
+            Nodes = new TreeListNodes(this, null);
+            Columns = new TreeListColumnCollection(this);
+        }
+
+        public TreeListNodes Nodes { get; }
+        public TreeListColumnCollection Columns { get; }
+        public TreeListSelection Selection { get; } = new TreeListSelection();
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+        public ToolTipController ToolTipController { get; set; }
+        public object StateImageList { get; set; }
+        public object SelectImageList { get; set; }
+        public int RowHeight { get; set; } = 20;
+
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event BeforeFocusNodeEventHandler BeforeFocusNode;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+        public event BeforeDragNodeEventHandler BeforeDragNode;
+        public event AfterDropNodeEventHandler AfterDropNode;
+        public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
+
+        public TreeListNode FocusedNode
+        {
+            get => focusedNode;
+            set
+            {
+                if (focusedNode == value)
+                {
+                    return;
+                }
+                BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(focusedNode, value);
+                BeforeFocusNode?.Invoke(this, before);
+                if (!before.CanFocus)
+                {
+                    return;
+                }
+                TreeListNode old = focusedNode;
+                focusedNode = value;
+                Selection.Clear();
+                if (value != null)
+                {
+                    Selection.Add(value);
+                }
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                Invalidate();
+            }
+        }
+
+        public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public void BeginUpdate() { }
+        public void EndUpdate() { Invalidate(); }
+
+        public void BeginUnboundLoad() { unboundLoad++; }
+        public void EndUnboundLoad() { unboundLoad--; Invalidate(); }
+
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) => AppendNode(nodeData, parentNode, null);
+
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
+        {
+            TreeListNode node = new TreeListNode { Tag = tag };
+            if (nodeData is object[] values)
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    node.SetValue(i, values[i]);
+                }
+            }
+            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
+            return node;
+        }
+
+        public void ClearNodes()
+        {
+            Nodes.Clear();
+            FocusedNode = null;
+        }
+
+        public List<TreeListNode> GetNodeList()
+        {
+            List<TreeListNode> list = new List<TreeListNode>();
+            Collect(Nodes, list, null);
+            return list;
+        }
+
+        public TreeListNode FindNode(Predicate<TreeListNode> match)
+        {
+            List<TreeListNode> list = new List<TreeListNode>();
+            Collect(Nodes, list, match);
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        public TreeListNode[] FindNodes(Predicate<TreeListNode> match)
+        {
+            List<TreeListNode> list = new List<TreeListNode>();
+            Collect(Nodes, list, match);
+            return list.ToArray();
+        }
+
+        private static void Collect(TreeListNodes nodes, List<TreeListNode> list, Predicate<TreeListNode> match)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (match == null || match(node))
+                {
+                    list.Add(node);
+                }
+                Collect(node.Nodes, list, match);
+            }
+        }
+
+        public int AllNodesCount => GetNodeList().Count;
+
+        public object GetDataRecordByNode(TreeListNode node) => null;
+
+        public void SetNodeIndex(TreeListNode node, int index)
+        {
+            TreeListNodes owner = node.ParentNode == null ? Nodes : node.ParentNode.Nodes;
+            owner.Move(node, index);
+            Invalidate();
+        }
+
+        public void CollapseAll()
+        {
+            foreach (TreeListNode node in GetNodeList())
+            {
+                node.Expanded = false;
+            }
+            Invalidate();
+        }
+
+        public void ExpandAll()
+        {
+            foreach (TreeListNode node in GetNodeList())
+            {
+                node.Expanded = true;
+            }
+            Invalidate();
+        }
+
+        private List<TreeListNode> VisibleNodes()
+        {
+            List<TreeListNode> list = new List<TreeListNode>();
+            AddVisible(Nodes, list);
+            return list;
+        }
+
+        private static void AddVisible(TreeListNodes nodes, List<TreeListNode> list)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (!node.Visible)
+                {
+                    continue;
+                }
+                list.Add(node);
+                if (node.Expanded)
+                {
+                    AddVisible(node.Nodes, list);
+                }
+            }
+        }
+
+        private int HeaderHeight => OptionsView.ShowColumns ? RowHeight : 0;
+
+        private List<TreeListColumn> VisibleColumns()
+        {
+            List<TreeListColumn> list = new List<TreeListColumn>();
+            foreach (TreeListColumn column in Columns)
+            {
+                if (column.Visible)
+                {
+                    list.Add(column);
+                }
+            }
+            list.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+            return list;
+        }
+
+        public TreeListHitInfo CalcHitInfo(Point point)
+        {
+            TreeListHitInfo info = new TreeListHitInfo { MousePoint = point, HitInfoType = HitInfoType.Empty };
+            int x = 0;
+            foreach (TreeListColumn column in VisibleColumns())
+            {
+                if (point.X >= x && point.X < x + column.Width)
+                {
+                    info.Column = column;
+                }
+                x += column.Width;
+            }
+            if (point.Y < HeaderHeight)
+            {
+                info.HitInfoType = info.Column != null ? HitInfoType.Column : HitInfoType.None;
+                return info;
+            }
+            List<TreeListNode> rows = VisibleNodes();
+            int row = (point.Y - HeaderHeight) / RowHeight;
+            if (row < rows.Count)
+            {
+                info.Node = rows[row];
+                info.HitInfoType = HitInfoType.Cell;
+            }
+            return info;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            TreeListHitInfo info = CalcHitInfo(e.Location);
+            if (info.Node != null)
+            {
+                FocusedNode = info.Node;
+            }
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            TreeListHitInfo info = CalcHitInfo(e.Location);
+            if (info.Node != null && info.Node.HasChildren)
+            {
+                info.Node.Expanded = !info.Node.Expanded;
+                Invalidate();
+            }
+            base.OnMouseDoubleClick(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            TreeListHitInfo info = CalcHitInfo(e.Location);
+            TreeListMenu menu = info.Node != null ? new TreeListNodeMenu(this) { Node = info.Node } : new TreeListMenu(this);
+            PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(menu, e.Location, info);
+            PopupMenuShowing?.Invoke(this, args);
+            if (args.Allow && menu.Items.Count > 0)
+            {
+                menu.ShowPopup(this, e.Location);
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            GraphicsCache cache = new GraphicsCache(e.Graphics);
+            List<TreeListColumn> columns = VisibleColumns();
+            int x = 0;
+            foreach (TreeListColumn column in columns)
+            {
+                if (OptionsView.ShowColumns)
+                {
+                    Rectangle header = new Rectangle(x, 0, column.Width, RowHeight);
+                    ControlPaint.DrawButton(e.Graphics, header, ButtonState.Normal);
+                    TextRenderer.DrawText(e.Graphics, column.Caption, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                }
+                x += column.Width;
+            }
+            int y = HeaderHeight;
+            foreach (TreeListNode node in VisibleNodes())
+            {
+                x = 0;
+                bool focused = node == focusedNode;
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    TreeListColumn column = columns[i];
+                    int indent = i == 0 ? node.Level * 16 : 0;
+                    Rectangle bounds = new Rectangle(x + indent, y, column.Width - indent, RowHeight);
+                    AppearanceObject appearance = new AppearanceObject { Font = Font, ForeColor = focused ? SystemColors.HighlightText : ForeColor, BackColor = focused ? SystemColors.Highlight : BackColor };
+                    object value = node.GetValue(column);
+                    CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(cache, bounds, appearance, node, column, value, Convert.ToString(value));
+                    CustomDrawNodeCell?.Invoke(this, args);
+                    if (!args.Handled)
+                    {
+                        using (SolidBrush brush = new SolidBrush(appearance.BackColor))
+                        {
+                            e.Graphics.FillRectangle(brush, bounds);
+                        }
+                        TextRenderer.DrawText(e.Graphics, args.CellText, appearance.Font, bounds, appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    }
+                    x += column.Width;
+                }
+                y += RowHeight;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public partial class TreeListNode
+    {
+        private readonly Dictionary<int, object> values = new Dictionary<int, object>();
+
+        public TreeListNode()
+        {
+            Nodes = new TreeListNodes(null, this);
+        }
+
+        public TreeListNodes Nodes { get; }
+        public TreeListNodes Owner { get; internal set; }
+        public TreeList TreeList => Owner?.TreeList;
+        public TreeListNode ParentNode => Owner?.ParentNode;
+        public object Tag { get; set; }
+        public bool Checked { get; set; }
+        public bool Expanded { get; set; }
+        public bool Visible { get; set; } = true;
+        public int ImageIndex { get; set; } = -1;
+        public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get; set; } = -1;
+        public bool HasChildren => Nodes.Count > 0;
+        public bool Focused => TreeList != null && TreeList.FocusedNode == this;
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+        public int Id => TreeList == null ? -1 : TreeList.GetNodeList().IndexOf(this);
+
+        public TreeListNode FirstNode => Nodes.FirstNode;
+        public TreeListNode LastNode => Nodes.LastNode;
+        public TreeListNode PrevNode => Owner == null || Owner.IndexOf(this) <= 0 ? null : Owner[Owner.IndexOf(this) - 1];
+        public TreeListNode NextNode => Owner == null || Owner.IndexOf(this) >= Owner.Count - 1 ? null : Owner[Owner.IndexOf(this) + 1];
+
+        private int IndexOf(object columnId)
+        {
+            switch (columnId)
+            {
+                case int index:
+                    return index;
+                case TreeListColumn column:
+                    return column.AbsoluteIndex;
+                case string fieldName:
+                    TreeListColumn found = TreeList?.Columns[fieldName];
+                    return found == null ? -1 : found.AbsoluteIndex;
+                default:
+                    return -1;
+            }
+        }
+
+        public object GetValue(object columnId) => values.TryGetValue(IndexOf(columnId), out object value) ? value : null;
+
+        public string GetDisplayText(object columnId) => Convert.ToString(GetValue(columnId));
+
+        public void SetValue(object columnId, object value)
+        {
+            values[IndexOf(columnId)] = value;
+            TreeList?.Invalidate();
+        }
+
+        public void ExpandAll()
+        {
+            Expanded = true;
+            foreach (TreeListNode node in Nodes)
+            {
+                node.ExpandAll();
+            }
+        }
+    }
+
+    public partial class TreeListNodes : IEnumerable<TreeListNode>
+    {
+        private readonly List<TreeListNode> list = new List<TreeListNode>();
+        private readonly TreeList treeList;
+
+        internal TreeListNodes(TreeList treeList, TreeListNode parentNode)
+        {
+            this.treeList = treeList;
+            ParentNode = parentNode;
+        }
+
+        public TreeList TreeList => treeList ?? ParentNode?.TreeList;
+        public TreeListNode ParentNode { get; }
+        public int Count => list.Count;
+        public TreeListNode this[int index] => list[index];
+        public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
+        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
+
+        public int IndexOf(TreeListNode node) => list.IndexOf(node);
+
+        internal void Add(TreeListNode node)
+        {
+            node.Owner?.list.Remove(node);
+            node.Owner = this;
+            list.Add(node);
+            TreeList?.Invalidate();
+        }
+
+        public TreeListNode Add(object nodeData)
+        {
+            TreeList owner = TreeList;
+            if (owner != null)
+            {
+                return owner.AppendNode(nodeData, ParentNode);
+            }
+            TreeListNode node = new TreeListNode();
+            Add(node);
+            return node;
+        }
+
+        public void Remove(TreeListNode node)
+        {
+            if (list.Remove(node))
+            {
+                node.Owner = null;
+                TreeList owner = TreeList;
+                if (owner != null && owner.FocusedNode != null && (owner.FocusedNode == node || owner.FocusedNode.TreeList == null))
+                {
+                    owner.FocusedNode = null;
+                }
+                owner?.Invalidate();
+            }
+        }
+
+        public void Clear()
+        {
+            foreach (TreeListNode node in list)
+            {
+                node.Owner = null;
+            }
+            list.Clear();
+            TreeList?.Invalidate();
+        }
+
+        internal void Move(TreeListNode node, int index)
+        {
+            list.Remove(node);
+            list.Insert(Math.Max(0, Math.Min(index, list.Count)), node);
+        }
+
+        public IEnumerator<TreeListNode> GetEnumerator() => list.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
+    }
+}
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public partial class TreeListColumn
+    {
+        private bool visible = true;
+
+        public string Name { get; set; }
+        public string FieldName { get; set; } = "";
+        public string Caption { get; set; } = "";
+        public int Width { get; set; } = 100;
+        public int VisibleIndex { get; set; }
+        public int AbsoluteIndex { get; internal set; } = -1;
+        public TreeList TreeList { get; internal set; }
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                visible = value;
+                TreeList?.Invalidate();
+            }
+        }
+    }
+
+    public partial class TreeListColumnCollection : IEnumerable<TreeListColumn>
+    {
+        private readonly List<TreeListColumn> list = new List<TreeListColumn>();
+        private readonly TreeList treeList;
+
+        internal TreeListColumnCollection(TreeList treeList) { this.treeList = treeList; }
+
+        public int Count => list.Count;
+        public TreeListColumn this[int index] => list[index];
+        public TreeListColumn this[string fieldName] => list.Find(column => column.FieldName == fieldName);
+
+        public TreeListColumn Add()
+        {
+            TreeListColumn column = new TreeListColumn();
+            Add(column);
+            return column;
+        }
+
+        public void Add(TreeListColumn column)
+        {
+            column.AbsoluteIndex = list.Count;
+            column.TreeList = treeList;
+            list.Add(column);
+            treeList.Invalidate();
+        }
+
+        public void AddRange(TreeListColumn[] columns)
+        {
+            foreach (TreeListColumn column in columns)
+            {
+                Add(column);
+            }
+        }
+
+        public IEnumerator<TreeListColumn> GetEnumerator() => list.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
+    }
+}
+
+namespace DevExpress.XtraTreeList.Menu
+{
+    public partial class TreeListMenu : DXPopupMenu
+    {
+        public TreeListMenu(TreeList treeList) { TreeList = treeList; }
+        public TreeList TreeList { get; }
+    }
+
+    public partial class TreeListNodeMenu : TreeListMenu
+    {
+        public TreeListNodeMenu(TreeList treeList) : base(treeList) { }
+        public TreeListNode Node { get; internal set; }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Localization
+{
+    public enum TreeListStringId { MenuPopup, MenuColumn, MenuFooter, MenuGroupPanel, MenuColumnNotSort, InplaceEditorCalcButtonTooltip, InplaceEditorPickDateButtonTooltip, InplaceEditorPickImageButtonTooltip, RainDropText }
+
+    public partial class TreeListLocalizer
+    {
+        public static TreeListLocalizer Active { get; set; } = new TreeListResLocalizer();
+
+        public virtual string GetLocalizedString(TreeListStringId id) => id.ToString();
+    }
+
+    public partial class TreeListResLocalizer : TreeListLocalizer
+    {
+    }
+}
+
+namespace DevExpress.XtraTreeList.Data
+{
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
+namespace DevExpress.XtraTreeList.ViewInfo
+{
+}
+
+namespace DevExpress.XtraTreeList.Operations
+{
+}
+
+namespace DevExpress.XtraTreeList.Nodes.Operations
+{
+}
