@@ -20,4 +20,7 @@ namespace DevExpress.Data
 
 namespace DevExpress.Data.Browsing
 {
+    public partial class DataContext
+    {
+    }
 }

@@ -26,6 +26,8 @@ namespace DevExpress.Utils
 
     public enum WordWrap { Default, NoWrap, Wrap }
 
+    public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
+
     public partial class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
@@ -40,6 +42,7 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
+        public bool UseLinkColor { get; set; }
     }
 
     public partial class TextOptions
@@ -56,6 +59,8 @@ namespace DevExpress.Utils
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
+        public FontStyle FontStyleDelta { get; set; }
+        public float FontSizeDelta { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
     }
@@ -72,6 +77,19 @@ namespace DevExpress.Utils
 
     public partial class ToolTipItemCollection : Collection<BaseToolTipItem>
     {
+        public ToolTipTitleItem AddTitle(string text)
+        {
+            ToolTipTitleItem item = new ToolTipTitleItem { Text = text };
+            Add(item);
+            return item;
+        }
+
+        public ToolTipSeparatorItem AddSeparator()
+        {
+            ToolTipSeparatorItem item = new ToolTipSeparatorItem();
+            Add(item);
+            return item;
+        }
     }
 
     public abstract partial class BaseToolTipItem
@@ -99,6 +117,7 @@ namespace DevExpress.Utils
     public partial class ToolTipControlInfo
     {
         public object Object { get; set; }
+        public string Title { get; set; }
         public string Text { get; set; }
         public SuperToolTip SuperTip { get; set; }
     }
@@ -121,6 +140,8 @@ namespace DevExpress.Utils
     {
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
+        public int AutoPopDelay { get; set; } = 5000;
+        public int InitialDelay { get; set; } = 500;
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
     }
 
@@ -154,6 +175,15 @@ namespace DevExpress.Utils.Drawing
     {
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; }
+        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
+        public Pen GetPen(Color color) => new Pen(color);
+        public void FillRectangle(Brush brush, Rectangle bounds) => Graphics.FillRectangle(brush, bounds);
+        public void DrawRectangle(Pen pen, Rectangle bounds) => Graphics.DrawRectangle(pen, bounds);
+        public void DrawImage(Image image, Rectangle bounds) => Graphics.DrawImage(image, bounds);
+
+        public void DrawSvgImage(SvgImage image, Rectangle bounds, ISvgPaletteProvider palette)
+        {
+        }
     }
 }
 
@@ -166,11 +196,18 @@ namespace DevExpress.Utils.Design
 
 namespace DevExpress.Utils.Svg
 {
-    public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
-
     [Serializable]
     public partial class SvgImage
     {
+    }
+
+    public static partial class SvgPaletteHelper
+    {
+        public static ISvgPaletteProvider GetSvgPalette(UserLookAndFeel lookAndFeel, ObjectState state)
+        {
+            SvgPalette palette = DevExpress.Skins.CommonSkins.GetSkin(lookAndFeel).SvgPalettes[DevExpress.Skins.Skin.DefaultSkinPaletteName];
+            return palette.CustomPalette ?? palette;
+        }
     }
 
     public partial class SvgColor
@@ -187,6 +224,7 @@ namespace DevExpress.Utils.Svg
     public partial class SvgPalette : ISvgPaletteProvider
     {
         public List<SvgColor> Colors { get; } = new List<SvgColor>();
+        public SvgPalette CustomPalette { get; set; }
     }
 }
 
@@ -212,6 +250,7 @@ namespace DevExpress.Utils.Menu
         public SvgImage SvgImage { get; set; }
         public DXMenuItemPriority Priority { get; set; }
         public bool BeginGroup { get; set; }
+        public Shortcut Shortcut { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
@@ -269,5 +308,12 @@ namespace DevExpress.Utils.Behaviors
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
+    }
+}
+
+namespace DevExpress.Utils.Extensions
+{
+    public static partial class ControlExtensions
+    {
     }
 }

@@ -20,9 +20,6 @@ namespace DevExpress.XtraBars
 
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
 
-    [Flags]
-    public enum BarItemStyle { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-
     public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item) { Item = item; }
@@ -52,7 +49,6 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemPaintStyle PaintStyle { get; set; }
-        public BarItemStyle RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
@@ -359,4 +355,7 @@ namespace DevExpress.XtraBars.Commands
 
 namespace DevExpress.XtraBars.Docking
 {
+    public partial class DockManager : Component
+    {
+    }
 }

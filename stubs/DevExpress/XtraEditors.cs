@@ -21,6 +21,8 @@ namespace DevExpress.XtraEditors
 
     public enum SplitFixedPanel { Panel1, Panel2, None }
 
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+
     public enum ScrollUIMode { Default, Classic, Desktop, Touch, Fluent }
 
     public static partial class WindowsFormsSettings
@@ -54,6 +56,7 @@ namespace DevExpress.XtraEditors
 
     public partial class LabelControl : Label
     {
+        public new BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -186,6 +189,8 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItem Properties { get; }
 
+        public string ToolTip { get; set; }
+
         protected Control Editor { get; private set; }
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
@@ -251,6 +256,8 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        public virtual void Reset() => EditValue = null;
+
         protected virtual void ShowValue(object value)
         {
             Text = value is IFormattable formattable ? formattable.ToString(null, CultureInfo.CurrentCulture) : Convert.ToString(value, CultureInfo.CurrentCulture);
@@ -300,6 +307,18 @@ namespace DevExpress.XtraEditors
 
         protected virtual Control CreateEditor() => new TextBox();
 
+        public int SelectionStart
+        {
+            get => (Editor as TextBox)?.SelectionStart ?? 0;
+            set
+            {
+                if (Editor is TextBox box)
+                {
+                    box.SelectionStart = value;
+                }
+            }
+        }
+
         protected override void ApplyProperties()
         {
             if (Editor is TextBox box)
@@ -328,6 +347,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        public void ScrollToCaret() => ((TextBox)Editor).ScrollToCaret();
     }
 
     public partial class ButtonEdit : TextEdit
@@ -473,6 +494,80 @@ namespace DevExpress.XtraEditors
         }
 
         protected override object ParseText(string text) => decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal number) ? number : EditValue;
+
+        public event EventHandler ValueChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public partial class BreadCrumbNode
+    {
+        public BreadCrumbNode() : this("", null) { }
+
+        public BreadCrumbNode(string caption, object value)
+        {
+            Caption = caption;
+            Value = value;
+            ChildNodes = new BreadCrumbNodeCollection(this);
+        }
+
+        public string Caption { get; set; }
+        public object Value { get; set; }
+        public BreadCrumbNode ParentNode { get; internal set; }
+        public BreadCrumbNodeCollection ChildNodes { get; }
+    }
+
+    public partial class BreadCrumbNodeCollection : Collection<BreadCrumbNode>
+    {
+        private readonly BreadCrumbNode owner;
+
+        internal BreadCrumbNodeCollection(BreadCrumbNode owner) { this.owner = owner; }
+
+        protected override void InsertItem(int index, BreadCrumbNode item) { item.ParentNode = owner; base.InsertItem(index, item); }
+        protected override void SetItem(int index, BreadCrumbNode item) { item.ParentNode = owner; base.SetItem(index, item); }
+    }
+
+    public partial class BreadCrumbSelectedNodeChangedEventArgs : EventArgs
+    {
+        public BreadCrumbSelectedNodeChangedEventArgs(BreadCrumbNode node) { Node = node; }
+        public BreadCrumbNode Node { get; }
+    }
+
+    public delegate void BreadCrumbSelectedNodeChangedEventHandler(object sender, BreadCrumbSelectedNodeChangedEventArgs e);
+
+    public partial class BreadCrumbEdit : ButtonEdit
+    {
+        private BreadCrumbNode selectedNode;
+
+        public new RepositoryItemBreadCrumbEdit Properties => (RepositoryItemBreadCrumbEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemBreadCrumbEdit();
+
+        public BreadCrumbNode SelectedNode
+        {
+            get => selectedNode;
+            set
+            {
+                if (selectedNode == value)
+                {
+                    return;
+                }
+                selectedNode = value;
+                List<string> path = new List<string>();
+                for (BreadCrumbNode node = value; node != null; node = node.ParentNode)
+                {
+                    path.Insert(0, node.Caption);
+                }
+                Text = string.Join(" > ", path);
+                SelectedNodeChanged?.Invoke(this, new BreadCrumbSelectedNodeChangedEventArgs(value));
+            }
+        }
+
+        public event BreadCrumbSelectedNodeChangedEventHandler SelectedNodeChanged;
     }
 
     public partial class CheckEdit : BaseEdit
@@ -855,6 +950,13 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
     }
+
+    public partial class MaskSettings
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public void Set(string name, object value) => values[name] = value;
+    }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -890,6 +992,8 @@ namespace DevExpress.XtraEditors.Repository
         private int maxLength;
 
         public MaskProperties Mask { get; } = new MaskProperties();
+
+        public MaskSettings MaskSettings { get; } = new MaskSettings();
 
         public bool UseSystemPasswordChar
         {
@@ -939,6 +1043,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemFontEdit : RepositoryItemComboBox
     {
+    }
+
+    public partial class RepositoryItemBreadCrumbEdit : RepositoryItemButtonEdit
+    {
+        public BreadCrumbNodeCollection Nodes { get; } = new BreadCrumbNodeCollection(null);
+        public object Images { get; set; }
+        public int RootImageIndex { get; set; } = -1;
     }
 
     public partial class RepositoryItemColorPickEdit : RepositoryItemButtonEdit
@@ -1000,6 +1111,18 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public partial class RepositoryItemZoomTrackBar : RepositoryItem
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical }
+}
+
+namespace DevExpress.XtraEditors.Filtering
+{
+    public partial class FilterControl : Control
     {
     }
 }

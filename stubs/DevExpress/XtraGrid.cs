@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -61,6 +63,27 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public partial class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, int rowHandle, GridColumn column, object cellValue)
+        {
+            Cache = cache;
+            Bounds = bounds;
+            RowHandle = rowHandle;
+            Column = column;
+            CellValue = cellValue;
+        }
+        public GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public Rectangle Bounds { get; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
     public partial class BaseView : Component, ISupportInitialize
     {
         private GridControl gridControl;
@@ -85,12 +108,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     value.MainView = this;
                 }
-                value.KeyDown += (sender, e) => KeyDown?.Invoke(this, e);
-                value.MouseDown += (sender, e) => MouseDown?.Invoke(this, e);
-                value.MouseUp += (sender, e) => MouseUp?.Invoke(this, e);
-                value.MouseMove += (sender, e) => MouseMove?.Invoke(this, e);
-                value.DoubleClick += (sender, e) => DoubleClick?.Invoke(this, e);
+                Attach(value);
             }
+        }
+
+        protected virtual void Attach(GridControl control)
+        {
+            control.KeyDown += (sender, e) => KeyDown?.Invoke(this, e);
+            control.MouseDown += (sender, e) => MouseDown?.Invoke(this, e);
+            control.MouseUp += (sender, e) => MouseUp?.Invoke(this, e);
+            control.MouseMove += (sender, e) => MouseMove?.Invoke(this, e);
+            control.DoubleClick += (sender, e) => DoubleClick?.Invoke(this, e);
         }
 
         public bool Focused => gridControl != null && gridControl.Focused;
@@ -133,12 +161,93 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ReadOnly { get; set; }
     }
 
+    public partial class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            CellValue = cellValue;
+            Appearance = appearance;
+        }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public partial class RowHeightEventArgs : EventArgs
+    {
+        public RowHeightEventArgs(int rowHandle, int rowHeight)
+        {
+            RowHandle = rowHandle;
+            RowHeight = rowHeight;
+        }
+        public int RowHandle { get; }
+        public int RowHeight { get; set; }
+    }
+
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
+
     public partial class GridView : BaseView
     {
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowHeightEventHandler CalcRowHeight;
+
+        protected override void Attach(GridControl control)
+        {
+            base.Attach(control);
+            control.SelectionChanged += (sender, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1));
+            control.CellFormatting += OnCellFormatting;
+            control.CellPainting += OnCellPainting;
+            control.RowsAdded += OnRowsAdded;
+        }
+
+        private static GridColumn ToColumn(DataGridViewColumn column) => new GridColumn { Name = column.Name, FieldName = column.DataPropertyName, Caption = column.HeaderText };
+
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            AppearanceObject appearance = new AppearanceObject { Font = e.CellStyle.Font ?? GridControl.Font, ForeColor = e.CellStyle.ForeColor, BackColor = e.CellStyle.BackColor };
+            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ToColumn(GridControl.Columns[e.ColumnIndex]), e.Value, appearance));
+            e.CellStyle.ForeColor = appearance.ForeColor;
+            e.CellStyle.BackColor = appearance.BackColor;
+            e.CellStyle.Font = new Font(appearance.Font.FontFamily, appearance.Font.Size + appearance.FontSizeDelta, appearance.Font.Style | appearance.FontStyleDelta);
+        }
+
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, e.RowIndex, ToColumn(GridControl.Columns[e.ColumnIndex]), e.Value);
+            CustomDrawCell(this, args);
+            e.Handled = args.Handled;
+        }
+
+        private void OnRowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && CalcRowHeight != null; i++)
+            {
+                RowHeightEventArgs args = new RowHeightEventArgs(i, GridControl.Rows[i].Height);
+                CalcRowHeight(this, args);
+                GridControl.Rows[i].Height = Math.Max(2, args.RowHeight);
+            }
+        }
+
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public DrawFocusRectStyle DrawFocusRectStyle { get; set; }
         public BorderStyles BorderStyle { get; set; }
 
         public int RowCount => GridControl?.Rows.Count ?? 0;
@@ -218,8 +327,14 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
+    public partial class TileView : BaseView
+    {
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
+    public partial class LayoutView : BaseView
+    {
+    }
 }

@@ -9,7 +9,10 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -32,7 +35,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndicator { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowTreeLines { get; set; } = true;
+        public DefaultBoolean ShowTreeLines { get; set; }
         public bool ShowRoot { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
@@ -132,6 +135,9 @@ namespace DevExpress.XtraTreeList
         public Point Point { get; }
         public TreeListHitInfo HitInfo { get; }
         public bool Allow { get; set; } = true;
+        public bool ShowMenu { get; set; } = true;
+        public bool ShowCustomizationMenu { get; set; } = true;
+        public bool Handled { get; set; }
     }
 
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -184,6 +190,8 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public ToolTipController ToolTipController { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public BaseEdit ActiveEditor => null;
         public object StateImageList { get; set; }
         public object SelectImageList { get; set; }
         public int RowHeight { get; set; } = 20;
@@ -248,6 +256,11 @@ namespace DevExpress.XtraTreeList
             }
             (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
             return node;
+        }
+
+        public void DeleteNode(TreeListNode node)
+        {
+            node?.Owner?.Remove(node);
         }
 
         public void ClearNodes()
@@ -417,7 +430,7 @@ namespace DevExpress.XtraTreeList
             TreeListMenu menu = info.Node != null ? new TreeListNodeMenu(this) { Node = info.Node } : new TreeListMenu(this);
             PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(menu, e.Location, info);
             PopupMenuShowing?.Invoke(this, args);
-            if (args.Allow && menu.Items.Count > 0)
+            if (args.Allow && args.ShowMenu && menu.Items.Count > 0)
             {
                 menu.ShowPopup(this, e.Location);
             }
@@ -486,6 +499,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode => Owner?.ParentNode;
         public object Tag { get; set; }
         public bool Checked { get; set; }
+        public bool Selected { get; set; }
         public bool Expanded { get; set; }
         public bool Visible { get; set; } = true;
         public int ImageIndex { get; set; } = -1;
@@ -526,6 +540,8 @@ namespace DevExpress.XtraTreeList.Nodes
             values[IndexOf(columnId)] = value;
             TreeList?.Invalidate();
         }
+
+        public void Remove() => Owner?.Remove(this);
 
         public void ExpandAll()
         {
@@ -615,9 +631,27 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
+    public partial class TreeListOptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public partial class TreeListOptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+    }
+
     public partial class TreeListColumn
     {
         private bool visible = true;
+
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
+        public UnboundColumnType UnboundType { get; set; }
+        public FormatInfo Format { get; } = new FormatInfo();
 
         public string Name { get; set; }
         public string FieldName { get; set; } = "";
@@ -686,6 +720,7 @@ namespace DevExpress.XtraTreeList.Menu
     {
         public TreeListMenu(TreeList treeList) { TreeList = treeList; }
         public TreeList TreeList { get; }
+        public void Show(Point position) => ShowPopup(TreeList, position);
     }
 
     public partial class TreeListNodeMenu : TreeListMenu
@@ -718,12 +753,21 @@ namespace DevExpress.XtraTreeList.Data
 
 namespace DevExpress.XtraTreeList.ViewInfo
 {
+    public partial class TreeListViewInfo
+    {
+    }
 }
 
 namespace DevExpress.XtraTreeList.Operations
 {
+    public abstract partial class TreeListOperation
+    {
+    }
 }
 
 namespace DevExpress.XtraTreeList.Nodes.Operations
 {
+    public abstract partial class TreeListNodesOperation
+    {
+    }
 }
