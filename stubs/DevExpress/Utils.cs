@@ -120,6 +120,26 @@ namespace DevExpress.Utils
         public string Title { get; set; }
         public string Text { get; set; }
         public SuperToolTip SuperTip { get; set; }
+
+        internal string GetHint()
+        {
+            List<string> lines = new List<string>();
+            foreach (string line in new[] { Title, Text })
+            {
+                if (!string.IsNullOrEmpty(line))
+                {
+                    lines.Add(line);
+                }
+            }
+            if (SuperTip != null)
+            {
+                foreach (BaseToolTipItem item in SuperTip.Items)
+                {
+                    lines.Add(item is ToolTipItem text ? text.Text : "");
+                }
+            }
+            return string.Join(Environment.NewLine, lines);
+        }
     }
 
     public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -138,30 +158,66 @@ namespace DevExpress.Utils
 
     public partial class ToolTipController : Component
     {
+        private readonly ToolTip toolTip = new ToolTip();
+        private object activeObject;
+
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public int AutoPopDelay { get; set; } = 5000;
         public int InitialDelay { get; set; } = 500;
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        internal void Attach(Control control)
+        {
+            control.MouseMove += (sender, e) => ShowHint(control, e.Location);
+            control.MouseLeave += (sender, e) =>
+            {
+                activeObject = null;
+                toolTip.Hide(control);
+            };
+        }
+
+        private void ShowHint(Control control, Point position)
+        {
+            ToolTipControllerGetActiveObjectInfoEventArgs args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, position);
+            GetActiveObjectInfo?.Invoke(this, args);
+            object current = args.Info?.Object;
+            if (current != null && Equals(current, activeObject))
+            {
+                return;
+            }
+            activeObject = current;
+            if (args.Info == null)
+            {
+                toolTip.Hide(control);
+                return;
+            }
+            toolTip.InitialDelay = InitialDelay;
+            toolTip.Show(args.Info.GetHint(), control, position.X + 16, position.Y + 16, AutoPopDelay);
+        }
     }
 
     public partial class ImageCollectionStreamer
     {
     }
 
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollectionStreamer ImageStream { get; set; }
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    public partial class SvgImageCollection : Component
+    public partial class SvgImageCollection : Component, ISupportInitialize
     {
         private readonly Dictionary<string, SvgImage> images = new Dictionary<string, SvgImage>();
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void Add(string name, SvgImage image) { images[name] = image; }
         public SvgImage this[string name] => images.TryGetValue(name, out SvgImage image) ? image : null;
     }
@@ -304,10 +360,12 @@ namespace DevExpress.Utils.Menu
 
 namespace DevExpress.Utils.Behaviors
 {
-    public partial class BehaviorManager : Component
+    public partial class BehaviorManager : Component, ISupportInitialize
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

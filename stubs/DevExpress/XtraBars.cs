@@ -187,6 +187,14 @@ namespace DevExpress.XtraBars
         public PopupControlContainer(IContainer container) { container?.Add(this); }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
+
+        public void ShowPopup(Point location)
+        {
+            ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            Visible = true;
+            dropDown.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size });
+            dropDown.Show(location);
+        }
     }
 }
 

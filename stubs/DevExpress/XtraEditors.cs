@@ -202,7 +202,6 @@ namespace DevExpress.XtraEditors
         protected void Host(Control editor)
         {
             Editor = editor;
-            editor.Dock = DockStyle.Fill;
             editor.TextChanged += (sender, e) => OnEditorTextChanged();
             editor.KeyDown += (sender, e) => OnKeyDown(e);
             editor.KeyPress += (sender, e) => OnKeyPress(e);
@@ -211,8 +210,18 @@ namespace DevExpress.XtraEditors
             editor.DoubleClick += (sender, e) => OnDoubleClick(e);
             editor.MouseDown += (sender, e) => OnMouseDown(e);
             editor.MouseUp += (sender, e) => OnMouseUp(e);
+            editor.MouseMove += (sender, e) => OnMouseMove(e);
             Controls.Add(editor);
             ApplyProperties();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (Editor != null)
+            {
+                Editor.Bounds = ClientRectangle;
+            }
         }
 
         public override string Text
@@ -630,7 +639,17 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
 
-        public ToolTipController ToolTipController { get; set; }
+        private ToolTipController toolTipController;
+
+        public ToolTipController ToolTipController
+        {
+            get => toolTipController;
+            set
+            {
+                toolTipController = value;
+                value?.Attach(this);
+            }
+        }
 
         private TableLayoutPanel Panel => (TableLayoutPanel)Editor;
 
@@ -646,6 +665,7 @@ namespace DevExpress.XtraEditors
             {
                 RadioButton button = new RadioButton { Text = item.Description, Enabled = item.Enabled && !Properties.ReadOnly, Checked = Equals(item.Value, EditValue), AutoSize = true };
                 RadioGroupItem source = item;
+                button.MouseMove += (sender, e) => OnMouseMove(new MouseEventArgs(e.Button, e.Clicks, e.X + button.Left, e.Y + button.Top, e.Delta));
                 button.CheckedChanged += (sender, e) =>
                 {
                     if (button.Checked)

@@ -69,8 +69,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
     }
 
-    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-
     public partial class FocusedNodeChangedEventArgs : NodeEventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
@@ -189,7 +187,18 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
-        public ToolTipController ToolTipController { get; set; }
+        private ToolTipController toolTipController;
+
+        public ToolTipController ToolTipController
+        {
+            get => toolTipController;
+            set
+            {
+                toolTipController = value;
+                value?.Attach(this);
+            }
+        }
+
         public BorderStyles BorderStyle { get; set; }
         public BaseEdit ActiveEditor => null;
         public object StateImageList { get; set; }
@@ -635,6 +644,7 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool ReadOnly { get; set; }
     }
