@@ -11,37 +11,27 @@ namespace DevExpress.LookAndFeel
 {
     public partial class SkinSvgPalette
     {
-        public SkinSvgPalette(string skinName, string paletteName)
-        {
-            SkinName = skinName;
-            PaletteName = paletteName;
-        }
+        internal SkinSvgPalette(string skinName) { SkinName = skinName; }
 
-        public string SkinName { get; }
-        public string PaletteName { get; }
+        internal string SkinName { get; }
 
         public static partial class Office2019Colorful
         {
-            public static SkinSvgPalette Pine { get; } = new SkinSvgPalette("Office 2019 Colorful", "Pine");
+            public static SkinSvgPalette Pine { get; } = new SkinSvgPalette("Office 2019 Colorful");
         }
 
         public static partial class Office2019Black
         {
-            public static SkinSvgPalette Pine { get; } = new SkinSvgPalette("Office 2019 Black", "Pine");
+            public static SkinSvgPalette Pine { get; } = new SkinSvgPalette("Office 2019 Black");
         }
     }
 
     public partial class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-        public string SkinName { get; private set; } = "";
-        public string ActiveSvgPaletteName { get; private set; } = "";
+        internal string SkinName { get; private set; } = "";
 
-        public void SetSkinStyle(SkinSvgPalette palette)
-        {
-            SkinName = palette.SkinName;
-            ActiveSvgPaletteName = palette.PaletteName;
-        }
+        public void SetSkinStyle(SkinSvgPalette palette) => SkinName = palette.SkinName;
     }
 
     public static partial class LookAndFeelHelper
@@ -64,20 +54,18 @@ namespace DevExpress.Skins
 
         private static readonly Dictionary<string, Skin> Skins = new Dictionary<string, Skin>();
 
-        public Skin(string name)
+        private Skin()
         {
-            Name = name;
             SvgPalettes[DefaultSkinPaletteName] = new SvgPalette();
         }
 
-        public string Name { get; }
         public Dictionary<string, SvgPalette> SvgPalettes { get; } = new Dictionary<string, SvgPalette>();
 
         internal static Skin Get(string name)
         {
             if (!Skins.TryGetValue(name, out Skin skin))
             {
-                skin = new Skin(name);
+                skin = new Skin();
                 Skins[name] = skin;
             }
             return skin;

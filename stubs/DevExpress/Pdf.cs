@@ -16,13 +16,11 @@ namespace DevExpress.XtraPdfViewer
         public PdfCursorMode CursorMode { get; set; }
         public PdfZoomMode ZoomMode { get; set; }
         public PdfNavigationPanePageVisibility NavigationPanePageVisibility { get; set; }
-        public string DocumentFilePath { get; private set; }
-        public byte[] Document { get; private set; }
+        private byte[] document;
 
         public void LoadDocument(string path)
         {
-            Document = File.ReadAllBytes(path);
-            DocumentFilePath = path;
+            document = File.ReadAllBytes(path);
             Invalidate();
         }
 
@@ -31,9 +29,8 @@ namespace DevExpress.XtraPdfViewer
             using (MemoryStream copy = new MemoryStream())
             {
                 stream.CopyTo(copy);
-                Document = copy.ToArray();
+                document = copy.ToArray();
             }
-            DocumentFilePath = null;
             Invalidate();
         }
     }

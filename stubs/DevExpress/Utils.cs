@@ -18,13 +18,9 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
-    public enum VertAlignment { Default, Top, Center, Bottom }
-
     public enum ToolTipAnchor { Default, Object, Cursor }
 
     public enum FormatType { None, Numeric, DateTime, Custom }
-
-    public enum WordWrap { Default, NoWrap, Wrap }
 
     public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
 
@@ -40,16 +36,12 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
         public bool UseLinkColor { get; set; }
     }
 
     public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     public partial class AppearanceObject
@@ -58,7 +50,6 @@ namespace DevExpress.Utils
         public Font Font { get; set; } = Control.DefaultFont;
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public float FontSizeDelta { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
@@ -298,20 +289,19 @@ namespace DevExpress.Utils.Menu
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { Click += click; }
         public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
-        public DXMenuItem(string caption, EventHandler click, Image image, DXMenuItemPriority priority) : this(caption, click, image) { Priority = priority; }
+        public DXMenuItem(string caption, EventHandler click, Image image, DXMenuItemPriority priority) : this(caption, click, image) { }
         public DXMenuItem(string caption, EventHandler click, SvgImage svgImage) : this(caption, click) { SvgImage = svgImage; }
-        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage, DXMenuItemPriority priority) : this(caption, click, svgImage) { Priority = priority; }
+        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage, DXMenuItemPriority priority) : this(caption, click, svgImage) { }
         public string Caption { get; set; }
         public Image Image { get; set; }
         public SvgImage SvgImage { get; set; }
-        public DXMenuItemPriority Priority { get; set; }
         public bool BeginGroup { get; set; }
         public Shortcut Shortcut { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public event EventHandler Click;
-        public void GenerateClickEvent() { Click?.Invoke(this, EventArgs.Empty); }
+        internal void GenerateClickEvent() { Click?.Invoke(this, EventArgs.Empty); }
     }
 
     public partial class DXSubMenuItem : DXMenuItem

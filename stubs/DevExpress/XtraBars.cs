@@ -31,7 +31,6 @@ namespace DevExpress.XtraBars
     public partial class BarItemImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
     }
@@ -39,17 +38,11 @@ namespace DevExpress.XtraBars
     public partial class BarItem : Component
     {
         public string Caption { get; set; } = "";
-        public string Description { get; set; }
-        public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
         public object Tag { get; set; }
-        public string Name { get; set; }
-        public int Id { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public BarItemPaintStyle PaintStyle { get; set; }
-        public BarItemLinkAlignment Alignment { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
 
@@ -64,30 +57,6 @@ namespace DevExpress.XtraBars
 
         protected virtual void OnClick()
         {
-        }
-    }
-
-    public partial class BarItemLink
-    {
-        public BarItemLink(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-    }
-
-    public partial class BarItemLinkCollection : Collection<BarItemLink>
-    {
-        public BarItemLink Add(BarItem item)
-        {
-            BarItemLink link = new BarItemLink(item);
-            Add(link);
-            return link;
-        }
-
-        public BarItemLink Add(BarItem item, bool beginGroup)
-        {
-            BarItemLink link = Add(item);
-            link.BeginGroup = beginGroup;
-            return link;
         }
     }
 
@@ -133,12 +102,10 @@ namespace DevExpress.XtraBars
 
     public partial class BarSubItem : BarItem
     {
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public partial class BarButtonGroup : BarItem
     {
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public partial class BarEditItem : BarItem
@@ -209,7 +176,6 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
     }
 
     public partial class RibbonBarItems : BarItems
@@ -228,7 +194,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public partial class RibbonPageGroupCollection : Collection<RibbonPageGroup>
@@ -259,13 +224,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class RibbonMergeEventArgs : EventArgs
     {
-        public RibbonMergeEventArgs(RibbonControl mergedChild, RibbonControl mergeOwner)
-        {
-            MergedChild = mergedChild;
-            MergeOwner = mergeOwner;
-        }
-        public RibbonControl MergedChild { get; }
-        public RibbonControl MergeOwner { get; }
     }
 
     public delegate void RibbonMergeEventHandler(object sender, RibbonMergeEventArgs e);
@@ -274,17 +232,12 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonBarItems Items { get; } = new RibbonBarItems();
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
-        public RibbonStatusBar StatusBar { get; set; }
-        public RibbonControlStyle RibbonStyle { get; set; }
-        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public partial class RibbonStatusBar : Control
     {
-        public RibbonControl Ribbon { get; set; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public partial class BackstageViewItemEventArgs : EventArgs
@@ -298,9 +251,7 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class BackstageViewItemBase : Component
     {
         public string Caption { get; set; } = "";
-        public string Name { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public event BackstageViewItemEventHandler ItemClick;
@@ -317,7 +268,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class BackstageViewTabItem : BackstageViewItemBase
     {
-        public BackstageViewClientControl ContentControl { get; set; }
     }
 
     public partial class BackstageViewItemSeparator : BackstageViewItemBase
@@ -346,9 +296,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class RecentPinItem : Component
     {
-        public string Caption { get; set; }
-        public string Description { get; set; }
-        public object Tag { get; set; }
     }
 }
 

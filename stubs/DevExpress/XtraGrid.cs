@@ -201,7 +201,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void Attach(GridControl control)
         {
             base.Attach(control);
-            control.SelectionChanged += (sender, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1));
+            control.SelectionChanged += (sender, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             control.CellFormatting += OnCellFormatting;
             control.CellPainting += OnCellPainting;
             control.RowsAdded += OnRowsAdded;

@@ -23,12 +23,7 @@ namespace DevExpress.XtraTab
 
     public partial class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
@@ -36,12 +31,8 @@ namespace DevExpress.XtraTab
 
     public partial class XtraTabControl : TabControl, ISupportInitialize
     {
-        private XtraTabPage previous;
-
         public BorderStyles BorderStyle { get; set; }
         public BorderStyles BorderStylePage { get; set; }
-        public TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
 
         public XtraTabPage SelectedTabPage
         {
@@ -54,9 +45,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            XtraTabPage page = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
-            previous = page;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(SelectedTabPage));
         }
 
         public void BeginInit() { }
@@ -66,11 +55,9 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraTabbedMdi
 {
-    public partial class XtraTabbedMdiManager : Component, DevExpress.XtraTab.IXtraTabProperties
+    public partial class XtraTabbedMdiManager : Component
     {
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
-        public Form MdiParent { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
     }
 }

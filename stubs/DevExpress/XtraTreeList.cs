@@ -38,7 +38,6 @@ namespace DevExpress.XtraTreeList
         public DefaultBoolean ShowTreeLines { get; set; }
         public bool ShowRoot { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
         public DrawFocusRectStyle FocusRectStyle { get; set; }
     }
 
@@ -71,20 +70,14 @@ namespace DevExpress.XtraTreeList
 
     public partial class FocusedNodeChangedEventArgs : NodeEventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode node) : base(node) { }
     }
 
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
     public partial class BeforeFocusNodeEventArgs : CancelEventArgs
     {
-        public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node)
-        {
-            OldNode = oldNode;
-            Node = node;
-        }
-        public TreeListNode OldNode { get; }
+        public BeforeFocusNodeEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
         public bool CanFocus { get; set; } = true;
     }
@@ -94,44 +87,34 @@ namespace DevExpress.XtraTreeList
     public partial class BeforeDragNodeEventArgs : NodeEventArgs
     {
         public BeforeDragNodeEventArgs(TreeListNode node) : base(node) { }
-        public bool CanDrag { get; set; } = true;
     }
 
     public delegate void BeforeDragNodeEventHandler(object sender, BeforeDragNodeEventArgs e);
 
     public partial class AfterDropNodeEventArgs : NodeEventArgs
     {
-        public AfterDropNodeEventArgs(TreeListNode node, TreeListNode destinationNode) : base(node) { DestinationNode = destinationNode; }
-        public TreeListNode DestinationNode { get; }
+        public AfterDropNodeEventArgs(TreeListNode node) : base(node) { }
     }
 
     public delegate void AfterDropNodeEventHandler(object sender, AfterDropNodeEventArgs e);
 
     public partial class CalcNodeDragImageIndexEventArgs : NodeEventArgs
     {
-        public CalcNodeDragImageIndexEventArgs(TreeListNode node, Point point, DragEventArgs dragArgs) : base(node)
-        {
-            PtClient = point;
-            DragArgs = dragArgs;
-        }
+        public CalcNodeDragImageIndexEventArgs(TreeListNode node) : base(node) { }
         public int ImageIndex { get; set; } = -1;
-        public Point PtClient { get; }
-        public DragEventArgs DragArgs { get; }
     }
 
     public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
 
     public partial class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(TreeListMenu menu, Point point, TreeListHitInfo hitInfo)
+        public PopupMenuShowingEventArgs(TreeListMenu menu, Point point)
         {
             Menu = menu;
             Point = point;
-            HitInfo = hitInfo;
         }
         public TreeListMenu Menu { get; }
         public Point Point { get; }
-        public TreeListHitInfo HitInfo { get; }
         public bool Allow { get; set; } = true;
         public bool ShowMenu { get; set; } = true;
         public bool ShowCustomizationMenu { get; set; } = true;
@@ -142,7 +125,7 @@ namespace DevExpress.XtraTreeList
 
     public partial class CustomDrawNodeCellEventArgs : EventArgs
     {
-        public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, object cellValue, string cellText)
+        public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, object cellValue)
         {
             Cache = cache;
             Bounds = bounds;
@@ -150,7 +133,6 @@ namespace DevExpress.XtraTreeList
             Node = node;
             Column = column;
             CellValue = cellValue;
-            CellText = cellText;
         }
         public GraphicsCache Cache { get; }
         public Graphics Graphics => Cache.Graphics;
@@ -159,7 +141,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
         public object CellValue { get; }
-        public string CellText { get; set; }
         public bool Handled { get; set; }
     }
 
@@ -222,20 +203,19 @@ namespace DevExpress.XtraTreeList
                 {
                     return;
                 }
-                BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(focusedNode, value);
+                BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(value);
                 BeforeFocusNode?.Invoke(this, before);
                 if (!before.CanFocus)
                 {
                     return;
                 }
-                TreeListNode old = focusedNode;
                 focusedNode = value;
                 Selection.Clear();
                 if (value != null)
                 {
                     Selection.Add(value);
                 }
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(value));
                 Invalidate();
             }
         }
@@ -331,15 +311,6 @@ namespace DevExpress.XtraTreeList
             Invalidate();
         }
 
-        public void ExpandAll()
-        {
-            foreach (TreeListNode node in GetNodeList())
-            {
-                node.Expanded = true;
-            }
-            Invalidate();
-        }
-
         private List<TreeListNode> VisibleNodes()
         {
             List<TreeListNode> list = new List<TreeListNode>();
@@ -363,7 +334,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        private int HeaderHeight => OptionsView.ShowColumns ? RowHeight : 0;
+        private int HeaderHeight => RowHeight;
 
         private List<TreeListColumn> VisibleColumns()
         {
@@ -375,7 +346,7 @@ namespace DevExpress.XtraTreeList
                     list.Add(column);
                 }
             }
-            list.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+            list.Sort((a, b) => a.VisibleIndex != b.VisibleIndex ? a.VisibleIndex.CompareTo(b.VisibleIndex) : a.AbsoluteIndex.CompareTo(b.AbsoluteIndex));
             return list;
         }
 
@@ -437,7 +408,7 @@ namespace DevExpress.XtraTreeList
             }
             TreeListHitInfo info = CalcHitInfo(e.Location);
             TreeListMenu menu = info.Node != null ? new TreeListNodeMenu(this) { Node = info.Node } : new TreeListMenu(this);
-            PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(menu, e.Location, info);
+            PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(menu, e.Location);
             PopupMenuShowing?.Invoke(this, args);
             if (args.Allow && args.ShowMenu && menu.Items.Count > 0)
             {
@@ -453,12 +424,9 @@ namespace DevExpress.XtraTreeList
             int x = 0;
             foreach (TreeListColumn column in columns)
             {
-                if (OptionsView.ShowColumns)
-                {
-                    Rectangle header = new Rectangle(x, 0, column.Width, RowHeight);
-                    ControlPaint.DrawButton(e.Graphics, header, ButtonState.Normal);
-                    TextRenderer.DrawText(e.Graphics, column.Caption, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-                }
+                Rectangle header = new Rectangle(x, 0, column.Width, RowHeight);
+                ControlPaint.DrawButton(e.Graphics, header, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, column.Caption, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 x += column.Width;
             }
             int y = HeaderHeight;
@@ -473,7 +441,7 @@ namespace DevExpress.XtraTreeList
                     Rectangle bounds = new Rectangle(x + indent, y, column.Width - indent, RowHeight);
                     AppearanceObject appearance = new AppearanceObject { Font = Font, ForeColor = focused ? SystemColors.HighlightText : ForeColor, BackColor = focused ? SystemColors.Highlight : BackColor };
                     object value = node.GetValue(column);
-                    CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(cache, bounds, appearance, node, column, value, Convert.ToString(value));
+                    CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(cache, bounds, appearance, node, column, value);
                     CustomDrawNodeCell?.Invoke(this, args);
                     if (!args.Handled)
                     {
@@ -481,7 +449,7 @@ namespace DevExpress.XtraTreeList
                         {
                             e.Graphics.FillRectangle(brush, bounds);
                         }
-                        TextRenderer.DrawText(e.Graphics, args.CellText, appearance.Font, bounds, appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                        TextRenderer.DrawText(e.Graphics, Convert.ToString(value), appearance.Font, bounds, appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                     }
                     x += column.Width;
                 }
@@ -513,16 +481,12 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Visible { get; set; } = true;
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
-        public int StateImageIndex { get; set; } = -1;
         public bool HasChildren => Nodes.Count > 0;
         public bool Focused => TreeList != null && TreeList.FocusedNode == this;
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
         public int Id => TreeList == null ? -1 : TreeList.GetNodeList().IndexOf(this);
 
         public TreeListNode FirstNode => Nodes.FirstNode;
-        public TreeListNode LastNode => Nodes.LastNode;
-        public TreeListNode PrevNode => Owner == null || Owner.IndexOf(this) <= 0 ? null : Owner[Owner.IndexOf(this) - 1];
-        public TreeListNode NextNode => Owner == null || Owner.IndexOf(this) >= Owner.Count - 1 ? null : Owner[Owner.IndexOf(this) + 1];
 
         private int IndexOf(object columnId)
         {
@@ -551,15 +515,6 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public void Remove() => Owner?.Remove(this);
-
-        public void ExpandAll()
-        {
-            Expanded = true;
-            foreach (TreeListNode node in Nodes)
-            {
-                node.ExpandAll();
-            }
-        }
     }
 
     public partial class TreeListNodes : IEnumerable<TreeListNode>
@@ -578,7 +533,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
         public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
-        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
 
         public int IndexOf(TreeListNode node) => list.IndexOf(node);
 
@@ -656,30 +610,40 @@ namespace DevExpress.XtraTreeList.Columns
 
     public partial class TreeListColumn
     {
-        private bool visible = true;
+        private int visibleIndex = -1;
 
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
         public UnboundColumnType UnboundType { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
-
         public string Name { get; set; }
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
         public int Width { get; set; } = 100;
-        public int VisibleIndex { get; set; }
-        public int AbsoluteIndex { get; internal set; } = -1;
+        internal int AbsoluteIndex { get; set; } = -1;
         public TreeList TreeList { get; internal set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
-        public bool Visible
+        public int VisibleIndex
         {
-            get => visible;
+            get => visibleIndex;
             set
             {
-                visible = value;
+                visibleIndex = value;
                 TreeList?.Invalidate();
+            }
+        }
+
+        public bool Visible
+        {
+            get => visibleIndex >= 0;
+            set
+            {
+                if (value != Visible)
+                {
+                    VisibleIndex = value ? int.MaxValue : -1;
+                }
             }
         }
     }
