@@ -33,12 +33,12 @@ namespace DevExpress.XtraEditors
     public partial class XtraForm : Form
     {
         public FormBorderEffect FormBorderEffect { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 
     public partial class XtraUserControl : UserControl
     {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 
     public partial class SimpleButtonImageOptions
@@ -104,11 +104,20 @@ namespace DevExpress.XtraEditors
     public partial class SplitContainerControl : SplitContainer
     {
         private SplitPanelVisibility panelVisibility;
+        private int splitterPosition;
+        private bool applying;
 
         public SplitContainerControl()
         {
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
+            SplitterMoved += (sender, e) =>
+            {
+                if (!applying)
+                {
+                    splitterPosition = SplitterDistance;
+                }
+            };
         }
 
         public new SplitGroupPanel Panel1 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
@@ -122,9 +131,32 @@ namespace DevExpress.XtraEditors
 
         public int SplitterPosition
         {
-            get => SplitterDistance;
-            set => SplitterDistance = value;
+            get => splitterPosition;
+            set
+            {
+                splitterPosition = value;
+                ApplySplitterPosition();
+            }
         }
+
+        private void ApplySplitterPosition()
+        {
+            int max = (Orientation == Orientation.Vertical ? Width : Height) - Panel2MinSize - SplitterWidth;
+            if (max >= Panel1MinSize)
+            {
+                applying = true;
+                SplitterDistance = Math.Max(Panel1MinSize, Math.Min(splitterPosition, max));
+                applying = false;
+            }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ApplySplitterPosition();
+        }
+
+
 
         public new SplitFixedPanel FixedPanel
         {

@@ -184,7 +184,9 @@ namespace DevExpress.XtraTreeList
         public BaseEdit ActiveEditor => null;
         public object StateImageList { get; set; }
         public object SelectImageList { get; set; }
-        public int RowHeight { get; set; } = 20;
+        public int RowHeight { get; set; } = -1;
+
+        private int Row => RowHeight > 0 ? RowHeight : Font.Height + 4;
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
@@ -334,7 +336,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        private int HeaderHeight => RowHeight;
+        private int HeaderHeight => Row;
 
         private List<TreeListColumn> VisibleColumns()
         {
@@ -368,7 +370,7 @@ namespace DevExpress.XtraTreeList
                 return info;
             }
             List<TreeListNode> rows = VisibleNodes();
-            int row = (point.Y - HeaderHeight) / RowHeight;
+            int row = (point.Y - HeaderHeight) / Row;
             if (row < rows.Count)
             {
                 info.Node = rows[row];
@@ -424,7 +426,7 @@ namespace DevExpress.XtraTreeList
             int x = 0;
             foreach (TreeListColumn column in columns)
             {
-                Rectangle header = new Rectangle(x, 0, column.Width, RowHeight);
+                Rectangle header = new Rectangle(x, 0, column.Width, Row);
                 ControlPaint.DrawButton(e.Graphics, header, ButtonState.Normal);
                 TextRenderer.DrawText(e.Graphics, column.Caption, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 x += column.Width;
@@ -438,7 +440,7 @@ namespace DevExpress.XtraTreeList
                 {
                     TreeListColumn column = columns[i];
                     int indent = i == 0 ? node.Level * 16 : 0;
-                    Rectangle bounds = new Rectangle(x + indent, y, column.Width - indent, RowHeight);
+                    Rectangle bounds = new Rectangle(x + indent, y, column.Width - indent, Row);
                     AppearanceObject appearance = new AppearanceObject { Font = Font, ForeColor = focused ? SystemColors.HighlightText : ForeColor, BackColor = focused ? SystemColors.Highlight : BackColor };
                     object value = node.GetValue(column);
                     CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(cache, bounds, appearance, node, column, value);
@@ -453,7 +455,7 @@ namespace DevExpress.XtraTreeList
                     }
                     x += column.Width;
                 }
-                y += RowHeight;
+                y += Row;
             }
         }
     }
