@@ -26,8 +26,7 @@ namespace DevExpress.Utils
 
     public partial class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     public partial class AppearanceOptions
@@ -210,7 +209,6 @@ namespace DevExpress.Utils
         public void BeginInit() { }
         public void EndInit() { }
         public void Add(string name, SvgImage image) { images[name] = image; }
-        public SvgImage this[string name] => images.TryGetValue(name, out SvgImage image) ? image : null;
     }
 }
 
@@ -286,12 +284,21 @@ namespace DevExpress.Utils.Menu
     public partial class DXMenuItem
     {
         public DXMenuItem() : this("") { }
+
         public DXMenuItem(string caption) { Caption = caption; }
-        public DXMenuItem(string caption, EventHandler click) : this(caption) { Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
-        public DXMenuItem(string caption, EventHandler click, Image image, DXMenuItemPriority priority) : this(caption, click, image) { }
-        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage) : this(caption, click) { SvgImage = svgImage; }
-        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage, DXMenuItemPriority priority) : this(caption, click, svgImage) { }
+
+        public DXMenuItem(string caption, EventHandler click, Image image, DXMenuItemPriority priority) : this(caption)
+        {
+            Click += click;
+            Image = image;
+        }
+
+        public DXMenuItem(string caption, EventHandler click, SvgImage svgImage, DXMenuItemPriority priority) : this(caption)
+        {
+            Click += click;
+            SvgImage = svgImage;
+        }
+
         public string Caption { get; set; }
         public Image Image { get; set; }
         public SvgImage SvgImage { get; set; }

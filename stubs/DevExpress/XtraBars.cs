@@ -62,8 +62,6 @@ namespace DevExpress.XtraBars
 
     public partial class BarButtonItem : BarItem
     {
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
         public bool Down { get; set; }
     }
 
@@ -188,8 +186,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class RibbonPageGroup : Component
     {
-        public RibbonPageGroup() { }
-        public RibbonPageGroup(string text) { Text = text; }
         public string Text { get; set; } = "";
         public string Name { get; set; }
         public bool Enabled { get; set; } = true;
@@ -202,8 +198,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class RibbonPage : Component
     {
-        public RibbonPage() { }
-        public RibbonPage(string text) { Text = text; }
         public string Text { get; set; } = "";
         public string Name { get; set; }
         public bool Visible { get; set; } = true;

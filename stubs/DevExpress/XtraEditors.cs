@@ -779,21 +779,7 @@ namespace DevExpress.XtraEditors
 
     public static partial class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
 
@@ -956,8 +942,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class RadioGroupItem
     {
-        public RadioGroupItem() { }
-
         public RadioGroupItem(object value, string description) : this(value, description, true) { }
 
         public RadioGroupItem(object value, string description, bool enabled)
