@@ -433,7 +433,7 @@ namespace DevExpress.XtraEditors
             }
             Box.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             Box.Enabled = !Properties.ReadOnly;
-            Box.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
+            Box.MaxDropDownItems = Math.Max(1, Math.Min(100, Properties.DropDownRows));
             object selected = Box.SelectedItem;
             Box.Items.Clear();
             foreach (object item in Properties.Items)
