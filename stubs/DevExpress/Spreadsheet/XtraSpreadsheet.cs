@@ -775,9 +775,6 @@ namespace DevExpress.XtraSpreadsheet.Model
 
 namespace DevExpress.XtraSpreadsheet.Design
 {
-    public partial class RepositoryItemSpreadsheetFontSizeEdit : Component
-    {
-    }
 }
 
 namespace DevExpress.XtraSpreadsheet.Localization
