@@ -18,7 +18,7 @@ namespace App
     {
         private void ConfirmAndRemove(CalibrationZone zone)
         {
-            CellItem cell = CurrentNode;
+            Drawing2 cell = CurrentNode;
             // Does nothing without a current valid node or for an empty zone.
             if (cell == null || zone.Count <= 0 || !IsValid(cell)) { return; }
 
@@ -44,7 +44,7 @@ namespace App
 
         private void ApplySummary(CalibrationZone zone)
         {
-            CellItem cell = CurrentNode;
+            Drawing2 cell = CurrentNode;
             if (cell == null || zone.Count <= 0 || !IsValid(cell)) { return; }
 
             using (CalibrationEntryForm form = new CalibrationEntryForm())

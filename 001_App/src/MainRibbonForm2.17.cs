@@ -18,7 +18,7 @@ namespace App
             // nothing has to be disposed on those paths.
             if (Holder97.Invoke(items) == 0 || !IsValid((IEnumerable<ColumnDef>)items))
                 return;
-            CellItem XtraForm = CurrentNode;
+            Drawing2 XtraForm = CurrentNode;
             // One item gives a title naming that item; any other count gives a title carrying the
             // count instead.
             string Title = Holder97.Invoke(items) == EmbeddedPayload.GetConstant(59040) ? InstanceHolder1312.Call(Translate(ResourceStrings.GetString(119046), EmbeddedPayload.GetConstant(59048) != 0), Holder29.Invoke(items, EmbeddedPayload.GetConstant(59052)).Name) : InstanceHolder1312.Call(Translate(ResourceStrings.GetString(119001), EmbeddedPayload.GetConstant(59044) != 0), Holder97.Invoke(items));
@@ -87,7 +87,7 @@ namespace App
         {
             if (Holder97.Invoke(items) == 0 || !IsValid((IEnumerable<ColumnDef>)items))
                 return;
-            CellItem XtraForm = CurrentNode;
+            Drawing2 XtraForm = CurrentNode;
             string Title = Holder97.Invoke(items) == EmbeddedPayload.GetConstant(59120) ? InstanceHolder1312.Call(Translate(ResourceStrings.GetString(119203), EmbeddedPayload.GetConstant(59128) != 0), Holder29.Invoke(items, EmbeddedPayload.GetConstant(59132)).Name) : InstanceHolder1312.Call(Translate(ResourceStrings.GetString(119148), EmbeddedPayload.GetConstant(59124) != 0), Holder97.Invoke(items));
             TextInputForm form = new TextInputForm();
             StateHolder046.Invoke(form, Title);

@@ -23,7 +23,7 @@ namespace App
 			{
 				return;
 			}			
-			CellItem currentNode = CurrentNode;
+			Drawing2 currentNode = CurrentNode;
 			// The message has two forms, chosen by comparing the item count: one quotes a single
 			// item's Name, the other quotes the count.
 			string message = (SingletonHolder0512.Invoke(items) == EmbeddedPayload.ReadInt32(60452) ? InstanceHolder1312.Invoke(Translate(ResourceStrings.GetString(120985), EmbeddedPayload.ReadInt32(60460) != 0), ItemAccessor.Invoke(items, EmbeddedPayload.ReadInt32(60464)).Name) : InstanceHolder1312.Invoke(Translate(ResourceStrings.GetString(120942), EmbeddedPayload.ReadInt32(60456) != 0), SingletonHolder0512.Invoke(items)));
@@ -93,7 +93,7 @@ namespace App
 			{
 				return;
 			}			
-			CellItem currentNode = CurrentNode;
+			Drawing2 currentNode = CurrentNode;
 			string message = (SingletonHolder0512.Invoke(items) == EmbeddedPayload.ReadInt32(60532) ? InstanceHolder1312.Invoke(Translate(ResourceStrings.GetString(121136), EmbeddedPayload.ReadInt32(60540) != 0), ItemAccessor.Invoke(items, EmbeddedPayload.ReadInt32(60544)).Name) : InstanceHolder1312.Invoke(Translate(ResourceStrings.GetString(121083), EmbeddedPayload.ReadInt32(60536) != 0), SingletonHolder0512.Invoke(items)));
 			SummaryReport form = new SummaryReport();
 			StateHolder046.Invoke(form, message);

@@ -27,7 +27,7 @@ namespace App
             {
                 // The Where query is lazy, so filter.ContainsExpectedItem runs during the foreach,
                 // inside the lock, after the Clear.
-                IEnumerable<NodeItem> nodes = ((IEnumerable<NodeItem>)Model.Items).Where(filter.ContainsExpectedItem);
+                IEnumerable<NodeItem> nodes = ((IEnumerable<NodeItem>)Model.Nodes).Where(filter.ContainsExpectedItem);
                 selectedKeys.Clear();
                 foreach (NodeItem node in nodes)
                 {

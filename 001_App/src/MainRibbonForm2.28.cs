@@ -342,7 +342,7 @@ namespace App
             {
                 if (view.SelectedCell != null)
                 {
-                    CellItem cell = view.SelectedCell;
+                    Drawing2 cell = view.SelectedCell;
                     // A cell that fails validation leaves the handler without any prompt and
                     // without a change of view mode.
                     if (!IsValid(cell))

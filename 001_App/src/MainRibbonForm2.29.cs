@@ -21,7 +21,7 @@ namespace App
             {
                 if (view.Item != null)
                 {
-                    CellItem item = view.Item;
+                    Drawing2 item = view.Item;
                     if (!IsValid(item))
                     {
                         return;
@@ -99,7 +99,7 @@ namespace App
             {
                 if (view.Item != null)
                 {
-                    CellItem item = view.Item;
+                    Drawing2 item = view.Item;
                     if (!IsValid(item))
                     {
                         return;
@@ -168,7 +168,7 @@ namespace App
 
         private void SelectCurrentNode()
         {
-            CellItem item = CurrentNode;
+            Drawing2 item = CurrentNode;
             if (item != null)
             {
                 // Nothing happens when there is no current node or when it has no zone for the

@@ -105,7 +105,7 @@ namespace App
         /// </summary>
         private
             Teigha.TD.OdDbDatabase OpenDatabase(
-                CellItem item)
+                Drawing2 item)
         {
             string path =
                 item.GetFilePath();
@@ -389,7 +389,7 @@ namespace App
         private
             void ShowPage(
                 object sender,
-                CellItem item,
+                Drawing2 item,
                 bool forceReload = false,
                 bool newTab = false)
         {

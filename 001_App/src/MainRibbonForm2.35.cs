@@ -53,11 +53,11 @@ namespace App
                     // which one is smaller. For example, with the mouse at (0,0), a peak at (3,4)
                     // gives 25 and a peak at (1,1) gives 2, so the second peak is kept.
                     double firstDistance =
-                        (x1 - point.x) * (x1 - point.x) +
-                        (y1 - point.y) * (y1 - point.y);
+                        (x1 - point.X) * (x1 - point.X) +
+                        (y1 - point.Y) * (y1 - point.Y);
                     secondDistance =
-                        (x2 - point.x) * (x2 - point.x) +
-                        (y2 - point.y) * (y2 - point.y);
+                        (x2 - point.X) * (x2 - point.X) +
+                        (y2 - point.Y) * (y2 - point.Y);
 
                     // On a tie the second peak wins, because only a strictly smaller first
                     // distance selects the first.

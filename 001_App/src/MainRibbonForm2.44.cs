@@ -106,21 +106,21 @@ namespace App {
         /// match rule should be made in all three.
         /// </summary>
         private sealed class AddFilter {
-            public CellItem Cell;
+            public Drawing2 Cell;
             internal bool Matches(DataRow row) {
                 return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
             }
         }
 
         private sealed class ItemMatchCheck {
-            public CellItem Cell;
+            public Drawing2 Cell;
             internal bool Matches(DataRow row) {
                 return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
             }
         }
 
         private sealed class ItemMatchTest {
-            public CellItem Cell;
+            public Drawing2 Cell;
             internal bool Matches(DataRow row) {
                 return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
             }

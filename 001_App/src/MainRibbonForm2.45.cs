@@ -167,7 +167,7 @@ internal EntryCode GetNodeStyle(ColumnDef column)
 internal double GetNodeScore(ColumnDef column)
 {
  // The score is computed with no cell and no message list, so it reflects the column alone.
- return column.ComputeScore((CellItem)null, (List<string>)null); 
+ return column.ComputeScore((Drawing2)null, (List<string>)null); 
 }
 internal EntryCode GetItemStyle(DataRow row)
 {

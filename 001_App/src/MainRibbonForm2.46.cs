@@ -15,7 +15,7 @@ namespace App
       internal void TryLoadDocument()
       {
         ChangeHandler curvesGroup = this.Form.ActiveView;
-        CellItem pumpCondition = curvesGroup.CurrentItem;
+        Drawing2 pumpCondition = curvesGroup.CurrentItem;
         // For an invalid view, the document gets a flag from the stored data and nothing is
         // imported.
         if (!this.Form.IsValid(curvesGroup))
@@ -87,7 +87,7 @@ namespace App
         IList<DataRow> addedRows = this.Form.Model.AddItems(this.Sender, EmbeddedPayload.ReadInt32(108064) != 0, (IList<DataRow>) this.Files, curvesGroup.TargetNode);
         // The undo entry records the same Files list that was just added, so undoing removes
         // exactly those rows.
-        this.Form.History.Push((CommandWrapper<TreeNodeBuilder>) new AddNodesCommand(this.Sender, (IEnumerable<DataRow>) this.Files));
+        this.Form.History.Push((CommandWrapper<Localizer>) new AddNodesCommand(this.Sender, (IEnumerable<DataRow>) this.Files));
       }
     }
 
@@ -127,7 +127,7 @@ namespace App
 
       internal void SelectMatching()
       {
-        CellItem pumpCondition = this.Form.ActiveView.CurrentItem;
+        Drawing2 pumpCondition = this.Form.ActiveView.CurrentItem;
         List<ItemRecord> pumpList = pumpCondition.Documents;
         Predicate<ItemRecord> match = this.Matcher;
         // The default matcher is created once and cached, so later calls reuse the same delegate.
@@ -221,7 +221,7 @@ namespace App
 
       internal void UpdateLayout()
       {
-        CellItem pumpCondition = this.Form.ActiveView.CurrentItem;
+        Drawing2 pumpCondition = this.Form.ActiveView.CurrentItem;
         CalibrationZone point = default(CalibrationZone);
         // Scale the whole item when the point index is at or below the stored bound or no point is
         // found at that index. Otherwise only that point's scale changes.
@@ -262,7 +262,7 @@ namespace App
         // Nothing happens when there is no active view or current item.
         if (curvesGroup == null)
           return;
-        CellItem pumpCondition;
+        Drawing2 pumpCondition;
         if ((pumpCondition = curvesGroup.CurrentItem) == null)
           return;
         NodeState details = curvesGroup.GetDetails();

@@ -78,7 +78,7 @@ namespace App
         private sealed class ItemFilter
         {
             public DataRow Target;
-            public CellItem Parent;
+            public Drawing2 Parent;
             public MainRibbonForm2 Owner;
             internal bool MatchesTarget(DataRow item)
             {

@@ -23,12 +23,12 @@ namespace App
                     // The enumerator is a struct passed by ref, so MoveNext and GetCurrent advance
                     // and read this one copy. Passing it by value would leave it stuck on its
                     // first position.
-                    List<CellItem>.Enumerator i = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<CellItem>(e));
+                    List<Drawing2>.Enumerator i = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                     try
                     {
                         while (NodeEnumeratorAdvancer.MoveNext(ref i))
                         {
-                            CellItem item = InstanceHolder0416.GetCurrent(ref i);
+                            Drawing2 item = InstanceHolder0416.GetCurrent(ref i);
                             ShowEntryDetails(item);
                         }
                     }
@@ -49,12 +49,12 @@ namespace App
                     {
                         // Edit runs once for every selected CellItem, in the order the collected
                         // list returns them.
-                        List<CellItem>.Enumerator a = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<CellItem>(e));
+                        List<Drawing2>.Enumerator a = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                         try
                         {
                             while (NodeEnumeratorAdvancer.MoveNext(ref a))
                             {
-                                CellItem item = InstanceHolder0416.GetCurrent(ref a);
+                                Drawing2 item = InstanceHolder0416.GetCurrent(ref a);
                                 EditNode(item);
                             }
                         }
@@ -65,7 +65,7 @@ namespace App
                     }
                     else if (offset == 2)
                     {
-                        List<CellItem> b = TreeListHelper.CollectNodesOfType<CellItem>(e);
+                        List<Drawing2> b = TreeListHelper.CollectNodesOfType<Drawing2>(e);
                         // Update only acts when exactly the configured number of items is
                         // selected. Any other selection size, including an empty one, ignores the
                         // key.
@@ -79,10 +79,10 @@ namespace App
                     }
                     else if (offset == 4)
                     {
-                        List<CellItem> selected = TreeListHelper.CollectNodesOfType<CellItem>(e);
+                        List<Drawing2> selected = TreeListHelper.CollectNodesOfType<Drawing2>(e);
                         if (StateHolder015.GetCount(selected) == EmbeddedPayload.ReadInt32(55860))
                         {
-                            CellItem item = HarborRack.GetAt(selected, EmbeddedPayload.ReadInt32(55864));
+                            Drawing2 item = HarborRack.GetAt(selected, EmbeddedPayload.ReadInt32(55864));
                             // The flag argument is true only when the item's current lock state,
                             // as 0 or 1, equals the configured value. The key therefore sets the
                             // flag from the item's present state rather than from a fixed value.
@@ -103,12 +103,12 @@ namespace App
             {
                 // Each selected CellItem is deleted in turn. The list is collected before the loop
                 // starts, so later deletions do not change what the loop visits.
-                List<CellItem>.Enumerator d = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<CellItem>(e));
+                List<Drawing2>.Enumerator d = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                 try
                 {
                     while (NodeEnumeratorAdvancer.MoveNext(ref d))
                     {
-                        CellItem item = InstanceHolder0416.GetCurrent(ref d);
+                        Drawing2 item = InstanceHolder0416.GetCurrent(ref d);
                         DeleteNode2(item);
                     }
                 }
@@ -119,7 +119,7 @@ namespace App
             }
             else if (code == EmbeddedPayload.ReadInt32(55836))
             {
-                List<CellItem> selected = TreeListHelper.CollectNodesOfType<CellItem>(e);
+                List<Drawing2> selected = TreeListHelper.CollectNodesOfType<Drawing2>(e);
                 // Editing an entry needs exactly the configured number of selected items, and it
                 // reads only the one at the configured index.
                 if (StateHolder015.GetCount(selected) == EmbeddedPayload.ReadInt32(55844))
@@ -138,7 +138,7 @@ namespace App
         /// applies, then move up and down when they apply, then the shared actions. Every item
         /// carries the node as its tag so its click handler knows which node to act on.
         /// </summary>
-        List<DevExpress.Utils.Menu.DXMenuItem> BuildNodeMenuItems(CellItem node)
+        List<DevExpress.Utils.Menu.DXMenuItem> BuildNodeMenuItems(Drawing2 node)
         {
             List<DevExpress.Utils.Menu.DXMenuItem> items = InstanceHolder1222.Create();
             DevExpress.Utils.Menu.DXMenuItem newItem = SingletonHolder1408.Create(Translate(ResourceStrings.GetString(77313), EmbeddedPayload.ReadInt32(55872) != 0), new EventHandler(OnNewItemClick), ImageProvider8.GetImage(), (DevExpress.Utils.Menu.DXMenuItemPriority)EmbeddedPayload.ReadInt32(55876));

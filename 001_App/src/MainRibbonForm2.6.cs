@@ -109,7 +109,7 @@ namespace App
             }
             // Stops before any state change when some item in the model matches the node's name
             // through the context's child-list check; the node is then left exactly as it was.
-            if (SingletonHolder084.Exists(Model.Items, new Predicate<NodeItem>(context.ChildListContainsName)))
+            if (SingletonHolder084.Exists(Model.Nodes, new Predicate<NodeItem>(context.ChildListContainsName)))
             {
                 DialogResult result = InstanceHolder1263.Show(
                     Translate(ResourceStrings.GetString(114525), EmbeddedPayload.ReadInt32(56112) != 0),

@@ -88,7 +88,7 @@ namespace App
             // selection form.
             if (MessageBox.Show(string.Format(Translate(ResourceStrings.GetString(115640), false), Convert.ToString(target), target.Location, target.Position), Translate(ResourceStrings.GetString(11312), false), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                List<Drawing2> allItems = Model.Items;
+                List<Drawing2> allItems = Model.Drawings;
                 // Candidates are ordered by name so the checked list reads alphabetically; the
                 // list may include the target itself.
                 List<Drawing2> candidates = DictionaryBuilder.OrderByKey(allItems, candidate => candidate.Name).ToList();

@@ -13,7 +13,7 @@ namespace App
     {
         private void DeleteSelected()
         {
-            List<Drawing2> items = Model.Items;
+            List<Drawing2> items = Model.Drawings;
             // The list is sorted by name for the picker and leaves the model's own list as it is.
             List<Drawing2> sorted = items.OrderBy(DelegateCache.Instance.GetName).ToList();
             using (TreeSelectionForm form = new TreeSelectionForm())
@@ -174,7 +174,7 @@ namespace App
             // model already has at least the set number of items.
             if (SingletonHolder0232.Evaluate() || SingletonHolder0262.Evaluate())
             {
-                if (Model.Items.Count >= EmbeddedPayload.ReadInt32(57040))
+                if (Model.Drawings.Count >= EmbeddedPayload.ReadInt32(57040))
                 {
                     MessageBox.Show(
                         Translate(ResourceStrings.GetString(116336), EmbeddedPayload.ReadInt32(57044) != 0),

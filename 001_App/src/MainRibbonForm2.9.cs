@@ -14,9 +14,9 @@ namespace App
         /// Returns false at the first invalid report or action; with both sequences empty it
         /// returns true.
         /// </summary>
-        bool AllChecked(IEnumerable<CellItem> reports, IEnumerable<ColumnDef> actions)
+        bool AllChecked(IEnumerable<Drawing2> reports, IEnumerable<ColumnDef> actions)
         {
-            foreach (CellItem report in reports)
+            foreach (Drawing2 report in reports)
             {
                 if (!IsValid(report))
                     return false;
@@ -45,7 +45,7 @@ namespace App
         /// The report must pass IsValid, and so must every row's column; the rows' cells are not
         /// checked.
         /// </summary>
-        bool AllChecked(CellItem report, IEnumerable<DataRow> actions)
+        bool AllChecked(Drawing2 report, IEnumerable<DataRow> actions)
         {
             if (!IsValid(report))
                 return false;

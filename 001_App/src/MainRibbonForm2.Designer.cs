@@ -31,7 +31,7 @@ namespace App
                             while (EnumeratorAdvance.Call(ref pages))
                             {
                                 var page = IssueTracker.Call(ref pages);
-                                var item = new CellItem
+                                var item = new Drawing2
                                 {
                                     Source = sourceName,
                                 };
@@ -55,7 +55,7 @@ namespace App
                         }
 
                         var curDictionaryItemName = existingName;
-                        CellItem backItem = null;
+                        Drawing2 backItem = null;
                         for (int i = EmbeddedPayload.ReadInt32(56504); i < StateHolder015.Invoke(items); i += EmbeddedPayload.ReadInt32(56548))
                         {
                             var item = HarborRack.Invoke(items, i);
@@ -130,7 +130,7 @@ namespace App
             }
         }
 
-        private void EditEntry(CellItem entry)
+        private void EditEntry(Drawing2 entry)
         {
             var inputDialog = new InputDialog();
             StateHolder046.Invoke(inputDialog, Translate(ResourceStrings.GetString(115034), EmbeddedPayload.ReadInt32(56552) != 0));
@@ -172,7 +172,7 @@ namespace App
             }
         }
 
-        private void ShowEntryDetails(CellItem entry)
+        private void ShowEntryDetails(Drawing2 entry)
         {
             if (!IsValid(entry)) return;
 
