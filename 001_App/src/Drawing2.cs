@@ -12,7 +12,7 @@ namespace App
     /// zones and text labels; the measured items that lie on it refer to it by name and key.
     /// Zone 0 is the drawing itself, so its own offset, scale and range act as the default zone.
     /// </summary>
-    public partial class Drawing2
+    public partial class Drawing2 : IRecord, IKeyed<string>
     {
         private List<CalibrationZone> zones = new List<CalibrationZone>();
         private List<ItemRecord> items = new List<ItemRecord>();
@@ -61,6 +61,36 @@ namespace App
         public double Weight { get; set; }
 
         public BulkOptionKind Kind { get; set; }
+
+        [JsonIgnore]
+        public BulkOptionKind Layout
+        {
+            get { return Kind; }
+            set { Kind = value; }
+        }
+
+        /// <summary>
+        /// The drawing's type and the settings of the drawing dialog.
+        /// </summary>
+        public RuleKind Format { get; set; }
+
+        public string Title { get; set; }
+
+        public string Notes { get; set; }
+
+        public string OutputPath { get; set; }
+
+        public bool IsReadOnly { get; set; }
+
+        public double ScaleFactor { get; set; }
+
+        public double Scale { get; set; }
+
+        public double Depth { get; set; }
+
+        public double Height { get; set; }
+
+        public double Bottom { get; set; }
 
         public bool IsLocked { get; set; }
 
@@ -133,6 +163,11 @@ namespace App
         public List<string> VisibleColumns { get; set; } = new List<string>();
 
         public List<string> HiddenNames { get; set; } = new List<string>();
+
+        /// <summary>
+        /// Pages of the drawing left out of the view.
+        /// </summary>
+        public List<string> ExcludedPages { get; set; } = new List<string>();
 
         /// <summary>
         /// Layout sizes by layout name, as read from the drawing file.
@@ -326,6 +361,7 @@ namespace App
             copy.ColumnNames = new List<string>(ColumnNames);
             copy.VisibleColumns = new List<string>(VisibleColumns);
             copy.HiddenNames = new List<string>(HiddenNames);
+            copy.ExcludedPages = new List<string>(ExcludedPages);
             copy.Layouts = new Dictionary<string, SizeF>(Layouts);
             return copy;
         }

@@ -1,15 +1,19 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace App
 {
     /// <summary>
-    /// A text label placed on a drawing, with its font, colours and the stamps of who created and
-    /// last changed it.
+    /// A text label placed on a drawing: its text, font and colours, the two values it shows and
+    /// the stamps of who made and last changed it.
     /// </summary>
     public partial class ItemRecord
     {
+        private string created;
+        private string modified;
+
         public ItemRecord()
         {
             Id = Guid.NewGuid().ToString("N");
@@ -38,37 +42,72 @@ namespace App
 
         public double Y { get; set; }
 
+        public string Code { get; set; }
+
         public int PageCount { get; set; }
 
         public int Number { get; set; }
 
-        public string Created { get; set; }
+        /// <summary>
+        /// The two values a label shows, from and to.
+        /// </summary>
+        public double FirstValue { get; set; }
 
-        public string Modified { get; set; }
+        public double SecondValue { get; set; }
 
         [JsonIgnore]
-        public string StartValue
+        public double StartValue
         {
-            get { return Created; }
+            get { return FirstValue; }
         }
 
         [JsonIgnore]
-        public string EndValue
+        public double EndValue
         {
-            get { return Modified; }
+            get { return SecondValue; }
         }
 
         /// <summary>
-        /// A stamp for display. The closing stamp of a label that was never changed after it was
-        /// made is left blank.
+        /// Stamp of who made the label; setting it dates the label.
         /// </summary>
-        public string FormatValue(string stamp, bool closing)
+        public string Created
         {
-            if (string.IsNullOrEmpty(stamp) || (closing && stamp == Created))
+            get { return created; }
+            set
+            {
+                created = value;
+                StartTime = DateTime.Now;
+            }
+        }
+
+        public string Modified
+        {
+            get { return modified; }
+            set
+            {
+                modified = value;
+                EndTime = DateTime.Now;
+            }
+        }
+
+        /// <summary>
+        /// When the label was made and last changed; kept after the stamps so that reading a saved
+        /// label restores them.
+        /// </summary>
+        public DateTime StartTime { get; set; }
+
+        public DateTime EndTime { get; set; }
+
+        /// <summary>
+        /// A value for display; an end value equal to the start value is left blank.
+        /// </summary>
+        public string FormatValue(double value, bool isEnd)
+        {
+            if (isEnd && value == FirstValue)
             {
                 return string.Empty;
             }
-            return stamp;
+            return value.ToString("0.###", CultureInfo.CurrentCulture);
         }
 
         public ItemRecord Clone()

@@ -45,7 +45,7 @@ namespace App
 
         public int Kind { get; set; }
 
-        public int Mode { get; set; }
+        public EntryCode Mode { get; set; }
 
         public int Icon { get; set; }
 
@@ -197,6 +197,12 @@ namespace App
         public EntryCode Entry
         {
             get { return Code; }
+        }
+
+        [JsonIgnore]
+        public int Type
+        {
+            get { return Kind; }
         }
 
         [JsonIgnore]
@@ -415,9 +421,17 @@ namespace App
             return Name;
         }
 
+        /// <summary>
+        /// The group id, where the expand tool reads it.
+        /// </summary>
+        public override string[] CreateFields()
+        {
+            return Fields(At(EmbeddedPayload.ReadInt32(3616), Id));
+        }
+
         public override string GetDefaultName()
         {
-            return nameof(NodeItem);
+            return ResourceStrings.GetString(10499);
         }
 
         public override IEnumerable<string> GetKeys()

@@ -79,6 +79,14 @@ namespace App
 
         public double Description { get; set; }
 
+        public double Level1 { get; set; }
+
+        public double Level2 { get; set; }
+
+        public double Level3 { get; set; }
+
+        public double Level4 { get; set; }
+
         public double Extra1 { get; set; }
 
         public double Extra2 { get; set; }
@@ -198,6 +206,21 @@ namespace App
         public string DxItemName
         {
             get { return Name; }
+        }
+
+        [JsonIgnore]
+        public string HashTag
+        {
+            get { return FormatTags(Tags); }
+        }
+
+        /// <summary>
+        /// The custom titles of the item's group.
+        /// </summary>
+        [JsonIgnore]
+        public List<string> CustomTitles
+        {
+            get { return Parent == null ? new List<string>() : new List<string> { Parent.CustomTitle1, Parent.CustomTitle2, Parent.CustomTitle3 }; }
         }
 
         [JsonIgnore]
@@ -327,6 +350,11 @@ namespace App
                 return Math.Abs(twice) / 2.0;
             }
             return PathLength(run, false);
+        }
+
+        public double GetAmount(bool scaled)
+        {
+            return GetMeasure(scaled);
         }
 
         public double GetValue(CommandKind kind, bool scaled)
@@ -464,9 +492,17 @@ namespace App
             return Name;
         }
 
+        /// <summary>
+        /// The group id and the item id, where the expand tool reads them.
+        /// </summary>
+        public override string[] CreateFields()
+        {
+            return Fields(At(EmbeddedPayload.ReadInt32(3620), Parent?.Id), At(EmbeddedPayload.ReadInt32(3624), Id));
+        }
+
         public override string GetDefaultName()
         {
-            return nameof(PageItem);
+            return ResourceStrings.GetString(10514);
         }
 
         public override IEnumerable<string> GetKeys()

@@ -167,7 +167,7 @@ namespace App
 
             internal RuleKind TupleSetting(ValueTuple<string, Drawing2> entry)
             {
-                return entry.Item2.Kind;
+                return entry.Item2.Format;
             }
 
             internal double TupleScale(ValueTuple<string, Drawing2> entry)
