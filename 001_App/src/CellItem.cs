@@ -331,8 +331,8 @@ namespace App
         }
 
         /// <summary>
-        /// The values of the block's cells as a table from its first row and column; with
-        /// group set the group sheet's cells.
+        /// The values of the block's cells on the sheet (visible) or the group sheet, as a table
+        /// from their first row and column.
         /// </summary>
         public object[,] ToArray(bool visible)
         {

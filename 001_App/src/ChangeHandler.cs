@@ -42,9 +42,6 @@ namespace App
         private int textSize;
         private int textColor;
         private bool textCentered;
-        private int textAlignment;
-        private int textAngle;
-        private int zoneId;
         private ActionKind actionKind;
         private SessionState sessionState;
         private EditState editState;
@@ -537,13 +534,13 @@ namespace App
             {
                 Item.PageIndex = pageIndex;
                 PageIndexChanged?.Invoke(this, pageIndex);
+                controller?.OnPageChanged(pageIndex);
             }
             Invalidate();
         }
 
         public void SelectZone(object sender, int id)
         {
-            zoneId = id;
             CalibrationZone zone = Item?.FindZone(id);
             if (zone != null)
             {
@@ -609,6 +606,7 @@ namespace App
         public void ApplyFilter(object sender, List<List<string>> groups)
         {
             filter = groups ?? new List<List<string>>();
+            controller?.OnRowsLoaded(filter);
             Invalidate();
         }
 
@@ -748,8 +746,6 @@ namespace App
         public void AlignText(bool centered, int alignment, int angle)
         {
             textCentered = centered;
-            textAlignment = alignment;
-            textAngle = angle;
             Invalidate();
         }
 
@@ -873,10 +869,14 @@ namespace App
                     }
                 }
             }
+            using (Font titleFont = new Font(Font.FontFamily, textSize > 0 ? textSize : Font.Size, textBold ? FontStyle.Bold : FontStyle.Regular))
+            using (Brush titleBrush = new SolidBrush(textColor != 0 ? Color.FromArgb(textColor) : Color.Gray))
+            using (StringFormat titleFormat = new StringFormat { Alignment = textCentered ? StringAlignment.Center : StringAlignment.Near })
             foreach (PageItem item in items.Where(IsShown))
             {
                 PointF[] points = item.Points.OfType<DataPoint>().Select(ToView).ToArray();
-                using (Pen pen = new Pen(selection.Contains(item) ? Color.Red : (item.Parent?.Color ?? ForeColor), selection.Contains(item) ? 2f : 1f))
+                bool marked = selection.Contains(item) || selectedNodes.Contains(item.Parent);
+                using (Pen pen = new Pen(selection.Contains(item) ? Color.Red : (item.Parent?.Color ?? ForeColor), marked ? 2f : 1f))
                 {
                     if (points.Length == 1)
                     {
@@ -889,7 +889,7 @@ namespace App
                 }
                 if (titlesVisible && points.Length > 0)
                 {
-                    e.Graphics.DrawString(item.GetValue() ?? string.Empty, Font, Brushes.Gray, points[0]);
+                    e.Graphics.DrawString(item.GetValue() ?? string.Empty, titleFont, titleBrush, points[0], titleFormat);
                 }
             }
             if (imageVisible && Item != null)
@@ -943,8 +943,9 @@ namespace App
             Invalidate();
         }
 
-        private static void Shift(PageItem item, double dx, double dy)
+        private void Shift(PageItem item, double dx, double dy)
         {
+            controller?.OnModifiedChanged(true);
             foreach (DataPoint point in item.Points.OfType<DataPoint>())
             {
                 point.X += dx;

@@ -407,9 +407,9 @@ namespace App
             return string.IsNullOrEmpty(Title) ? Name : Title;
         }
 
-        public double GetParamValue(EntryCode kind, Drawing2 drawing, List<string> requirements)
+        public double GetParamValue(EntryCode kind, bool scaled)
         {
-            return IsOn(drawing) && HasTags(requirements) ? GetValue(NodeItem.ToCommandKind(kind), true) : 0.0;
+            return GetValue(NodeItem.ToCommandKind(kind), scaled);
         }
 
         public double GetNumericValue(string format, bool scaled)
