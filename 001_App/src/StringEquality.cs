@@ -1,0 +1,31 @@
+namespace App
+{
+    /// <summary>
+    /// Ordinal string equality, reached under the several names the code calls it by.
+    /// </summary>
+    public static partial class StringEquality
+    {
+        public static bool AreEqual(string a, string b) => string.Equals(a, b);
+
+        public static bool Call(string a, string b) => string.Equals(a, b);
+
+        public static bool Invoke(string a, string b) => string.Equals(a, b);
+
+        public static bool c70fc87078425622d23bc7c76b1121b23(string a, string b) => string.Equals(a, b);
+    }
+
+    public static partial class TextEquality
+    {
+        public static bool AreEqual(string a, string b) => string.Equals(a, b);
+
+        public static bool Call(string a, string b) => string.Equals(a, b);
+
+        public static bool Invoke(string a, string b) => string.Equals(a, b);
+
+        public static bool Check(string a, string b) => string.Equals(a, b);
+
+        public static bool Create(string a, string b) => string.Equals(a, b);
+
+        public static bool Evaluate(string a, string b) => string.Equals(a, b);
+    }
+}
