@@ -147,7 +147,7 @@ namespace App
         /// <summary>
         /// The folder the program's data files live in; a relative file name is taken from here.
         /// </summary>
-        public static string DataFolder => Startup.AppConfig?.DataFolder ?? Startup.AssemblyDirectory;
+        private static string AppDataFolder => Startup.AppConfig?.DataFolder ?? Startup.AssemblyDirectory;
 
         public static string ProductPath => Startup.AssemblyDirectory;
 
@@ -214,7 +214,7 @@ namespace App
 
         public static string Decode(string text) => Encoding.UTF8.GetString(Convert.FromBase64String(text));
 
-        private static string ResolveFile(string path) => Path.Combine(DataFolder, path);
+        private static string ResolveFile(string path) => Path.Combine(AppDataFolder, path);
 
         #endregion
 
