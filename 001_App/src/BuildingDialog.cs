@@ -268,13 +268,13 @@ namespace App
                 );
 
             SingletonHolder0610.Apply(
-               this.measure1TextEdit, (object) StaticSelfHolder028.Invoke(this).Measure1);
+               this.measure1TextEdit, (object) StaticSelfHolder028.Invoke(this).Dimension1);
 
             SingletonHolder0610.Apply(
-               this.measure2TextEdit, (object) StaticSelfHolder028.Invoke(this).Measure2);
+               this.measure2TextEdit, (object) StaticSelfHolder028.Invoke(this).Dimension2);
 
             SingletonHolder0610.Apply(
-               this.measure3TextEdit, (object) StaticSelfHolder028.Invoke(this).Measure3);
+               this.measure3TextEdit, (object) StaticSelfHolder028.Invoke(this).Dimension3);
 
 
             StateHolder046.Apply
@@ -485,15 +485,15 @@ namespace App
             // applied to it.
             StaticSelfHolder028.Invoke(this).Description = SingletonHolder922.Apply(TextReader.Apply(this.descriptionTextEdit));
 
-            StaticSelfHolder028.Invoke(this).KindId = DocumentKindResolver.Apply(SingletonHolder0255.Apply(this.kindComboBox) as Template);
+            StaticSelfHolder028.Invoke(this).Kind = DocumentKindResolver.Apply(SingletonHolder0255.Apply(this.kindComboBox) as Template);
 
             // The cast unboxes the editor's value, so it throws InvalidCastException unless that
             // value is a boxed double.
-            StaticSelfHolder028.Invoke(this).Measure1 = (double)ValueConverter.Apply(this.measure1TextEdit);
+            StaticSelfHolder028.Invoke(this).Dimension1 = (double)ValueConverter.Apply(this.measure1TextEdit);
 
-            StaticSelfHolder028.Invoke(this).Measure2 = (double)ValueConverter.Apply(this.measure2TextEdit);
+            StaticSelfHolder028.Invoke(this).Dimension2 = (double)ValueConverter.Apply(this.measure2TextEdit);
 
-            StaticSelfHolder028.Invoke(this).Measure3 = (double)ValueConverter.Apply(this.measure3TextEdit);
+            StaticSelfHolder028.Invoke(this).Dimension3 = (double)ValueConverter.Apply(this.measure3TextEdit);
 
             StaticSelfHolder028.Invoke(this).Notes = TextReader.Apply(this.notesMemoEdit);
 
@@ -1168,7 +1168,7 @@ namespace App
         /// </summary>
         private bool IsCurrentKind(Template template)
         {
-            return DocumentKindResolver.Apply(template) == StaticSelfHolder028.Invoke(this).KindId;
+            return DocumentKindResolver.Apply(template) == StaticSelfHolder028.Invoke(this).Kind;
         }
 
         /// <summary>

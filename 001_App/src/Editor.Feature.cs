@@ -9,7 +9,7 @@ namespace App
         /// <summary>
         /// Prompts for confirmation, then removes the node through the presenter.
         /// </summary>
-        void ConfirmAndDeleteNode(DocumentState document)
+        void ConfirmAndDeleteNode(LibraryItem document)
         {
             // The && means an entry that is not editable never shows the prompt and is left alone.
             // Group entries and single entries each get their own message template.
@@ -26,7 +26,7 @@ namespace App
         /// Opens a single-field text dialog prefilled with the item's current name, and renames the
         /// item on acceptance.
         /// </summary>
-        void ShowNodeEditor(DocumentState document)
+        void ShowNodeEditor(LibraryItem document)
         {
             bool editable = document.IsEditable;
             if (!editable)
@@ -55,7 +55,7 @@ namespace App
         /// Opens the item edit dialog bound to the document, then refreshes the node. How widely it
         /// refreshes depends on what changed.
         /// </summary>
-        void ValidateAndRenameNode(DocumentState document)
+        void ValidateAndRenameNode(LibraryItem document)
         {
             bool editable = document.IsEditable;
             if (!editable)
@@ -88,7 +88,7 @@ namespace App
         /// Edits the entry in the report/spreadsheet editor and saves it. The method returns a
         /// stored flag for each outcome: saved, failed, or dialog not accepted.
         /// </summary>
-        bool TryAddEntry(DocumentState document)
+        bool TryAddEntry(LibraryItem document)
         {
             var form = new ReportSpreadsheetForm();
             Holder08.SetDocument(form, document);
@@ -126,7 +126,7 @@ namespace App
         /// <summary>
         /// Same flow as TryAddEntry, using MainForm as the editor and its own log message.
         /// </summary>
-        bool TryCreateEntry(DocumentState document)
+        bool TryCreateEntry(LibraryItem document)
         {
             var form = new MainForm();
             InstanceHolder0652.SetDocument(form, document);
@@ -159,7 +159,7 @@ namespace App
         /// <summary>
         /// Same flow as TryAddEntry, using SpreadsheetForm as the editor and its own log message.
         /// </summary>
-        bool TryRemoveEntry(DocumentState document)
+        bool TryRemoveEntry(LibraryItem document)
         {
             var form = new SpreadsheetForm();
             SingletonHolder0915.SetDocument(form, document);

@@ -156,7 +156,7 @@ namespace App {
                 obj[EmbeddedPayload.ReadInt32(108640)] = sourceBuilding.Name;
                 obj[EmbeddedPayload.ReadInt32(108644)] = sourceBuilding.Kind;
                 obj[EmbeddedPayload.ReadInt32(108648)] = sourceBuilding.Version;
-                obj[EmbeddedPayload.ReadInt32(108652)] = sourceBuilding.Remark;
+                obj[EmbeddedPayload.ReadInt32(108652)] = sourceBuilding.Notes;
                 obj[EmbeddedPayload.ReadInt32(108656)] = nodeLabel;
 
                 TreeListNode tr = SingletonHolder683.Call(nd, obj);

@@ -248,7 +248,7 @@ namespace App
 
         private bool IsCurrentKind(ReportInfo info)
         {
-            return info.Kind == TheReport.Kind;
+            return info.FileKind == TheReport.Kind;
         }
     }
 }

@@ -92,7 +92,7 @@ namespace App
         }
         protected override void OnLoad(EventArgs e)
         {
-            EntryRoot library = this.TheDxLibItem.Library;
+            EntryRoot library = this.TheDxLibItem.Owner;
             DocumentInfo info = this.TheDxLibItem.Info;
             string title;
             if (!this.IsAddNew)
@@ -140,7 +140,7 @@ namespace App
         }
         private void btnOk_Click(object sender, EventArgs e)
         {
-            EntryRoot library = this.TheDxLibItem.Library;
+            EntryRoot library = this.TheDxLibItem.Owner;
             DocumentInfo info = this.TheDxLibItem.Info;
             if (string.IsNullOrEmpty(this.txtName.Text.Trim()))
             {

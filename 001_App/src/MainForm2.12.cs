@@ -196,7 +196,7 @@ namespace App
         /// </summary>
         private void RefreshNode(object sender, TreeNodeData node)
         {
-            if (AlignmentLabelsSource.Create().ForceRefresh || node.Info.IsLocal) {
+            if (AlignmentLabelsSource.Create().ForceRefresh || node.IsLocal) {
                 RefreshNode(node);
                 return;
             }

@@ -27,7 +27,7 @@ namespace App
             // a previous folder are cleared.
             if (filter.Descriptor != null)
             {
-                List<CalculatedFields> items = Presenter.Records.Where(filter.MatchesDescriptor).ToList();
+                List<CalculatedFields> items = Presenter.Fields.Where(filter.MatchesDescriptor).ToList();
                 TreeListHelper.AddOptionNodes(treeList2, items);
                 return;
             }
@@ -40,7 +40,7 @@ namespace App
             NodeFilterContext context = new NodeFilterContext();
             context.Form = this;
             context.Record = record;
-            List<CalculatedFields> items = Presenter.Records.Where(context.MatchesSelection).ToList();
+            List<CalculatedFields> items = Presenter.Fields.Where(context.MatchesSelection).ToList();
 
             ReportStorage storage = new ReportStorage();
             // ToDictionary throws if two records produce the same menu text, so menu texts must be

@@ -21,12 +21,12 @@ namespace App
             {
                 return;
             }
-            ReportRecord record = new ReportRecord();
+            CalculatedFields record = new CalculatedFields();
             record.Name = string.Empty;
             record.Description = string.Empty;
             record.ItemId = descriptor.Id;
             record.State = RecordState.New;
-            List<ReportRecord> list = (from item in Presenter.Records
+            List<CalculatedFields> list = (from item in Presenter.Fields
                                        where item.ItemId == descriptor.Id
                                        select item).ToList();
             InheritanceReportDialog inheritanceDialog = new InheritanceReportDialog();

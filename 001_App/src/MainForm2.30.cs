@@ -60,26 +60,26 @@ namespace App
             public FolderFilter()
             {
             }
-            internal bool MatchesDescriptor(ReportRecord record)
+            internal bool MatchesDescriptor(CalculatedFields record)
             {
                 // A record passes when its key equals the captured descriptor's key.
-                return record.Key == Descriptor.Key;
+                return record.ItemId == Descriptor.Key;
             }
         }
         private sealed class NodeFilterContext
         {
             public MainForm2 Form;
-            public ReportRecord Record;
+            public CalculatedFields Record;
             public NodeFilterContext()
             {
             }
-            internal bool MatchesSelection(ReportRecord record)
+            internal bool MatchesSelection(CalculatedFields record)
             {
                 // With no active sheet, no record matches by key and every record falls through to
                 // the stored default.
                 if (Form.ActiveSheet != null)
                 {
-                    if (record.Key == Form.ActiveSheet.Key)
+                    if (record.ItemId == Form.ActiveSheet.Key)
                     {
                         // A record is selected only when it belongs to the active sheet and its
                         // text equals that of the captured record.
@@ -97,7 +97,7 @@ namespace App
             }
             internal bool MatchesName(string name)
             {
-                return ReportRecord.IsMatch(name, Descriptor.Key);
+                return CalculatedFields.IsMatch(name, Descriptor.Key);
             }
         }
         private sealed class DropPathContext
@@ -108,7 +108,7 @@ namespace App
             }
             internal bool MatchesNameFilter(string name)
             {
-                return ReportRecord.IsMatch(name, Descriptor.Key);
+                return CalculatedFields.IsMatch(name, Descriptor.Key);
             }
         }
         private sealed class PrintJob
@@ -146,9 +146,9 @@ namespace App
             public SelectionContext()
             {
             }
-            internal bool MatchesValue(ReportRecord record)
+            internal bool MatchesValue(CalculatedFields record)
             {
-                return record.Key == Descriptor.Key;
+                return record.ItemId == Descriptor.Key;
             }
         }
     }

@@ -47,7 +47,7 @@ namespace App
                         // The timestamp and edition flag are stamped after the dialog closes with
                         // OK, so they reflect the moment of creation and the edition that created
                         // the file; the flag later decides whether a non-full edition may open it.
-                        dialog.Building.SavedAt = DateTime.Now;
+                        dialog.Building.LastSaved = DateTime.Now;
                         dialog.Building.CreatedWithFullEdition = Startup.IsFullEdition();
                         // The building is opened first and then saved through TryInitialize, which
                         // writes to the path the dialog chose.

@@ -17,8 +17,8 @@ namespace App
                 CellItem sourceCell = cell;
                 int sourceIndex = startIndex;
                 System.Collections.Generic.List<ColumnInfo2> criteria = Lists.Create();
-                InstanceHolder0222.Invoke(criteria, ReportCategorizer.Equals);
-                InstanceHolder0222.Invoke(criteria, ReportCategorizer.Contains2);
+                InstanceHolder0222.Invoke(criteria, Filter.Equals.Create());
+                InstanceHolder0222.Invoke(criteria, Filter.Contains2.Create());
                 // Two criteria are applied together to the source record before anything else;
                 // everything below works on this filtered result, not on the original record.
                 RecordItem result = ApplyOperations(sourceRecord, sourceCell, sourceIndex, criteria);
@@ -84,7 +84,7 @@ namespace App
                 }
                 // The cast with "as" yields null when the current session is not a
                 // ReportCategorizer, and the next line would then fail.
-                ReportCategorizer categorizer = (ReportCategorizer.Session.GetCurrent() as ReportCategorizer);
+                ReportCategorizer categorizer = (ReportCategorizer.Default.Clone() as ReportCategorizer);
                 InstanceHolder0573.Invoke(categorizer.Settings, EmbeddedPayload.ReadInt32(106932), ResourceStrings.GetString(234689));
                 // Grouping runs on the original record, cell and index, not on the filtered
                 // result, so its row set can differ from the one used to build the key map.
@@ -219,7 +219,7 @@ namespace App
                 headerTexts[EmbeddedPayload.ReadInt32(107160)] = Localize(ResourceStrings.GetString(234904));
                 FilterCellMarker.Invoke(headerMap, headerKey, headerTexts);
                 // The header map replaces any existing HeaderRows on the result.
-                target.HeaderRows = headers;
+                target.Rows = headers;
                 return result;
             }
         }

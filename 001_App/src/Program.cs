@@ -162,7 +162,7 @@ namespace App
 
             // The id is taken before the dialog runs, so it is set whether or not the dialog is
             // confirmed.
-            info.Id = root.Project.GetNextId() + EmbeddedPayload.GetConstant(44760);
+            info.Id = root.GetNextId() + EmbeddedPayload.GetConstant(44760);
 
             var item = new LibraryItem(root, info);
 
@@ -215,7 +215,7 @@ namespace App
 
             info.Kind = (RecordState)EmbeddedPayload.GetConstant(44788);
 
-            info.Id = root.Project.GetNextId() + EmbeddedPayload.GetConstant(44792);
+            info.Id = root.GetNextId() + EmbeddedPayload.GetConstant(44792);
 
             var item = new LibraryItem(root, info);
 
@@ -260,7 +260,7 @@ namespace App
 
             info.Kind = (RecordState)EmbeddedPayload.GetConstant(44820);
 
-            info.Id = root.Project.GetNextId() + EmbeddedPayload.GetConstant(44824);
+            info.Id = root.GetNextId() + EmbeddedPayload.GetConstant(44824);
 
             var item = new LibraryItem(root, info);
 

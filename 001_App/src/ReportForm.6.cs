@@ -33,7 +33,7 @@ namespace App
                     foreach (var prop in cur.Entries)
                     {
                         if (pages.TryGetValue(prop.Key, out page) &&
-                            page.Items.TryGetValue(prop.Value.Code, out item))
+                            page.Nodes.TryGetValue(prop.Value.Code, out item))
                         {
                             selectedGroups.Add(cur);
                             namesAndItems.Add((prop.Key, item));

@@ -24,7 +24,7 @@ namespace App
             List<SourcePair> items = new List<SourcePair>();
             foreach (KeyValuePair<string, Building> page in pages)
             {
-                foreach (KeyValuePair<string, TreeNodeData> column in page.Value.ColumnDict)
+                foreach (KeyValuePair<string, TreeNodeData> column in page.Value.TreeNodes)
                 {
                     // Each item pairs the column with its owning page so the caller knows which
                     // page it came from.
@@ -60,7 +60,7 @@ namespace App
             List<SourcePair> items = new List<SourcePair>();
             foreach (KeyValuePair<string, Building> page in pages)
             {
-                foreach (KeyValuePair<string, EntryRoot> relation in page.Value.RelationDict)
+                foreach (KeyValuePair<string, EntryRoot> relation in page.Value.Entries)
                 {
                     items.Add(new SourcePair(page.Value, relation.Value));
                 }
@@ -90,7 +90,7 @@ namespace App
             List<SourcePair> items = new List<SourcePair>();
             foreach (KeyValuePair<string, Building> page in pages)
             {
-                foreach (KeyValuePair<string, CalculatedFields> calculated in page.Value.CalcColumnDict)
+                foreach (KeyValuePair<string, CalculatedFields> calculated in page.Value.Calculations)
                 {
                     items.Add(new SourcePair(page.Value, calculated.Value));
                 }
@@ -170,7 +170,7 @@ namespace App
             string filter = filterEdit.Text;
             // The record set is taken from whichever page enumerates first in the dictionary.
             KeyValuePair<string, Building> firstPair = pages.ElementAt(0);
-            string expression = Localizer.DefaultFormat(dataPath, filter, pages, labels, firstPair.Value.RecordSet, loadedPages, activeRecords, addedPages, matchedItems, aggregateItems, archivedPages);
+            string expression = Localizer.DefaultFormat(dataPath, filter, pages, labels, firstPair.Value.Records, loadedPages, activeRecords, addedPages, matchedItems, aggregateItems, archivedPages);
             descriptionMemo.Text = expression;
         }
 

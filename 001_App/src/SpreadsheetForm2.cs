@@ -181,7 +181,7 @@ namespace App
             int iColumnTotal = newColumnHeader.Count;
             int iFixedColumnsCount = EmbeddedPayload.GetConstant(84508);
             string[] customHeaders = null;
-            if (workBook.CustomHeader.TryGetValue(iSpreadsheetIndex, out customHeaders))
+            if (workBook.Rows.TryGetValue(iSpreadsheetIndex, out customHeaders))
             {
                 iFixedColumnsCount = customHeaders.Length;
             }
@@ -189,7 +189,7 @@ namespace App
             // Columns are drawn only below the smaller of two limits: stored captions plus
             // iBaseRowIndex entries, and the fixed column count. For example, 5 captions, 2 base
             // entries and 4 custom headers give Min(7, 4) = 4, so columns 0 to 3 are drawn here.
-            if (e.ColumnIndex >= Math.Min(iColumnTotal + workBook.iBaseRowIndex.Length, iFixedColumnsCount))
+            if (e.ColumnIndex >= Math.Min(iColumnTotal + workBook.ExtraCaptions.Length, iFixedColumnsCount))
             {
                 e.Handled = EmbeddedPayload.GetConstant(84512) != 0;
                 return;
@@ -201,7 +201,7 @@ namespace App
             // iBaseRowIndex.Length indexes use the base entries, offset by the caption count. For
             // example, with 5 captions, column 6 shows iBaseRowIndex[1].
             string s1 = (iColumnIndex < iColumnTotal) ? string.Format(ResourceStrings.GetString(16117), newColumnHeader[iColumnIndex]) :
-           (iColumnIndex - iColumnTotal < workBook.iBaseRowIndex.Length) ? string.Format(ResourceStrings.GetString(16117), workBook.iBaseRowIndex[iColumnIndex - iColumnTotal]) : string.Empty;
+           (iColumnIndex - iColumnTotal < workBook.ExtraCaptions.Length) ? string.Format(ResourceStrings.GetString(16117), workBook.ExtraCaptions[iColumnIndex - iColumnTotal]) : string.Empty;
 
             // The custom header part is empty when the fixed count fails the comparison or the
             // header text is blank or whitespace.

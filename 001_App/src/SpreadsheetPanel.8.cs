@@ -193,7 +193,7 @@ namespace App
 
 			// Values entered for the current index extend the header count past the captions; with
 			// none, only captions and extra captions count.
-			if (SingletonHolder076.Invoke(sheetInfo.ColumnValues, index, ref values))
+			if (SingletonHolder076.Invoke(sheetInfo.Rows, index, ref values))
 			{
 				valueCount = values.Length;
 			}
@@ -335,7 +335,7 @@ namespace App
 			string[] values = default(string[]);
 
 			// When no values are stored yet, the dialog starts from a new empty array.
-			if (!SingletonHolder076.Invoke(sheetInfo.ColumnValues, index, ref values))
+			if (!SingletonHolder076.Invoke(sheetInfo.Rows, index, ref values))
 			{
 				values = new string[EmbeddedPayload.ReadInt32(9104)];
 			}
@@ -353,7 +353,7 @@ namespace App
 				if ((int)SingletonHolder1114.Invoke(inputDialog, this) == EmbeddedPayload.ReadInt32(9108))
 				{
 					values = InstanceHolder037.Invoke(inputDialog);
-					FilterCellMarker.Invoke(sheetInfo.ColumnValues, index, values);
+					FilterCellMarker.Invoke(sheetInfo.Rows, index, values);
 					InstanceHolder0346.Invoke(Spreadsheet);
 				}
 			}

@@ -78,7 +78,7 @@ namespace App
                             // An archive import replaces the whole tree rather than appending to
                             // it, unlike a single-item import.
                             treeList.ClearNodes();
-                            foreach (var item in jsonStr.PropertyItems)
+                            foreach (var item in jsonStr.Items)
                             {
                                 AddItemNode(item);
                             }

@@ -231,7 +231,7 @@ namespace App
                 }
                 // Workbooks from the loaded building are appended to the combo's items. The
                 // selection is cleared so a stale choice does not keep copying details.
-                foreach (TreeNodeData item in building.Workbooks.Values)
+                foreach (TreeNodeData item in building.TreeNodes.Values)
                 {
                     cmbSource.Properties.Items.Add(item);
                 }
