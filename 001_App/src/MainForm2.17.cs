@@ -74,7 +74,7 @@ namespace App
 															ItemDescriptionFactory.Create(),
 															(DevExpress.Utils.Menu.DXMenuItemPriority)EmbeddedPayload.ReadInt32(43944));
 
-			if (Presenter.Items.Count((EntryRoot entry) => entry.Code == "LZX")
+			if (Presenter.Entries.Count((EntryRoot entry) => entry.Code == "LZX")
 				> EmbeddedPayload.ReadInt32(43948))
 			{
 				SingletonHolder494.Insert(exportList, InstanceHolder1292.Count2(exportList) - EmbeddedPayload.ReadInt32(43952), exportItem);

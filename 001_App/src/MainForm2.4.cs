@@ -18,7 +18,7 @@ namespace App
             RefreshPageTree();
             RefreshBookmarkTree();
             SelectDefaultTab();
-            string watchPath = InstanceHolder0363.Invoke(Presenter.Settings, ResourceStrings.GetString(76665));
+            string watchPath = InstanceHolder0363.Invoke(Presenter.DataFolder, ResourceStrings.GetString(76665));
             // The watcher gets the path only when this check passes; otherwise it keeps whatever
             // path and flag it already had.
             if (InstanceHolder0534.Invoke(watchPath))
