@@ -9,8 +9,10 @@ namespace App
     /// filter, a text filter, a value replacement or a grouping. Transformers are kept with the
     /// project and exported to and imported from JSON files.
     /// </summary>
-    public abstract partial class Criterion
+    public abstract partial class Criterion : IDescribable
     {
+        // The editor's files also call a transformer ColumnInfo2 (see ModelNames.cs).
+
         public string Key { get; set; } = Guid.NewGuid().ToString();
 
         public string Name { get; set; } = string.Empty;
@@ -38,6 +40,12 @@ namespace App
         [JsonIgnore]
         public int PropertyType => Kind;
 
+        public string GetDisplayText() => Name;
+
+        public string GetChildrenSummary() => Description;
+
+        public string GetPath() => Category;
+
         public Criterion Clone() => Read<Criterion>(ToJson());
 
         public string ToJson() => JsonConvert.SerializeObject(this, typeof(Criterion), JsonSettings);
@@ -51,17 +59,9 @@ namespace App
     }
 
     /// <summary>
-    /// The transformers the report builder runs; every concrete transformer is one.
-    /// </summary>
-    public abstract partial class ColumnInfo2 : Criterion
-    {
-        public new ColumnInfo2 Clone() => (ColumnInfo2)base.Clone();
-    }
-
-    /// <summary>
     /// Keeps the rows whose details match a criteria expression.
     /// </summary>
-    public partial class FilterDefinition : ColumnInfo2
+    public partial class FilterDefinition : Criterion
     {
         public FilterDefinition(string name, string criteria)
         {
@@ -81,7 +81,7 @@ namespace App
     /// Compares a text with the transformer's value: equal, contains, starts with, ends with, or
     /// split at a separator.
     /// </summary>
-    public partial class Filter : ColumnInfo2
+    public partial class Filter : Criterion
     {
         public FilterMode Mode { get; set; }
 
@@ -130,7 +130,7 @@ namespace App
     /// Replaces values of a report table: the replacement and value mapping expressions work on
     /// the cell details.
     /// </summary>
-    public partial class ArchiveNode : ColumnInfo2
+    public partial class ArchiveNode : Criterion
     {
         public string RptBaseTableId { get; set; } = string.Empty;
 
@@ -162,7 +162,7 @@ namespace App
     /// Groups rows: the expression reads each row's group value, the target expression writes
     /// it, and the detail and column expressions build the group rows by column index.
     /// </summary>
-    public partial class ReportCategorizer : ColumnInfo2
+    public partial class ReportCategorizer : Criterion
     {
         public ReportCategorizer(string name)
         {
@@ -198,7 +198,7 @@ namespace App
     /// <summary>
     /// Puts a document's name and a text into the report.
     /// </summary>
-    public partial class DocumentItem2 : ColumnInfo2
+    public partial class DocumentItem2 : Criterion
     {
         public DocumentItem2(string name, string value)
         {
@@ -216,7 +216,7 @@ namespace App
     /// </summary>
     public partial class FolderItem
     {
-        public List<ColumnInfo2> Items { get; set; } = new List<ColumnInfo2>();
+        public List<Criterion> Items { get; set; } = new List<Criterion>();
 
         public string ToJson() => JsonConvert.SerializeObject(this, Criterion.JsonSettings);
 

@@ -9,7 +9,7 @@ namespace App
         /// <summary>
         /// Prompts for confirmation, then removes the node through the presenter.
         /// </summary>
-        void ConfirmAndDeleteNode(LibraryItem document)
+        void ConfirmAndDeleteNode(DocumentState document)
         {
             // The && means an entry that is not editable never shows the prompt and is left alone.
             // Group entries and single entries each get their own message template.
@@ -26,7 +26,7 @@ namespace App
         /// Opens a single-field text dialog prefilled with the item's current name, and renames the
         /// item on acceptance.
         /// </summary>
-        void ShowNodeEditor(LibraryItem document)
+        void ShowNodeEditor(DocumentState document)
         {
             bool editable = document.IsEditable;
             if (!editable)
@@ -55,7 +55,7 @@ namespace App
         /// Opens the item edit dialog bound to the document, then refreshes the node. How widely it
         /// refreshes depends on what changed.
         /// </summary>
-        void ValidateAndRenameNode(LibraryItem document)
+        void ValidateAndRenameNode(DocumentState document)
         {
             bool editable = document.IsEditable;
             if (!editable)
@@ -88,7 +88,7 @@ namespace App
         /// Edits the entry in the report/spreadsheet editor and saves it. The method returns a
         /// stored flag for each outcome: saved, failed, or dialog not accepted.
         /// </summary>
-        bool TryAddEntry(LibraryItem document)
+        bool TryAddEntry(DocumentState document)
         {
             var form = new ReportSpreadsheetForm();
             Holder08.SetDocument(form, document);
@@ -126,7 +126,7 @@ namespace App
         /// <summary>
         /// Same flow as TryAddEntry, using MainForm as the editor and its own log message.
         /// </summary>
-        bool TryCreateEntry(LibraryItem document)
+        bool TryCreateEntry(DocumentState document)
         {
             var form = new MainForm();
             InstanceHolder0652.SetDocument(form, document);
@@ -159,7 +159,7 @@ namespace App
         /// <summary>
         /// Same flow as TryAddEntry, using SpreadsheetForm as the editor and its own log message.
         /// </summary>
-        bool TryRemoveEntry(LibraryItem document)
+        bool TryRemoveEntry(DocumentState document)
         {
             var form = new SpreadsheetForm();
             SingletonHolder0915.SetDocument(form, document);

@@ -237,7 +237,7 @@ namespace App {
         }
     }
 
-    internal sealed class PathEntry : IDescribable {
+    internal sealed partial class PathEntry : IDescribable {
         private Building building;
         private string path;
 

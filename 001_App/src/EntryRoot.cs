@@ -373,17 +373,10 @@ namespace App
     }
 
     /// <summary>
-    /// The content of a report library item.
-    /// </summary>
-    public partial class LibraryContent : DocumentInfo
-    {
-    }
-
-    /// <summary>
     /// A report item: its template, data and output folders. Also used for one entry of the
-    /// report file kinds list.
+    /// report file kinds list. The report editor calls it LibraryContent.
     /// </summary>
-    public partial class ReportInfo : LibraryContent
+    public partial class ReportInfo : DocumentInfo
     {
         public ReportInfo()
         {

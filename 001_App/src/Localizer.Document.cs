@@ -137,7 +137,7 @@ namespace App
             FilePath = path ?? string.Empty;
             IsModified = isNew;
             Document.Items.Clear();
-            Document.Items.AddRange(building.Criteria.OfType<ColumnInfo2>());
+            Document.Items.AddRange(building.Criteria);
             DesignerOpened?.Invoke(this, isNew);
             WatchPathChanged?.Invoke(this, true);
             FileTouched?.Invoke(this, FilePath);
@@ -149,12 +149,20 @@ namespace App
         /// </summary>
         public void Save(string path)
         {
-            if (File.Exists(path))
+            BackgroundTaskRequested?.Invoke(this, true);
+            try
             {
-                backupFile?.Invoke(path);
+                if (File.Exists(path))
+                {
+                    backupFile?.Invoke(path);
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllText(path, CurrentBuilding.ToText());
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, CurrentBuilding.ToText());
+            finally
+            {
+                BackgroundTaskRequested?.Invoke(this, false);
+            }
             FilePath = path;
             IsModified = false;
             FileTouched?.Invoke(this, path);
@@ -633,7 +641,7 @@ namespace App
         public void NotifyChanged(object sender)
         {
             Document.Items.Clear();
-            Document.Items.AddRange(CurrentBuilding.Criteria.OfType<ColumnInfo2>());
+            Document.Items.AddRange(CurrentBuilding.Criteria);
             Changed();
         }
 
@@ -642,7 +650,7 @@ namespace App
         /// </summary>
         public void UpdateView(object sender)
         {
-            CurrentBuilding.Criteria = Document.Items.Cast<Criterion>().ToList();
+            CurrentBuilding.Criteria = Document.Items.ToList();
             Changed();
         }
 

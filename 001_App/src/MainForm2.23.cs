@@ -11,7 +11,7 @@ namespace App {
     /// Each item carries the record in Tag so its shared handler knows which record to act on.
     /// Enabled and Visible states are fixed when the menu is built and are not refreshed.
     /// </summary>
-    private System.Collections.Generic.List<DevExpress.Utils.Menu.DXMenuItem> BuildContextMenu(CalculatedFields record)
+    private System.Collections.Generic.List<DevExpress.Utils.Menu.DXMenuItem> BuildContextMenu(ReportRecord record)
     {
       var items = new System.Collections.Generic.List<DevExpress.Utils.Menu.DXMenuItem>();
       var openItem = new DevExpress.Utils.Menu.DXMenuItem(Localize($"预览X射线衍射图谱", EmbeddedPayload.ReadInt32(45576) != 0), new System.EventHandler(OnItemMenuOpen), InstanceHolder0213.GetImage(), (DevExpress.Utils.Menu.DXMenuItemPriority)EmbeddedPayload.ReadInt32(45580));
@@ -63,7 +63,7 @@ namespace App {
       return items;
     }
 
-    private void PrintReport(CalculatedFields record)
+    private void PrintReport(ReportRecord record)
     {
       RecordItem sheet;
       // Nothing happens without an active sheet or when the record cannot be opened. No message is
@@ -165,7 +165,7 @@ namespace App {
       }
     }
 
-    private void ShowFilterDialog(CalculatedFields record)
+    private void ShowFilterDialog(ReportRecord record)
     {
       var dialog = new TextInputDialog3();
       dialog.Text = Localize($"NewRamanGraph", EmbeddedPayload.ReadInt32(45740) != 0);

@@ -18,7 +18,7 @@ namespace App
 {
     public sealed partial class MainForm2 : RibbonForm {
 
-        private void EditItem(CalculatedFields file) {
+        private void EditItem(ReportRecord file) {
             // Locked records ignore renaming silently, with no message.
             if (file.IsLocked) return;
 
@@ -34,7 +34,7 @@ namespace App
             }
         }
 
-        private void ConfirmRemoveItem(CalculatedFields file) {
+        private void ConfirmRemoveItem(ReportRecord file) {
             // Locked records can't be removed, and no prompt is shown for them.
             if (file.IsLocked) return;
 
@@ -43,7 +43,7 @@ namespace App
             }
         }
 
-        private void PreviewReport(CalculatedFields file) {
+        private void PreviewReport(ReportRecord file) {
             var template = this.ActiveSheet;
 
             // A preview needs both an active sheet and a checked record. Otherwise nothing
@@ -92,7 +92,7 @@ namespace App
             }
         }
 
-        private void ShowItemDialog(CalculatedFields file) {
+        private void ShowItemDialog(ReportRecord file) {
             if (file.IsLocked) return;
             using (var command = new InheritanceReportDialog() {
                 EditMode = true,
@@ -166,7 +166,7 @@ namespace App
         }
 
         private void ImportReportFile(RecordItem filter, string filePath) {
-            CalculatedFields file;
+            ReportRecord file;
             try {
                 using (var worker = new SplashScreenController()) {
                     worker.TryInitializeSplash();
@@ -184,7 +184,7 @@ namespace App
                 return;
             }
 
-            file = new CalculatedFields() { 
+            file = new ReportRecord() { 
                 Kind = filter.Kind,
                 State = RecordState.New,
                 FilePath = filePath,

@@ -21,12 +21,12 @@ namespace App
             {
                 return;
             }
-            CalculatedFields record = new CalculatedFields();
+            ReportRecord record = new ReportRecord();
             record.Name = string.Empty;
             record.Description = string.Empty;
             record.ItemId = descriptor.Id;
             record.State = RecordState.New;
-            List<CalculatedFields> list = (from item in Presenter.Fields
+            List<ReportRecord> list = (from item in Presenter.Fields
                                        where item.ItemId == descriptor.Id
                                        select item).ToList();
             InheritanceReportDialog inheritanceDialog = new InheritanceReportDialog();

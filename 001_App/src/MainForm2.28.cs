@@ -128,37 +128,37 @@ namespace App
 		private void OnItemMenuOpen(object sender, global::System.EventArgs e)
 		{
 			// Same pattern for report items: a tag of another type arrives as a null record.
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.PrintReport(record);
 		}
 
 		private void OnItemMenuCopy(object sender, global::System.EventArgs e)
 		{
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.PreviewReport(record);
 		}
 
 		private void OnItemMenuMove(object sender, global::System.EventArgs e)
 		{
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.ShowFilterDialog(record);
 		}
 
 		private void OnItemMenuDelete(object sender, global::System.EventArgs e)
 		{
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.EditItem(record);
 		}
 
 		private void OnItemMenuHide(object sender, global::System.EventArgs e)
 		{
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.ConfirmRemoveItem(record);
 		}
 
 		private void OnItemMenuShow(object sender, global::System.EventArgs e)
 		{
-			CalculatedFields record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as CalculatedFields;
+			ReportRecord record = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as ReportRecord;
 			this.ShowItemDialog(record);
 		}
 
@@ -241,7 +241,7 @@ namespace App
 
 			public static global::System.Func<global::System.Linq.IGrouping<string, GridRowItem>, bool> HasMultipleGroupItems;
 
-			public static global::System.Func<CalculatedFields, string> GetMenuCaption;
+			public static global::System.Func<ReportRecord, string> GetMenuCaption;
 
 			public static global::System.Func<ParamItem, string> GetSettingText;
 
@@ -432,7 +432,7 @@ namespace App
 					(EmbeddedPayload.ReadInt32((107512)));
 			}
 
-			internal string GetMenuText(CalculatedFields record)
+			internal string GetMenuText(ReportRecord record)
 			{
 				return record.Caption;
 			}

@@ -60,7 +60,7 @@ namespace App
             public FolderFilter()
             {
             }
-            internal bool MatchesDescriptor(CalculatedFields record)
+            internal bool MatchesDescriptor(ReportRecord record)
             {
                 // A record passes when its key equals the captured descriptor's key.
                 return record.ItemId == Descriptor.Key;
@@ -69,11 +69,11 @@ namespace App
         private sealed class NodeFilterContext
         {
             public MainForm2 Form;
-            public CalculatedFields Record;
+            public ReportRecord Record;
             public NodeFilterContext()
             {
             }
-            internal bool MatchesSelection(CalculatedFields record)
+            internal bool MatchesSelection(ReportRecord record)
             {
                 // With no active sheet, no record matches by key and every record falls through to
                 // the stored default.
@@ -97,7 +97,7 @@ namespace App
             }
             internal bool MatchesName(string name)
             {
-                return CalculatedFields.IsMatch(name, Descriptor.Key);
+                return ReportRecord.IsMatch(name, Descriptor.Key);
             }
         }
         private sealed class DropPathContext
@@ -108,7 +108,7 @@ namespace App
             }
             internal bool MatchesNameFilter(string name)
             {
-                return CalculatedFields.IsMatch(name, Descriptor.Key);
+                return ReportRecord.IsMatch(name, Descriptor.Key);
             }
         }
         private sealed class PrintJob
@@ -146,7 +146,7 @@ namespace App
             public SelectionContext()
             {
             }
-            internal bool MatchesValue(CalculatedFields record)
+            internal bool MatchesValue(ReportRecord record)
             {
                 return record.ItemId == Descriptor.Key;
             }

@@ -3,7 +3,7 @@ namespace App;
 /// <summary>
 /// Pairs a drawing with its markup; neither is checked for null.
 /// </summary>
-internal sealed class NodeTag : IDescribable
+internal sealed partial class NodeTag : IDescribable
 {
 	private Drawing2 drawing;
 

@@ -8,7 +8,7 @@ namespace App
     /// <summary>
     /// Solution包数据结构
     /// </summary>
-    public sealed class PackageEntry : IDescribable
+    public sealed partial class PackageEntry : IDescribable
     {
 
 

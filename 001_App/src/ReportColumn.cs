@@ -6,7 +6,7 @@ namespace App
 	/// Report column with a position and the expression that fills it. Label, header and display
 	/// name all return the same text, so changing GetDisplayName changes all three.
 	/// </summary>
-	public sealed class ReportColumn : IDescribable
+	public sealed partial class ReportColumn : IDescribable
 	{
 		private int colsIndex;
 

@@ -46,7 +46,7 @@ namespace App
 
         #endregion
         #region 属性
-        public Localizer Host
+        public ErrorLogger Host
         {
             get { return InstanceHolder007.Get(); }
         }
@@ -72,7 +72,7 @@ namespace App
         private static string Localize(string text)
         {
             return (
-                InstanceHolder0735.Lookup(Localizer.Strings, text).Replace(ResourceStrings.GetString(6990), ResourceStrings.GetString(6999)));
+                InstanceHolder0735.Lookup(ErrorLogger.Strings, text).Replace(ResourceStrings.GetString(6990), ResourceStrings.GetString(6999)));
         }
         protected override void OnShown(EventArgs e)
         {
