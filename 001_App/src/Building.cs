@@ -183,11 +183,11 @@ namespace App
     {
         public Template(RuleKind kind)
         {
-            Kind = kind;
+            Value = kind;
         }
 
-        public RuleKind Kind { get; }
+        public RuleKind Value { get; }
 
-        public override string ToString() => KeyWrapper.ToText(Kind);
+        public override string ToString() => KeyWrapper.ToText(Value);
     }
 }

@@ -81,7 +81,7 @@ namespace App
                 foreach (var item in items)
                 {
                     ListItemSource source = item as ListItemSource;
-                    ItemCollection collection;
+                    TemplateAttributes collection;
                     if (source != null && (collection = ((ValueProvider)source).GetCollection()) != null)
                     {
                         foreach (var attr in collection.Properties)
@@ -135,7 +135,7 @@ namespace App
                 foreach (var item in items)
                 {
                     ListItemSource source = item as ListItemSource;
-                    ItemCollection collection;
+                    TemplateAttributes collection;
                     if (source != null && (collection = ((ValueProvider)source).GetCollection()) != null)
                     {
                         foreach (var attr in collection.Properties)

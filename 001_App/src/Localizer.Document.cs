@@ -254,7 +254,6 @@ namespace App
 
         private static List<T> Values<T>(Dictionary<string, T> table) => table == null ? new List<T>() : table.Values.ToList();
 
-        private void Changed() => IsModified = true;
 
         #endregion
 
@@ -353,7 +352,7 @@ namespace App
         public RecordItem AddNode(object sender, RecordItem record)
         {
             CurrentBuilding.Records[record.Key] = record;
-            Changed();
+            IsModified = true;
             PageNodeAdded?.Invoke(sender, record);
             return record;
         }
@@ -363,7 +362,7 @@ namespace App
         public void RemoveNode(object sender, RecordItem record)
         {
             CurrentBuilding.Records.Remove(record.Key);
-            Changed();
+            IsModified = true;
             PageNodeRemoved?.Invoke(sender, record);
             SelectedNodeDeselected?.Invoke(sender, record);
         }
@@ -374,7 +373,7 @@ namespace App
         /// </summary>
         public void UpdateNode(object sender, RecordItem record, bool nameChanged, bool layoutChanged, bool textChanged, bool other)
         {
-            Changed();
+            IsModified = true;
             PageNodeCreated?.Invoke(sender, record);
             if (layoutChanged)
             {
@@ -387,7 +386,7 @@ namespace App
         /// </summary>
         public void ApplyFormat(object sender, RecordItem record, bool bold, bool italic, bool underline, bool other)
         {
-            Changed();
+            IsModified = true;
             SelectedNodeFocused?.Invoke(sender, record);
         }
 
@@ -396,7 +395,7 @@ namespace App
         /// </summary>
         public void ApplyParameters(object sender, RecordItem record, bool a, bool b, bool c, bool d)
         {
-            Changed();
+            IsModified = true;
             SelectedNodeFocused?.Invoke(sender, record);
         }
 
@@ -407,14 +406,14 @@ namespace App
         public void AddNode(object sender, TreeNodeData node)
         {
             CurrentBuilding.TreeNodes[node.Key] = node;
-            Changed();
+            IsModified = true;
             FocusedNodeAdded?.Invoke(sender, node);
         }
 
         public void RemoveNode(object sender, TreeNodeData node)
         {
             CurrentBuilding.TreeNodes.Remove(node.Key);
-            Changed();
+            IsModified = true;
             FocusedNodeChecked?.Invoke(sender, node);
         }
 
@@ -423,7 +422,7 @@ namespace App
         /// </summary>
         public void UpdateNode(object sender, TreeNodeData node, bool fileChanged, bool nameChanged, bool other)
         {
-            Changed();
+            IsModified = true;
             FocusedNodeLoaded?.Invoke(sender, node);
             if (fileChanged)
             {
@@ -450,7 +449,7 @@ namespace App
         /// </summary>
         public void RefreshView(object sender)
         {
-            Changed();
+            IsModified = true;
             foreach (TreeNodeData node in References)
             {
                 FocusedNodeChanged?.Invoke(sender, node);
@@ -472,7 +471,7 @@ namespace App
         public void AddNode(object sender, EntryRoot entry)
         {
             CurrentBuilding.Entries[entry.Key] = entry;
-            Changed();
+            IsModified = true;
             MessageNodeStateChanged?.Invoke(sender, entry);
         }
 
@@ -481,13 +480,13 @@ namespace App
         public void DeleteNode(object sender, EntryRoot entry)
         {
             CurrentBuilding.Entries.Remove(entry.Key);
-            Changed();
+            IsModified = true;
             MessageNodeChanged?.Invoke(sender, entry);
         }
 
         public void UpdateNode(object sender, EntryRoot entry, bool changed, bool fileChanged)
         {
-            Changed();
+            IsModified = true;
             MessageNodeCreated?.Invoke(sender, entry);
         }
 
@@ -497,13 +496,13 @@ namespace App
         public void SaveEntry(object sender, EntryRoot entry)
         {
             entry.Save();
-            Changed();
+            IsModified = true;
             MessageNodeCreated?.Invoke(sender, entry);
         }
 
         public void RenameEntry(object sender, EntryRoot entry, bool changed, bool fileChanged)
         {
-            Changed();
+            IsModified = true;
             MessageNodeCreated?.Invoke(sender, entry);
         }
 
@@ -519,14 +518,14 @@ namespace App
         public void AddItem(object sender, LibraryItem item)
         {
             item.Owner.Items.Add(item);
-            Changed();
+            IsModified = true;
             LibraryItemAdded?.Invoke(sender, item);
         }
 
         public void RemoveItem(object sender, LibraryItem item)
         {
             item.Owner.Items.Remove(item);
-            Changed();
+            IsModified = true;
             LibraryItemRemoved?.Invoke(sender, item);
         }
 
@@ -534,7 +533,7 @@ namespace App
 
         public void RefreshNode(object sender, LibraryItem item, bool refreshAll)
         {
-            Changed();
+            IsModified = true;
             LibraryItemUpdated?.Invoke(sender, item);
         }
 
@@ -544,7 +543,7 @@ namespace App
         public void SaveFromEditor(Form editor, LibraryItem item)
         {
             item.Owner.Save();
-            Changed();
+            IsModified = true;
             LibraryItemUpdated?.Invoke(editor, item);
         }
 
@@ -564,7 +563,7 @@ namespace App
         public void AddNode(object sender, CalculatedFields field)
         {
             CurrentBuilding.Calculations[field.Key] = field;
-            Changed();
+            IsModified = true;
             FieldAdded?.Invoke(sender, field);
         }
 
@@ -573,7 +572,7 @@ namespace App
         public void RemoveNode(object sender, CalculatedFields field)
         {
             CurrentBuilding.Calculations.Remove(field.Key);
-            Changed();
+            IsModified = true;
             FieldRemoved?.Invoke(sender, field);
         }
 
@@ -582,7 +581,7 @@ namespace App
         public void UpdateNode(object sender, CalculatedFields field, bool changed, bool designChanged)
         {
             field.UpdateTime = DateTime.Now;
-            Changed();
+            IsModified = true;
             FieldUpdated?.Invoke(sender, field);
         }
 
@@ -597,7 +596,7 @@ namespace App
             copy.Name = name;
             copy.IsChecked = withStats;
             CurrentBuilding.Calculations[copy.Key] = copy;
-            Changed();
+            IsModified = true;
             FieldCopied?.Invoke(sender, copy);
         }
 
@@ -618,7 +617,7 @@ namespace App
             }
             Directory.CreateDirectory(Path.GetDirectoryName(field.FilePath));
             File.WriteAllText(field.FilePath, layout);
-            Instance.Changed();
+            Instance.IsModified = true;
         }
 
         /// <summary>
@@ -642,7 +641,7 @@ namespace App
         {
             Document.Items.Clear();
             Document.Items.AddRange(CurrentBuilding.Criteria);
-            Changed();
+            IsModified = true;
         }
 
         /// <summary>
@@ -651,7 +650,7 @@ namespace App
         public void UpdateView(object sender)
         {
             CurrentBuilding.Criteria = Document.Items.ToList();
-            Changed();
+            IsModified = true;
         }
 
         #endregion

@@ -53,7 +53,7 @@ namespace App
     /// </summary>
     public interface ValueProvider
     {
-        ItemCollection GetCollection();
+        TemplateAttributes GetCollection();
     }
 
     /// <summary>
@@ -90,23 +90,40 @@ namespace App
     }
 
     /// <summary>
-    /// The view options of a drawing page, shown as the drawing window's check buttons.
+    /// The view options of a drawing page. The drawing window's six check buttons show the
+    /// first six; its menu files call them by number (FirstOption ... SixthOption).
     /// </summary>
     public partial class DocumentSettings
     {
-        public bool IsEnabled { get; set; }
+        public bool ShowText { get; set; }
 
-        public bool FirstOption { get; set; }
+        public bool ShowImage { get; set; }
 
-        public bool SecondOption { get; set; }
+        public bool Selectable { get; set; }
 
-        public bool ThirdOption { get; set; }
+        public bool ShowHeader { get; set; }
 
-        public bool FourthOption { get; set; }
+        public bool ShowFooter { get; set; }
 
-        public bool FifthOption { get; set; }
+        public bool ShowGrid { get; set; }
 
-        public bool SixthOption { get; set; }
+        public bool AllowDelete { get; set; }
+
+        public bool IsLocked { get; set; }
+
+        public bool ReadOnly { get; set; }
+
+        public bool CompactMode { get; set; }
+
+        public bool FitWidth { get; set; }
+
+        public bool WrapText { get; set; }
+
+        public bool SortEnabled { get; set; }
+
+        public bool Highlight { get; set; }
+
+        public double Zoom { get; set; } = 1.0;
 
         public bool PageSetupActive { get; set; }
 
@@ -123,6 +140,22 @@ namespace App
         public bool LabelsVisible { get; set; }
 
         public bool PromptOnImport { get; set; }
+
+        public bool FirstOption => ShowText;
+
+        public bool SecondOption => ShowImage;
+
+        public bool ThirdOption => Selectable;
+
+        public bool FourthOption => ShowHeader;
+
+        public bool FifthOption => ShowFooter;
+
+        public bool SixthOption => ShowGrid;
+
+        public bool IsEnabled => AllowDelete;
+
+        public bool IsReadOnly => ReadOnly;
     }
 
     /// <summary>
