@@ -40,6 +40,13 @@ namespace App
         public string NameKey { get; set; }
 
         public bool Access { get; set; } = true;
+
+        /// <summary>
+        /// The text written into the cell of a chart attribute.
+        /// </summary>
+        public string DisplayText { get; set; }
+
+        public bool ShowGrid { get; set; }
     }
 
     /// <summary>
