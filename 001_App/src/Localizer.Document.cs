@@ -309,6 +309,16 @@ namespace App
         }
 
         /// <summary>
+        /// Whether a report of the project has this report name.
+        /// </summary>
+        public bool ContainsName(string reportName) => Fields.Any(field => field.ReportName == reportName);
+
+        /// <summary>
+        /// Whether a group of the project has this path.
+        /// </summary>
+        public bool PathExists(string path) => GetModuleItems().Any(node => node.Path == path);
+
+        /// <summary>
         /// Whether a new report may take this name.
         /// </summary>
         public bool IsAllowed(string name) => !Fields.Any(field => field.Name == name);

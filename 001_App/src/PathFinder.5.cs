@@ -24,7 +24,7 @@ namespace App
                 RecordItem result = ApplyOperations(sourceRecord, sourceCell, sourceIndex, criteria);
                 // Returns early on null result, null details or zero detail rows, so no header
                 // rows are attached in that case.
-                if ((object)result == null || (object)result.Details == null || SingletonHolder37.Invoke(result.Details.Rows) == 0)
+                if ((object)result == null || (object)result.Root == null || SingletonHolder37.Invoke(result.Root.Rows) == 0)
                 {
                     return result;
                 }
@@ -44,7 +44,7 @@ namespace App
                     SingletonHolder0755.Invoke(keyMap, thirdKey, Localize(ResourceStrings.GetString(234654)));
                     aliases = keyMap;
                 }
-                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Details.Rows);
+                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Root.Rows);
                 System.Collections.Generic.KeyValuePair<int, PathLayer> layerEntry;
                 PathLayer layer;
                 string keyText;
@@ -89,7 +89,7 @@ namespace App
                 // Grouping runs on the original record, cell and index, not on the filtered
                 // result, so its row set can differ from the one used to build the key map.
                 RecordItem grouped = ApplyGroupCriteria(record, cell, startIndex, categorizer);
-                if (SingletonHolder37.Invoke(grouped.Details.Rows) > EmbeddedPayload.ReadInt32(106936))
+                if (SingletonHolder37.Invoke(grouped.Root.Rows) > EmbeddedPayload.ReadInt32(106936))
                 {
                     // The spreadsheet control is leased from a host and must be released by
                     // handle, which the finally block below guarantees even when filling or
@@ -97,7 +97,7 @@ namespace App
                     int controlHandle = SpreadsheetHost.Acquire(out DevExpress.XtraSpreadsheet.SpreadsheetControl spreadsheet);
                     try
                     {
-                        FillSpreadsheet(new CellValueBinding(grouped, grouped.Details), spreadsheet);
+                        FillSpreadsheet(new CellValueBinding(grouped, grouped.Root), spreadsheet);
                         // Sheet rows are grouped by a selected cell value; each group yields one
                         // candidate summary row.
                         System.Collections.Generic.IEnumerator<System.Linq.IGrouping<string, VtInfo>> groupEnumerator = StaticSelfHolder023.Invoke(System.Linq.Enumerable.GroupBy<VtInfo, string>(ReadSheetRows(spreadsheet), DelegateCache.Instance.SelectCellValue));
