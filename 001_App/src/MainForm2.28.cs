@@ -231,7 +231,7 @@ namespace App
 
 			public static global::System.Func<EntryItem, string> GetEntryTitle;
 
-			public static global::System.Func<global::RecordItem, string> GetRecordName;
+			public static global::System.Func<global::App.RecordItem, string> GetRecordName;
 
 			public static global::System.Func<CellItem2, string> GetItemKey;
 
@@ -398,7 +398,7 @@ namespace App
 				return KestrelShelf.Invoke(entry);
 			}
 
-			internal string GetRecordLabel(global::RecordItem record)
+			internal string GetRecordLabel(global::App.RecordItem record)
 			{
 				return SingletonHolder373.Invoke(record);
 			}
