@@ -171,7 +171,7 @@ namespace App
         /// <summary>
         /// Saves with the protection options the form set on the project's header.
         /// </summary>
-        public void Save(SaveOptionsForm options) => Save(FilePath);
+        public void Save(SaveOptionsForm options) => Save((object)options);
 
         /// <summary>
         /// Saves an edit made by a form; a project that has no file yet stays modified.

@@ -333,11 +333,11 @@ namespace App
         }
 
         /// <summary>
-        /// Reports a file the program has just written, so it is listed among the recent files.
+        /// Records in the log a file the program has just written.
         /// </summary>
         public static void Register(string path)
         {
-            Instance.FileTouched?.Invoke(Instance, path);
+            WriteLog(path, false);
         }
 
         /// <summary>
