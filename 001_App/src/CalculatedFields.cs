@@ -62,7 +62,7 @@ namespace App
         public string FileName
         {
             get => Path.GetFileName(FilePath);
-            set => FilePath = Path.Combine(Path.GetDirectoryName(FilePath) ?? string.Empty, value ?? string.Empty);
+            set => FilePath = string.IsNullOrEmpty(FilePath) ? value : Path.Combine(Path.GetDirectoryName(FilePath), value);
         }
 
         /// <summary>

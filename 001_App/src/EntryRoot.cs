@@ -69,7 +69,7 @@ namespace App
         public string FileName
         {
             get => System.IO.Path.GetFileName(FilePath);
-            set => FilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FilePath) ?? string.Empty, value ?? string.Empty);
+            set => FilePath = string.IsNullOrEmpty(FilePath) ? value : System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FilePath), value);
         }
 
         /// <summary>
@@ -172,12 +172,12 @@ namespace App
         /// </summary>
         public void Rename(string fileName)
         {
-            string target = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FilePath) ?? string.Empty, fileName);
-            if (target != FilePath && File.Exists(FilePath))
+            string previous = FilePath;
+            FileName = fileName;
+            if (FilePath != previous && File.Exists(previous))
             {
-                File.Move(FilePath, target);
+                File.Move(previous, FilePath);
             }
-            FilePath = target;
         }
 
         public EntryRoot Clone()

@@ -220,7 +220,7 @@ namespace App
 
         public string GetFilePath() => FilePath;
 
-        public string GetFullPath() => Path.GetFullPath(FilePath);
+        public string GetFullPath() => string.IsNullOrEmpty(FilePath) ? FilePath : Path.GetFullPath(FilePath);
 
         public string GetPath() => FilePath;
 
