@@ -115,7 +115,7 @@ namespace App
             {
                 content = JToken.Parse(header.Unpack((string)content));
             }
-            Building building = content.ToObject<Building>(JsonSerializer.Create(Criterion.JsonSettings));
+            Building building = content.ToObject<Building>(JsonSerializer.Create(ModelJson.Settings));
             building.Rules = header;
             return building;
         }
@@ -125,7 +125,7 @@ namespace App
         /// </summary>
         public string ToText()
         {
-            string json = JsonConvert.SerializeObject(this, Criterion.JsonSettings);
+            string json = JsonConvert.SerializeObject(this, ModelJson.Settings);
             JObject file = new JObject
             {
                 [HeaderName] = JObject.FromObject(Rules),

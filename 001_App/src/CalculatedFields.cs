@@ -112,7 +112,7 @@ namespace App
         [JsonIgnore]
         public string LastError { get; set; } = string.Empty;
 
-        public CalculatedFields Clone() => JsonConvert.DeserializeObject<CalculatedFields>(JsonConvert.SerializeObject(this));
+        public CalculatedFields Clone() => JsonConvert.DeserializeObject<CalculatedFields>(JsonConvert.SerializeObject(this, ModelJson.Settings), ModelJson.Settings);
 
         /// <summary>
         /// Compares with a copy taken before editing; layoutChanged tells whether the layout

@@ -48,14 +48,9 @@ namespace App
 
         public Criterion Clone() => Read<Criterion>(ToJson());
 
-        public string ToJson() => JsonConvert.SerializeObject(this, typeof(Criterion), JsonSettings);
+        public string ToJson() => JsonConvert.SerializeObject(this, typeof(Criterion), ModelJson.Settings);
 
-        protected static T Read<T>(string json) where T : Criterion => (T)JsonConvert.DeserializeObject<Criterion>(json, JsonSettings);
-
-        /// <summary>
-        /// The JSON keeps each transformer's type, so a list of them reads back as written.
-        /// </summary>
-        internal static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto };
+        protected static T Read<T>(string json) where T : Criterion => (T)JsonConvert.DeserializeObject<Criterion>(json, ModelJson.Settings);
     }
 
     /// <summary>
@@ -218,8 +213,8 @@ namespace App
     {
         public List<Criterion> Items { get; set; } = new List<Criterion>();
 
-        public string ToJson() => JsonConvert.SerializeObject(this, Criterion.JsonSettings);
+        public string ToJson() => JsonConvert.SerializeObject(this, ModelJson.Settings);
 
-        public static FolderItem FromJson(string json) => JsonConvert.DeserializeObject<FolderItem>(json, Criterion.JsonSettings);
+        public static FolderItem FromJson(string json) => JsonConvert.DeserializeObject<FolderItem>(json, ModelJson.Settings);
     }
 }

@@ -136,7 +136,7 @@ namespace App
                 content = JToken.Parse(header.Unpack((string)content));
             }
             string path = FilePath;
-            JsonConvert.PopulateObject(content.ToString(), this);
+            JsonConvert.PopulateObject(content.ToString(), this, ModelJson.Settings);
             FilePath = path;
             Workbook = header;
             foreach (LibraryItem item in Items)
@@ -151,7 +151,7 @@ namespace App
         /// </summary>
         public void Save()
         {
-            string json = JsonConvert.SerializeObject(this);
+            string json = JsonConvert.SerializeObject(this, ModelJson.Settings);
             JObject file = new JObject
             {
                 [HeaderName] = JObject.FromObject(Workbook),
@@ -182,7 +182,7 @@ namespace App
 
         public EntryRoot Clone()
         {
-            EntryRoot copy = JsonConvert.DeserializeObject<EntryRoot>(JsonConvert.SerializeObject(this));
+            EntryRoot copy = JsonConvert.DeserializeObject<EntryRoot>(JsonConvert.SerializeObject(this, ModelJson.Settings), ModelJson.Settings);
             foreach (LibraryItem item in copy.Items)
             {
                 item.Owner = copy;

@@ -7,6 +7,20 @@ using DevExpress.XtraSpreadsheet;
 namespace App
 {
     /// <summary>
+    /// How the model's files are written: the JSON keeps the type of an item stored under a base
+    /// type (transformers, library documents) and a reread replaces lists instead of adding to
+    /// them.
+    /// </summary>
+    internal static class ModelJson
+    {
+        internal static readonly Newtonsoft.Json.JsonSerializerSettings Settings = new Newtonsoft.Json.JsonSerializerSettings
+        {
+            TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto,
+            ObjectCreationHandling = Newtonsoft.Json.ObjectCreationHandling.Replace
+        };
+    }
+
+    /// <summary>
     /// An object the trees find their node for by its key (see IKeyed).
     /// </summary>
     public interface IRecord

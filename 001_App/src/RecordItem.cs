@@ -158,9 +158,9 @@ namespace App
             return nameChanged || layoutChanged || textChanged;
         }
 
-        public string Serialize() => JsonConvert.SerializeObject(this);
+        public string Serialize() => JsonConvert.SerializeObject(this, ModelJson.Settings);
 
-        public static RecordItem Deserialize(string text) => JsonConvert.DeserializeObject<RecordItem>(text);
+        public static RecordItem Deserialize(string text) => JsonConvert.DeserializeObject<RecordItem>(text, ModelJson.Settings);
 
         /// <summary>
         /// Whether a file is a saved workbook record, by its extension.
@@ -228,7 +228,7 @@ namespace App
 
         public DateTime GetUpdateTime() => File.Exists(FilePath) ? File.GetLastWriteTime(FilePath) : DateTime.MinValue;
 
-        public TreeNodeData Clone() => JsonConvert.DeserializeObject<TreeNodeData>(JsonConvert.SerializeObject(this));
+        public TreeNodeData Clone() => JsonConvert.DeserializeObject<TreeNodeData>(JsonConvert.SerializeObject(this, ModelJson.Settings), ModelJson.Settings);
 
         /// <summary>
         /// Compares with an earlier copy; changed tells whether the file itself changed.
