@@ -9,15 +9,29 @@ namespace App
     /// <summary>
     /// How the model's files are written: the JSON keeps the type of an item stored under a base
     /// type (transformers, library documents) and a reread replaces lists instead of adding to
-    /// them.
+    /// them. A file may name only the program's own types.
     /// </summary>
     internal static class ModelJson
     {
         internal static readonly Newtonsoft.Json.JsonSerializerSettings Settings = new Newtonsoft.Json.JsonSerializerSettings
         {
             TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto,
-            ObjectCreationHandling = Newtonsoft.Json.ObjectCreationHandling.Replace
+            ObjectCreationHandling = Newtonsoft.Json.ObjectCreationHandling.Replace,
+            SerializationBinder = new OwnTypes()
         };
+
+        private sealed class OwnTypes : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = base.BindToType(assemblyName, typeName);
+                if (type.Assembly != typeof(ModelJson).Assembly)
+                {
+                    throw new Newtonsoft.Json.JsonSerializationException(typeName);
+                }
+                return type;
+            }
+        }
     }
 
     /// <summary>
