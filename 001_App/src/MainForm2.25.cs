@@ -26,7 +26,7 @@ namespace App
             record.Description = string.Empty;
             record.ItemId = descriptor.Id;
             record.State = RecordState.New;
-            List<ReportRecord> list = (from item in Presenter.Records
+            List<ReportRecord> list = (from item in Presenter.Fields
                                        where item.ItemId == descriptor.Id
                                        select item).ToList();
             InheritanceReportDialog inheritanceDialog = new InheritanceReportDialog();

@@ -63,7 +63,7 @@ namespace App
             internal bool MatchesDescriptor(ReportRecord record)
             {
                 // A record passes when its key equals the captured descriptor's key.
-                return record.Key == Descriptor.Key;
+                return record.ItemId == Descriptor.Key;
             }
         }
         private sealed class NodeFilterContext
@@ -79,7 +79,7 @@ namespace App
                 // the stored default.
                 if (Form.ActiveSheet != null)
                 {
-                    if (record.Key == Form.ActiveSheet.Key)
+                    if (record.ItemId == Form.ActiveSheet.Key)
                     {
                         // A record is selected only when it belongs to the active sheet and its
                         // text equals that of the captured record.
@@ -148,7 +148,7 @@ namespace App
             }
             internal bool MatchesValue(ReportRecord record)
             {
-                return record.Key == Descriptor.Key;
+                return record.ItemId == Descriptor.Key;
             }
         }
     }

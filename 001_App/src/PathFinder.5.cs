@@ -17,14 +17,14 @@ namespace App
                 CellItem sourceCell = cell;
                 int sourceIndex = startIndex;
                 System.Collections.Generic.List<ColumnInfo2> criteria = Lists.Create();
-                InstanceHolder0222.Invoke(criteria, ReportCategorizer.Equals);
-                InstanceHolder0222.Invoke(criteria, ReportCategorizer.Contains2);
+                InstanceHolder0222.Invoke(criteria, Filter.Equals.Create());
+                InstanceHolder0222.Invoke(criteria, Filter.Contains2.Create());
                 // Two criteria are applied together to the source record before anything else;
                 // everything below works on this filtered result, not on the original record.
                 RecordItem result = ApplyOperations(sourceRecord, sourceCell, sourceIndex, criteria);
                 // Returns early on null result, null details or zero detail rows, so no header
                 // rows are attached in that case.
-                if ((object)result == null || (object)result.Details == null || SingletonHolder37.Invoke(result.Details.Rows) == 0)
+                if ((object)result == null || (object)result.Root == null || SingletonHolder37.Invoke(result.Root.Rows) == 0)
                 {
                     return result;
                 }
@@ -44,7 +44,7 @@ namespace App
                     SingletonHolder0755.Invoke(keyMap, thirdKey, Localize(ResourceStrings.GetString(234654)));
                     aliases = keyMap;
                 }
-                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Details.Rows);
+                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Root.Rows);
                 System.Collections.Generic.KeyValuePair<int, PathLayer> layerEntry;
                 PathLayer layer;
                 string keyText;
@@ -84,12 +84,12 @@ namespace App
                 }
                 // The cast with "as" yields null when the current session is not a
                 // ReportCategorizer, and the next line would then fail.
-                ReportCategorizer categorizer = (ReportCategorizer.Session.GetCurrent() as ReportCategorizer);
+                ReportCategorizer categorizer = (ReportCategorizer.Default.Clone() as ReportCategorizer);
                 InstanceHolder0573.Invoke(categorizer.Settings, EmbeddedPayload.ReadInt32(106932), ResourceStrings.GetString(234689));
                 // Grouping runs on the original record, cell and index, not on the filtered
                 // result, so its row set can differ from the one used to build the key map.
                 RecordItem grouped = ApplyGroupCriteria(record, cell, startIndex, categorizer);
-                if (SingletonHolder37.Invoke(grouped.Details.Rows) > EmbeddedPayload.ReadInt32(106936))
+                if (SingletonHolder37.Invoke(grouped.Root.Rows) > EmbeddedPayload.ReadInt32(106936))
                 {
                     // The spreadsheet control is leased from a host and must be released by
                     // handle, which the finally block below guarantees even when filling or
@@ -97,7 +97,7 @@ namespace App
                     int controlHandle = SpreadsheetHost.Acquire(out DevExpress.XtraSpreadsheet.SpreadsheetControl spreadsheet);
                     try
                     {
-                        FillSpreadsheet(new CellValueBinding(grouped, grouped.Details), spreadsheet);
+                        FillSpreadsheet(new CellValueBinding(grouped, grouped.Root), spreadsheet);
                         // Sheet rows are grouped by a selected cell value; each group yields one
                         // candidate summary row.
                         System.Collections.Generic.IEnumerator<System.Linq.IGrouping<string, VtInfo>> groupEnumerator = StaticSelfHolder023.Invoke(System.Linq.Enumerable.GroupBy<VtInfo, string>(ReadSheetRows(spreadsheet), DelegateCache.Instance.SelectCellValue));
@@ -219,7 +219,7 @@ namespace App
                 headerTexts[EmbeddedPayload.ReadInt32(107160)] = Localize(ResourceStrings.GetString(234904));
                 FilterCellMarker.Invoke(headerMap, headerKey, headerTexts);
                 // The header map replaces any existing HeaderRows on the result.
-                target.HeaderRows = headers;
+                target.Rows = headers;
                 return result;
             }
         }
