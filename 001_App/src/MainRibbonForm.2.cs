@@ -107,7 +107,7 @@ namespace App
             bool enabled = false;
             string enabledSetting = AppConstants.GetSetting(ResourceStrings.GetString(159845));
             if (SingletonHolder059.Invoke(enabledSetting) || !
-               SingletonHolder1165.Invoke(enabledSetting, ref enabled) || !enabled)
+               SingletonHolder1165.Invoke(enabledSetting, out enabled) || !enabled)
             {
                 return;
             }

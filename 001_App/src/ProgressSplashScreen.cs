@@ -201,7 +201,7 @@ namespace App
 			{
 				SingletonHolder0096.Apply(components);
 			}
-			SingletonHolder1086.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

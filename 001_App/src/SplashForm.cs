@@ -264,7 +264,7 @@ namespace App
 				// is added only when composition is off, so the form gets the style shadow or the
 				// DWM shadow, never both.
 				compositionEnabled = IsCompositionEnabled();
-				CreateParams createParams = SingletonHolder1333.Invoke(this);
+				CreateParams createParams = base.CreateParams;
 				if (StateHolder086.Invoke(this) && !compositionEnabled)
 				{
 					Holder07.Apply(createParams, SingletonHolder1247.Apply(createParams) | 0x20000);
