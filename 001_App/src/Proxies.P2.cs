@@ -291,11 +291,11 @@ namespace App
 
     public static class SingletonHolder1144
     {
-        public static RibbonBarManager Invoke(RibbonControl ribbon) => ribbon.Manager;
+        public static RibbonQuickAccessToolbar Invoke(RibbonControl ribbon) => ribbon.Toolbar;
 
-        public static RibbonBarManager Resolve(RibbonControl ribbon) => ribbon.Manager;
+        public static RibbonQuickAccessToolbar Resolve(RibbonControl ribbon) => ribbon.Toolbar;
 
-        public static RibbonBarManager GetTarget(RibbonControl ribbon) => ribbon.Manager;
+        public static RibbonQuickAccessToolbar GetTarget(RibbonControl ribbon) => ribbon.Toolbar;
     }
 
     public static class SingletonHolder1145

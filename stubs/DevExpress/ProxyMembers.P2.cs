@@ -33,9 +33,13 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class RibbonControl
     {
         public RibbonStatusBar StatusBar { get; set; }
-        public RibbonBarManager Manager { get; } = new RibbonBarManager();
+        public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public event RibbonPageChangingEventHandler SelectedPageChanging;
+    }
+
+    public partial class RibbonQuickAccessToolbar
+    {
     }
 
     public partial class RibbonPage
