@@ -378,7 +378,7 @@ namespace App
 
     public static class SingletonHolder1173
     {
-        public static Bitmap Invoke() => LocalizedResources.LoadingScreen;
+        public static Cursor Invoke() => Cursors.Default;
     }
 
     public static class SingletonHolder1177
@@ -855,7 +855,7 @@ namespace App
 
     public static class SingletonHolder14010
     {
-        public static void Invoke(ICollection<BarItem> links, BarItem item) => links.Add(item);
+        public static void Invoke(DevExpress.XtraBars.BarItemLinkCollection links, BarItem item) => links.Add(item);
     }
 
     public static class SingletonHolder1402
@@ -1207,7 +1207,7 @@ namespace App
 
     public static class SingletonHolder394
     {
-        public static void Invoke(ICollection<BarItem> links, BarItem item) => links.Add(item);
+        public static void Invoke(DevExpress.XtraBars.BarItemLinkCollection links, BarItem item) => links.Add(item);
     }
 
     public static class SingletonHolder4
@@ -1528,7 +1528,8 @@ namespace App
 
     public static class SingletonHolder75
     {
-        public static TreeListHitInfo Create(Point point, TreeList treeList) => treeList.CalcHitInfo(point);
+        // The point is on the screen, as a drag event gives it.
+        public static TreeListHitInfo Create(Point point, TreeList treeList) => treeList.CalcHitInfo(treeList.PointToClient(point));
     }
 
     public static class SingletonHolder76
