@@ -30,9 +30,9 @@ namespace App
         {
             // The fill path needs the fill context, a node with enough pages and enough entries of
             // the matching kind; anything else falls back to the base shape handling.
-            if (FillContextHelper.Call(this) && SingletonHolder0512.Invoke(node.Pages) > EmbeddedPayload.ReadInt32(4088) && SingletonHolder0172.Call(this).Entries.Count(entry => ((int)InstanceHolder0216.Call(ref entry) == EmbeddedPayload.ReadInt32(107384) ? 1 : 0) == EmbeddedPayload.ReadInt32(107388)) > EmbeddedPayload.ReadInt32(4092))
+            if (FillContextHelper.Call(this) && SingletonHolder0512.Invoke(node.Pages) > EmbeddedPayload.ReadInt32(4088) && ExpansionConfig.Entries.Count(entry => ((int)InstanceHolder0216.Call(ref entry) == EmbeddedPayload.ReadInt32(107384) ? 1 : 0) == EmbeddedPayload.ReadInt32(107388)) > EmbeddedPayload.ReadInt32(4092))
             {
-                return BuildFillCells(cell, node, SingletonHolder0172.Call(this).Entries);
+                return BuildFillCells(cell, node, ExpansionConfig.Entries);
             }
             return base.BuildCellsForShape(node, cell);
         }
@@ -61,7 +61,7 @@ namespace App
                 PageItem page = ItemAccessor.Invoke(node.Pages, i);
                 // A page whose name matches the current selection is left out, so the selected
                 // page never lists itself.
-                if (SingletonHolder0306.Invoke(this) != null && TextEquality.Call(page.Name, SingletonHolder0306.Invoke(this).SelectedName))
+                if (SelectedDrawing != null && TextEquality.Call(page.Name, SelectedDrawing.SelectedName))
                 {
                     continue;
                 }

@@ -16,7 +16,7 @@ namespace App
 
 		public InsertAverageCommand(SpreadsheetPanel multiSpreadsheet, ISpreadsheetControl control) : base(control)
 		{
-			SingletonHolder0482.Call(this, multiSpreadsheet);
+			this.multiSpreadsheet = multiSpreadsheet;
 		}
 
 		public SpreadsheetPanel MultiSpreadsheet

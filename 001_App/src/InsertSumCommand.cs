@@ -15,7 +15,7 @@ namespace App
 
 		public InsertSumCommand(SpreadsheetPanel multiSpreadsheet, ISpreadsheetControl control) : base(control)
 		{
-			SingletonHolder0366.Call(this, multiSpreadsheet);
+			this.multiSpreadsheet = multiSpreadsheet;
 		}
 
 		public SpreadsheetPanel MultiSpreadsheet

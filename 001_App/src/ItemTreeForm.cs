@@ -195,7 +195,7 @@ namespace App
         {
             SingletonHolder1162.SetCancel(e, EmbeddedPayload.ReadInt32(85300) != 0);
             SingletonHolder0473.Invoke(this);
-            SingletonHolder0067.Invoke(this, e);
+            base.OnClosing(e);
         }
 
         /// <summary>

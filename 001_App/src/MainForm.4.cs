@@ -90,7 +90,7 @@ public sealed partial class MainForm : RibbonForm {
       DocumentMessage documentMessage = SingletonHolder0525.Call(this).ReadDocument(spreadsheet, (DocumentModel)colorScheme);
       // The result is kept even when it is not price data; the return value reports whether a
       // usable result arrived.
-      SingletonHolder0653.Call(this, workbook = (object)documentMessage as PriceWorkingData);
+      WorkingData = workbook = (object)documentMessage as PriceWorkingData;
       return workbook != null;
     } catch (Exception ex) {
       _ = InstanceHolder1263.Show(SingletonHolder1404.Call(Localize(ResourceStrings.GetString(20637)), JasperSpool.Invoke(colorScheme), ExceptionFormatter.Invoke(ex)), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(69824), (MessageBoxIcon)EmbeddedPayload.ReadInt32(69828));

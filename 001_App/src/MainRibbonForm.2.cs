@@ -291,7 +291,7 @@ namespace App
                 } catch (System.Exception ex) {
                     Context.LogException(ex, ResourceStrings.GetString(160723));
                 }
-                SingletonHolder0067.Invoke(this, e);
+                base.OnClosing(e);
                 return;
             }
             // Settings are saved and resources released only when the exit is confirmed; a failure
@@ -310,7 +310,7 @@ namespace App
                 SingletonHolder1162.Call(e, EmbeddedPayload.ReadInt32(77920) != 0);
             }
             // The base handler runs in every branch, after the cancel flag has been set.
-            SingletonHolder0067.Invoke(this, e);
+            base.OnClosing(e);
         }
         /// <summary>
         /// The tray icon is hidden and its handler cleared before it is disposed, then the IPC

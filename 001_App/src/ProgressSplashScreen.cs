@@ -132,7 +132,7 @@ namespace App
 				InstanceHolder0986.Apply(progressBar);
 				break;
 			}
-			SingletonHolder014.Invoke(this, cmd, arg);
+			base.ProcessCommand(cmd, arg);
 		}
 
 		private bool IsCompositionEnabled()

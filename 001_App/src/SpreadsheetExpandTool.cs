@@ -279,7 +279,7 @@ namespace App
 			List<Cell> list = SingletonHolder0686.Call();
 			// The display text is a formula or a name built from the current command kind, drawing
 			// and hash tags.
-			string text = this.BuildDisplayText(attribute, StateHolder113.Call(this), SingletonHolder0306.Invoke(this), SourceColumnProvider.Invoke(this));
+			string text = this.BuildDisplayText(attribute, StateHolder113.Call(this), SelectedDrawing, SourceColumnProvider.Invoke(this));
 			string tagText = attribute.GetTagText(StateHolder113.Call(this));
 			// An empty text, such as for CommandKind.None, writes nothing for this shape.
 			if (SingletonHolder059.Call(text))
