@@ -215,7 +215,7 @@ namespace App
         protected override void OnShown(EventArgs e)
         {
             // The base handler runs before the fields are filled.
-            InstanceHolder1353.Invoke(this, e);
+            base.OnShown(e);
 
 
             StateHolder046.Apply

@@ -140,7 +140,7 @@ namespace App
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
-            InstanceHolder1353.Invoke(this, e);
+            base.OnShown(e);
             StateHolder046.Call(nameEdit, InstanceHolder1242.Invoke(this).Name);
             StateHolder046.Call(descriptionEdit, InstanceHolder1242.Invoke(this).Description);
             StateHolder046.Call(folderEdit, AlignmentLabelsSource.Invoke().DefaultFolder);

@@ -187,8 +187,8 @@ namespace App
 
         protected override void OnShown(System.EventArgs e)
         {
-            InstanceHolder1353.Invoke(this, e);
-            InstanceHolder083.Invoke(this, EmbeddedPayload.ReadInt32(85296) != 0);
+            base.OnShown(e);
+            HasEverShown = EmbeddedPayload.ReadInt32(85296) != 0;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)

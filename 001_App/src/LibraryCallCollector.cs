@@ -69,9 +69,9 @@ namespace App
          }
          // The properties are assigned only here, so they stay null until a successful call to
          // this method.
-         InstanceHolder0426.Invoke(this, GranitePort.Call(ArgumentAccessor.Call(InstanceHolder0845.Invoke(this), EmbeddedPayload.ReadInt32(1232))));
+         LibId = GranitePort.Call(ArgumentAccessor.Call(InstanceHolder0845.Invoke(this), EmbeddedPayload.ReadInt32(1232)));
          SingletonHolder0315.Invoke(this, GranitePort.Call(ArgumentAccessor.Call(InstanceHolder0845.Invoke(this), EmbeddedPayload.ReadInt32(1236))));
-         InstanceHolder1144.Invoke(this, GranitePort.Call(ArgumentAccessor.Call(InstanceHolder0845.Invoke(this), EmbeddedPayload.ReadInt32(1240))));
+         Code = GranitePort.Call(ArgumentAccessor.Call(InstanceHolder0845.Invoke(this), EmbeddedPayload.ReadInt32(1240)));
          return EmbeddedPayload.ReadInt32(1244) != 0;
       }
 

@@ -210,7 +210,7 @@ namespace App
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
-            InstanceHolder1353.Invoke(this, e);
+            base.OnShown(e);
             ResetRecentItems();
             Dictionary<string, string> options = SingletonHolder174.Invoke();
 

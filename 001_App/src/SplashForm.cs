@@ -106,7 +106,7 @@ namespace App
 
 		protected override void OnShown(EventArgs e)
 		{
-			InstanceHolder1353.Invoke(this, e);
+			base.OnShown(e);
 			Startup.LoadAppConfig();
 			Startup.ApplySkin();
 			Startup.InitializeFileArgument(AlignmentLabelsSource.Invoke().Language);

@@ -198,7 +198,7 @@ namespace App
 		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
-			InstanceHolder1353.Invoke(this, e);
+			base.OnShown(e);
 			StateHolder046.Apply(this.textLabelControl, InstanceHolder0355.Invoke(this));
 			StateHolder046.Apply(this.idLabelControl, InstanceHolder0382.Invoke(this));
 			if (InstanceHolder0076.Invoke(this))
@@ -239,7 +239,7 @@ namespace App
 			string inputText = SingletonHolder922.Apply(TextReader.Apply(this.textEdit));
 			// The identifier is stored before validating, so TextId holds the last attempted value
 			// even when a check fails.
-			InstanceHolder022.Invoke(this, ValueConverter.Apply(this.idEdit) as string);
+			TextId = ValueConverter.Apply(this.idEdit) as string;
 			if (!InstanceHolder1073.Invoke(this))
 			{
 				if (SingletonHolder059.Invoke(inputText))
