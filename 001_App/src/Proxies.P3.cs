@@ -184,7 +184,7 @@ public static class InstanceHolder0112
 
 public static class InstanceHolder0114
 {
-    public static EntryRoot Invoke(PageEditorForm form) => form.TheEntry;
+    public static EntryRoot Invoke(PageEditorForm form) => form.Entry;
 }
 
 public static class InstanceHolder0116
@@ -510,7 +510,7 @@ public static class InstanceHolder0386
 public static class InstanceHolder039
 {
     public static int Invoke(DocumentLocation location) => location.CartonCountColumn;
-    public static int Invoke(DocumentPathHolder holder) => holder.CartonCountColumn;
+    public static int Invoke(DocumentPathHolder holder) => holder.ColsDesc;
 }
 
 public static class InstanceHolder0396
@@ -520,7 +520,7 @@ public static class InstanceHolder0396
 
 public static class InstanceHolder04
 {
-    public static void Invoke(ValueInputForm form, string value) => form.TextValue = value;
+    public static void Invoke(ValueInputForm form, object value) => form.ListValue = value;
 }
 
 public static class InstanceHolder040
@@ -559,7 +559,7 @@ public static class InstanceHolder0416
 
 public static class InstanceHolder042
 {
-    public static void Invoke(ColumnMapping mapping, int column) => mapping.ColsDesc = column;
+    public static void Invoke(ColumnMapping mapping, int column) => mapping.NameColumn = column;
 }
 
 public static class InstanceHolder0423
@@ -760,7 +760,7 @@ public static class InstanceHolder0546
 
 public static class InstanceHolder0553
 {
-    public static string Invoke(ConfirmableItem page) => page.PageName;
+    public static string Invoke(PdfPageSelectorForm.PageEntry page) => page.Name;
 }
 
 internal static class InstanceHolder0556
@@ -902,7 +902,7 @@ public static class InstanceHolder066
 
 public static class InstanceHolder0664
 {
-    public static void Invoke(DocumentPathHolder holder, int column) => holder.PriceUnitColumn = column;
+    public static void Invoke(DocumentPathHolder holder, int column) => holder.CodeColumn = column;
 }
 
 public static class InstanceHolder0673
@@ -932,7 +932,7 @@ public static class InstanceHolder069
 
 public static class InstanceHolder0692
 {
-    public static void Invoke(SpreadsheetStateManager document, int column) => document.ColsImage = column;
+    public static void Invoke(SpreadsheetStateManager document, int column) => document.ValueColumnIndex = column;
 }
 
 public static class InstanceHolder0702
@@ -1003,7 +1003,7 @@ public static class InstanceHolder0744
 
 public static class InstanceHolder0746
 {
-    public static string Invoke(PdfPageSelectorForm form) => form.FileName;
+    public static string Invoke(PdfPageSelectorForm form) => form.SourceFile;
 }
 
 public static class InstanceHolder075
@@ -1023,12 +1023,12 @@ public static class InstanceHolder0765
 
 public static class InstanceHolder077
 {
-    public static void Invoke(ValueInputForm form, string value) => form.TextValue2 = value;
+    public static void Invoke(ValueInputForm form, object value) => form.ListValue2 = value;
 }
 
 public static class InstanceHolder0772
 {
-    public static int Invoke(SpreadsheetStateManager document) => document.ColsImage;
+    public static int Invoke(SpreadsheetStateManager document) => document.OptionalColumnIndex;
 }
 
 internal static class InstanceHolder0774
@@ -1147,12 +1147,12 @@ public static class InstanceHolder0866
 
 public static class InstanceHolder0872
 {
-    public static void Invoke(PageEditorForm form, bool value) => form.IsAddNew = value;
+    public static void Invoke(PageEditorForm form, bool value) => form.IsNew = value;
 }
 
 public static class InstanceHolder0873
 {
-    public static void Invoke(RibbonPageGroup group, DefaultBoolean value) => group.AllowTextClipping = value;
+    public static void Invoke(RibbonPageGroup group, DefaultBoolean value) => group.CaptionButtonVisible = value;
 }
 
 public static class InstanceHolder0874
@@ -1879,7 +1879,7 @@ public static class InstanceHolder139
 
 public static class InstanceHolder1393
 {
-    public static void Invoke(ColumnMapping mapping, string sheetName) => mapping.ResultSheetName = sheetName;
+    public static void Invoke(ColumnMapping mapping, string sheetName) => mapping.SheetName = sheetName;
 }
 
 public static class InstanceHolder1395

@@ -10,31 +10,11 @@ namespace App
         public int CartonCountColumn { get; set; }
     }
 
-    public partial class DocumentPathHolder
-    {
-        /// <summary>
-        /// The first key column, as in DocumentLocation.
-        /// </summary>
-        public int PriceUnitColumn { get; set; }
-
-        /// <summary>
-        /// The second key column, as in DocumentLocation.
-        /// </summary>
-        public int CartonCountColumn { get; set; }
-    }
-
-    /// <summary>
-    /// The sheet and columns a report workbook is read from; the names follow ColumnMappingForm2,
-    /// which edits them.
-    /// </summary>
     public partial class ColumnMapping
     {
-        public string ResultSheetName { get; set; }
-
-        public int ColsDmcCode { get; set; }
-
-        public int ColsDesc { get; set; }
-
+        /// <summary>
+        /// The unit column of the report workbook, as ColumnMappingForm2 names it.
+        /// </summary>
         public int ColsUnit { get; set; }
     }
 

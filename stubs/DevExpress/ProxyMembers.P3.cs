@@ -30,12 +30,6 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraBars
 {
-    public partial class BarShortcut
-    {
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
-    }
-
     public partial class BarItemLinkCollection : Collection<BarItem>
     {
     }
@@ -52,7 +46,7 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class RibbonPageGroup
     {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public DefaultBoolean AllowTextClipping { get; set; }
+        public DefaultBoolean CaptionButtonVisible { get; set; }
     }
 
     public partial class RibbonMergeEventArgs
