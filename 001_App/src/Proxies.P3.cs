@@ -887,7 +887,7 @@ public static class InstanceHolder0654
 
 public static class InstanceHolder0655
 {
-    public static Color Invoke() => Color.LightGreen;
+    public static Color Invoke() => Color.PaleGreen;
 }
 
 public static class InstanceHolder0656
@@ -1078,7 +1078,7 @@ public static class InstanceHolder0795
 
 public static class InstanceHolder08
 {
-    public static void Invoke(CustomDrawCellBackgroundEventArgs e, Color color) => e.BackColor = color;
+    public static void Invoke(CustomDrawCellEventArgs e, Color color) => e.ForeColor = color;
 }
 
 public static class InstanceHolder0802
@@ -1329,7 +1329,7 @@ public static class InstanceHolder099
 
 public static class InstanceHolder0993
 {
-    public static Color Invoke() => Color.Transparent;
+    public static Color Invoke() => Color.White;
 }
 
 public static class InstanceHolder0995

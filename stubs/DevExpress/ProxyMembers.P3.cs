@@ -11,7 +11,6 @@ using ClosedXML.Parser;
 using DevExpress.Spreadsheet;
 using DevExpress.Spreadsheet.Formulas;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -130,13 +129,6 @@ namespace DevExpress.XtraSpreadsheet
     public partial class PopupMenuShowingEventArgs
     {
         public DXPopupMenu Menu { get; } = new DXPopupMenu();
-    }
-
-    public partial class CustomDrawColumnHeaderEventArgs
-    {
-        GraphicsCache cache;
-
-        public GraphicsCache Cache => cache ?? (cache = new GraphicsCache(Graphics));
     }
 
     public partial class SpreadsheetControl
