@@ -204,8 +204,8 @@ namespace App
         {
             MessageForm messageForm = new MessageForm();
             messageForm.Text = string.Format(Localize(ResourceStrings.GetString(175831)), entry.Issue.Title);
-            messageForm.Heading = string.Format(Localize(ResourceStrings.GetString(175854)), entry.Issue.Title);
-            messageForm.Details = entry.Issue.GetDetails();
+            messageForm.Title = string.Format(Localize(ResourceStrings.GetString(175854)), entry.Issue.Title);
+            messageForm.Content = entry.Issue.GetDetails();
             try
             {
                 messageForm.ShowDialog();
