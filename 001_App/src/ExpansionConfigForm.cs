@@ -132,15 +132,15 @@ namespace App
             using (ComboLookupForm dialog = new ComboLookupForm())
             {
                 dialog.Text = Localize(ResourceStrings.GetString(72525));
-                dialog.Choices = names;
+                dialog.DataSource = names;
                 dialog.Prompt = Localize(ResourceStrings.GetString(72673));
                 // Offers the first existing name as the default, or an empty box when no presets
                 // exist yet.
-                dialog.DefaultText = names.Count > 0 ? names[0] : string.Empty;
+                dialog.SelectedValue = names.Count > 0 ? names[0] : string.Empty;
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    string name = dialog.EditValue as string;
-                    // A null EditValue, or one that is not a string, is treated as no choice and
+                    string name = dialog.SelectedValue as string;
+                    // A null SelectedValue, or one that is not a string, is treated as no choice and
                     // nothing is saved.
                     if (name != null)
                     {

@@ -82,7 +82,7 @@ namespace App
             dialog.Text = string.Format(Translate(ResourceStrings.GetString(119661), EmbeddedPayload.ReadInt32(59304) != 0), sourcePath);
             dialog.Prompt = Translate(ResourceStrings.GetString(119694), EmbeddedPayload.ReadInt32(59308) != 0);
             dialog.SelectedValue = sourcePath;
-            dialog.Items = Model.GetFolderPaths();
+            dialog.DataSource = Model.GetFolderPaths();
             dialog.AllowCustomValue = EmbeddedPayload.ReadInt32(59312) != 0;
 
             // The dialog is disposed on every exit path, including the early returns after it is

@@ -57,7 +57,7 @@ namespace App
                 form.Text = string.Format(Translate(ResourceStrings.GetString(115589), false), item.Name);
                 form.Prompt = Translate(ResourceStrings.GetString(10052), false);
                 form.SelectedValue = item.Category;
-                form.Items = Model.GetCategories();
+                form.DataSource = Model.GetCategories();
                 form.AllowCustomValue = false;
                 // The old category is kept before the dialog so the comparison below is against
                 // the value the item had on entry.

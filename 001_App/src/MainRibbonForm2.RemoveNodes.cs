@@ -81,8 +81,8 @@ namespace App
             using (var dialog = new ComboLookupForm
             {
                 Text = text,
-                Description = Translate(ResourceStrings.GetString(120315), EmbeddedPayload.ReadInt32(60060) != 0),
-                EditValue = targets[EmbeddedPayload.ReadInt32(60064)],
+                Prompt = Translate(ResourceStrings.GetString(120315), EmbeddedPayload.ReadInt32(60060) != 0),
+                SelectedValue = targets[EmbeddedPayload.ReadInt32(60064)],
                 DataSource = targets,
                 AllowEmpty = EmbeddedPayload.ReadInt32(60068) != 0
             })
@@ -92,7 +92,7 @@ namespace App
                     return;
 
                 var state = new MoveState();
-                state.ContextGroup = (ColumnDef)dialog.EditValue;
+                state.ContextGroup = (ColumnDef)dialog.SelectedValue;
                 IList<DataRow> moved = items.Select(state.SelectParentOf).ToList();
                 if (!IsValid(moved))
                     return;

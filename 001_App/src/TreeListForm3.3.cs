@@ -214,11 +214,11 @@ namespace App
             using (ComboLookupForm dialog = new ComboLookupForm())
             {
 
-                dialog.setTitle(Localize(ResourceStrings.GetString(154110)));
-                dialog.setReadOnly(true);
-                dialog.SetPropertyName = Localize(ResourceStrings.GetString(153258));
-                dialog.SetKey = tmp_analysis.Value;
-                dialog.SetName = GetFilteredNodeNames();
+                dialog.Text = Localize(ResourceStrings.GetString(154110));
+                dialog.AllowCustomValue = false;
+                dialog.Prompt = Localize(ResourceStrings.GetString(153258));
+                dialog.SelectedValue = tmp_analysis.Value;
+                dialog.DataSource = GetFilteredNodeNames();
 
                 if (DialogResult.OK == dialog.ShowDialog(this))
                 {
@@ -227,7 +227,7 @@ namespace App
                     Criterion item = tmp_analysis.Clone();
                     // A null result from the dialog becomes an empty string, and surrounding
                     // whitespace is trimmed before storing.
-                    item.Value = (dialog.SetValue ?? string.Empty).Trim();
+                    item.Value = (dialog.SelectedValue as string ?? string.Empty).Trim();
                     Host.Project.Criteria.Add(item);
                     RebuildTargetTree();
                     Host.NotifyChanged(this);
