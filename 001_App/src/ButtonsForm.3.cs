@@ -36,7 +36,7 @@ namespace App
             // Each library is registered as a single entry in the editor's function list.
             foreach (IFunctionDescriptor functionInfo in libraries)
             {
-                functionInfo.FunctionCategory = functionInfo.FunctionCategory;
+                functionInfo.Name = functionInfo.FunctionCategory;
                 var functions = context.Functions;
                 FunctionInfo functionInfo2 = new FunctionInfo();
                 functionInfo2.Name = functionInfo.FunctionCategory;
