@@ -1,0 +1,56 @@
+// Stand-in for the DevExpress WinForms suite: members the program's dialog, tree and list forms
+// call on the stand-in types.
+using System.Collections;
+using System.Drawing;
+using DevExpress.Utils.Drawing;
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        private FormIconOptions iconOptions;
+
+        public FormIconOptions IconOptions => iconOptions ?? (iconOptions = new FormIconOptions(this));
+    }
+
+    public partial class FormIconOptions
+    {
+        private readonly XtraForm form;
+
+        internal FormIconOptions(XtraForm form)
+        {
+            this.form = form;
+        }
+
+        public Icon Icon
+        {
+            get => form.Icon;
+            set => form.Icon = value;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class ComboBoxItemCollection
+    {
+        public void AddRange(ICollection items)
+        {
+            foreach (object item in items)
+            {
+                base.InsertItem(Count, item);
+            }
+            Changed?.Invoke();
+        }
+    }
+}
+
+namespace DevExpress.XtraSpreadsheet
+{
+    public partial class CustomDrawColumnHeaderEventArgs
+    {
+        private GraphicsCache cache;
+
+        public GraphicsCache Cache => cache ?? (cache = new GraphicsCache(Graphics));
+    }
+}
