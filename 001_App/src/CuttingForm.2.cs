@@ -69,7 +69,7 @@ namespace App
 		{
 			base.OnShown(e);
 			LoadCellColorMap();
-			statusLabel.Text = string.Format(ResourceStrings.GetString(74620), document.SheetName, document.CodeColumn, document.LengthColumn, document.QuantityColumn);
+			statusLabel.Text = string.Format(ResourceStrings.GetString(74620), document.ResultSheetName, document.ColsCode, document.ColsBasedLength, document.ColsCount);
 			columnEdit.EditValue = Margin;
 			nameBoxEdit.EditValue = ItemMargin;
 			// A failed load is logged and reported but does not close the form; the finally block
@@ -104,7 +104,7 @@ namespace App
 		/// </summary>
 		private void OnCustomDrawCellBackground(object sender, CustomDrawCellBackgroundEventArgs e)
 		{
-			if (e.Cell.Worksheet.Name != document.SheetName)
+			if (e.Cell.Worksheet.Name != document.ResultSheetName)
 				return;
 			bool drawCustom = false;
 			Color backColor = Color.White;
@@ -131,7 +131,7 @@ namespace App
 
 		private void OnCustomDrawCell(object sender, CustomDrawCellEventArgs e)
 		{
-			if (e.Cell.Worksheet.Name != document.SheetName)
+			if (e.Cell.Worksheet.Name != document.ResultSheetName)
 				return;
 			int column = e.Cell.ColumnIndex;
 
@@ -148,7 +148,7 @@ namespace App
 		/// </summary>
 		private void OnCustomDrawColumnHeader(object sender, CustomDrawColumnHeaderEventArgs e)
 		{
-			if (spreadsheet.Document.Worksheets.ActiveWorksheet.Name != document.SheetName)
+			if (spreadsheet.Document.Worksheets.ActiveWorksheet.Name != document.ResultSheetName)
 				return;
 			bool handled = false;
 			string value = "";
@@ -183,9 +183,9 @@ namespace App
 		{
 			var dictIndexColumns = new Dictionary<int, int>
 			{
-				{ document.CodeColumn, 0 }, // Mã
-				{ document.LengthColumn, 1 }, // Chiều dài (mm)
-				{ document.QuantityColumn, 2 }, // Số lượng
+				{ document.ColsCode, 0 }, // Mã
+				{ document.ColsBasedLength, 1 }, // Chiều dài (mm)
+				{ document.ColsCount, 2 }, // Số lượng
 			};
 
 			// Replaced only once the whole map has been built, so the draw handlers never see a

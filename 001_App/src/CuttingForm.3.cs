@@ -18,20 +18,20 @@ namespace App
             List<string> sheetNames = (from sheet in worksheets select sheet.Name).ToList<string>();
             ColumnMappingForm mappingForm = new ColumnMappingForm
             {
-                SheetIndex = this.document.SheetIndex,
-                SheetNames = sheetNames,
-                HeaderRow = this.document.HeaderRow,
-                NameColumn = this.document.NameColumn,
-                ValueColumn = this.document.ValueColumn
+                ResultSheetName = this.document.ResultSheetName,
+                SheetNameList = sheetNames,
+                ColsCode = this.document.ColsCode,
+                ColsBasedLength = this.document.ColsBasedLength,
+                ColsCount = this.document.ColsCount
             };
             try
             {
                 if (mappingForm.ShowDialog() == DialogResult.OK)
                 {
-                    this.document.SheetIndex = mappingForm.SheetIndex;
-                    this.document.HeaderRow = mappingForm.HeaderRow;
-                    this.document.NameColumn = mappingForm.NameColumn;
-                    this.document.ValueColumn = mappingForm.ValueColumn;
+                    this.document.ResultSheetName = mappingForm.ResultSheetName;
+                    this.document.ColsCode = mappingForm.ColsCode;
+                    this.document.ColsBasedLength = mappingForm.ColsBasedLength;
+                    this.document.ColsCount = mappingForm.ColsCount;
                     // The color map is rebuilt only after all four mapping values are copied, so
                     // it never sees a half-updated mapping.
                     this.LoadCellColorMap();
@@ -60,31 +60,31 @@ namespace App
 
         private bool ValidateInput()
         {
-            if (!CTypeHelper.CIsArrayCoordWithHeader(this.spreadsheet.Document.Worksheets, this.document.SheetIndex))
+            if (!CTypeHelper.CIsArrayCoordWithHeader(this.spreadsheet.Document.Worksheets, this.document.ResultSheetName))
             {
-                DialogResult result = XtraMessageBox.Show(CStringHelper.CFuncNameString(this.LocalizeText(ResourceStrings.GetString(20287)), this.document.SheetIndex), this.LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                DialogResult result = XtraMessageBox.Show(CStringHelper.CFuncNameString(LocalizeText(ResourceStrings.GetString(20287)), this.document.ResultSheetName), LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             // Runs only once the index check above has passed, so indexing Worksheets here relies
-            // on that check; on failure the reader's error text is shown and Cuttings keeps its
+            // on that check; on failure the reader's error text is shown and CuttingStorages keeps its
             // previous contents.
-            if (!CuttingReader.TryRead(this.spreadsheet.Document.Worksheets[this.document.SheetIndex], this.document.HeaderRow, this.document.NameColumn, this.document.ValueColumn, out List<CuttingStorage> cuttings, out string error))
+            if (!CuttingReader.TryRead(this.spreadsheet.Document.Worksheets[this.document.ResultSheetName], this.document.ColsCode, this.document.ColsBasedLength, this.document.ColsCount, out List<CuttingStorage> cuttings, out string error))
             {
-                DialogResult result = XtraMessageBox.Show(CStringHelper.CFuncNameString(this.LocalizeText(ResourceStrings.GetString(20637)), this.document.SheetIndex, error), this.LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                DialogResult result = XtraMessageBox.Show(CStringHelper.CFuncNameString(LocalizeText(ResourceStrings.GetString(20637)), this.document.ResultSheetName, error), LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // Cuttings is replaced, not merged, so confirming twice never duplicates entries.
-            this.Cuttings.Clear();
-            this.Cuttings.AddRange(cuttings);
+            // CuttingStorages is replaced, not merged, so confirming twice never duplicates entries.
+            this.CuttingStorages.Clear();
+            this.CuttingStorages.AddRange(cuttings);
             // The unboxing casts throw if either editor's EditValue is null or not a boxed int.
-            this.ColumnWidth = (int)this.columnEdit.EditValue;
-            this.NameBoxWidth = (int)this.nameBoxEdit.EditValue;
-            // Size check comes after Cuttings and both widths are already stored, so a too-small
+            this.Margin = (int)this.columnEdit.EditValue;
+            this.ItemMargin = (int)this.nameBoxEdit.EditValue;
+            // Size check comes after CuttingStorages and both widths are already stored, so a too-small
             // form returns false with those members already overwritten; the dialog result stays
             // unset.
             if (base.Height < 600 || base.Width < 600)
             {
-                DialogResult result = XtraMessageBox.Show(ResourceStrings.GetString(74795), this.LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult result = XtraMessageBox.Show(ResourceStrings.GetString(74795), LocalizeText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             return true;
