@@ -210,15 +210,15 @@ namespace App
                 return;
             }
             FileSearchForm vc = new FileSearchForm();
-            vc.AllowSelect = true;
+            vc.IsSelectMode = true;
             try
             {
                 if (vc.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     // An OK result with no selected name is treated as nothing chosen.
-                    if (!string.IsNullOrEmpty(vc.SelectFileName))
+                    if (!string.IsNullOrEmpty(vc.SelectedPath))
                     {
-                        LoadFile(vc.SelectFileName);
+                        LoadFile(vc.SelectedPath);
                     }
                 }
             }

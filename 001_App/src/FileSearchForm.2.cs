@@ -63,7 +63,7 @@ namespace App
             // Assumes every focused node carries a PathEntry tag; any other tag leaves entry null
             // and the next line throws.
             PathEntry entry = this.entryTree.FocusedNode.Tag as PathEntry;
-            this.SelectedPath = entry.FullPath;
+            this.SelectedPath = entry.Path;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -78,7 +78,7 @@ namespace App
                 // A node whose tag is not a PathEntry is ignored and the dialog stays open.
                 if (entry != null)
                 {
-                    this.SelectedPath = entry.FullPath;
+                    this.SelectedPath = entry.Path;
                     this.DialogResult = DialogResult.OK;
                 }
             }
@@ -91,9 +91,9 @@ namespace App
                 PathEntry entry = e.Node.Tag as PathEntry;
                 if (entry != null)
                 {
-                    // Only entries whose issue carries a message get the warning icon; the others
+                    // Only entries whose project has an error get the warning icon; the others
                     // fall through to normal drawing.
-                    if (!string.IsNullOrEmpty(entry.Issue.Message))
+                    if (entry.TheBuilding.HasError)
                     {
                         ISvgPaletteProvider palette = SvgPaletteHelper.GetSvgPalette(this.LookAndFeel, ObjectState.Normal);
                         Rectangle bounds = e.Bounds;
@@ -197,15 +197,15 @@ namespace App
         }
 
         /// <summary>
-        /// Shows the entry's issue title and details in a modal message box and disposes it once it
+        /// Shows the entry's project name and summary in a modal message box and disposes it once it
         /// closes.
         /// </summary>
         private void ShowNodeDialog(PathEntry entry)
         {
             MessageForm messageForm = new MessageForm();
-            messageForm.Text = string.Format(Localize(ResourceStrings.GetString(175831)), entry.Issue.Title);
-            messageForm.Title = string.Format(Localize(ResourceStrings.GetString(175854)), entry.Issue.Title);
-            messageForm.Content = entry.Issue.GetDetails();
+            messageForm.Text = string.Format(Localize(ResourceStrings.GetString(175831)), entry.TheBuilding.Name);
+            messageForm.Title = string.Format(Localize(ResourceStrings.GetString(175854)), entry.TheBuilding.Name);
+            messageForm.Content = entry.TheBuilding.GetSummary();
             try
             {
                 messageForm.ShowDialog();

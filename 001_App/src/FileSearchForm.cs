@@ -259,8 +259,8 @@ namespace App
         private void SaveSettings()
         {
             ScanSession session = new ScanSession();
-            session.RecentPaths = recentPaths;
-            session.EntryPaths = pathEntries.Select(entry => entry.FullPath).ToList<string>();
+            session.Paths = recentPaths;
+            session.Results = pathEntries.Select(entry => entry.Path).ToList<string>();
             try
             {
                 // The settings name combines a fixed prefix with a key, so each key has its own
@@ -281,8 +281,8 @@ namespace App
             {
                 // Any failure to read or parse leaves the current fields unchanged.
                 ScanSession session = ScanSession.FromJson(Localizer.ReadText(ResourceStrings.GetString(175710) + JasperRelay.GetKey()));
-                recentPaths = session.RecentPaths;
-                pathEntries = session.EntryPaths.Select(path => new PathEntry(path)).ToList<PathEntry>();
+                recentPaths = session.Paths;
+                pathEntries = session.Results.Select(path => new PathEntry { Path = path }).ToList<PathEntry>();
             }
             catch
             {

@@ -86,9 +86,9 @@ namespace App
                 {
                     // A file that is already in the list is not added a second time, and the tree
                     // is redrawn only when the list changed.
-                    if (!item.Items.Contains(searchForm.SelectedItem))
+                    if (!item.Items.Contains(searchForm.SelectedPath))
                     {
-                        item.Items.Add(searchForm.SelectedItem);
+                        item.Items.Add(searchForm.SelectedPath);
                         item.RefreshTree();
                     }
                 }

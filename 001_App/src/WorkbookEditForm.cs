@@ -210,9 +210,9 @@ namespace App
                 if (searchForm.ShowDialog(this) == (DialogResult)EmbeddedPayload.ReadInt32(27968))
                 {
                     // A confirmed search with no file chosen is ignored.
-                    if (!string.IsNullOrEmpty(searchForm.SelectedFile))
+                    if (!string.IsNullOrEmpty(searchForm.SelectedPath))
                     {
-                        LoadSourceFile(searchForm.SelectedFile);
+                        LoadSourceFile(searchForm.SelectedPath);
                     }
                 }
             }
