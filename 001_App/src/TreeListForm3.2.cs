@@ -97,44 +97,44 @@ namespace App
         private List<DXMenuItem> BuildNodeContextMenu(TreeListNode node)
         {
             List<DXMenuItem> items = new List<DXMenuItem>();
-            DXMenuItem checkCanMoveItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(77364)), new EventHandler(this.OnCheckCanMoveClick), SingletonHolder0810.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem checkCanMoveItem = new DXMenuItem(Localize(ResourceStrings.GetString(77364)), new EventHandler(this.OnCheckCanMoveClick), SingletonHolder0810.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 Shortcut = Shortcut.F2,
                 Tag = node
             };
-            DXMenuItem checkCanDeleteItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(65032)), new EventHandler(this.OnCheckCanDeleteClick), KestrelLedger.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem checkCanDeleteItem = new DXMenuItem(Localize(ResourceStrings.GetString(65032)), new EventHandler(this.OnCheckCanDeleteClick), KestrelLedger.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 Shortcut = Shortcut.ShiftF2,
                 Tag = node
             };
-            DXMenuItem removeItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154014)), new EventHandler(this.OnRemoveNodeClick), InstanceHolder0095.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem removeItem = new DXMenuItem(Localize(ResourceStrings.GetString(154014)), new EventHandler(this.OnRemoveNodeClick), InstanceHolder0095.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 BeginGroup = true,
                 Tag = node
             };
-            DXMenuItem moveUpItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154019)), new EventHandler(this.OnMoveUpClick), CopyMenuImageProvider.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem moveUpItem = new DXMenuItem(Localize(ResourceStrings.GetString(154019)), new EventHandler(this.OnMoveUpClick), CopyMenuImageProvider.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 Tag = node
             };
-            DXMenuItem moveDownItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154028)), new EventHandler(this.OnMoveDownClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem moveDownItem = new DXMenuItem(Localize(ResourceStrings.GetString(154028)), new EventHandler(this.OnMoveDownClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 BeginGroup = true,
                 Tag = node
             };
             // Refresh carries no Tag and stays enabled, so its handler must not depend on a node.
-            DXMenuItem refreshItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154053)), new EventHandler(this.OnRefreshClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal);
-            DXMenuItem collapseItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154110)), new EventHandler(this.OnCollapseClick), InstanceHolder0612.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem refreshItem = new DXMenuItem(Localize(ResourceStrings.GetString(154053)), new EventHandler(this.OnRefreshClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal);
+            DXMenuItem collapseItem = new DXMenuItem(Localize(ResourceStrings.GetString(154110)), new EventHandler(this.OnCollapseClick), InstanceHolder0612.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 BeginGroup = true,
                 Tag = node
             };
-            DXMenuItem expandItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(65045)), new EventHandler(this.OnExpandClick), Holder073.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem expandItem = new DXMenuItem(Localize(ResourceStrings.GetString(65045)), new EventHandler(this.OnExpandClick), Holder073.Create(), DXMenuItemPriority.Normal)
             {
                 Enabled = (node != null),
                 Shortcut = Shortcut.ShiftF10,
@@ -160,18 +160,18 @@ namespace App
         private List<DXMenuItem> BuildTreeContextMenu()
         {
             List<DXMenuItem> items = new List<DXMenuItem>();
-            DXMenuItem saveItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(67865)), new EventHandler(this.OnSaveClick), ViewMenuImageProvider.Create(), DXMenuItemPriority.Normal);
-            DXMenuItem loadItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(67053)), new EventHandler(this.OnLoadClick), SingletonHolder0626.Create(), DXMenuItemPriority.Normal);
-            DXMenuItem resetItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(65085)), new EventHandler(this.OnResetClick), SingletonHolder0887.Create(), DXMenuItemPriority.Normal);
-            DXMenuItem printItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154163)), new EventHandler(this.OnPrintClick), ImageProvider8.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem saveItem = new DXMenuItem(Localize(ResourceStrings.GetString(67865)), new EventHandler(this.OnSaveClick), ViewMenuImageProvider.Create(), DXMenuItemPriority.Normal);
+            DXMenuItem loadItem = new DXMenuItem(Localize(ResourceStrings.GetString(67053)), new EventHandler(this.OnLoadClick), SingletonHolder0626.Create(), DXMenuItemPriority.Normal);
+            DXMenuItem resetItem = new DXMenuItem(Localize(ResourceStrings.GetString(65085)), new EventHandler(this.OnResetClick), SingletonHolder0887.Create(), DXMenuItemPriority.Normal);
+            DXMenuItem printItem = new DXMenuItem(Localize(ResourceStrings.GetString(154163)), new EventHandler(this.OnPrintClick), ImageProvider8.Create(), DXMenuItemPriority.Normal)
             {
                 BeginGroup = true
             };
-            DXMenuItem closeItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154214)), new EventHandler(this.OnCloseClick), ImageProvider8.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem closeItem = new DXMenuItem(Localize(ResourceStrings.GetString(154214)), new EventHandler(this.OnCloseClick), ImageProvider8.Create(), DXMenuItemPriority.Normal)
             {
                 BeginGroup = true
             };
-            DXMenuItem reloadItem = new DXMenuItem(this.Localize(ResourceStrings.GetString(154279)), new EventHandler(this.OnReloadClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal)
+            DXMenuItem reloadItem = new DXMenuItem(Localize(ResourceStrings.GetString(154279)), new EventHandler(this.OnReloadClick), InstanceHolder1142.Create(), DXMenuItemPriority.Normal)
             {
                 // Reload is enabled only when the tree has at least one top-level node.
                 Enabled = (this.treeList.Nodes.Count > 0)
@@ -195,13 +195,13 @@ namespace App
             FilterDefinition filter = new FilterDefinition(string.Empty, string.Empty);
             using (FilterEditForm form = new FilterEditForm())
             {
-                form.IsNew = true;
-                form.Source = filter;
+                form.IsAddNew = true;
+                form.TheFilter = filter;
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    // The node is built from form.Result, which is read before the using block
+                    // The node is built from form.TheFilter, which is read before the using block
                     // disposes the form.
-                    this.AddItemNode(form.Result);
+                    this.AddItemNode(form.TheFilter);
                 }
             }
         }
@@ -212,11 +212,11 @@ namespace App
             ArchiveNode archiveNode = new ArchiveNode();
             using (ExpressionEditorForm form = new ExpressionEditorForm())
             {
-                form.IsNew = true;
-                form.Source = archiveNode;
+                form.IsAddNew = true;
+                form.TheReplacer = archiveNode;
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    this.AddItemNode(form.Result);
+                    this.AddItemNode(form.TheReplacer);
                 }
             }
         }
@@ -227,11 +227,11 @@ namespace App
             ReportCategorizer categorizer = new ReportCategorizer(string.Empty);
             using (RowDetailsForm form = new RowDetailsForm())
             {
-                form.IsNew = true;
-                form.Source = categorizer;
+                form.IsAddNew = true;
+                form.TheCategorizer = categorizer;
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    this.AddItemNode(form.Result);
+                    this.AddItemNode(form.TheCategorizer);
                 }
             }
         }

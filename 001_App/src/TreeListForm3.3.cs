@@ -151,12 +151,12 @@ namespace App
                 return true;
             using (TextInputForm dialog = new TextInputForm())
             {
-                dialog.setTitle(string.Format(ResourceStrings.GetString(66880), Localize(ResourceStrings.GetString(77364)), tmp_analysis.Name));
-                dialog.Label_Text= Localize(ResourceStrings.GetString(78398));
-                dialog.SetText = tmp_analysis.Name;
+                dialog.Text = string.Format(ResourceStrings.GetString(66880), Localize(ResourceStrings.GetString(77364)), tmp_analysis.Name);
+                dialog.TextLabel= Localize(ResourceStrings.GetString(78398));
+                dialog.TextValue = tmp_analysis.Name;
                 if (DialogResult.OK == dialog.ShowDialog())
                 {
-                    string tmpElementName = dialog.GetText;
+                    string tmpElementName = dialog.TextValue;
                     tmp_analysis.Name = tmpElementName;
                     // Only the display column is refreshed here; the item object was already
                     // renamed through the tag reference.

@@ -68,39 +68,39 @@ namespace App {
 
             if (detailModel is FilterDefinition)
             {
-                using (FilterEditForm inputObj = new FilterEditForm { inputObj = detailModel as FilterDefinition })
+                using (FilterEditForm inputObj = new FilterEditForm { TheFilter = detailModel as FilterDefinition })
                 {
                     if (inputObj.ShowDialog() == (DialogResult)EmbeddedPayload.ReadInt32(73688))
                     {
-                        // The editor's kvPairs replaces the node's Tag, so later casts of Tag read
+                        // The edited object replaces the node's Tag, so later casts of Tag read
                         // the edited object. The display column is rebuilt from that same object
                         // so the text matches the Tag.
-                        pNode.Tag = inputObj.kvPairs;
-                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), inputObj.kvPairs.PValue, inputObj.kvPairs.TValue));
+                        pNode.Tag = inputObj.TheFilter;
+                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), inputObj.TheFilter.Key, inputObj.TheFilter.Name));
                         return EmbeddedPayload.ReadInt32(73692) != 0;
                     }
                 }
             }
             else if (detailModel is ArchiveNode)
             {
-                using (ExpressionEditorForm cc = new ExpressionEditorForm { ConfigData = detailModel as ArchiveNode })
+                using (ExpressionEditorForm cc = new ExpressionEditorForm { TheReplacer = detailModel as ArchiveNode })
                 {
                     if (cc.ShowDialog() == (DialogResult)EmbeddedPayload.ReadInt32(73696))
                     {
-                        pNode.Tag = cc.kvPairs;
-                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), cc.kvPairs.PValue, cc.kvPairs.TValue));
+                        pNode.Tag = cc.TheReplacer;
+                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), cc.TheReplacer.Key, cc.TheReplacer.Name));
                         return EmbeddedPayload.ReadInt32(73700) != 0;
                     }
                 }
             }
             else if (detailModel is ReportCategorizer)
             {
-                using (RowDetailsForm pc = new RowDetailsForm { Model = detailModel as ReportCategorizer })
+                using (RowDetailsForm pc = new RowDetailsForm { TheCategorizer = detailModel as ReportCategorizer })
                 {
                     if (pc.ShowDialog() == (DialogResult)EmbeddedPayload.ReadInt32(73704))
                     {
-                        pNode.Tag = pc.kvPairs;
-                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), pc.kvPairs.PValue, pc.kvPairs.TValue));
+                        pNode.Tag = pc.TheCategorizer;
+                        pNode.SetValue(ResourceStrings.GetString(154672), string.Format(ResourceStrings.GetString(66880), pc.TheCategorizer.Key, pc.TheCategorizer.Name));
                         return EmbeddedPayload.ReadInt32(73708) != 0;
                     }
                 }
@@ -118,14 +118,14 @@ namespace App {
         {
             // The list is cleared first so that confirming more than once does not add items
             // twice.
-            SelectedItems.Clear();
+            Transformers.Clear();
             // treeList.Nodes holds only root-level nodes, so child nodes are not collected. Nodes
             // whose Tag is not a ColumnInfo2 are skipped.
             foreach (TreeListNode item in treeList.Nodes)
             {
                 if (item.Tag is ColumnInfo2)
                 {
-                    SelectedItems.Add(item.Tag as ColumnInfo2);
+                    Transformers.Add(item.Tag as ColumnInfo2);
                 }
             }
             DialogResult = (DialogResult)EmbeddedPayload.ReadInt32(73724);

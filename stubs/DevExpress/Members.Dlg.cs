@@ -54,3 +54,14 @@ namespace DevExpress.XtraSpreadsheet
         public GraphicsCache Cache => cache ?? (cache = new GraphicsCache(Graphics));
     }
 }
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public partial class TreeListNodes
+    {
+        public TreeListNode Add(params object[] nodeData)
+        {
+            return Add((object)nodeData);
+        }
+    }
+}
