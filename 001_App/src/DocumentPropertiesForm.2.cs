@@ -24,7 +24,7 @@ namespace App
             // items, in Local then Shared order, matching the int values of the mode.
             modeGroup.Properties.Items[0].Description = KeyWrapper.GetDescription(FileKind.Local);
             modeGroup.Properties.Items[1].Description = KeyWrapper.GetDescription(FileKind.Shared);
-            modeGroup.EditValue = (int)FDevice.Mode;
+            modeGroup.EditValue = (int)FDevice.Kind;
             countSpin.Value = Convert.ToDecimal(FDevice.Count);
 
             // Keeps the tag array in a field so the tag dialog can start from it and its result

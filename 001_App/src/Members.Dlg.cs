@@ -44,4 +44,29 @@ namespace App
 
         public bool Sort { get; set; }
     }
+
+    public partial class RecordItem
+    {
+        // The record's settings edited in DocumentPropertiesForm.
+        public string Alias { get; set; } = string.Empty;
+
+        public DateTime Date { get; set; } = DateTime.Today;
+
+        public DateTime DateCreated { get; set; } = DateTime.Now;
+
+        public DateTime DateUpdated { get; set; } = DateTime.Now;
+    }
+
+    public partial class SpreadsheetPanel
+    {
+        // WorkbookDialog's designer part: the panel shows no ribbon of its own there, and the
+        // dialog listens to the panel's change of the sheet's record.
+        public DevExpress.XtraBars.Ribbon.RibbonControl ActiveRibbon { get; set; }
+
+        public event EventHandler<RecordItem> FormulaChanged
+        {
+            add { cellsChanged += value; }
+            remove { cellsChanged -= value; }
+        }
+    }
 }

@@ -66,7 +66,7 @@ namespace App
 
         public string Comment { get; set; } = string.Empty;
 
-        public string Category { get; set; } = string.Empty;
+        public double Category { get; set; }
 
         public string FontName { get; set; } = string.Empty;
 

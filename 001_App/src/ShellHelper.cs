@@ -232,7 +232,7 @@ namespace App
                 {
                     dialog.TryInitializeSplash();
                     dialog.SendLogMessage(!string.IsNullOrEmpty(message) ? message : ResourceStrings.GetString(11510));
-                    dialog.TrySetProperty(ProgressSplashScreen.ShadowState.Progress);
+                    dialog.TrySetProperty(ProgressSplashScreen.ShadowState.Visible);
                     // The maximum is 100 so that ProgressPercentage maps straight onto the bar.
                     dialog.SetCountValue(100);
                     Thread downloadThread = new Thread(delegate ()

@@ -286,7 +286,7 @@ namespace App
             // Show is called before OpenDrawing so the viewer is visible when the record is
             // loaded.
             DrawingViewer.Instance.Show();
-            DrawingViewer.Instance.OpenDrawing(node.Drawing, node.Item);
+            DrawingViewer.Instance.OpenDrawing(node.Drawing, node.Markup);
         }
         private void ExportDrawing()
         {

@@ -65,3 +65,18 @@ namespace DevExpress.XtraTreeList.Nodes
         }
     }
 }
+
+namespace DevExpress.Utils
+{
+    public partial class ToolTipItemCollection
+    {
+        /// <summary>
+        /// Adds the item and returns its index.
+        /// </summary>
+        public new int Add(BaseToolTipItem item)
+        {
+            base.Add(item);
+            return Count - 1;
+        }
+    }
+}
