@@ -177,13 +177,13 @@ namespace App
             using (TreeListEditorForm editor = new TreeListEditorForm())
             {
                 editor.Text = Localize(ResourceStrings.GetString(72796));
-                editor.Description = Localize(ResourceStrings.GetString(72835));
-                editor.AllowAdd = EmbeddedPayload.GetConstant(35476) != 0;
-                editor.AllowEdit = EmbeddedPayload.GetConstant(35480) != 0;
-                editor.AllowDelete = EmbeddedPayload.GetConstant(35484) != 0;
+                editor.Note = Localize(ResourceStrings.GetString(72835));
+                editor.EnableAdding = EmbeddedPayload.GetConstant(35476) != 0;
+                editor.EnableEditing = EmbeddedPayload.GetConstant(35480) != 0;
+                editor.EnableDeleting = EmbeddedPayload.GetConstant(35484) != 0;
                 editor.ShowCheckBoxes = EmbeddedPayload.GetConstant(35488) != 0;
-                editor.DataSource = Catalog.Data.ExpansionSettings;
-                editor.ItemText = o => (o as ExpansionSetting).Name;
+                editor.BindingList = Catalog.Data.ExpansionSettings;
+                editor.ObjectToString = o => (o as ExpansionSetting).Name;
                 editor.Deleting += (s, a) => DeleteSettings(editor, s, a);
                 if (editor.ShowDialog(this) == DialogResult.OK)
                 {
@@ -216,13 +216,13 @@ namespace App
             }
             if (lstExt.Count > 0)
             {
-                // The prompt lists each selected preset, using ItemText when set and ToString
+                // The prompt lists each selected preset, using ObjectToString when set and ToString
                 // otherwise.
                 string message = Localize(ResourceStrings.GetString(65032)) + string.Format(ResourceStrings.GetString(72882), editor.Text, string.Join(ResourceStrings.GetString(6999), lstExt.Select(r =>
                 {
-                    if (editor.ItemText != null)
+                    if (editor.ObjectToString != null)
                     {
-                        return string.Format(ResourceStrings.GetString(172161), editor.ItemText(r));
+                        return string.Format(ResourceStrings.GetString(172161), editor.ObjectToString(r));
                     }
                     return string.Format(ResourceStrings.GetString(172180), r.ToString());
                 })));
@@ -230,9 +230,9 @@ namespace App
                 {
                     foreach (var item in lstExt)
                     {
-                        // Removing from DataSource changes Catalog.Data.ExpansionSettings
+                        // Removing from BindingList changes Catalog.Data.ExpansionSettings
                         // directly, since that list is the one bound in OnManageClick.
-                        editor.DataSource.Remove(item);
+                        editor.BindingList.Remove(item);
                     }
                     editor.RefreshTree();
                     // Deletes are saved right away, independent of whether the manage dialog ends

@@ -69,4 +69,16 @@ namespace App
             remove { cellsChanged -= value; }
         }
     }
+
+    public partial class TreeListEditorForm
+    {
+        /// <summary>
+        /// Shows the check column that marks the items an action applies to.
+        /// </summary>
+        public bool ShowCheckBoxes
+        {
+            get { return colChecked.Visible; }
+            set { colChecked.Visible = value; }
+        }
+    }
 }

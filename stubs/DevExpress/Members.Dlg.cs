@@ -80,3 +80,15 @@ namespace DevExpress.Utils
         }
     }
 }
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public partial class TreeListNode
+    {
+        public object this[object columnId]
+        {
+            get { return GetValue(columnId); }
+            set { SetValue(columnId, value); }
+        }
+    }
+}
