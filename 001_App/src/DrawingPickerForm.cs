@@ -423,10 +423,10 @@ namespace App
             try
             {
                 selectionForm.Text = Localize(ResourceStrings.GetString(64470));
-                selectionForm.HashLabel = Localize(ResourceStrings.GetString(64470));
+                selectionForm.HeaderText = Localize(ResourceStrings.GetString(64470));
                 // The picker offers every distinct tag collected in OnLoad, not only tags from the
                 // chosen drawing.
-                selectionForm.HashTags = allHashTags;
+                selectionForm.BindingList = allHashTags;
                 List<string> checkedTags;
                 string hashLabel;
                 // Earlier choices are pre-checked only when the current text parses. Otherwise the

@@ -194,7 +194,7 @@ namespace App
             using (TreeSelectionForm selectForm = new TreeSelectionForm())
             {
                 selectForm.Text = Localize(ResourceStrings.GetString(64470));
-                selectForm.Items = m_customTitleList;
+                selectForm.BindingList = m_customTitleList;
 
                 string Label;
                 List<string> CodeOrder;

@@ -275,7 +275,7 @@ namespace App
             this.treeListCCQuestionaryCopy.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.None;
             this.treeListCCQuestionaryCopy.OptionsView.ShowButtons = false;
             this.treeListCCQuestionaryCopy.OptionsView.ShowIndicator = false;
-            this.treeListCCQuestionaryCopy.OptionsView.ShowHorzLines = DevExpress.Utils.DefaultBoolean.False;
+            this.treeListCCQuestionaryCopy.OptionsView.ShowHorzLines = false;
             this.treeListCCQuestionaryCopy.OptionsView.ShowRoot = false;
             this.treeListCCQuestionaryCopy.Size = new System.Drawing.Size(340, 305);
             this.treeListCCQuestionaryCopy.TabIndex = 2;
