@@ -231,7 +231,7 @@ namespace App
 			DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			var column = node.Tag as ReportColumn;
-			int index = column.Index;
+			int index = column.ColsIndex;
 			string expression = column.Expression;
 			// The stored expression is converted to its shown form for editing, and converted back
 			// with true before it is stored again.
@@ -297,14 +297,14 @@ namespace App
 			foreach (TreeListNode node in this.treeDetails.Nodes)
 			{
 				var column = node.Tag as ReportColumn;
-				this.TheCategorizer.DetailItems.Add(column.Index, column.Expression);
+				this.TheCategorizer.DetailItems.Add(column.ColsIndex, column.Expression);
 			}
 
 			this.TheCategorizer.ColumnItems.Clear();
 			foreach (TreeListNode node in this.treeColumns.Nodes)
 			{
 				var column = node.Tag as ReportColumn;
-				this.TheCategorizer.ColumnItems.Add(column.Index, column.Expression);
+				this.TheCategorizer.ColumnItems.Add(column.ColsIndex, column.Expression);
 			}
 
 			// Setting DialogResult closes the modal dialog. The Close button cancels through its

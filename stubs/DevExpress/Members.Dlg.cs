@@ -68,6 +68,19 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.Utils
 {
+    /// <summary>
+    /// The images of an ImageCollection, each with an optional key name.
+    /// </summary>
+    public partial class Images : System.Collections.Generic.List<Image>
+    {
+        private readonly System.Collections.Generic.Dictionary<int, string> keys = new System.Collections.Generic.Dictionary<int, string>();
+
+        public void SetKeyName(int index, string name)
+        {
+            keys[index] = name;
+        }
+    }
+
     public partial class ToolTipItemCollection
     {
         /// <summary>

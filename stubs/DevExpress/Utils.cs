@@ -198,7 +198,7 @@ namespace DevExpress.Utils
         public void BeginInit() { }
         public void EndInit() { }
         public ImageCollectionStreamer ImageStream { get; set; }
-        public List<Image> Images { get; } = new List<Image>();
+        public Images Images { get; } = new Images();
     }
 
     public partial class SvgImageCollection : Component, ISupportInitialize
