@@ -81,4 +81,9 @@ namespace App
             set { colChecked.Visible = value; }
         }
     }
+
+    // The trees find a zone's node by its number (TreeListHelper.FindNodeByRecord).
+    public partial class CalibrationZone : IRecord, IKeyed<int>
+    {
+    }
 }

@@ -108,7 +108,7 @@ namespace App
 				foreach (TreeListNode child in parent == null ? treeList.Nodes : parent.Nodes)
 				{
 					DirectoryEntry directory = child.Tag as DirectoryEntry;
-					if (directory != null && string.Equals(directory.Name, part, (StringComparison)EmbeddedPayload.ReadInt32(6016)))
+					if (directory != null && string.Equals(directory.DirectoryName, part, (StringComparison)EmbeddedPayload.ReadInt32(6016)))
 					{
 						found = child;
 						break;
@@ -128,7 +128,7 @@ namespace App
 					TreeListNode folderNode = treeList.AppendNode(folderData, parent, new DirectoryEntry(part));
 					folderNode.ImageIndex = EmbeddedPayload.ReadInt32(6028);
 					folderNode.SelectImageIndex = EmbeddedPayload.ReadInt32(6032);
-					(folderNode.Tag as DirectoryEntry).Node = folderNode;
+					(folderNode.Tag as DirectoryEntry).FolderNode = folderNode;
 					parent = folderNode;
 				}
 			}
@@ -470,7 +470,7 @@ namespace App
 				foreach (TreeListNode child in parent == null ? treeList.Nodes : parent.Nodes)
 				{
 					DirectoryEntry directory = child.Tag as DirectoryEntry;
-					if (directory != null && string.Equals(directory.Name, part, (StringComparison)EmbeddedPayload.ReadInt32(6204)))
+					if (directory != null && string.Equals(directory.DirectoryName, part, (StringComparison)EmbeddedPayload.ReadInt32(6204)))
 					{
 						found = child;
 						break;
@@ -489,7 +489,7 @@ namespace App
 					folderNode.ImageIndex = EmbeddedPayload.ReadInt32(6216);
 					folderNode.SelectImageIndex = EmbeddedPayload.ReadInt32(6220);
 					folderNode.HasChildren = EmbeddedPayload.ReadInt32(6224) != 0;
-					(folderNode.Tag as DirectoryEntry).Node = folderNode;
+					(folderNode.Tag as DirectoryEntry).FolderNode = folderNode;
 					parent = folderNode;
 				}
 			}
@@ -703,7 +703,7 @@ namespace App
 		{
 			// A missing result shows as the default value of double. With showValue false, a fixed
 			// stored value is shown instead.
-			double? current = record.Result.Value;
+			double? current = record.Result.Value as double?;
 			double value = current.GetValueOrDefault();
 			if (!showValue)
 				value = EmbeddedPayload.ReadDouble(6372);
@@ -993,8 +993,8 @@ namespace App
 			// Recursion stops at the first ancestor that is not a folder, since that ancestor
 			// contributes an empty string to the formatted path.
 			if (node.ParentNode != null)
-				return string.Format(ResourceStrings.GetString(13464), GetNodePath(node.ParentNode), directory.Name);
-			return directory.Name;
+				return string.Format(ResourceStrings.GetString(13464), GetNodePath(node.ParentNode), directory.DirectoryName);
+			return directory.DirectoryName;
 		}
 
 		public static Dictionary<string, string> BuildNodeIndexMap(TreeList treeList)

@@ -483,7 +483,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Visible { get; set; } = true;
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
-        public bool HasChildren => Nodes.Count > 0;
+        private bool hasChildren;
+        public bool HasChildren { get => hasChildren || Nodes.Count > 0; set => hasChildren = value; }
         public bool Focused => TreeList != null && TreeList.FocusedNode == this;
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
         public int Id => TreeList == null ? -1 : TreeList.GetNodeList().IndexOf(this);
