@@ -73,10 +73,10 @@ namespace App
             // InitializeComponent. They are set before base.OnShown, so Shown subscribers already
             // see them.
             ctrlSelectedPricingPatterns.ActionButtonEnabled = EmbeddedPayload.GetConstant(84108) != 0;
-            ctrlSelectedPricingPatterns.IsPatternsCaseSensitive = EmbeddedPayload.GetConstant(84112) != 0;
+            ctrlSelectedPricingPatterns.ShowCheckBox = EmbeddedPayload.GetConstant(84112) != 0;
             ctrlSelectedPricingPatterns.GridSelectable = EmbeddedPayload.GetConstant(84116) != 0;
             ctrlSelectedAssortmentPatterns.ActionEnabled = EmbeddedPayload.GetConstant(84120) != 0;
-            ctrlSelectedAssortmentPatterns.IsPatternsCaseSensitive = EmbeddedPayload.GetConstant(84124) != 0;
+            ctrlSelectedAssortmentPatterns.ShowCheckBox = EmbeddedPayload.GetConstant(84124) != 0;
             ctrlSelectedAssortmentPatterns.MultiSelect = EmbeddedPayload.GetConstant(84128) != 0;
             ctrlSelectedPricingPatterns.SetActiveEdit(EmbeddedPayload.GetConstant(84132) != 0);
             base.OnShown(e);
@@ -183,7 +183,7 @@ namespace App
                 SelectedObject = l[EmbeddedPayload.GetConstant(84144)];
                 // SelectedId is read separately from SelectedObject, so the index constants decide
                 // whether both come from the same page.
-                SelectedId = l[EmbeddedPayload.GetConstant(84148)].Id;
+                SelectedId = l[EmbeddedPayload.GetConstant(84148)].Code;
                 DialogResult = (DialogResult)EmbeddedPayload.GetConstant(84152);
             }
         }
@@ -259,9 +259,9 @@ namespace App
             this.ctrlSelectedPricingPatterns.GridSelectable = EmbeddedPayload.GetConstant(84228) != 0;
             this.ctrlSelectedPricingPatterns.Name = ResourceStrings.GetString(10367);
             this.ctrlSelectedPricingPatterns.ActionButtonEnabled = EmbeddedPayload.GetConstant(84232) != 0;
-            this.ctrlSelectedPricingPatterns.IsPatternsCaseSensitive = EmbeddedPayload.GetConstant(84236) != 0;
+            this.ctrlSelectedPricingPatterns.ShowCheckBox = EmbeddedPayload.GetConstant(84236) != 0;
             this.ctrlSelectedPricingPatterns.Size = new Size(EmbeddedPayload.GetConstant(84240), EmbeddedPayload.GetConstant(84244));
-            this.ctrlSelectedPricingPatterns.SettingsKey = ResourceStrings.GetString(10367);
+            this.ctrlSelectedPricingPatterns.SourceName = ResourceStrings.GetString(10367);
             this.ctrlSelectedPricingPatterns.TabIndex = EmbeddedPayload.GetConstant(84248);
             this.ctrlSelectedPricingPatterns.PageExport += new EventHandler<DragInfoEventArgs>(this.ctrlSelectedPricingPatterns_PageExport);
             this.ctrlSelectedPricingPatterns.ActionClicked += new EventHandler<EventArgs>(this.ctrlSelectedPricingPatterns_ActionClicked);
@@ -281,9 +281,9 @@ namespace App
             this.ctrlSelectedAssortmentPatterns.MultiSelect = EmbeddedPayload.GetConstant(84272) != 0;
             this.ctrlSelectedAssortmentPatterns.Name = ResourceStrings.GetString(10398);
             this.ctrlSelectedAssortmentPatterns.ActionEnabled = EmbeddedPayload.GetConstant(84276) != 0;
-            this.ctrlSelectedAssortmentPatterns.IsPatternsCaseSensitive = EmbeddedPayload.GetConstant(84280) != 0;
+            this.ctrlSelectedAssortmentPatterns.ShowCheckBox = EmbeddedPayload.GetConstant(84280) != 0;
             this.ctrlSelectedAssortmentPatterns.Size = new Size(EmbeddedPayload.GetConstant(84284), EmbeddedPayload.GetConstant(84288));
-            this.ctrlSelectedAssortmentPatterns.SettingsKey = ResourceStrings.GetString(10398);
+            this.ctrlSelectedAssortmentPatterns.SourceName = ResourceStrings.GetString(10398);
             this.ctrlSelectedAssortmentPatterns.TabIndex = EmbeddedPayload.GetConstant(84292);
             this.ctrlSelectedAssortmentPatterns.DataDragged += new EventHandler<DragInfoEventArgs>(this.ctrlSelectedAssortmentPatterns_DataDragged);
             this.ctrlSelectedAssortmentPatterns.ButtonClick += new EventHandler<EventArgs>(this.ctrlSelectedAssortmentPatterns_ButtonClick);
