@@ -24,7 +24,7 @@ namespace App
             // items, in Local then Shared order, matching the int values of the mode.
             modeGroup.Properties.Items[0].Description = KeyWrapper.GetDescription(FileKind.Local);
             modeGroup.Properties.Items[1].Description = KeyWrapper.GetDescription(FileKind.Shared);
-            modeGroup.EditValue = (int)FDevice.Mode;
+            modeGroup.EditValue = (int)FDevice.Kind;
             countSpin.Value = Convert.ToDecimal(FDevice.Count);
 
             // Keeps the tag array in a field so the tag dialog can start from it and its result
@@ -210,15 +210,15 @@ namespace App
                 return;
             }
             FileSearchForm vc = new FileSearchForm();
-            vc.AllowSelect = true;
+            vc.IsSelectMode = true;
             try
             {
                 if (vc.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     // An OK result with no selected name is treated as nothing chosen.
-                    if (!string.IsNullOrEmpty(vc.SelectFileName))
+                    if (!string.IsNullOrEmpty(vc.SelectedPath))
                     {
-                        LoadFile(vc.SelectFileName);
+                        LoadFile(vc.SelectedPath);
                     }
                 }
             }

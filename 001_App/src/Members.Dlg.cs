@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+
+namespace App
+{
+    // Members the dialog, tree and list forms use on the program's own types.
+
+    public partial class NodeItem
+    {
+        // The group's computed text expressions and their switches (ButtonsForm).
+        public string PageNumber { get; set; }
+
+        public string Keywords { get; set; }
+
+        public string Port { get; set; }
+
+        public string Author { get; set; }
+
+        public string Date { get; set; }
+
+        public string Header { get; set; }
+
+        public string Footer { get; set; }
+
+        public string FileType { get; set; }
+
+        public string DbPath { get; set; }
+
+        public string ExportName { get; set; }
+
+        public string ExportDir { get; set; }
+
+        public string BackupPath { get; set; }
+
+        public string LastPath { get; set; }
+
+        public bool AutoStart { get; set; }
+
+        public bool Compress { get; set; }
+
+        public bool Backup { get; set; }
+
+        public bool Log { get; set; }
+
+        public bool Sort { get; set; }
+    }
+
+    public partial class RecordItem
+    {
+        // The record's settings edited in DocumentPropertiesForm.
+        public string Alias { get; set; } = string.Empty;
+
+        public DateTime Date { get; set; } = DateTime.Today;
+
+        public DateTime DateCreated { get; set; } = DateTime.Now;
+
+        public DateTime DateUpdated { get; set; } = DateTime.Now;
+    }
+
+    public partial class SpreadsheetPanel
+    {
+        // WorkbookDialog's designer part: the panel shows no ribbon of its own there, and the
+        // dialog listens to the panel's change of the sheet's record.
+        public DevExpress.XtraBars.Ribbon.RibbonControl ActiveRibbon { get; set; }
+
+        public event EventHandler<RecordItem> FormulaChanged
+        {
+            add { cellsChanged += value; }
+            remove { cellsChanged -= value; }
+        }
+    }
+
+    public partial class TreeListEditorForm
+    {
+        /// <summary>
+        /// Shows the check column that marks the items an action applies to.
+        /// </summary>
+        public bool ShowCheckBoxes
+        {
+            get { return colChecked.Visible; }
+            set { colChecked.Visible = value; }
+        }
+    }
+
+    // The trees find a zone's node by its number (TreeListHelper.FindNodeByRecord).
+    public partial class CalibrationZone : IRecord, IKeyed<int>
+    {
+    }
+}
