@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace App
 {
-    public static class CellExtensions
+    public static partial class CellExtensions
     {
         public static bool TryGetRangeSheetInfo(this CellRange inRange, out CellValueBinding outBinding)
         {

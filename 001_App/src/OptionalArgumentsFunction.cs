@@ -33,7 +33,7 @@ namespace App
             set { this.functionName = value; }
         }
 
-        protected override double Evaluate(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
+        protected override double ComputeValue(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
         {
             return number.GetNum(argumentValue, parameters);
         }

@@ -33,7 +33,7 @@ namespace App
             set { this.functionName = value; }
         }
 
-        protected override double Evaluate(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
+        protected override double ComputeValue(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
         {
             // Unlike the sibling function, this one evaluates through GetNum_3st, while its
             // formula text is built from the same templates.

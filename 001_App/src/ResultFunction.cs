@@ -46,7 +46,7 @@ namespace App
         /// The result comes entirely from the item; drawing and arguments may be null and are
         /// passed on unchanged.
         /// </summary>
-        protected override double Evaluate(NodeItem item, Drawing2 drawing = null, List<string> arguments = null)
+        protected override double ComputeValue(NodeItem item, Drawing2 drawing = null, List<string> arguments = null)
         {
             return item.GetResult(drawing, arguments);
         }

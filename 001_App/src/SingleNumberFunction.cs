@@ -29,7 +29,7 @@ namespace App
             set { this.functionName = value; }
         }
 
-        protected override double Evaluate(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
+        protected override double ComputeValue(NodeItem number, Drawing2 argumentValue = null, List<string> parameters = null)
         {
             // Arguments and parameters are ignored; only the item's number value is returned.
             return number.NumberValue;

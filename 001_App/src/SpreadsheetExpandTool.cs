@@ -447,22 +447,22 @@ namespace App
 			switch (kind)
 			{
 				case CommandKind.CustomFunction03:
-					text = RegisteredCustomFunction03.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction03.FormatText(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.CustomFunction04:
-					text = RegisteredCustomFunction04.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction04.ResolveValue(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.CustomFunction05:
-					text = RegisteredCustomFunction05.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction05.ResolveValue(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.CustomFunction06:
-					text = RegisteredCustomFunction06.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction06.ResolveValue(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.CustomFunction07:
-					text = RegisteredCustomFunction07.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction07.ResolveValue(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.CustomFunction08:
-					text = RegisteredCustomFunction08.BuildExpression(item.Id, drawingId, joinedTags);
+					text = RegisteredCustomFunction08.ResolveValue(item.Id, drawingId, joinedTags);
 					break;
 				case CommandKind.Result:
 					text = ResultFunction.FormatValue(item.Id, drawingId, joinedTags);
@@ -498,7 +498,7 @@ namespace App
 					// an expression; any other kind yields an empty string.
 					if ((int)kind == EmbeddedPayload.ReadInt32(3900))
 					{
-						text = RegisteredCustomFunction02.BuildExpression(item.Id, drawingId, joinedTags);
+						text = RegisteredCustomFunction02.FormatText(item.Id, drawingId, joinedTags);
 					}
 					break;
 			}

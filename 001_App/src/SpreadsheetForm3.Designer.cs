@@ -60,9 +60,9 @@ namespace App {
             pageListControl1.GridSelectable = true;
             pageListControl1.Name = ResourceStrings.GetString(10367);
             pageListControl1.ActionButtonEnabled = false;
-            pageListControl1.AllowEdit = false;
+            pageListControl1.ShowCheckBox = false;
             pageListControl1.Size = new System.Drawing.Size(1022, 548);
-            pageListControl1.LayoutName = ResourceStrings.GetString(10367);
+            pageListControl1.SourceName = ResourceStrings.GetString(10367);
             pageListControl1.TabIndex = 0;
             pageListControl1.PageExport += new System.EventHandler<DragInfoEventArgs>(this.spreadsheetControl1_CellValueChanged);
             // 
@@ -80,9 +80,9 @@ namespace App {
             itemPickerControl1.MultiSelect = true;
             itemPickerControl1.Name = ResourceStrings.GetString(10398);
             itemPickerControl1.ActionEnabled = false;
-            itemPickerControl1.AllowEdit = false;
+            itemPickerControl1.ShowCheckBox = false;
             itemPickerControl1.Size = new System.Drawing.Size(1022, 548);
-            itemPickerControl1.LayoutName = ResourceStrings.GetString(10398);
+            itemPickerControl1.SourceName = ResourceStrings.GetString(10398);
             itemPickerControl1.TabIndex = 0;
             itemPickerControl1.DataDragged += new System.EventHandler<DragInfoEventArgs>(this.spreadsheetControl1_CellValueChanged);
             // 
@@ -100,9 +100,9 @@ namespace App {
             searchGridPanel1.MultiSelect = true;
             searchGridPanel1.Name = ResourceStrings.GetString(10435);
             searchGridPanel1.BottomPanelVisible = false;
-            searchGridPanel1.AllowEdit = false;
+            searchGridPanel1.ShowCheckBox = false;
             searchGridPanel1.Size = new System.Drawing.Size(1022, 548);
-            searchGridPanel1.LayoutName = ResourceStrings.GetString(10435);
+            searchGridPanel1.SourceName = ResourceStrings.GetString(10435);
             searchGridPanel1.TabIndex = 0;
             searchGridPanel1.RowsDragRequested += new System.EventHandler<DragInfoEventArgs>(this.spreadsheetControl1_CellValueChanged);
             // 

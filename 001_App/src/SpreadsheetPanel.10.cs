@@ -11,7 +11,7 @@ namespace App
             if (!CellExtensions.TryGetRangeSheetInfo(cell, out binding) || !CellExtensions.IsRangeOnVisibleSheet(cell))
                 return EmbeddedPayload.ReadInt32(9268) != 0;
 
-            FileDetails details = CurrentSheetInfo.ToggleGroup;
+            FileDetails details = CurrentSheetInfo.Details;
 
             // When both popups apply, the page popup wins, because the item popup is opened only
             // in the else branch below.

@@ -19,7 +19,7 @@ namespace App {
             if (!CellExtensions.TryGetRangeSheetInfo(pastedRange, out binding) || !CellExtensions.IsRangeOnVisibleSheet(pastedRange) || SingletonHolder1342.Invoke(pastedRange) != 0 || SingletonHolder0793.Invoke(pastedRange) != 0) {
                 return;
             }
-            FileDetails options = CurrentSheetInfo.ToggleGroup;
+            FileDetails options = CurrentSheetInfo.Details;
             var matchesPrimary = !options.AllowPrimaryPaste
                 ? EmbeddedPayload.ReadInt32(9560) != 0
                 : (int)binding.PrimaryValue == EmbeddedPayload.ReadInt32(9548)

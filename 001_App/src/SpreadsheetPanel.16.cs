@@ -40,7 +40,7 @@ namespace App
         {
             var data = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as DrawingMetadata;
             // A tag that is not DrawingMetadata makes data null and this line throws.
-            fileNameChanged?.Invoke(this, data.FileName);
+            fileNameChanged?.Invoke(this, data.HashTags);
         }
 
         private void OnCellLevelClick(object sender, System.EventArgs e)
@@ -56,7 +56,7 @@ namespace App
         {
             var key = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as LibraryItemKey;
             // Needs a LibraryItemKey tag; anything else throws on reading Caption.
-            captionHandlers?.Invoke(this, key.Caption);
+            captionHandlers?.Invoke(this, key.DxlibId);
         }
 
         private void OnCellMarkClick(object sender, System.EventArgs e)

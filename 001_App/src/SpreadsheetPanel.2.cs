@@ -70,7 +70,7 @@ namespace App
                 // The argument is evaluated before ReplaceService runs, so the new factory wraps
                 // the factory that was registered until now. It keeps that control and this panel
                 // so its commands can reach them.
-                DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService oldCmdFactory = m.ReplaceService<DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService>(new MultiSpreadsheetCommandFactory((DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService)m.GetService(typeof(DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService))) { Spreadsheet = m, Panel = this });
+                DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService oldCmdFactory = m.ReplaceService<DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService>(new MultiSpreadsheetCommandFactory((DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService)m.GetService(typeof(DevExpress.XtraSpreadsheet.Services.ISpreadsheetCommandFactoryService))) { Control = m, MControl = this });
             }
 
             // The standalone spreadsheet gets its own handler set, with no row, fill or

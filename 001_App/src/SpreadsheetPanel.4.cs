@@ -268,7 +268,7 @@ namespace App
                 Item = record.Data
             };
             // The record's key is stored in the binding values alongside the item itself.
-            binding.Values[EmbeddedPayload.ReadInt32(7900)] = record.Data.Key;
+            binding.Values[EmbeddedPayload.ReadInt32(7900)] = record.Data.Kind;
             AttachNode(binding, LastSheet);
 
             string text = record.Data.Value as string;

@@ -64,7 +64,7 @@ namespace App
             // The base is stored before the cell and the bound item are written, so handlers of
             // cellsChanged see the new number.
             CurrentSheetInfo.RowNumberBase = index;
-            CellItem item = CurrentSheetInfo.RefProperty;
+            CellItem item = CurrentSheetInfo.Data;
             cell.Value = text;
             item.Value = text;
 

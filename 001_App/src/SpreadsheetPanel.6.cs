@@ -187,7 +187,7 @@ namespace App
             }
             comments = new List<CommentSnapshot>();
             foreach (Comment entry in criteria.filterSheet.Comments)
-                comments.Add(new CommentSnapshot { Reference = entry.Reference, Author = entry.Author, Text = entry.Text });
+                comments.Add(new CommentSnapshot { Reference = entry.Reference.GetReferenceA1(), Author = entry.Author, Text = entry.Text });
             // Comments are synced from the full sheet, not just the selection; only this step sets
             // the dirty result.
             if (binding.Item.SyncComments(comments, isVisible))

@@ -101,7 +101,7 @@ namespace App
             // they were built with and the edit goes ahead.
             if (arg.Cancel)
             { return; }
-            string text = CellEvaluatorFunction.FormatValue(arg.ColumnIndex);
+            string text = CellEvaluatorFunction.FormatValue(arg.ColsIndex);
             cellLink.Value = text;
             // Marks the new value as coming from the UI before the cell is written and registered.
             cellLink.FromUI = true;
@@ -224,7 +224,7 @@ namespace App
             {
                 return;
             }
-            FileDetails link = CurrentSheetInfo.ToggleGroup;
+            FileDetails link = CurrentSheetInfo.Details;
             // The edit button needs linkRange on the sheet and a primary value of EntityLink or
             // ItemLink.
             bool showEditButton = (!link.linkRange ? false : range.PrimaryValue == CellLink.RankType.EntityLink ? true : range.PrimaryValue == CellLink.RankType.ItemLink ? true : false);
