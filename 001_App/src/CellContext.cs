@@ -3,7 +3,7 @@ namespace App
     /// <summary>
     /// Carries the workbook, level and cell that cell details are built from.
     /// </summary>
-    internal sealed class CellContext
+    internal sealed partial class CellContext
     {
         public CellContext(RecordItem workbook, int levelIndex, CellItem cell)
         {

@@ -75,3 +75,91 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    public sealed partial class FunctionExpressionVisitor
+    {
+        /// <summary>
+        /// The text arguments of the program's own functions in the formula: the names of the
+        /// items they read.
+        /// </summary>
+        public System.Collections.Generic.List<string> Names
+        {
+            get { return XGetFuncBasePrms; }
+        }
+
+        /// <summary>
+        /// The function of the last call visited; calls are visited inner first, so this is the
+        /// outermost one.
+        /// </summary>
+        public DevExpress.Spreadsheet.Functions.IFunction LastFunction { get; private set; }
+    }
+
+    public static class ValueExtensions
+    {
+        public static string ToStringOrDefault(this object value)
+        {
+            return value == null ? null : System.Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        public static bool HasName(this DevExpress.Spreadsheet.Functions.IFunction function)
+        {
+            return !string.IsNullOrEmpty(function.Name);
+        }
+    }
+}
+
+namespace App
+{
+    internal sealed partial class CellContext
+    {
+        private CellItem StyledCell
+        {
+            get { return TheCurrentDxCell ?? TheDxCell; }
+        }
+
+        public System.Drawing.Color FillColor
+        {
+            get { return StyledCell.FillColor == 0 ? System.Drawing.Color.Empty : System.Drawing.Color.FromArgb(StyledCell.FillColor); }
+        }
+
+        public System.Drawing.Color FontColor
+        {
+            get { return StyledCell.FontColor == int.MinValue || StyledCell.FontColor == 0 ? System.Drawing.Color.Empty : System.Drawing.Color.FromArgb(StyledCell.FontColor); }
+        }
+
+        /// <summary>
+        /// Cells keep no borders, so the border style is empty and its colour unset.
+        /// </summary>
+        public string BorderStyle
+        {
+            get { return string.Empty; }
+        }
+
+        public System.Drawing.Color BorderColor
+        {
+            get { return System.Drawing.Color.Empty; }
+        }
+    }
+
+    public partial class PathLayer
+    {
+        /// <summary>
+        /// A copy holding only the cells under the given column keys.
+        /// </summary>
+        public PathLayer Clone(System.Collections.Generic.IEnumerable<int> keys)
+        {
+            PathLayer copy = new PathLayer { Index = Index };
+            foreach (int key in keys)
+            {
+                CellItem item;
+                if (Items.TryGetValue(key, out item))
+                {
+                    copy.Items[key] = item.Clone(true);
+                }
+            }
+            return copy;
+        }
+    }
+}

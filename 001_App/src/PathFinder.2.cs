@@ -58,11 +58,11 @@ namespace App
         /// </summary>
         private static RptRowDetails BuildRowDetails(RowContext context)
         {
-            var record = context.Record;
-            var number = context.Number;
+            var record = context.TheWorkbook;
+            var number = context.LevelIndex;
             var rowIndex = context.RowIndex;
-            var table = context.Table;
-            var row = context.Row;
+            var table = context.TheDxCell;
+            var row = context.TheDxRow;
 
             // ColumnCaptions must hold an entry for every BindingKind that can reach here, or the
             // indexer throws before any field is set.
@@ -125,7 +125,7 @@ namespace App
                 if ((int)record.Kind == EmbeddedPayload.ReadInt32(106688))
                 {
                     string valueRange, categoryRange, title;
-                    int code = table.Code;
+                    int code = (int)table.TemplateName;
                     // The direction is chosen by the table code's offset from a base value.
                     // Offsets 0, 1 and 2 map to three translated labels, and anything else gives
                     // null.

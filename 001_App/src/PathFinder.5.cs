@@ -36,12 +36,12 @@ namespace App
                 {
                     // Three localized keys are mapped to three localized replacement keys; a key
                     // text not among them is skipped rather than added.
-                    string firstKey = Localize(ResourceStrings.GetString(9927));
-                    SingletonHolder0755.Invoke(keyMap, firstKey, Localize(ResourceStrings.GetString(234588)));
-                    string secondKey = Localize(ResourceStrings.GetString(9946));
-                    SingletonHolder0755.Invoke(keyMap, secondKey, Localize(ResourceStrings.GetString(234621)));
-                    string thirdKey = Localize(ResourceStrings.GetString(9959));
-                    SingletonHolder0755.Invoke(keyMap, thirdKey, Localize(ResourceStrings.GetString(234654)));
+                    string firstKey = Translate(ResourceStrings.GetString(9927));
+                    SingletonHolder0755.Invoke(keyMap, firstKey, Translate(ResourceStrings.GetString(234588)));
+                    string secondKey = Translate(ResourceStrings.GetString(9946));
+                    SingletonHolder0755.Invoke(keyMap, secondKey, Translate(ResourceStrings.GetString(234621)));
+                    string thirdKey = Translate(ResourceStrings.GetString(9959));
+                    SingletonHolder0755.Invoke(keyMap, thirdKey, Translate(ResourceStrings.GetString(234654)));
                     aliases = keyMap;
                 }
                 System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Root.Rows);
@@ -97,7 +97,7 @@ namespace App
                     int controlHandle = SpreadsheetHost.Acquire(out DevExpress.XtraSpreadsheet.SpreadsheetControl spreadsheet);
                     try
                     {
-                        FillSpreadsheet(new CellValueBinding(grouped, grouped.Root), spreadsheet);
+                        Load(new CellValueBinding(grouped, grouped.Root), spreadsheet);
                         // Sheet rows are grouped by a selected cell value; each group yields one
                         // candidate summary row.
                         System.Collections.Generic.IEnumerator<System.Linq.IGrouping<string, VtInfo>> groupEnumerator = StaticSelfHolder023.Invoke(System.Linq.Enumerable.GroupBy<VtInfo, string>(ReadSheetRows(spreadsheet), DelegateCache.Instance.SelectCellValue));
@@ -179,7 +179,7 @@ namespace App
                                         SingletonHolder0386.Invoke(cells, EmbeddedPayload.ReadInt32(107076), new CellItem() { Row = lastRow + EmbeddedPayload.ReadInt32(107080), Column = EmbeddedPayload.ReadInt32(107084), Value = InstanceHolder1312.Create(ResourceStrings.GetString(234744), lastRow + EmbeddedPayload.ReadInt32(107088)) });
                                         SingletonHolder0386.Invoke(cells, EmbeddedPayload.ReadInt32(107092), new CellItem() { Row = lastRow + EmbeddedPayload.ReadInt32(107096), Column = EmbeddedPayload.ReadInt32(107100), Value = InstanceHolder1312.Create(ResourceStrings.GetString(234803), lastRow + EmbeddedPayload.ReadInt32(107104)) });
                                         SingletonHolder0386.Invoke(cells, EmbeddedPayload.ReadInt32(107108), new CellItem() { Row = lastRow + EmbeddedPayload.ReadInt32(107112), Column = EmbeddedPayload.ReadInt32(107116), Value = secondValue });
-                                        layerTarget.Cells = cells;
+                                        layerTarget.Items = cells;
                                         // Inserted into the target cell's sorted row list in
                                         // place, which is how the summary reaches the returned
                                         // result.
@@ -211,12 +211,12 @@ namespace App
                 headerTexts[EmbeddedPayload.ReadInt32(107128)] = "";
                 headerTexts[EmbeddedPayload.ReadInt32(107132)] = "";
                 headerTexts[EmbeddedPayload.ReadInt32(107136)] = "";
-                headerTexts[EmbeddedPayload.ReadInt32(107140)] = Localize(ResourceStrings.GetString(9525));
-                headerTexts[EmbeddedPayload.ReadInt32(107144)] = Localize(ResourceStrings.GetString(234824));
-                headerTexts[EmbeddedPayload.ReadInt32(107148)] = Localize(ResourceStrings.GetString(234839));
-                headerTexts[EmbeddedPayload.ReadInt32(107152)] = Localize(ResourceStrings.GetString(234862));
-                headerTexts[EmbeddedPayload.ReadInt32(107156)] = Localize(ResourceStrings.GetString(234879));
-                headerTexts[EmbeddedPayload.ReadInt32(107160)] = Localize(ResourceStrings.GetString(234904));
+                headerTexts[EmbeddedPayload.ReadInt32(107140)] = Translate(ResourceStrings.GetString(9525));
+                headerTexts[EmbeddedPayload.ReadInt32(107144)] = Translate(ResourceStrings.GetString(234824));
+                headerTexts[EmbeddedPayload.ReadInt32(107148)] = Translate(ResourceStrings.GetString(234839));
+                headerTexts[EmbeddedPayload.ReadInt32(107152)] = Translate(ResourceStrings.GetString(234862));
+                headerTexts[EmbeddedPayload.ReadInt32(107156)] = Translate(ResourceStrings.GetString(234879));
+                headerTexts[EmbeddedPayload.ReadInt32(107160)] = Translate(ResourceStrings.GetString(234904));
                 FilterCellMarker.Invoke(headerMap, headerKey, headerTexts);
                 // The header map replaces any existing HeaderRows on the result.
                 target.Rows = headers;

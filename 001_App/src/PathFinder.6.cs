@@ -37,18 +37,18 @@ namespace App {
                     // When column 9 holds no number, Number keeps its default.
                     if (CellExtensions.TryGetCellNumber(sheet.Cells[row, 9], out double number))
                     {
-                        info.Number = number;
+                        info.MainVtCummulative = number;
                     }
-                    info.Text1 = GetCellText(sheet.Cells[row, 10]);
-                    info.Text2 =GetCellText(sheet.Cells[row, 11]);
-                    info.Text3 = GetCellText(sheet.Cells[row, 12]);
-                    info.Text4 = GetCellText(sheet.Cells[row, 13]);
-                    info.Text5 =GetCellText(sheet.Cells[row, 14]);
-                    info.Text6 = GetCellText(sheet.Cells[row, 15]);
-                    info.Text7 =GetCellText(sheet.Cells[row, 16]);
+                    info.MainVtType = GetCellText(sheet.Cells[row, 10]);
+                    info.VtkCode =GetCellText(sheet.Cells[row, 11]);
+                    info.VtkDescription = GetCellText(sheet.Cells[row, 12]);
+                    info.MainVtCode = GetCellText(sheet.Cells[row, 13]);
+                    info.MainVtDesc =GetCellText(sheet.Cells[row, 14]);
+                    info.MainVtUnit = GetCellText(sheet.Cells[row, 15]);
+                    info.MainVtPrice =GetCellText(sheet.Cells[row, 16]);
                     // Rows whose Text2 is empty or whitespace are skipped even when they are
                     // button rows.
-                    if (!string.IsNullOrWhiteSpace(info.Text2))
+                    if (!string.IsNullOrWhiteSpace(info.VtkCode))
                     {
                         result.Add(info);
                     }
@@ -190,7 +190,7 @@ namespace App {
                                 int handle = -1;
                                 try
                                 {
-                                    handle = SpreadsheetPool.Acquire(ref spreadsheet);
+                                    handle = SpreadsheetHost.Acquire(out spreadsheet);
                                     var engine = spreadsheet.Document.FormulaEngine;
                                     var context = new ExpressionContext(0, 0,
                                         spreadsheet.Document.Worksheets[0]);
@@ -241,7 +241,7 @@ namespace App {
                                 finally
                                 {
                                     if (handle >= 0)
-                                        SpreadsheetPool.Release(handle);
+                                        SpreadsheetHost.Release(handle);
                                 }
                             }
                             else

@@ -33,14 +33,14 @@ namespace App
             var result = new List<ChildItem>();
 
 
-            foreach (var layerEntry in cell.cecc8164322827e5fc37ee5b59ffd59b6)
+            foreach (var layerEntry in cell.Layers)
             {
-                foreach (var cellEntry in layerEntry.Value.cdf59198d497c8d4d9b34f8f752c307c1)
+                foreach (var cellEntry in layerEntry.Value.Cells)
                 {
                     var childCell = cellEntry.Value;
                     // Cells whose value is not a string are skipped entirely, even when they hold
                     // nested layers, so their children are never searched.
-                    if (!(childCell.c89b2f11475bf0905ca4a34d7730fca6f is string formula))
+                    if (!(childCell.Value is string formula))
                         continue;
 
 
@@ -50,14 +50,14 @@ namespace App
 
                     // A cell with no nested layers is treated as a formula leaf and parsed; any
                     // other cell falls through to the recursive descent below.
-                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.cecc8164322827e5fc37ee5b59ffd59b6) == 0)
+                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.Layers) == 0)
                     {
                         // The lease must hold a value before the try block, because the finally
                         // block reads it even when the lease call itself throws.
                         var lease = EmbeddedPayload.ReadInt32(107312);
                         try
                         {
-                            lease = c35c27a7131861af6c15d4ec6d612d47e.cc80ea03e845d34525943df27ad01af80(ref spreadsheet);
+                            lease = SpreadsheetHost.Acquire(out spreadsheet);
                             var formulaEngine = Holder065.c5ea946ce2a328b351bf34f51cb276f9d(WorkbookAccessor.c5ea946ce2a328b351bf34f51cb276f9d(spreadsheet));
                             ExpressionContext context = SingletonHolder732.c70fc87078425622d23bc7c76b1121b23(EmbeddedPayload.ReadInt32(107316), 
                                 EmbeddedPayload.ReadInt32(107320), SingletonHolder1417.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0065.c5ea946ce2a328b351bf34f51cb276f9d(WorkbookAccessor.c5ea946ce2a328b351bf34f51cb276f9d(spreadsheet))
@@ -81,8 +81,8 @@ namespace App
                                 }
 
 
-                                var match = parent.c64adaee19d3c7a8ec9886ce5e13d9770();
-                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.cdf59198d497c8d4d9b34f8f752c307c1, childCell.c64adaee19d3c7a8ec9886ce5e13d9770(EmbeddedPayload.ReadInt32(107340) != 0));
+                                var match = parent.Clone();
+                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107340) != 0));
 
                                 result.Add(match);
 
@@ -96,7 +96,7 @@ namespace App
                                 var reference = PatchApplier.c5ea946ce2a328b351bf34f51cb276f9d(visitor);
                                 if (reference != null)
                                 {
-                                    if (reference.c8ca0d02214714c3027be4fab6f9d5be2())
+                                    if (reference.IsApplicable())
                                     {
                                         var referenceName = Holder060.c5ea946ce2a328b351bf34f51cb276f9d(reference);
                                         var referenceDetail = NavigationStack.c5ea946ce2a328b351bf34f51cb276f9d(reference);
@@ -107,8 +107,8 @@ namespace App
                                             // it out matches every reference to the named sheet.
                                             if (SingletonHolder059.c70fc87078425622d23bc7c76b1121b23(searchDetail) || StringEquality.c70fc87078425622d23bc7c76b1121b23(referenceDetail, searchDetail))
                                             {
-                                                var singleMatch = parent.c64adaee19d3c7a8ec9886ce5e13d9770();
-                                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(singleMatch.cdf59198d497c8d4d9b34f8f752c307c1, childCell.c64adaee19d3c7a8ec9886ce5e13d9770(EmbeddedPayload.ReadInt32(107344) != 0));
+                                                var singleMatch = parent.Clone();
+                                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(singleMatch.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107344) != 0));
                                                 result.Add(singleMatch);
                                             }
                                         }
@@ -124,7 +124,7 @@ namespace App
                         {
                             // A formula that fails to parse is logged and skipped, so one bad cell
                             // does not stop the search.
-                            InstanceHolder007.c70fc87078425622d23bc7c76b1121b23().ce2cbaf13afa02c5f10499ffb6fd1c90e(ex, @"ME146");
+                            InstanceHolder007.c70fc87078425622d23bc7c76b1121b23().LogError(ex, @"ME146");
                             continue;
                         }
                         finally
@@ -133,15 +133,15 @@ namespace App
                             // keeps values below it from being handed back.
                             if (lease >= EmbeddedPayload.ReadInt32(107348))
                             {
-                                c35c27a7131861af6c15d4ec6d612d47e.c165805e5e10137f445cf49fa4f7136ea(lease);
+                                SpreadsheetHost.Release(lease);
                             }
                         }
                     }
 
                     // A fresh copy of the parent path is built for every child, so sibling
                     // branches never share a path list.
-                    var childEntry = parent.c64adaee19d3c7a8ec9886ce5e13d9770();
-                    SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.cdf59198d497c8d4d9b34f8f752c307c1, childCell.c64adaee19d3c7a8ec9886ce5e13d9770(EmbeddedPayload.ReadInt32(107352) != 0));
+                    var childEntry = parent.Clone();
+                    SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107352) != 0));
 
                     var nested = CollectFormulas(childCell, childEntry, mode, searchText, searchDetail);
                     result.AddRange(nested);
@@ -160,17 +160,17 @@ namespace App
         {
             var result = new Dictionary<string, List<ChildItem>>();
 
-            foreach (var layerEntry in cell.cecc8164322827e5fc37ee5b59ffd59b6)
+            foreach (var layerEntry in cell.Layers)
             {
-                foreach (var cellEntry in layerEntry.Value.cdf59198d497c8d4d9b34f8f752c307c1)
+                foreach (var cellEntry in layerEntry.Value.Cells)
                 {
                     var childCell = cellEntry.Value;
 
-                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.cecc8164322827e5fc37ee5b59ffd59b6) == 0)
+                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.Layers) == 0)
                     {
                         // Unlike the other search, the string check applies only to leaf cells, so
                         // nested groups are always descended into whatever their value is.
-                        if (!(childCell.c89b2f11475bf0905ca4a34d7730fca6f is string formula))
+                        if (!(childCell.Value is string formula))
                             continue;
 
 
@@ -185,8 +185,8 @@ namespace App
                                     result.Add(searchText, matches = new List<ChildItem>());
                                 }
 
-                                var match = parent.c64adaee19d3c7a8ec9886ce5e13d9770();
-                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.cdf59198d497c8d4d9b34f8f752c307c1, childCell.c64adaee19d3c7a8ec9886ce5e13d9770(EmbeddedPayload.ReadInt32(107356) != 0));
+                                var match = parent.Clone();
+                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107356) != 0));
 
                                 matches.Add(match);
                             }
@@ -194,8 +194,8 @@ namespace App
                     }
                     else
                     {
-                        var childEntry = parent.c64adaee19d3c7a8ec9886ce5e13d9770();
-                        SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.cdf59198d497c8d4d9b34f8f752c307c1, childCell.c64adaee19d3c7a8ec9886ce5e13d9770(EmbeddedPayload.ReadInt32(107360) != 0));
+                        var childEntry = parent.Clone();
+                        SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107360) != 0));
 
                         // Results from the nested groups are merged into this level by key,
                         // appending to lists that already exist instead of replacing them.

@@ -26,7 +26,7 @@ namespace App
                     // Borrow a pooled control only when the caller supplied none; a handle of 0 or
                     // more marks that this call owns it and must hand it back.
                     handle = SpreadsheetHost.Acquire(out spreadsheetControl);
-                    LoadSpreadsheet(new CellValueBinding(server, qso), spreadsheetControl);
+                    Load(new CellValueBinding(server, qso), spreadsheetControl);
                 }
 
                 // Only the first worksheet is read; any other sheets in the workbook are ignored.

@@ -28,7 +28,7 @@ namespace App
     /// <summary>
     /// Expession visitor
     /// </summary>
-    public sealed class FunctionExpressionVisitor : ExpressionVisitor
+    public sealed partial class FunctionExpressionVisitor : ExpressionVisitor
     {
         private LibraryCallCollector dxResultVisitor;
         private ConstantArgumentCollector itemNameResultVisitor;
@@ -49,6 +49,7 @@ namespace App
             // Visits nested calls first, so arguments of inner functions are collected before this
             // call's own function type is checked.
             base.Visit(expression);
+            LastFunction = expression.Function;
 
             // The checks below are exclusive: the first matching function type collects its
             // arguments and returns, so later branches never see the same call.

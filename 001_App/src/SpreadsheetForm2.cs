@@ -114,7 +114,7 @@ namespace App
             // Only the loader gets the empty CellItem. CurrentCData stays null, so
             // OnCustomDrawColumnHeader returns early and leaves header drawing to the control.
             if (cData == null) cData = new CellItem();
-            PathFinder.LoadDocument(new CellValueBinding(workBook, cData), this.spreadsheetControl1);
+            PathFinder.Load(new CellValueBinding(workBook, cData), this.spreadsheetControl1);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
