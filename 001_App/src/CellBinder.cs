@@ -60,7 +60,7 @@ namespace App
 		/// </summary>
 		public override DragDropEffects GetDefaultDragEffect()
 		{
-			if (!ExportOptions.AllowCopy)
+			if (!ExportOptions.Droppable)
 				return DragDropEffects.None;
 			return DragDropEffects.Copy;
 		}
@@ -70,7 +70,7 @@ namespace App
 			IList<BindingInfo> items;
 			if ((items = GetItems()).Count == 0)
 				return false;
-			var showAll = ExportOptions.Owner.Settings.ShowAll;
+			var showAll = ExportOptions.TheWorkBook.Settings.ShowAll;
 			foreach (var item in items)
 			{
 				if (item is CellItem2 cellItem)
@@ -243,7 +243,7 @@ namespace App
 		{
 			List<DevExpress.Spreadsheet.Cell> cells = new List<DevExpress.Spreadsheet.Cell>();
 			IList<BindingInfo> items = GetItems();
-			DevExpress.Spreadsheet.Cell anchor = ExportOptions.Cell;
+			DevExpress.Spreadsheet.Cell anchor = ExportOptions.CurrentCell;
 			DevExpress.Spreadsheet.Worksheet sheet = anchor.Worksheet;
 			for (int i = 0; i < items.Count; i++)
 			{
@@ -270,9 +270,9 @@ namespace App
 		{
 			CellEditorView view = new CellEditorView(cell, control, (TreeNodeData)null);
 			CellBinder binder = null;
-			view.SourceInBounds = CellExtensions.IsCellWithinBounds(view.Cell, 0, 0);
-			view.TargetInBounds = CellExtensions.IsCellWithinBounds(view.Cell, 0, 0);
-			switch (view.Kind)
+			view.Droppable = CellExtensions.IsCellWithinBounds(view.CurrentCell, 0, 0);
+			view.FullTitle = CellExtensions.IsCellWithinBounds(view.CurrentCell, 0, 0);
+			switch (view.MainDisplayType)
 			{
 				case BindingKind.Link:
 					binder = new CellDragDropHandler2 { ExportOptions = view, CachedItems = items };
@@ -280,7 +280,7 @@ namespace App
 				case BindingKind.Copy:
 					// Only the copy mode checks the target bounds with offsets. The other modes
 					// keep the zero-offset result.
-					view.TargetInBounds = CellExtensions.IsCellWithinBounds(view.Cell, EmbeddedPayload.ReadInt32(4424), EmbeddedPayload.ReadInt32(4428));
+					view.FullTitle = CellExtensions.IsCellWithinBounds(view.CurrentCell, EmbeddedPayload.ReadInt32(4424), EmbeddedPayload.ReadInt32(4428));
 					binder = new CopyDragDropHandler { ExportOptions = view, CachedItems = items };
 					break;
 				case BindingKind.Move:

@@ -14,15 +14,15 @@ namespace App
 
         public override DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.spreadsheetControl;
-            Cell startCell = ExportOptions.startCell;
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell startCell = ExportOptions.CurrentCell;
 
-            if (!ExportOptions.IsSelect())
+            if (!ExportOptions.Droppable)
                 return DragDropEffects.None;
 
             // Without side power marks, behave like the single-tag handler: one column, one
             // formatted tag.
-            if (!ExportOptions.isXMLSidePowerMarks())
+            if (!ExportOptions.FullTitle)
             {
                 SpreadsheetControl spreadsheetControlTemp = spreadsheetControl;
                 List<CellRange> sourceRanges = new List<CellRange>();
@@ -51,12 +51,12 @@ namespace App
             Worksheet sheet = cell.Worksheet;
             List<Cell> cells = new List<Cell>();
 
-            if (!ExportOptions.IsSelect())
+            if (!ExportOptions.Droppable)
                 return cells;
 
-            FileDetails copySetting = ExportOptions.DataBaseCopySetting.XMLCopy;
+            FileDetails copySetting = ExportOptions.TheWorkBook.Details;
             Cell added;
-            if (!ExportOptions.isXMLSidePowerMarks())
+            if (!ExportOptions.FullTitle)
             {
                 added = SheetExportModel.SetCellValue(cell, CellValueFunction.FormatMessage(item.Prefix, item.Number, item.Tag), EmbeddedPayload.ReadInt32(5308) != 0, EmbeddedPayload.ReadInt32(5312));
                 if (added != null)

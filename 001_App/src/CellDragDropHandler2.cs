@@ -27,11 +27,11 @@ namespace App
         /// </summary>
         public override DragDropEffects GetDefaultDragEffect()
         {
-            if (!ExportOptions.IsDesignMode)
+            if (!ExportOptions.Droppable)
                 return (DragDropEffects)EmbeddedPayload.ReadInt32(4432);
-            var spr = ExportOptions.SpreadsheetControl;
-            var t = ExportOptions.ActiveCell;
-            if (ExportOptions.IsUpperToLower)
+            var spr = ExportOptions.SpControl;
+            var t = ExportOptions.CurrentCell;
+            if (ExportOptions.FullTitle)
             {
                 var ranges = new List<CellRange>();
                 // Each selected range ends at the active row plus ItemList.Count, so the selection
@@ -57,9 +57,9 @@ namespace App
         {
             var workSheet = pasteCell.Worksheet;
             var cells = new List<Cell>();
-            if (!ExportOptions.IsDesignMode)
+            if (!ExportOptions.Droppable)
                 return cells;
-            var info = ExportOptions.DataSource.DataSourceInfo;
+            var info = ExportOptions.TheWorkBook.Details;
             var nameCell = workSheet.Cells[pasteCell.RowIndex, EmbeddedPayload.ReadInt32(4452)];
             var captionCell = workSheet.Cells[pasteCell.RowIndex, EmbeddedPayload.ReadInt32(4456)];
             var formatCell = workSheet.Cells[pasteCell.RowIndex, EmbeddedPayload.ReadInt32(4460)];
@@ -67,7 +67,7 @@ namespace App
             Cell defCell;
             // Name, caption and format are written only in upper-to-lower layout. The top cell and
             // the data reference are written in both layouts.
-            if (ExportOptions.IsUpperToLower)
+            if (ExportOptions.FullTitle)
             {
                 if ((defCell = SheetExportModel.SetCellValue(nameCell, item.Name, EmbeddedPayload.ReadInt32(4468) != 0, EmbeddedPayload.ReadInt32(4472))) != null)
                     cells.Add(defCell);

@@ -62,9 +62,9 @@ namespace App
 
 		public override DragDropEffects GetDefaultDragEffect()
 		{
-			SpreadsheetControl control = ExportOptions.Control;
-			Cell curCell = ExportOptions.ActiveCell;
-			if (!ExportOptions.IsActive)
+			SpreadsheetControl control = ExportOptions.SpControl;
+			Cell curCell = ExportOptions.CurrentCell;
+			if (!ExportOptions.Droppable)
 			{
 				return (DragDropEffects)EmbeddedPayload.ReadInt32(5004);
 			}
@@ -166,7 +166,7 @@ namespace App
 
 		public override IList<Cell> GetCells()
 		{
-			Cell curCell = ExportOptions.ActiveCell;
+			Cell curCell = ExportOptions.CurrentCell;
 			var rows = new List<Cell>();
 			var pasteArea = GetItems();
 			Worksheet activeSheet = curCell.Worksheet;//当前激活页
@@ -200,7 +200,7 @@ namespace App
             Worksheet activeSheet = curCell.Worksheet;//当前激活页
             List<Cell> rows = new List<Cell>();
             // Writes nothing when the export options are not active, returning an empty list.
-            if (!ExportOptions.IsActive)
+            if (!ExportOptions.Droppable)
             {
                 return rows;
             }

@@ -78,15 +78,13 @@ namespace App
             mainDisplayType = (BindingKind)EmbeddedPayload.ReadInt32(3608);
             CurrentCell = cell;
             SpControl = spreadsheetControl;
-            // Assumes spreadsheetControl is non-null; a null control throws here.
-            TheWorkBook = SpControl.Document;
             CellValueBinding e;
-            // Sheet metadata, when present, replaces both the display kind and droppability;
-            // otherwise the stored default stays and Droppable keeps false.
+            // Sheet metadata, when present, gives the record and the display kind; otherwise the
+            // stored default stays and Droppable keeps false.
             if (CellExtensions.TryGetRangeSheetInfo(CurrentCell, out e))
             {
-                MainDisplayType = e.Context;
-                Droppable = e.PrimaryValue;
+                TheWorkBook = e.Context;
+                MainDisplayType = e.PrimaryValue;
             }
             TheExcelWorkBook = excelWorkBook;
         }

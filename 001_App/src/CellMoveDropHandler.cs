@@ -14,11 +14,11 @@ namespace App
 
         public override DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.spreadsheetControl;
-            Cell startCell = ExportOptions.startCell;
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell startCell = ExportOptions.CurrentCell;
 
             // With no selection, no formulas are converted and the drop is refused.
-            if (!ExportOptions.IsSelect())
+            if (!ExportOptions.Droppable)
                 return DragDropEffects.None;
 
             SpreadsheetControl spreadsheetControlTemp = spreadsheetControl;
@@ -37,7 +37,7 @@ namespace App
             List<Cell> cells = new List<Cell>();
 
             // Without a selection the returned list is empty, so nothing is written.
-            if (!ExportOptions.IsSelect())
+            if (!ExportOptions.Droppable)
                 return cells;
 
             // Only cells actually set are returned; a null result is skipped.

@@ -21,10 +21,10 @@ namespace App
         /// </summary>
         public override DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.SpreadsheetControl;
-            Cell activeCell = ExportOptions.ActiveCell;
-            if (!ExportOptions.IsReady) return (DragDropEffects)EmbeddedPayload.ReadInt32(5108); //检测
-            if (!ExportOptions.IsMergeCells)
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell activeCell = ExportOptions.CurrentCell;
+            if (!ExportOptions.Droppable) return (DragDropEffects)EmbeddedPayload.ReadInt32(5108); //检测
+            if (!ExportOptions.FullTitle)
             {
                 SpreadsheetControl control = spreadsheetControl;
                 List<CellRange> ranges = new List<CellRange>();
@@ -52,15 +52,15 @@ namespace App
         {
             Worksheet worksheet = target.Worksheet;
             List<Cell> list = new List<Cell>();
-            if (!ExportOptions.IsReady) //检测
+            if (!ExportOptions.Droppable) //检测
             {
                 return list;
             }
-            FileDetails details = ExportOptions.Settings?.Details;
+            FileDetails details = ExportOptions.TheWorkBook?.Details;
             Cell item;
             // In unmerged mode the whole size goes into the drop cell as one combined text, and no
             // other column is touched.
-            if (!ExportOptions.IsMergeCells)
+            if (!ExportOptions.FullTitle)
             {
                 if ((item = SheetExportModel.SetCellValue(target, CellValueFunction.FormatMessage(xSource.Part1, xSource.Part2, xSource.Part3), EmbeddedPayload.ReadInt32(5128) != 0, EmbeddedPayload.ReadInt32(5132))) != null)
                 {

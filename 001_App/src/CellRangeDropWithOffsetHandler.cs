@@ -21,10 +21,10 @@ namespace App
         /// </summary>
         public override DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.SpreadsheetControl;
-            Cell activeCell = ExportOptions.ActiveCell;
-            if (!ExportOptions.IsReady) return (DragDropEffects)EmbeddedPayload.ReadInt32(5180); //检测
-            if (!ExportOptions.IsMergeCells)
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell activeCell = ExportOptions.CurrentCell;
+            if (!ExportOptions.Droppable) return (DragDropEffects)EmbeddedPayload.ReadInt32(5180); //检测
+            if (!ExportOptions.FullTitle)
             {
                 SpreadsheetControl control = spreadsheetControl;
                 List<CellRange> ranges = new List<CellRange>();
@@ -54,15 +54,15 @@ namespace App
         {
             Worksheet worksheet = target.Worksheet;
             List<Cell> list = new List<Cell>();
-            if (!ExportOptions.IsReady) //检测
+            if (!ExportOptions.Droppable) //检测
             {
                 return list;
             }
-            FileDetails cm = ExportOptions.Settings.Details;
+            FileDetails cm = ExportOptions.TheWorkBook.Details;
             Cell item;
             // In unmerged mode only the combined size text is written, into the drop cell itself,
             // and offset and spec are ignored.
-            if (!ExportOptions.IsMergeCells)
+            if (!ExportOptions.FullTitle)
             {
                 if ((item = SheetExportModel.SetCellValue(target, CellValueFunction.FormatMessage(uSource.Part1, uSource.Part2, uSource.Part3), EmbeddedPayload.ReadInt32(5204) != 0, EmbeddedPayload.ReadInt32(5208))) != null)
                 {

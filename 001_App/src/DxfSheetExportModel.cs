@@ -47,10 +47,10 @@ namespace App
         }
         public override System.Windows.Forms.DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.Control;
-            Cell cell = ExportOptions.ActiveCell;
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell cell = ExportOptions.CurrentCell;
 
-            if (!ExportOptions.AllowDrop)
+            if (!ExportOptions.Droppable)
                 return (System.Windows.Forms.DragDropEffects)EmbeddedPayload.ReadInt32(5508);
 
             List<CellRange> ranges = new List<CellRange>();
@@ -170,7 +170,7 @@ namespace App
         /// <returns></returns>
         public override System.Collections.Generic.IList<Cell> GetCells()
         {
-            Cell cell = ExportOptions.ActiveCell;
+            Cell cell = ExportOptions.CurrentCell;
             List<Cell> cells = new List<Cell>();
             IList<BindingInfo> words = this.GetItems();
             var worksheet = cell.Worksheet;

@@ -163,3 +163,19 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    public partial class FileDetails
+    {
+        /// <summary>
+        /// Whether a dropped field also writes its caption.
+        /// </summary>
+        public bool ShowCaption { get; set; }
+
+        /// <summary>
+        /// Whether a dropped field also writes its number format.
+        /// </summary>
+        public bool ShowFormat { get; set; }
+    }
+}

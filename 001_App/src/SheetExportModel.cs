@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    public class SheetExportModel
+    public partial class SheetExportModel
     {
         protected IList<BindingInfo> CachedItems;
         private string _Source;
@@ -120,7 +120,7 @@ namespace App
             // Either branch writes the file name of M; the first one redirects the write to a
             // fixed column of the same row when the options match, the second writes into C
             // itself.
-            if (R.ExportOptions.IsDesignMode && R.ExportOptions.IsEnabled || (int)R.ExportOptions.Mode == EmbeddedPayload.GetConstant(3480) && C.ColumnIndex >= EmbeddedPayload.GetConstant(3484) && C.ColumnIndex <= EmbeddedPayload.GetConstant(3488))
+            if (R.ExportOptions.Droppable && R.ExportOptions.Droppable || (int)R.ExportOptions.MainDisplayType == EmbeddedPayload.GetConstant(3480) && C.ColumnIndex >= EmbeddedPayload.GetConstant(3484) && C.ColumnIndex <= EmbeddedPayload.GetConstant(3488))
             {
                 if ((D = SetCellValue(W.Cells[C.RowIndex, EmbeddedPayload.GetConstant(3492)], M.GetFileName(), EmbeddedPayload.GetConstant(3496) != 0, EmbeddedPayload.GetConstant(3500))) != null)
                 {

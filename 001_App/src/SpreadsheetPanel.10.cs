@@ -116,7 +116,7 @@ namespace App
                 DevExpress.Spreadsheet.Cell cell = ActiveCellAccess.Invoke(control);
                 cell = SingletonHolder1273.Invoke(SingletonHolder1402.Invoke(cell), InstanceHolder118.Invoke(cell), EmbeddedPayload.ReadInt32(9364));
                 System.Collections.Generic.List<BindingInfo> bindings = StaticSelfHolder045.Call(items);
-                CellDropTarget target = CellDropTarget.Create(control, cell, bindings);
+                CellDropTarget target = CellDropTarget.CreateDropTarget(control, cell, bindings);
                 int pasted = PasteText(target);
             }
             SingletonHolder0105.Invoke(dropdownPopup);

@@ -181,7 +181,7 @@ namespace App
                 }
                 return -1;
             }
-            SpreadsheetControl excel = range.Settings.Control;
+            SpreadsheetControl excel = range.Settings.SpControl;
             // BeginUpdate is paired with EndUpdate in the finally block so the control is never
             // left suspended when GetCells or the cell bookkeeping throws.
             excel.BeginUpdate();
