@@ -122,13 +122,13 @@ namespace App
 				{
 					foreach (KeyValuePair<string, object> kvp in values)
 					{
-						dialog.Values[kvp.Key] = kvp.Value;
+						dialog.Data[kvp.Key] = kvp.Value;
 					}
 					// Values edited in the dialog overwrite the collected defaults key by key.
 					// Cancelling aborts binding before any text or rule is changed.
 					if (dialog.ShowDialog() == DialogResult.OK)
 					{
-						foreach (KeyValuePair<string, object> kvp in dialog.Values)
+						foreach (KeyValuePair<string, object> kvp in dialog.Data)
 							values[kvp.Key] = kvp.Value;
 					}
 					else

@@ -127,7 +127,7 @@ namespace App
 				{
 					foreach (KeyValuePair<string, object> pair in criteria)
 					{
-						dialog.Values[pair.Key] = pair.Value;
+						dialog.Data[pair.Key] = pair.Value;
 					}
 
 					if ((int)dialog.ShowDialog() != EmbeddedPayload.ReadInt32(5032))
@@ -137,7 +137,7 @@ namespace App
 
 					// Edited values overwrite the collected ones by key before any text is
 					// rewritten.
-					foreach (KeyValuePair<string, object> pair in dialog.Values)
+					foreach (KeyValuePair<string, object> pair in dialog.Data)
 					{
 						criteria[pair.Key] = pair.Value;
 					}

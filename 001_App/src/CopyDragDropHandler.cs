@@ -8,7 +8,7 @@ namespace App
     /// Drop handler that shifts the target rows' ranges, then fills the dropped row with the item's
     /// values and a formatted reference.
     /// </summary>
-    public sealed class CopyDragDropHandler : CellBinder
+    public sealed partial class CopyDragDropHandler : CellBinder
     {public CopyDragDropHandler()
         {
         }

@@ -106,3 +106,48 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    public partial class CellDropTarget
+    {
+        /// <summary>
+        /// Selects the ranges the dropped rows will fill, so the user sees where they land.
+        /// </summary>
+        protected static bool MoveCellRanges(SpreadsheetControl control, List<CellRange> ranges)
+        {
+            if (ranges.Count == 0)
+            {
+                return false;
+            }
+            control.SetSelectedRanges(ranges);
+            return true;
+        }
+    }
+
+    public sealed partial class CopyDragDropHandler
+    {
+        /// <summary>
+        /// Writes the field's text, formula and code into the three drop cells of its row; gives
+        /// the cells written.
+        /// </summary>
+        private static List<Cell> CollectCells(Cell textCell, Cell formulaCell, Cell codeCell, CellItem2 item)
+        {
+            List<Cell> cells = new List<Cell>();
+            Cell written;
+            if ((written = SetCellValue(textCell, item.GetText(), true)) != null)
+            {
+                cells.Add(written);
+            }
+            if ((written = SetCellValue(formulaCell, item.GetFormula(), true)) != null)
+            {
+                cells.Add(written);
+            }
+            if ((written = SetCellValue(codeCell, item.Code, true)) != null)
+            {
+                cells.Add(written);
+            }
+            return cells;
+        }
+    }
+}

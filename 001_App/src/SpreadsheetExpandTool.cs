@@ -6,7 +6,7 @@ using DevExpress.XtraSpreadsheet;
 
 namespace App
 {
-	public class SpreadsheetExpandTool : SheetExportModel
+	public partial class SpreadsheetExpandTool : SheetExportModel
 	{
 		protected CommandKind ParamFactor
 		{

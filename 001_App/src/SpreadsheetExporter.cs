@@ -438,7 +438,7 @@ namespace App
                     if (CellExtensions.TryGetCellText(s[i, k++], out var se))
                     {
                         if (KeyWrapper.TryParseEntry(se, ref entry))
-                            o.Entry = entry;
+                            o.Code = entry;
                     }
                     if (CellExtensions.TryGetCellNumber(s[i, k++], out var sf))
                         o.Value1 = sf;
