@@ -229,7 +229,7 @@ namespace App
                 splash.SendLogMessage(string.Format(Translate(ResourceStrings.GetString(46706)), entry.Caption, SingletonHolder813.Invoke(content)));
                 // The mapping is passed as the document model, so the load can fill the mapping
                 // from the stored item.
-                Holder033.Invoke(this).LoadInto(this.spreadsheetControl, (DocumentModel)this.columnMapping);
+                Holder033.Invoke(this).LoadDocument(this.spreadsheetControl, (DocumentModel)this.columnMapping);
                 bool visible = EmbeddedPayload.GetConstant(31200) != 0;
                 this.formulaBar.Visible = visible;
                 this.spreadsheetControl.Visible = visible;

@@ -99,9 +99,9 @@ namespace App
 
             try
             {
-                var loaded = Controller.LoadDocument(spreadsheet, (DocumentModel)document);
+                var loaded = DxXlsFsLibItem.LoadDocument(spreadsheet, (DocumentModel)document);
                 SpreadsheetDocumentLoader loader;
-                DocumentLoader = loader = (object)loaded as SpreadsheetDocumentLoader;
+                WorkingData = loader = (object)loaded as SpreadsheetDocumentLoader;
                 // A loader of any other type counts as a failed save, though it is still stored in
                 // DocumentLoader.
                 return loader != null;
@@ -119,7 +119,7 @@ namespace App
             // form marked clean.
             if (TrySaveDocument())
             {
-                SpreadsheetSource source = (SpreadsheetSource)(object)Controller.Source;
+                SpreadsheetSource source = (SpreadsheetSource)(object)DxXlsFsLibItem.Source;
                 source.KeyColumnIndex = document.KeyColumnIndex;
                 source.ValueColumnIndex = document.ValueColumnIndex;
                 source.OptionalColumnIndex = document.OptionalColumnIndex;

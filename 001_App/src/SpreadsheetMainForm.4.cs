@@ -68,7 +68,7 @@ namespace App
 
         private void OnSaveItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ExportItemClick(sender, e);
+            CloseForm(sender, e);
         }
 
         protected override void Dispose(bool disposing)
