@@ -113,14 +113,14 @@ namespace App
                 {
                     foreach (var item in dic)
                     {
-                        tagInfo.Values[item.Key] = item.Value;
+                        tagInfo.Data[item.Key] = item.Value;
                     }
 
                     // Only the accepted dialog result copies the edited values back; any other
                     // result returns before any item is touched.
                     if ((int)tagInfo.ShowDialog() == EmbeddedPayload.ReadInt32(5536))
                     {
-                        foreach (var item in tagInfo.Values)
+                        foreach (var item in tagInfo.Data)
                         {
                             dic[item.Key] = item.Value;
                         }

@@ -12,9 +12,8 @@ namespace App
 {
 	public sealed partial class ReportForm : DevExpress.XtraEditors.XtraForm
 	{
-		private sealed class EntryFilter
+		private sealed partial class EntryFilter
 		{
-			public Building options;
 
 			/// <summary>
 			/// Compares the entry's key, read through Holder66, against the name held in options;

@@ -18,11 +18,11 @@ namespace App
             var editor = new TreeListEditorForm();
             editor.Text = GetLocalizedText(ResourceStrings.GetString(177556), EmbeddedPayload.ReadInt32(86900) != 0);
             editor.HeaderText = GetLocalizedText(ResourceStrings.GetString(177591), EmbeddedPayload.ReadInt32(86904) != 0);
-            editor.PromptText = GetLocalizedText(ResourceStrings.GetString(177618), EmbeddedPayload.ReadInt32(86908) != 0);
-            editor.HintText = GetLocalizedText(ResourceStrings.GetString(177657), EmbeddedPayload.ReadInt32(86912) != 0);
-            editor.AllowEdit = EmbeddedPayload.ReadInt32(86916) != 0;
-            editor.AllowReorder = EmbeddedPayload.ReadInt32(86920) != 0;
-            editor.Items = labels.Keys.ToList();
+            editor.Note = GetLocalizedText(ResourceStrings.GetString(177618), EmbeddedPayload.ReadInt32(86908) != 0);
+            editor.NoteToolTip = GetLocalizedText(ResourceStrings.GetString(177657), EmbeddedPayload.ReadInt32(86912) != 0);
+            editor.EnableEditing = EmbeddedPayload.ReadInt32(86916) != 0;
+            editor.EnableReOrder = EmbeddedPayload.ReadInt32(86920) != 0;
+            editor.BindingList = labels.Keys.ToList();
             context.Item = editor;
 
             // The editor is disposed when the block ends, whether or not the dialog was accepted.
@@ -38,7 +38,7 @@ namespace App
                         var newPages = new System.Collections.Generic.Dictionary<System.String, Building>();
                         var newLabels = new System.Collections.Generic.Dictionary<System.String, System.String>();
 
-                        foreach (System.Object item in context.Item.Items)
+                        foreach (System.Object item in context.Item.BindingList)
                         {
                             Building building;
                             if (BuildingDialog2.TryLoadBuilding(this, item.ToString(), out building))
@@ -194,16 +194,16 @@ namespace App
             var editor = new TreeListEditorForm();
             editor.Text = GetLocalizedText(ResourceStrings.GetString(177895), EmbeddedPayload.ReadInt32(87020) != 0);
             editor.HeaderText = GetLocalizedText(ResourceStrings.GetString(64449), EmbeddedPayload.ReadInt32(87024) != 0);
-            editor.PromptText = GetLocalizedText(ResourceStrings.GetString(177922), EmbeddedPayload.ReadInt32(87028) != 0);
-            editor.HintText = GetLocalizedText(ResourceStrings.GetString(177959), EmbeddedPayload.ReadInt32(87032) != 0);
+            editor.Note = GetLocalizedText(ResourceStrings.GetString(177922), EmbeddedPayload.ReadInt32(87028) != 0);
+            editor.NoteToolTip = GetLocalizedText(ResourceStrings.GetString(177959), EmbeddedPayload.ReadInt32(87032) != 0);
             // The editor receives the live loadedPages list. The field is still reassigned below,
             // so the result comes only from the dialog's final Items.
-            editor.Items = loadedPages;
+            editor.BindingList = loadedPages;
             context.Item = editor;
 
             using (context.Item)
             {
-                context.Item.DisplayTextSelector = new System.Func<System.Object, System.String>(ExportPrimaryValues);
+                context.Item.ObjectToString = new System.Func<System.Object, System.String>(ExportPrimaryValues);
                 context.Item.Adding += context.OnSaveClick;
                 context.Item.Editing += context.OnPrintClick;
                 context.Item.Reordering += context.OnCloseClick;
@@ -216,7 +216,7 @@ namespace App
 
                         // Entries that are not ExpressionItem, including nulls, are dropped
                         // silently. The kept sections stay in the order the dialog returns.
-                        foreach (System.Object item in context.Item.Items)
+                        foreach (System.Object item in context.Item.BindingList)
                         {
                             var section = item as ExpressionItem;
                             if (section != null)

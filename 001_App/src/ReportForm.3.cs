@@ -19,20 +19,20 @@ namespace App
             SingletonHolder0325.Invoke(editor, GetLocalizedText(ResourceStrings.GetString(178042), EmbeddedPayload.ReadInt32(87060) != 0));
             Holder1012.Invoke(editor, GetLocalizedText(ResourceStrings.GetString(178075), EmbeddedPayload.ReadInt32(87064) != 0));
             InstanceHolder1014.Invoke(editor, activeRecords);
-            request.Editor = editor;
+            request.Item = editor;
             try
             {
                 // The editor gets its display text for each entry from this delegate; each group
                 // supplies its own Export method.
-                StateHolder098.Invoke(request.Editor, new System.Func<object, string>(ExportSecondaryValues));
+                StateHolder098.Invoke(request.Item, new System.Func<object, string>(ExportPrimaryValues));
                 // The request object keeps a reference back to this form through Owner, so its
                 // handlers can act on the form while the editor is open.
-                request.Editor.Adding += new System.EventHandler<System.EventArgs>(request.OnExportClick);
-                request.Editor.Editing += new System.EventHandler<System.EventArgs>(request.OnMailClick);
-                request.Editor.Reordering += new System.EventHandler<System.EventArgs>(request.OnPreviewClick);
+                request.Item.Adding += new System.EventHandler<System.EventArgs>(request.OnExportClick);
+                request.Item.Editing += new System.EventHandler<System.EventArgs>(request.OnMailClick);
+                request.Item.Reordering += new System.EventHandler<System.EventArgs>(request.OnPreviewClick);
                 // The stored list and expression text change only when the dialog result equals
                 // this value; closing the editor any other way discards the edits.
-                if ((int)SingletonHolder1114.Invoke(request.Editor, this) == EmbeddedPayload.ReadInt32(87068))
+                if ((int)SingletonHolder1114.Invoke(request.Item, this) == EmbeddedPayload.ReadInt32(87068))
                 {
                     try
                     {
@@ -40,7 +40,7 @@ namespace App
                         // finishes, so a failure while reading leaves the old activeRecords in
                         // place.
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Editor));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -78,7 +78,7 @@ namespace App
             {
                 // The editor is disposed on every path, including a cancelled dialog and an
                 // exception thrown while wiring handlers or showing it.
-                if (request.Editor != null) SingletonHolder0096.Invoke(request.Editor);
+                if (request.Item != null) SingletonHolder0096.Invoke(request.Item);
             }
         }
 
@@ -97,18 +97,18 @@ namespace App
             InstanceHolder1014.Invoke(editor, addedPages);
             // Set before the editor is shown so it takes effect when the dialog opens.
             SingletonHolder0502.Invoke(editor, EmbeddedPayload.ReadInt32(87092) != 0);
-            request.Editor = editor;
+            request.Item = editor;
             try
             {
-                StateHolder098.Invoke(request.Editor, new System.Func<object, string>(ExportTertiaryValues));
-                request.Editor.Adding += new System.EventHandler<System.EventArgs>(request.OnRefreshClick);
-                request.Editor.Editing += new System.EventHandler<System.EventArgs>(request.OnResetClick);
-                if ((int)SingletonHolder1114.Invoke(request.Editor, this) == EmbeddedPayload.ReadInt32(87096))
+                StateHolder098.Invoke(request.Item, new System.Func<object, string>(ExportPrimaryValues));
+                request.Item.Adding += new System.EventHandler<System.EventArgs>(request.OnRefreshClick);
+                request.Item.Editing += new System.EventHandler<System.EventArgs>(request.OnResetClick);
+                if ((int)SingletonHolder1114.Invoke(request.Item, this) == EmbeddedPayload.ReadInt32(87096))
                 {
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Editor));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -138,7 +138,7 @@ namespace App
             }
             finally
             {
-                if (request.Editor != null) SingletonHolder0096.Invoke(request.Editor);
+                if (request.Item != null) SingletonHolder0096.Invoke(request.Item);
             }
         }
 
@@ -155,18 +155,18 @@ namespace App
             SingletonHolder0196.Invoke(editor, GetLocalizedText(ResourceStrings.GetString(76665), EmbeddedPayload.ReadInt32(87116) != 0));
             InstanceHolder1014.Invoke(editor, matchedItems);
             SingletonHolder0502.Invoke(editor, EmbeddedPayload.ReadInt32(87120) != 0);
-            request.Editor = editor;
+            request.Item = editor;
             try
             {
-                StateHolder098.Invoke(request.Editor, new System.Func<object, string>(ExportDefaultValues));
-                request.Editor.Adding += new System.EventHandler<System.EventArgs>(request.OnAddClick);
-                request.Editor.Editing += new System.EventHandler<System.EventArgs>(request.OnDeleteClick);
-                if ((int)SingletonHolder1114.Invoke(request.Editor, this) == EmbeddedPayload.ReadInt32(87124))
+                StateHolder098.Invoke(request.Item, new System.Func<object, string>(ExportPrimaryValues));
+                request.Item.Adding += new System.EventHandler<System.EventArgs>(request.OnAddClick);
+                request.Item.Editing += new System.EventHandler<System.EventArgs>(request.OnDeleteClick);
+                if ((int)SingletonHolder1114.Invoke(request.Item, this) == EmbeddedPayload.ReadInt32(87124))
                 {
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Editor));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -193,7 +193,7 @@ namespace App
             }
             finally
             {
-                if (request.Editor != null) SingletonHolder0096.Invoke(request.Editor);
+                if (request.Item != null) SingletonHolder0096.Invoke(request.Item);
             }
         }
 
@@ -210,18 +210,18 @@ namespace App
             SingletonHolder0196.Invoke(editor, GetLocalizedText(ResourceStrings.GetString(54808), EmbeddedPayload.ReadInt32(87144) != 0));
             InstanceHolder1014.Invoke(editor, aggregateItems);
             SingletonHolder0502.Invoke(editor, EmbeddedPayload.ReadInt32(87148) != 0);
-            request.Editor = editor;
+            request.Item = editor;
             try
             {
-                StateHolder098.Invoke(request.Editor, new System.Func<object, string>(ExportAlternateValues));
-                request.Editor.Adding += new System.EventHandler<System.EventArgs>(request.OnMoveUpClick);
-                request.Editor.Editing += new System.EventHandler<System.EventArgs>(request.OnMoveDownClick);
-                if ((int)SingletonHolder1114.Invoke(request.Editor, this) == EmbeddedPayload.ReadInt32(87152))
+                StateHolder098.Invoke(request.Item, new System.Func<object, string>(ExportPrimaryValues));
+                request.Item.Adding += new System.EventHandler<System.EventArgs>(request.OnMoveUpClick);
+                request.Item.Editing += new System.EventHandler<System.EventArgs>(request.OnMoveDownClick);
+                if ((int)SingletonHolder1114.Invoke(request.Item, this) == EmbeddedPayload.ReadInt32(87152))
                 {
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Editor));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -248,7 +248,7 @@ namespace App
             }
             finally
             {
-                if (request.Editor != null) SingletonHolder0096.Invoke(request.Editor);
+                if (request.Item != null) SingletonHolder0096.Invoke(request.Item);
             }
         }
 
@@ -269,18 +269,18 @@ namespace App
             // editor.
             SingletonHolder023.Invoke(editor, EmbeddedPayload.ReadInt32(87176) != 0);
             SingletonHolder0502.Invoke(editor, EmbeddedPayload.ReadInt32(87180) != 0);
-            request.Editor = editor;
+            request.Item = editor;
             try
             {
-                StateHolder098.Invoke(request.Editor, new System.Func<object, string>(ExportFallbackValues));
-                request.Editor.Adding += new System.EventHandler<System.EventArgs>(request.OnEditClick);
-                request.Editor.Editing += new System.EventHandler<System.EventArgs>(request.OnCopyClick);
-                if ((int)SingletonHolder1114.Invoke(request.Editor, this) == EmbeddedPayload.ReadInt32(87184))
+                StateHolder098.Invoke(request.Item, new System.Func<object, string>(ExportPrimaryValues));
+                request.Item.Adding += new System.EventHandler<System.EventArgs>(request.OnEditClick);
+                request.Item.Editing += new System.EventHandler<System.EventArgs>(request.OnCopyClick);
+                if ((int)SingletonHolder1114.Invoke(request.Item, this) == EmbeddedPayload.ReadInt32(87184))
                 {
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Editor));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -309,7 +309,7 @@ namespace App
             }
             finally
             {
-                if (request.Editor != null) SingletonHolder0096.Invoke(request.Editor);
+                if (request.Item != null) SingletonHolder0096.Invoke(request.Item);
             }
         }
     }

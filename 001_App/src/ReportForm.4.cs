@@ -86,9 +86,9 @@ namespace App
                 {
                     // A file that is already in the list is not added a second time, and the tree
                     // is redrawn only when the list changed.
-                    if (!item.Items.Contains(searchForm.SelectedItem))
+                    if (!item.BindingList.Contains(searchForm.SelectedPath))
                     {
-                        item.Items.Add(searchForm.SelectedItem);
+                        item.BindingList.Add(searchForm.SelectedPath);
                         item.RefreshTree();
                     }
                 }
@@ -101,16 +101,16 @@ namespace App
             if (selected != null)
             {
                 EntryMatcher matcher = new EntryMatcher();
-                matcher.EntryKey = selected.Item1 as Building;
-                matcher.EntryData = selected.Item2 as Drawing2;
+                matcher.EntryKey = selected.SourceParent as Building;
+                matcher.EntryData = selected.SourceObject as Drawing2;
                 // Stops when an existing expression item already matches the chosen page entry, so
                 // one entry is never listed twice.
-                if (item.Items.Cast<ExpressionItem>().ToList().Exists(new Predicate<ExpressionItem>(matcher.HasMatchingEntry)))
+                if (item.BindingList.Cast<ExpressionItem>().ToList().Exists(new Predicate<ExpressionItem>(matcher.HasMatchingEntry)))
                 {
                     System.Windows.Forms.MessageBox.Show(ResourceStrings.GetString(178513), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                IList list = item.Items;
+                IList list = item.BindingList;
                 // A new item starts with a single column keyed by the page name, holding a copy of
                 // the entry's code, name and expression.
                 Dictionary<string, EntryRecord> columns = new Dictionary<string, EntryRecord>();
@@ -153,14 +153,14 @@ namespace App
                 pair = current.Columns.ElementAt(0);
                 editor.Text = string.Format(format, pair.Value.Name);
                 editor.ShowInTaskbar = false;
-                editor.DisplayMember = ResourceStrings.GetString(64449);
-                editor.DataSource = current.Columns.ToList();
+                editor.HeaderText = ResourceStrings.GetString(64449);
+                editor.BindingList = current.Columns.ToList();
                 context.ListBox = editor;
                 try
                 {
                     // The list editor is made half again as tall, e.g. 300 pixels become 450.
                     context.ListBox.Size = new Size(context.ListBox.Width, context.ListBox.Height * 3 / 2);
-                    context.ListBox.DisplayText = new Func<object, string>(ExportWrappedValues);
+                    context.ListBox.ObjectToString = new Func<object, string>(ExportWrappedValues);
                     context.ListBox.Adding += new EventHandler<EventArgs>(context.OnAddClicked);
                     context.ListBox.Editing += new EventHandler<EventArgs>(context.OnRemoveClicked);
                     if (context.ListBox.ShowDialog(item) == System.Windows.Forms.DialogResult.OK)
@@ -168,7 +168,7 @@ namespace App
                         // Columns are rebuilt from the editor's list only on OK; on cancel the
                         // item keeps its original columns.
                         current.Columns.Clear();
-                        foreach (object entry in context.ListBox.Items)
+                        foreach (object entry in context.ListBox.BindingList)
                         {
                             if (entry is KeyValuePair<string, EntryRecord>)
                             {
@@ -180,7 +180,7 @@ namespace App
                         // otherwise it is renamed after its first remaining column's key.
                         if (current.Columns.Count == 0)
                         {
-                            item.Items.Remove(current);
+                            item.BindingList.Remove(current);
                         }
                         else
                         {

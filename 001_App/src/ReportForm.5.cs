@@ -93,9 +93,9 @@ namespace App
 
             foreach (var group in groups)
             {
-                editor.Items.Remove(group);
+                editor.BindingList.Remove(group);
             }
-            editor.Items.Add(merged);
+            editor.BindingList.Add(merged);
 
             editor.RefreshTree();
         }
@@ -111,12 +111,12 @@ namespace App
             if (pair != null)
             {
                 var checker = new EntryFilterChecker();
-                checker.EntryKey = pair.Source as Building;
-                checker.Model = pair.Target as NodeItem;
+                checker.EntryKey = pair.SourceParent as Building;
+                checker.Model = pair.SourceObject as NodeItem;
 
                 // Every editor item is cast to ExpressionItem here, so a non-ExpressionItem in the
                 // list would throw.
-                if (editor.Items.Cast<ExpressionItem>().ToList().Exists(checker.ContainsEntry))
+                if (editor.BindingList.Cast<ExpressionItem>().ToList().Exists(checker.ContainsEntry))
                 {
                     InstanceHolder1263.Show(
                         GetLocalizedText(ResourceStrings.GetString(178741), EmbeddedPayload.ReadInt32(87432) != 0),
@@ -126,9 +126,9 @@ namespace App
                     return;
                 }
 
-                IList items = editor.Items;
+                IList items = editor.BindingList;
                 var entries = new Dictionary<string, EntryRecord>();
-                var entry = new EntryRecord(checker.Model.Name, checker.Model.Value);
+                var entry = new EntryRecord(checker.Model.Name, System.Convert.ToString(checker.Model.Value, System.Globalization.CultureInfo.InvariantCulture));
                 entry.Source = checker.Model.Key;
                 // The group is keyed and named by the picked source's code, matching how entries
                 // are looked up by page code.
@@ -176,16 +176,16 @@ namespace App
             actions.ListBox = new TreeListEditorForm
             {
                 Text = string.Concat(caption, keyValue.Value.Name),
-                AllowCheck = EmbeddedPayload.ReadInt32(87468) != 0,
-                ColumnCaption = GetLocalizedText(ResourceStrings.GetString(178025), EmbeddedPayload.ReadInt32(87472) != 0),
-                DataSource = item.Entries.ToList()
+                EnableMerging = EmbeddedPayload.ReadInt32(87468) != 0,
+                HeaderText = GetLocalizedText(ResourceStrings.GetString(178025), EmbeddedPayload.ReadInt32(87472) != 0),
+                BindingList = item.Entries.ToList()
             };
 
             using (actions.ListBox)
             {
                 var form = actions.ListBox;
                 form.Size = new Size(form.Width, form.Height * EmbeddedPayload.ReadInt32(87476) / EmbeddedPayload.ReadInt32(87480));
-                form.ItemFormatter = ExportWrappedSummary;
+                form.ObjectToString = ExportWrappedValues;
                 form.Adding += actions.OnAddClicked;
                 form.Editing += actions.OnRemoveClicked;
 
@@ -199,7 +199,7 @@ namespace App
                 // The entries are rebuilt from the dialog rows, so rows removed in the dialog drop
                 // out. Rows of any other type are ignored.
                 item.Entries.Clear();
-                foreach (object row in form.Items)
+                foreach (object row in form.BindingList)
                 {
                     if (row is KeyValuePair<string, EntryRecord> pair)
                     {
@@ -210,7 +210,7 @@ namespace App
                 // A group emptied in the dialog is removed from the editor rather than kept empty.
                 if (item.Entries.Count == 0)
                 {
-                    editor.Items.Remove(item);
+                    editor.BindingList.Remove(item);
                 }
                 else
                 {

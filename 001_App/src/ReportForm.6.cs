@@ -81,9 +81,9 @@ namespace App
             // This runs before Add, so the merged section itself is never removed. Removing a
             // repeated group again changes nothing.
             foreach (ExpressionItem group in selectedGroups)
-                editor.Items.Remove(group);
+                editor.BindingList.Remove(group);
 
-            editor.Items.Add(merged);
+            editor.BindingList.Add(merged);
             editor.RefreshTree();
         }
 
@@ -94,11 +94,11 @@ namespace App
                 return;
 
             EntryContainsChecker checker = new EntryContainsChecker();
-            checker.EntryKey = selected.Source as Building;
-            checker.Model = selected.Target as RecordItem;
+            checker.EntryKey = selected.SourceParent as Building;
+            checker.Model = selected.SourceObject as RecordItem;
             // An entry may belong to only one section, so the same building and record pair is
             // rejected if any section already holds it.
-            if (editor.Items.Cast<ExpressionItem>().ToList().Exists(checker.ContainsEntry))
+            if (editor.BindingList.Cast<ExpressionItem>().ToList().Exists(checker.ContainsEntry))
             {
                 MessageBox.Show(GetLocalizedText(ResourceStrings.GetString(178975), EmbeddedPayload.ReadInt32(87540) != 0),
                     GetLocalizedText(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(87544) != 0),
@@ -106,7 +106,7 @@ namespace App
                 return;
             }
 
-            IList items = editor.Items;
+            IList items = editor.BindingList;
             Dictionary<string, EntryRecord> entries = new Dictionary<string, EntryRecord>();
             string name = checker.EntryKey.Name;
             entries[name] = new EntryRecord(checker.Model.Code, checker.Model.Caption);
@@ -139,23 +139,23 @@ namespace App
             first = section.Entries.ElementAt(0);
             // The title format is filled with the caption of the first entry.
             listEditor.Text = string.Format(title, first.Value.Caption);
-            listEditor.AllowAdd = EmbeddedPayload.ReadInt32(87576) != 0;
-            listEditor.ColumnCaption = GetLocalizedText(ResourceStrings.GetString(76665), EmbeddedPayload.ReadInt32(87580) != 0);
+            listEditor.EnableAdding = EmbeddedPayload.ReadInt32(87576) != 0;
+            listEditor.HeaderText = GetLocalizedText(ResourceStrings.GetString(76665), EmbeddedPayload.ReadInt32(87580) != 0);
             // The list works on a copy of the pairs, so the section is unchanged until OK.
-            listEditor.Items = section.Entries.ToList();
+            listEditor.BindingList = section.Entries.ToList();
             context.ListBox = listEditor;
             try
             {
                 context.ListBox.Size = new Size(context.ListBox.Width,
                     context.ListBox.Height * EmbeddedPayload.ReadInt32(87584) / EmbeddedPayload.ReadInt32(87588));
-                context.ListBox.DisplayTextSelector = new Func<object, string>(ExportWrappedDetails);
+                context.ListBox.ObjectToString = new Func<object, string>(ExportWrappedValues);
                 context.ListBox.Adding += context.OnAddClicked;
                 context.ListBox.Editing += context.OnRemoveClicked;
                 if (context.ListBox.ShowDialog(editor) == DialogResult.OK)
                 {
                     // The section is rebuilt from the list. On a repeated key, the last pair wins.
                     section.Entries.Clear();
-                    foreach (object row in context.ListBox.Items)
+                    foreach (object row in context.ListBox.BindingList)
                     {
                         if (row is KeyValuePair<string, EntryRecord> pair)
                             section.Entries[pair.Key] = pair.Value;
@@ -164,7 +164,7 @@ namespace App
                     // A section emptied in the list is removed. Otherwise it is renamed after its
                     // new first key, in keeping with how new sections are named.
                     if (section.Entries.Count == 0)
-                        editor.Items.Remove(section);
+                        editor.BindingList.Remove(section);
                     else
                         section.Name = section.Entries.ElementAt(0).Key;
 

@@ -95,8 +95,8 @@ namespace App
                     // the payload (height * a / b). The multiplication comes before the integer
                     // division, so the fraction is not truncated to zero first.
                     CacheIndex.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87644) / EmbeddedPayload.ReadInt32(87648)));
-                    // The text of each item in the dialog comes from ExportWrappedHistory.
-                    StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedHistory));
+                    // The text of each item in the dialog comes from ExportWrappedValues.
+                    StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedValues));
                     context.sourceControl.Adding += context.OnAddPage;
                     context.sourceControl.Editing += context.OnRemovePage;
                     if ((int)SingletonHolder1114.Invoke(context.sourceControl, editor) == EmbeddedPayload.ReadInt32(87652))
@@ -176,7 +176,7 @@ namespace App
         }
 
         /// <summary>
-        /// Works like MoveEntry, but with the EditPageContext handlers and ExportWrappedDefaults
+        /// Works like MoveEntry, but with the EditPageContext handlers and ExportWrappedValues
         /// for item text. The same count, rebuild and removal rules apply.
         /// </summary>
         private void MoveEntryFromCopy(TreeListEditorForm editor)
@@ -213,8 +213,8 @@ namespace App
                 try
                 {
                     CacheIndex.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87704) / EmbeddedPayload.ReadInt32(87708)));
-                    // The text of each item in the dialog comes from ExportWrappedDefaults.
-                    StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedDefaults));
+                    // The text of each item in the dialog comes from ExportWrappedValues.
+                    StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedValues));
                     context.sourceControl.Adding += context.OnEditPage;
                     context.sourceControl.Editing += context.OnEditPageRemoved;
                     if ((int)SingletonHolder1114.Invoke(context.sourceControl, editor) == EmbeddedPayload.ReadInt32(87712))

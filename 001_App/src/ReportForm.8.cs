@@ -16,11 +16,11 @@ namespace App
             if (selection != null)
             {
                 CopyPageFilter filter = new CopyPageFilter();
-                filter.page = selection.Page as Building;
-                filter.copyStore = selection.Item as CalculatedFields;
+                filter.page = selection.SourceParent as Building;
+                filter.copyStore = selection.SourceObject as CalculatedFields;
                 // A calculated field already attached on the same page is rejected with a message,
                 // and nothing is added.
-                if (editor.Items.Cast<ExpressionItem>().ToList().Exists(new Predicate<ExpressionItem>(filter.FindCopy)))
+                if (editor.BindingList.Cast<ExpressionItem>().ToList().Exists(new Predicate<ExpressionItem>(filter.FindCopy)))
                 {
                     XtraMessageBox.Show(
                         GetLocalizedText(ResourceStrings.GetString(179111), EmbeddedPayload.ReadInt32(87720) != 0),
@@ -29,7 +29,7 @@ namespace App
                         (MessageBoxIcon)EmbeddedPayload.ReadInt32(87732));
                     return;
                 }
-                IList items = editor.Items;
+                IList items = editor.BindingList;
                 Dictionary<string, EntryRecord> entries = new Dictionary<string, EntryRecord>();
                 string pageName = filter.page.Name;
                 // The new item starts with a single entry keyed by the page name, which holds the
@@ -74,18 +74,18 @@ namespace App
             string caption = GetLocalizedText(ResourceStrings.GetString(179154), EmbeddedPayload.ReadInt32(87748) != 0);
             entry = item.Entries.ElementAt(EmbeddedPayload.ReadInt32(87752));
             dialog.Text = string.Format(caption, entry.Value.Name);
-            dialog.AllowAdd = EmbeddedPayload.ReadInt32(87756) != 0;
-            dialog.ColumnCaption = GetLocalizedText(ResourceStrings.GetString(76298), EmbeddedPayload.ReadInt32(87760) != 0);
+            dialog.EnableAdding = EmbeddedPayload.ReadInt32(87756) != 0;
+            dialog.HeaderText = GetLocalizedText(ResourceStrings.GetString(76298), EmbeddedPayload.ReadInt32(87760) != 0);
             // The dialog works on a copy of the entries, so item.Entries stays unchanged until the
             // dialog result is accepted.
-            dialog.DataSource = item.Entries.ToList();
+            dialog.BindingList = item.Entries.ToList();
             capture.sourceControl = dialog;
             try
             {
                 // The height is scaled by a ratio of two payload integers, so a zero divisor
                 // throws before the dialog shows; integer division truncates the result.
                 capture.sourceControl.Size = new Size(capture.sourceControl.Width, capture.sourceControl.Height * EmbeddedPayload.ReadInt32(87764) / EmbeddedPayload.ReadInt32(87768));
-                capture.sourceControl.DisplayTextSelector = new Func<object, string>(BuildPageKey);
+                capture.sourceControl.ObjectToString = new Func<object, string>(BuildPageKey);
                 capture.sourceControl.Adding += new EventHandler<EventArgs>(capture.OnRenamePage);
                 capture.sourceControl.Editing += new EventHandler<EventArgs>(capture.OnRenamePageRemoved);
                 // Changes are applied only when the dialog result matches the payload value; any
@@ -95,7 +95,7 @@ namespace App
                     // Entries are rebuilt only from what the dialog returns, and anything that is
                     // not a string-to-EntryRecord pair is silently dropped.
                     item.Entries.Clear();
-                    foreach (object value in capture.sourceControl.Items)
+                    foreach (object value in capture.sourceControl.BindingList)
                     {
                         if (value is KeyValuePair<string, EntryRecord>)
                         {
@@ -109,7 +109,7 @@ namespace App
                     // empty.
                     if (item.Entries.Count == 0)
                     {
-                        editor.Items.Remove(item);
+                        editor.BindingList.Remove(item);
                     }
                     else
                     {

@@ -127,18 +127,18 @@ namespace App
                     GetLocalizedText(ResourceStrings.GetString(11312), false),
                     entry.Description
                 });
-                dialog.ExpressionCaption = GetLocalizedText(ResourceStrings.GetString(179321), false);
-                dialog.ExpressionText = entry.Expression;
-                dialog.NameCaption = GetLocalizedText(ResourceStrings.GetString(179380), false);
-                dialog.NameText = entry.Name;
+                dialog.TextLabel = GetLocalizedText(ResourceStrings.GetString(179321), false);
+                dialog.TextValue = entry.Expression;
+                dialog.TextLabel2 = GetLocalizedText(ResourceStrings.GetString(179380), false);
+                dialog.TextValue2 = entry.Name;
 
                 if (dialog.ShowDialog(owner) != DialogResult.OK)
                 {
                     return false;
                 }
 
-                string expression = dialog.ExpressionText;
-                string name = dialog.NameText;
+                string expression = dialog.TextValue;
+                string name = dialog.TextValue2;
                 // Reject an empty expression or name before touching the entry, so a failed edit
                 // leaves both old values in place.
                 if (string.IsNullOrEmpty(expression) || string.IsNullOrEmpty(name))

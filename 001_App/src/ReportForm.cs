@@ -150,7 +150,7 @@ namespace App
         private void ValidateAndLoadClick(object sender, ButtonPressedEventArgs e)
         {
             string text = (sender as ButtonEdit).Text;
-            if (this.EditExpression(ref text))
+            if (EditExpression(ref text))
             {
                 // A text that passes this check is rejected with an information box and nothing is
                 // loaded, so the current lists and the project field keep their previous contents.

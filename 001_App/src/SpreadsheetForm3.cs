@@ -60,7 +60,7 @@ namespace App {
                         // When PasteText reports more than one, the selection moves two rows below
                         // the active cell; for example, a paste at row 5 (index 4) selects row 7
                         // (index 6).
-                        if (CurrentMLSpreadsheet.PasteText(spreadsheetControl1, cell, e.Text) > 1){
+                        if (CurrentMLSpreadsheet.PasteText(spreadsheetControl1, cell, e.SerializedDragInfo) > 1){
                             spreadsheetControl1.SelectedCell = worksheet1.Cells[cell.RowIndex + 2, cell.ColumnIndex];
                         }
                     }
