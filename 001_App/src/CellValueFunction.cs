@@ -113,7 +113,7 @@ namespace App
             // The address is parsed first and the sheet is looked up only in the workbook the
             // parsed reference points to, so a valid address in the wrong book still yields a
             // reference error.
-            if (!WorkbookManager.Instance.TryParseReference(addr, out visit) || visit.Reference == null || !visit.Reference.Workbook.TryFindSheet(sheetname, ref document))
+            if (!WorkbookManager.Instance.TryParseReference(addr, out visit) || !visit.TryFindSheet(sheetname, ref document))
             {
                 return ParameterValue.ErrorReference;
             }

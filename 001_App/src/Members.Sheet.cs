@@ -179,3 +179,41 @@ namespace App
         public bool ShowFormat { get; set; }
     }
 }
+
+namespace App
+{
+    /// <summary>
+    /// A library as the target of a parsed cell reference: the cell address and the sheet (item)
+    /// name.
+    /// </summary>
+    public partial class EntryRoot
+    {
+        public string Address { get; set; }
+
+        public string WorksheetName { get; set; }
+
+        public string GetAddress()
+        {
+            return Address;
+        }
+
+        public string GetWorksheetName()
+        {
+            return WorksheetName;
+        }
+
+        /// <summary>
+        /// The document of the item the sheet name names.
+        /// </summary>
+        public bool TryFindSheet(string sheetName, ref DocumentInfo document)
+        {
+            LibraryItem item = Items.Find(candidate => candidate.Document != null && candidate.Document.Name == sheetName);
+            if (item == null)
+            {
+                return false;
+            }
+            document = item.Document;
+            return true;
+        }
+    }
+}
