@@ -555,7 +555,7 @@ namespace App
             this.Appearance.Options.UseBackColor = true;
             this.AutoScaleDimensions = new SizeF(EmbeddedPayload.ReadSingle(53676), EmbeddedPayload.ReadSingle(53680));
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImageLayoutStore = ImageLayout.Stretch;
+            this.BackgroundImageLayoutStore = System.Windows.Forms.ImageLayout.Stretch;
             this.BackgroundImageStore = Properties.Resources.LoginBackground;
             this.ClientSize = new Size(EmbeddedPayload.ReadInt32(53692), EmbeddedPayload.ReadInt32(53696));
             this.Controls.Add(this.svgLanguage2);
