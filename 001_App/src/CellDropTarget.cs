@@ -62,9 +62,9 @@ namespace App
 
 		public override DragDropEffects GetDefaultDragEffect()
 		{
-			SpreadsheetControl control = ExportOptions.Control;
-			Cell curCell = ExportOptions.ActiveCell;
-			if (!ExportOptions.IsActive)
+			SpreadsheetControl control = ExportOptions.SpControl;
+			Cell curCell = ExportOptions.CurrentCell;
+			if (!ExportOptions.Droppable)
 			{
 				return (DragDropEffects)EmbeddedPayload.ReadInt32(5004);
 			}
@@ -127,7 +127,7 @@ namespace App
 				{
 					foreach (KeyValuePair<string, object> pair in criteria)
 					{
-						dialog.Values[pair.Key] = pair.Value;
+						dialog.Data[pair.Key] = pair.Value;
 					}
 
 					if ((int)dialog.ShowDialog() != EmbeddedPayload.ReadInt32(5032))
@@ -137,7 +137,7 @@ namespace App
 
 					// Edited values overwrite the collected ones by key before any text is
 					// rewritten.
-					foreach (KeyValuePair<string, object> pair in dialog.Values)
+					foreach (KeyValuePair<string, object> pair in dialog.Data)
 					{
 						criteria[pair.Key] = pair.Value;
 					}
@@ -166,7 +166,7 @@ namespace App
 
 		public override IList<Cell> GetCells()
 		{
-			Cell curCell = ExportOptions.ActiveCell;
+			Cell curCell = ExportOptions.CurrentCell;
 			var rows = new List<Cell>();
 			var pasteArea = GetItems();
 			Worksheet activeSheet = curCell.Worksheet;//当前激活页
@@ -200,7 +200,7 @@ namespace App
             Worksheet activeSheet = curCell.Worksheet;//当前激活页
             List<Cell> rows = new List<Cell>();
             // Writes nothing when the export options are not active, returning an empty list.
-            if (!ExportOptions.IsActive)
+            if (!ExportOptions.Droppable)
             {
                 return rows;
             }

@@ -47,10 +47,10 @@ namespace App
         }
         public override System.Windows.Forms.DragDropEffects GetDefaultDragEffect()
         {
-            SpreadsheetControl spreadsheetControl = ExportOptions.Control;
-            Cell cell = ExportOptions.ActiveCell;
+            SpreadsheetControl spreadsheetControl = ExportOptions.SpControl;
+            Cell cell = ExportOptions.CurrentCell;
 
-            if (!ExportOptions.AllowDrop)
+            if (!ExportOptions.Droppable)
                 return (System.Windows.Forms.DragDropEffects)EmbeddedPayload.ReadInt32(5508);
 
             List<CellRange> ranges = new List<CellRange>();
@@ -113,14 +113,14 @@ namespace App
                 {
                     foreach (var item in dic)
                     {
-                        tagInfo.Values[item.Key] = item.Value;
+                        tagInfo.Data[item.Key] = item.Value;
                     }
 
                     // Only the accepted dialog result copies the edited values back; any other
                     // result returns before any item is touched.
                     if ((int)tagInfo.ShowDialog() == EmbeddedPayload.ReadInt32(5536))
                     {
-                        foreach (var item in tagInfo.Values)
+                        foreach (var item in tagInfo.Data)
                         {
                             dic[item.Key] = item.Value;
                         }
@@ -170,7 +170,7 @@ namespace App
         /// <returns></returns>
         public override System.Collections.Generic.IList<Cell> GetCells()
         {
-            Cell cell = ExportOptions.ActiveCell;
+            Cell cell = ExportOptions.CurrentCell;
             List<Cell> cells = new List<Cell>();
             IList<BindingInfo> words = this.GetItems();
             var worksheet = cell.Worksheet;
