@@ -187,7 +187,7 @@ namespace App
 
         private void FindTreeNode(object sender, TreeNodeData node)
         {
-            DevExpress.XtraTreeList.Nodes.TreeListNode treeNode = TreeListHelper.FindNode(pageTree, node);
+            DevExpress.XtraTreeList.Nodes.TreeListNode treeNode = TreeListHelper.FindNodeByRecord(pageTree, node);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace App
                         InstanceHolder1263.Show(InstanceHolder1312.Create(Localize(ResourceStrings.GetString(81223), EmbeddedPayload.ReadInt32(43440) != 0), item.Record.Name), ResourceStrings.GetString(81268), (System.Windows.Forms.MessageBoxButtons)EmbeddedPayload.ReadInt32(43444), (System.Windows.Forms.MessageBoxIcon)EmbeddedPayload.ReadInt32(43448));
                         return;
                     }
-                    clipboardState.ShowPath(item.Path);
+                    clipboardState.ShowPath(item.Cells);
                 } finally {
                     if (splash != null) {
                         SingletonHolder0096.Invoke(splash);

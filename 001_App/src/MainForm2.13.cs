@@ -97,7 +97,7 @@ namespace App
 					string areaFormat = ResourceStrings.GetString(81487);
 					string areaLabel = Localize(ResourceStrings.GetString(9387), EmbeddedPayload.ReadInt32(43520) != 0);
 					double area = groups.Sum(group => FilterCache.Default.GetNodeScore(group));
-					areaText = string.Format(areaFormat, areaLabel, area.ToString(settings.NumberFormat), groups.Count() > EmbeddedPayload.ReadInt32(43524) ? groups[EmbeddedPayload.ReadInt32(43528)].GetCaption() : string.Empty);
+					areaText = string.Format(areaFormat, areaLabel, area.ToString(settings.NumberFormat), groups.Count() > EmbeddedPayload.ReadInt32(43524) ? groups[EmbeddedPayload.ReadInt32(43528)].GetTitle() : string.Empty);
 				}
 				caption = string.Format(format, countText, separator, areaText);
 			}

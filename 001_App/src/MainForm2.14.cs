@@ -34,7 +34,7 @@ namespace App
                     var equalityCheck = new NodeEqualityCheck();
                     // Starts from all selected nodes whose Tag is an ItemRecord2, so the menu can
                     // act on the whole selection.
-                    var items = TreeListHelper.CollectNodesOfType<ItemRecord2>(tree: tList);
+                    var items = TreeListHelper.CollectNodesOfType<ItemRecord2>(treeList: tList);
                     equalityCheck.Target = hInfo.Node.Tag as ItemRecord2;
 
                     // Щелчок вне выделения: меню только для текущего элемента.

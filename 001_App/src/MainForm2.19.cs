@@ -136,7 +136,7 @@ public sealed partial class MainForm2
 			// Only when this check on the workbook holds must the document first be saved under a
 			// name confirmed through the prompt; otherwise the options dialog follows at once.
 			if (InstanceHolder1185.Invoke(prompt.Workbook)) {
-				var input = new InputDialog3();
+				var input = new InputDialog2();
 				StateHolder046.Invoke(input, InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(82776), EmbeddedPayload.ReadInt32(44420) != 0), entry.Name));
 				InstanceHolder0795.Invoke(input, Localize(ResourceStrings.GetString(82825), EmbeddedPayload.ReadInt32(44424) != 0));
 				prompt.Dialog = input;

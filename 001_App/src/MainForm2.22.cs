@@ -45,8 +45,8 @@ namespace App
             ReportStorage storage = new ReportStorage();
             // ToDictionary throws if two records produce the same menu text, so menu texts must be
             // unique within the matched items.
-            storage.Items = items.ToDictionary(FilterCache.Default.GetMenuText);
-            storage.Show();
+            storage.AvailableReports = items.ToDictionary(FilterCache.Default.GetMenuText);
+            DevExpress.XtraReports.Extensions.ReportStorageExtension.RegisterExtensionGlobal(storage);
         }
 
         void OnCalcDragImageIndex(object sender, DevExpress.XtraTreeList.CalcNodeDragImageIndexEventArgs e)

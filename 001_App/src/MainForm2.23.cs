@@ -85,7 +85,7 @@ namespace App {
           splash.SendLogMessage(InstanceHolder1312.Create(Localize("DataSetName", EmbeddedPayload.ReadInt32(45680) != 0), sheet.Name));
           // These parameters are collected before the report exists and are attached to it only
           // after editing and smoothing.
-          parameters = PathFinder.CollectParameters(sheet, clipboardState.LastSheet);
+          parameters = PathFinder.GetRows(sheet, clipboardState.LastSheet);
           job.Report = record.CreateReport();
         }
         finally {
@@ -169,9 +169,9 @@ namespace App {
     {
       var dialog = new TextInputDialog3();
       dialog.Text = Localize($"NewRamanGraph", EmbeddedPayload.ReadInt32(45740) != 0);
-      dialog.Prompt = Localize(ResourceStrings.GetString(53377), EmbeddedPayload.ReadInt32(45744) != 0);
-      dialog.SourceKey = SingletonHolder0885.Create(record.Name, $"WeldeViaCommon");
-      dialog.ModuleName = Localize($"QsxRamanModule", EmbeddedPayload.ReadInt32(45748) != 0);
+      dialog.TextLabel = Localize(ResourceStrings.GetString(53377), EmbeddedPayload.ReadInt32(45744) != 0);
+      dialog.TextId = SingletonHolder0885.Create(record.Name, $"WeldeViaCommon");
+      dialog.IdLabel = Localize($"QsxRamanModule", EmbeddedPayload.ReadInt32(45748) != 0);
       // IsPermitted is passed as the validator, so the dialog checks the entered name against it.
       dialog.textValidator = new System.Func<string, bool>(IsPermitted);
       try {
@@ -179,7 +179,7 @@ namespace App {
           try {
             // A record is created only when the dialog returns the expected result. A failure is
             // shown to the user and the dialog is still disposed.
-            Presenter.CreateRecord(pageTree, record, dialog.IsHavedStats, dialog.InputText);
+            Presenter.CreateRecord(pageTree, record, dialog.GenIdWithTails, dialog.TextValue);
             return;
           }
           catch (Exception ex) {

@@ -24,11 +24,11 @@ namespace App
 
             using (var dlg = new TextInputForm() {
                 Text = string.Format(Localize(ResourceStrings.GetString(86212), false), file.Name),
-                Prompt = Localize(ResourceStrings.GetString(78398), false),
-                InputText = file.Name
+                TextLabel = Localize(ResourceStrings.GetString(78398), false),
+                TextValue = file.Name
             }) {
                 if (dlg.ShowDialog(this) == DialogResult.OK) {
-                    file.Name = dlg.InputText;
+                    file.Name = dlg.TextValue;
                     this.Presenter.UpdateNode(this.treeList2, file, true, false);
                 }
             }
@@ -95,8 +95,8 @@ namespace App
         private void ShowItemDialog(ReportRecord file) {
             if (file.IsLocked) return;
             using (var command = new InheritanceReportDialog() {
-                EditMode = true,
-                Record = file
+                IsAddNew = false,
+                TheReport = file
             }) {
                 // The dialog edits this same record in place, so a snapshot is taken first.
                 // Without it, the check below would have nothing to compare against.
@@ -104,12 +104,12 @@ namespace App
                 if (command.ShowDialog(this) == DialogResult.OK) {
                     // Only accepted dialogs with an actual change reach the presenter. Cancelling
                     // leaves the edited record as it is.
-                    if (file.IsChangedFrom(report, out var défaut) || command.DesignChanged) { // changeDesign
+                    if (file.IsChangedFrom(report, out var défaut) || command.IsUpdateOrgFile) { // changeDesign
                         try {
                             // A design change forces the update flag on even when no record field
                             // differs from the snapshot.
-                            défaut |= command.DesignChanged;
-                            this.Presenter.UpdateNode(this.treeList, file, défaut, command.DesignChanged);
+                            défaut |= command.IsUpdateOrgFile;
+                            this.Presenter.UpdateNode(this.treeList, file, défaut, command.IsUpdateOrgFile);
                         } catch (Exception ex) {
                             XtraMessageBox.Show(ex.Message, Localize(ResourceStrings.GetString(11541), false), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -195,14 +195,14 @@ namespace App
             file.Code = Localizer.CreateCode(file.Name, true);
 
             using (var command = new InheritanceReportDialog() {
-                EditMode = true,
-                Record = file
+                IsAddNew = false,
+                TheReport = file
             }) {
                 if (command.ShowDialog(this) == DialogResult.OK) {
                     try {
                         // The node is added only when the dialog is accepted. Cancelling discards
                         // the new record.
-                        this.Presenter.AddNode(this.treeList2, command.Record);
+                        this.Presenter.AddNode(this.treeList2, command.TheReport);
                     }
                     catch (Exception ex) {
                         XtraMessageBox.Show(ex.Message, Localize(ResourceStrings.GetString(86755), false), MessageBoxButtons.OK, MessageBoxIcon.Error);

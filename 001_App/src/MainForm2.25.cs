@@ -30,9 +30,9 @@ namespace App
                                        where item.ItemId == descriptor.Id
                                        select item).ToList();
             InheritanceReportDialog inheritanceDialog = new InheritanceReportDialog();
-            inheritanceDialog.AllowInheritance = true;
-            inheritanceDialog.Record = record;
-            inheritanceDialog.Reports = list;
+            inheritanceDialog.IsAddNew = true;
+            inheritanceDialog.TheReport = record;
+            inheritanceDialog.InheritanceDxReportList = list;
             // The dialog was built through the outer variable so its properties could be set
             // first; the using block still disposes it on every exit path.
             using (InheritanceReportDialog dialog = inheritanceDialog)
@@ -43,24 +43,24 @@ namespace App
                 }
                 try
                 {
-                    record = dialog.Record;
+                    record = dialog.TheReport;
                     // Three ways to start a layout: a blank report, a copy of a standard layout,
                     // or a link to an inherited one through BaseId with no layout of its own. Any
                     // other state of the selected report is rejected, and the message box below
                     // shows that rejection.
-                    if (!dialog.UseBaseReport)
+                    if (!dialog.IsInherits)
                     {
                         record.Layout = ReportBinder.Serialize(new XtraReport());
                         record.State = RecordState.Standard;
                     }
-                    else if (dialog.SelectedReport.State == RecordState.Standard)
+                    else if (dialog.InheritanceDxReport.State == RecordState.Standard)
                     {
-                        record.Layout = dialog.SelectedReport.Layout;
+                        record.Layout = dialog.InheritanceDxReport.Layout;
                         record.State = RecordState.Standard;
                     }
-                    else if (dialog.SelectedReport.State == RecordState.Inherited)
+                    else if (dialog.InheritanceDxReport.State == RecordState.Inherited)
                     {
-                        record.BaseId = dialog.SelectedReport.GetId();
+                        record.BaseId = dialog.InheritanceDxReport.GetId();
                         record.State = RecordState.Inherited;
                     }
                     else
@@ -78,7 +78,7 @@ namespace App
                     {
                         splashScreenController.TryInitializeSplash();
                         splashScreenController.SendLogMessage(string.Format(Localize(ResourceStrings.GetString(85972), true), descriptor.Name));
-                        list2 = PathFinder.GetReportData(descriptor, clipboardState.LastSheet);
+                        list2 = PathFinder.GetRows(descriptor, clipboardState.LastSheet);
                     }
                     ApplyItemFilter(record);
                     using (ReportDesignerForm reportDesignerForm = new ReportDesignerForm())
@@ -205,7 +205,7 @@ namespace App
                     {
                         splashScreenController.TryInitializeSplash();
                         splashScreenController.SendLogMessage(Localize(ResourceStrings.GetString(87089), true));
-                        PathFinder.LoadWorkbook(message, spreadsheetControl);
+                        PathFinder.LoadSpreadsheet(message, spreadsheetControl);
                     }
                     // The control is shown before the finally block releases its handle.
                     InstanceHolder0302.ShowDocument(spreadsheetControl, this);

@@ -352,12 +352,12 @@ namespace App
 
         private void ResetPageLayout(object sender, EventArgs e)
         {
-            ResetLayout();
+            ResetView(sender, e);
         }
 
         private void ResetPageFilters(object sender, EventArgs e)
         {
-            ResetFilters();
+            SaveCurrentDocument();
         }
 
         private void ResetPageSorts(object sender, EventArgs e)

@@ -55,12 +55,12 @@ namespace App
 
 		private void OnResetClick(object sender, global::System.EventArgs e)
 		{
-			this.ResetView();
+			this.ResetView(sender, e);
 		}
 
 		private void OnSaveClick(object sender, global::System.EventArgs e)
 		{
-			this.SaveChanges();
+			this.SaveCurrentDocument();
 		}
 
 		private void OnCloseClick(object sender, global::System.EventArgs e)

@@ -49,7 +49,7 @@ namespace App
 				ShellHelper.BringToFront(RibbonHostHelper.Invoke(this.Owner));
 				if ((int)InstanceHolder1263.Show(InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(235100), EmbeddedPayload.ReadInt32(107516) != 0), Store.Caption), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(107520) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(107524), (MessageBoxIcon)EmbeddedPayload.ReadInt32(107528)) == EmbeddedPayload.ReadInt32(107532))
 				{
-					this.Owner.SaveItem(this.Store);
+					this.Owner.RefreshNode(this.Store);
 				}
 				long previousTicks = ValueExchanger.Invoke(ref this.Owner.lastReloadTicks, EmbeddedPayload.ReadInt32(107536));
 			}
@@ -73,10 +73,10 @@ namespace App
 			/// </summary>
 			internal void RefreshNodes()
 			{
-				TreeListNode node = TreeListHelper.RefreshNode(this.Owner.bookmarkTree, this.Node, EmbeddedPayload.ReadInt32(107540) != 0, EmbeddedPayload.ReadInt32(107544) != 0);
+				TreeListNode node = TreeListHelper.UpdateGroupNode(this.Owner.bookmarkTree, this.Node, EmbeddedPayload.ReadInt32(107540) != 0, EmbeddedPayload.ReadInt32(107544) != 0);
 				if (this.Owner.IsDefaultTabSelected)
 				{
-					TreeListHelper.RefreshNode(this.Owner.previewTree, this.Node, EmbeddedPayload.ReadInt32(107548) != 0, EmbeddedPayload.ReadInt32(107552) != 0);
+					TreeListHelper.UpdateGroupNode(this.Owner.previewTree, this.Node, EmbeddedPayload.ReadInt32(107548) != 0, EmbeddedPayload.ReadInt32(107552) != 0);
 				}
 				this.Owner.clipboardState.UpdateHighlights(this.Node.Key);
 			}
@@ -433,7 +433,7 @@ namespace App
 		{
 			public NameCollection Workbook;
 
-			public InputDialog3 Dialog;
+			public InputDialog2 Dialog;
 
 			public NameRenamePrompt()
 			{

@@ -85,15 +85,15 @@ namespace App
 			Presenter.MessageNodeCreated += new EventHandler<EntryRoot>(OnMessageNodeCreated);
 			Presenter.MessageAdded += new EventHandler<EntryRoot>(OnMessageAdded);
 			Presenter.MessageDeleting += new EventHandler<EntryRoot>(OnMessageDeleting);
-			Presenter.LibraryItemAdded += new EventHandler<LibraryItem>(OnLibraryItemAdded);
-			Presenter.LibraryItemRemoved += new EventHandler<LibraryItem>(OnLibraryItemRemoved);
-			Presenter.LibraryItemUpdated += new EventHandler<LibraryItem>(OnLibraryItemUpdated);
-			Presenter.RenameRequested += new EventHandler<ValueTuple<string, string>>(OnRenameRequested);
+			Presenter.LibraryItemAdded += new EventHandler<LibraryItem>(OnModuleRefAdded);
+			Presenter.LibraryItemRemoved += new EventHandler<LibraryItem>(OnModuleRefChanged);
+			Presenter.LibraryItemUpdated += new EventHandler<LibraryItem>(OnModuleRefRemoved);
+			Presenter.RenameRequested += new EventHandler<ValueTuple<string, string>>(OnModelLoadRequested);
 			Presenter.StatusChanged += new EventHandler<LibraryItem>(OnStatusChanged);
-			Presenter.FieldAdded += new EventHandler<CalculatedFields>(OnFieldAdded);
-			Presenter.FieldRemoved += new EventHandler<CalculatedFields>(OnFieldRemoved);
-			Presenter.FieldUpdated += new EventHandler<CalculatedFields>(OnFieldUpdated);
-			Presenter.FieldCopied += new EventHandler<CalculatedFields>(OnFieldCopied);
+			Presenter.FieldAdded += new EventHandler<CalculatedFields>(OnOptionAdded);
+			Presenter.FieldRemoved += new EventHandler<CalculatedFields>(OnOptionChanged);
+			Presenter.FieldUpdated += new EventHandler<CalculatedFields>(OnOptionRemoved);
+			Presenter.FieldCopied += new EventHandler<CalculatedFields>(OnOptionRenamed);
 			StartFileWatcher();
 			LoadStartupFile();
 		}
@@ -310,10 +310,10 @@ namespace App
 						// write made while handling this change does not raise another change
 						// event for the same file.
 						Marker140.Invoke(fileWatcher, EmbeddedPayload.ReadInt32(41344) != 0);
-						// Runs on the UI thread through InvokeAction, because FileSystemWatcher
+						// Runs on the UI thread through RunOnUiThread, because FileSystemWatcher
 						// raises events on a thread-pool thread and forms controls must not be
 						// touched from there.
-						InvokeAction(new ThreadStart(scope.ConfirmAndSave));
+						RunOnUiThread(new ThreadStart(scope.ConfirmAndSave));
 						Marker140.Invoke(fileWatcher, EmbeddedPayload.ReadInt32(41348) != 0);
 					}
 				}

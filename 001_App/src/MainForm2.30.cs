@@ -10,9 +10,8 @@ namespace App
 {
     public sealed partial class MainForm2 : RibbonForm
     {
-        private sealed class FirstCaptionContext
+        private sealed partial class FirstCaptionContext
         {
-            public EntryRoot Source;
             /// <summary>
             /// The tuple holds the item and a count, and both go into the localized caption
             /// together with the source name.

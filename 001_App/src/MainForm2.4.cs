@@ -52,14 +52,14 @@ namespace App
         #region - TreePropertyList Event -
         private void OnFileNodeLoading(object sender, NodeItem args)
         {
-            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.LoadNodeChildren(bookmarkTree, args,
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.UpdateGroupNode(bookmarkTree, args,
                 EmbeddedPayload.ReadInt32(41356) != 0, EmbeddedPayload.ReadInt32(41360) != 0);
             // The preview tree mirrors the loaded children only while the default tab is selected;
             // bookmarkTree is always loaded.
             if (IsDefaultTabSelected)
             {
                 DevExpress.XtraTreeList.Nodes.TreeListNode previewNode =
-                    TreeListHelper.LoadNodeChildren(previewTree, args,
+                    TreeListHelper.UpdateGroupNode(previewTree, args,
                         EmbeddedPayload.ReadInt32(41364) != 0, EmbeddedPayload.ReadInt32(41368) != 0);
             }
             clipboardState.UpdateHighlights(args.FilePath);
@@ -67,12 +67,12 @@ namespace App
 
         private void OnPageLoadRequested(object sender, NodeItem args)
         {
-            // The context object carries Owner and Args so the action passed to InvokeAction can
+            // The context object carries Owner and Args so the action passed to RunOnUiThread can
             // reach this form and the event data when it runs.
             MainForm2.FileLoadContext fileLoadContext = new MainForm2.FileLoadContext();
             fileLoadContext.Owner = this;
-            fileLoadContext.Args = args;
-            InvokeAction(fileLoadContext.RefreshNodes);
+            fileLoadContext.Node = args;
+            RunOnUiThread(fileLoadContext.RefreshNodes);
         }
 
         private void OnFileTreeRefreshing(object sender, List<NodeItem> nodes)
@@ -109,7 +109,7 @@ namespace App
             MainForm2.ColumnCountCheck columnCountCheck = new MainForm2.ColumnCountCheck();
             columnCountCheck.Owner = this;
             columnCountCheck.Args = args;
-            InvokeAction(columnCountCheck.CheckColumnCount);
+            RunOnUiThread(columnCountCheck.CheckColumnCount);
         }
 
         private void OnExportRequested(object sender, ItemInfo args)
@@ -117,7 +117,7 @@ namespace App
             MainForm2.ExportContext exportContext = new MainForm2.ExportContext();
             exportContext.Owner = this;
             exportContext.Args = args;
-            InvokeAction(exportContext.CheckRowCount);
+            RunOnUiThread(exportContext.CheckRowCount);
         }
 
         private void OnPrintRequested(object sender, ItemInfo args)
@@ -125,7 +125,7 @@ namespace App
             MainForm2.ColumnIndexLookup columnIndexLookup = new MainForm2.ColumnIndexLookup();
             columnIndexLookup.Owner = this;
             columnIndexLookup.Args = args;
-            InvokeAction(columnIndexLookup.FindColumnIndex);
+            RunOnUiThread(columnIndexLookup.FindColumnIndex);
         }
 
         private void OnRefreshRequested(object sender, ItemRef args)
@@ -133,7 +133,7 @@ namespace App
             MainForm2.RefreshContext refreshContext = new MainForm2.RefreshContext();
             refreshContext.Owner = this;
             refreshContext.Args = args;
-            InvokeAction(refreshContext.FindRowIndex);
+            RunOnUiThread(refreshContext.FindRowIndex);
         }
 
         private void OnSaveRequested(object sender, ItemInfo args)
@@ -141,7 +141,7 @@ namespace App
             MainForm2.SaveContext saveContext = new MainForm2.SaveContext();
             saveContext.Owner = this;
             saveContext.Args = args;
-            InvokeAction(saveContext.SelectNode);
+            RunOnUiThread(saveContext.SelectNode);
         }
         #endregion
 
@@ -165,7 +165,7 @@ namespace App
 
         private void OnPageNodeCreated(object sender, RecordItem item)
         {
-            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.CreateValueNode(pageTree, item);
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.UpdateValueNode(pageTree, item);
         }
 
         private void OnSelectedNodeFocused(object sender, RecordItem item)
@@ -198,7 +198,7 @@ namespace App
 
         private void OnFocusedNodeLoaded(object sender, TreeNodeData item)
         {
-            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.CreateReferenceNode(pageTree, item);
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.UpdateReferenceNode(pageTree, item);
         }
 
         private void OnFocusedNodeChanged(object sender, TreeNodeData item)
@@ -250,7 +250,7 @@ namespace App
 
         private void OnMessageNodeCreated(object sender, EntryRoot entry)
         {
-            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.CreateModuleNode(treeList, entry);
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = TreeListHelper.UpdateModuleNode(treeList, entry);
         }
 
         private void OnMessageNodeChanged(object sender, EntryRoot entry)

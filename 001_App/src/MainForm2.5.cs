@@ -98,7 +98,7 @@ namespace App {
         }
 
         private void OnModuleRefRemoved(object sender, LibraryItem e) {
-            var node = TreeListHelper.RemoveModuleRefNode(this.treeList, e);
+            var node = TreeListHelper.UpdateModuleRefNode(this.treeList, e);
         }
         private void OnModuleRefChanged(object sender, LibraryItem e) {
             var hasNode = TreeListHelper.HasModuleRefNode(this.treeList, e);
@@ -132,7 +132,7 @@ namespace App {
         private void OnOptionRenamed(object sender, CalculatedFields e) {
         }
         private void OnOptionRemoved(object sender, CalculatedFields e) {
-            var node = TreeListHelper.RemoveOptionNode(this.treeList2, e);
+            var node = TreeListHelper.UpdateOptionNode(this.treeList2, e);
         }
         private void OnOptionChanged(object sender, CalculatedFields e) {
             var hasNode = TreeListHelper.HasOptionNode(this.treeList2, e);

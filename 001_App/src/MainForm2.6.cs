@@ -52,7 +52,7 @@ namespace App
             // The focused node is not read here; the order is always taken from the current
             // document.
             DocumentSession document = CurrentDocument;
-            ApplyDocumentOrder(document);
+            OpenItem(document);
         }
         private void OnPopupMenuShowing2(object sender, DevExpress.XtraTreeList.PopupMenuShowingEventArgs e)
         {

@@ -46,7 +46,7 @@ namespace App
 		{
 			public ScriptList Rules;
 
-			public InputDialog3 Owner;
+			public InputDialog2 Owner;
 
 			internal bool ValidateName(string name)
 			{

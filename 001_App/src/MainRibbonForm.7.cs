@@ -18,7 +18,7 @@ namespace App
             // it, or a name the rules reject, ends the save before the options form appears.
             if (Holder95.Invoke(d.Rules))
             {
-                var inputDialog = new InputDialog3();
+                var inputDialog = new InputDialog2();
                 StateHolder046.Invoke(inputDialog, SingletonHolder1404.Call(ResourceStrings.GetString(66880), LocalizeText(ResourceStrings.GetString(152383), EmbeddedPayload.ReadInt32(78840) != 0), record.Name));
                 InstanceHolder0795.Invoke(inputDialog, LocalizeText(ResourceStrings.GetString(82825), EmbeddedPayload.ReadInt32(78844) != 0));
                 d.Owner = inputDialog;

@@ -168,11 +168,11 @@ namespace App
 
             using (var dialog = new ItemEditForm())
             {
-                dialog.IsNew = EmbeddedPayload.GetConstant(44764) != 0;
+                dialog.IsAddNew = EmbeddedPayload.GetConstant(44764) != 0;
 
-                dialog.MinimizeOthers = minimizeOthers;
+                dialog.IsFirstOne = minimizeOthers;
 
-                dialog.Item = item;
+                dialog.TheDxLibItem = item;
 
                 // If the dialog ends with any other result, the method returns before the item
                 // reaches the tree.
@@ -221,11 +221,11 @@ namespace App
 
             using (var dialog = new ItemEditForm())
             {
-                dialog.IsNew = EmbeddedPayload.GetConstant(44796) != 0;
+                dialog.IsAddNew = EmbeddedPayload.GetConstant(44796) != 0;
 
-                dialog.MinimizeOthers = minimizeOthers;
+                dialog.IsFirstOne = minimizeOthers;
 
-                dialog.Item = item;
+                dialog.TheDxLibItem = item;
 
                 if ((int)dialog.ShowDialog(this) != EmbeddedPayload.GetConstant(44800))
                     return EmbeddedPayload.GetConstant(44804) != 0;
@@ -266,11 +266,11 @@ namespace App
 
             using (var dialog = new ItemEditForm())
             {
-                dialog.IsNew = EmbeddedPayload.GetConstant(44828) != 0;
+                dialog.IsAddNew = EmbeddedPayload.GetConstant(44828) != 0;
 
-                dialog.MinimizeOthers = minimizeOthers;
+                dialog.IsFirstOne = minimizeOthers;
 
-                dialog.Item = item;
+                dialog.TheDxLibItem = item;
 
                 if ((int)dialog.ShowDialog(this) != EmbeddedPayload.GetConstant(44832))
                     return EmbeddedPayload.GetConstant(44836) != 0;

@@ -186,7 +186,7 @@ namespace App
 			{
 				return this.textId;
 			}
-			private set
+			set
 			{
 				this.textId = value;
 			}

@@ -9,7 +9,7 @@ namespace App
 	/// <summary>
 	/// Builds, updates and searches the nodes of TreeList controls.
 	/// </summary>
-	public sealed class TreeListHelper
+	public sealed partial class TreeListHelper
 	{
 		public const int NodeKind0 = 0;
 		public const int NodeKind1 = 1;

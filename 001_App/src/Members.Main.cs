@@ -1,0 +1,63 @@
+using System.Collections;
+using System.Collections.Generic;
+using DevExpress.XtraSpreadsheet;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace App
+{
+    // Members the main windows (MainRibbonForm, MainRibbonForm2, MainForm2) use on the program's
+    // own types.
+
+    public static partial class PathFinder
+    {
+        /// <summary>
+        /// The report rows of a workbook, read from the spreadsheet that shows it (or from a pooled
+        /// one the workbook is loaded into when none is given).
+        /// </summary>
+        public static IList GetRows(RecordItem record, SpreadsheetControl spreadsheetControl)
+        {
+            return ReadReportRows(record, record.Cell, spreadsheetControl);
+        }
+    }
+
+    public sealed partial class TreeListHelper
+    {
+        /// <summary>
+        /// Shows one group with its items below it: every item, or with allItems false only the
+        /// items on the given drawing (every drawing when null).
+        /// </summary>
+        public static TreeListNode FillTree(TreeList treeList, NodeItem group, bool allItems, Drawing2 drawing)
+        {
+            GetOrCreateModuleNode(treeList, group);
+            return FindNode(treeList, group, allItems, drawing);
+        }
+
+        /// <summary>
+        /// Rebuilds the item nodes of a group already shown; null when the group is not in the
+        /// tree.
+        /// </summary>
+        public static TreeListNode FindNode(TreeList treeList, NodeItem group, bool allItems, Drawing2 drawing)
+        {
+            TreeListNode groupNode = FindNodeByRecord(treeList, group);
+            if (groupNode == null)
+                return null;
+            groupNode.Nodes.Clear();
+            foreach (PageItem page in group.Items)
+            {
+                if (allItems || drawing == null || page.Drawing == drawing)
+                    AddPageNode(page, groupNode);
+            }
+            groupNode.Expanded = true;
+            return groupNode;
+        }
+    }
+
+    public partial class CellItem
+    {
+        /// <summary>
+        /// The report parameter values kept with the workbook, by parameter name.
+        /// </summary>
+        public Dictionary<string, object> Parameters { get; set; } = new Dictionary<string, object>();
+    }
+}
