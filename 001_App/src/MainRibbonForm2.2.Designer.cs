@@ -11,7 +11,7 @@ namespace App
             string text = isFull
                 ? StaticVariable.multiLanguageDictionary.GetValueOrDefault("Restore", "") + (StaticVariable.userLanguage == 0 ? "\r\n(Esc)" : "")
                 : StaticVariable.multiLanguageDictionary.GetValueOrDefault("FullScreen", "") + (StaticVariable.userLanguage == 0 ? "\r\n(F11)" : "");
-            ribbonControl.SetToRibbonButton(fullScreenItem, text);
+            Ribbon.SetToRibbonButton(fullScreenItem, text);
 
             ActiveView?.InteractionWhileFullscreen(isFull);
         }

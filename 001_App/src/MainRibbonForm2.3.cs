@@ -60,12 +60,12 @@ namespace App
 
 		private void HandleNodeShown(object sender, NodeItem item)
 		{
-			TreeListNode treeListNode = TreeListHelper.ShowItem(this.treeList3, item, EmbeddedPayload.ReadInt32(55672) != 0, EmbeddedPayload.ReadInt32(55676) != 0);
+			TreeListNode treeListNode = TreeListHelper.UpdateGroupNode(this.treeList3, item, EmbeddedPayload.ReadInt32(55672) != 0, EmbeddedPayload.ReadInt32(55676) != 0);
 			if (this.HasSecondaryTree)
 			{
 				bool ignoresParent = EmbeddedPayload.ReadInt32(55680) != 0;
 				bool ignoresCreated = EmbeddedPayload.ReadInt32(55684) != 0;
-				TreeListNode receiverNode = TreeListHelper.ShowItem(this.treeList2, item, ignoresParent, ignoresCreated);
+				TreeListNode receiverNode = TreeListHelper.UpdateGroupNode(this.treeList2, item, ignoresParent, ignoresCreated);
 			}
 		}
 

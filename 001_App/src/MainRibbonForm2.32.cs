@@ -61,35 +61,35 @@ namespace App
                 actionTarget = controller;
             actionTarget.ActionRequested
                 += new System.Action<object, ActionKind>(
-                    OnActionRequested);
+                    OnItemChanged);
             PageCache
                 rangeTarget = controller;
             rangeTarget.RangeChanged
                 += new System.Action<object,
                     SessionState>(
-                    OnRangeChanged);
+                    OnNodeChanged);
             PageCache
                 pageTarget = controller;
             pageTarget.PageChanged
                 += new System.Action<object, int>(
-                    OnPageChanged);
+                    OnPageSizeChanged);
             PageCache
                 rowsTarget = controller;
             rowsTarget.RowsLoaded
                 += new System.Action<object,
                     System.Collections.Generic.List<
                         System.Collections.Generic.List<string>>>(
-                    OnRowsLoaded);
+                    OnColumnsReordered);
             PageCache
                 busyTarget = controller;
             busyTarget.BusyChanged
                 += new System.Action<object, bool>(
-                    OnBusyChanged);
+                    SetReadOnly);
             PageCache
                 modifiedTarget = controller;
             modifiedTarget.ModifiedChanged
                 += new System.Action<object, bool>(
-                    OnModifiedChanged);
+                    SetFooterVisible);
             // Initialize runs only after every handler is attached, so events raised during
             // initialization reach this form.
             controller.

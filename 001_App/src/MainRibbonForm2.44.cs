@@ -94,7 +94,7 @@ namespace App {
                         ColumnDef column = ItemAccessor.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107852)).c7f3a2d3322a11510e72e147871905e9f;
                         // A null column ends the lookup before the tree is searched.
                         if (column != null) {
-                            TreeListNode node = TreeListHelper.ca972acac2cf2951e4693d5ed639801af(Owner.treeList2, column, NodeTextHelper.c70fc87078425622d23bc7c76b1121b23(Owner), Owner.CurrentNode);
+                            TreeListNode node = TreeListHelper.FindNode(Owner.treeList2, column, NodeTextHelper.c70fc87078425622d23bc7c76b1121b23(Owner), Owner.CurrentNode);
                         }
                     }
                 }

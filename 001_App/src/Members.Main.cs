@@ -1,5 +1,10 @@
+// The drawing window names the action kind of its view-state handler BarItemStyle.
+global using BarItemStyle = App.ActionKind;
+
 using System.Collections;
 using System.Collections.Generic;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -59,5 +64,25 @@ namespace App
         /// The report parameter values kept with the workbook, by parameter name.
         /// </summary>
         public Dictionary<string, object> Parameters { get; set; } = new Dictionary<string, object>();
+    }
+
+    public static class MainWindowExtensions
+    {
+        /// <summary>
+        /// Shows a caption on a button of the ribbon.
+        /// </summary>
+        public static void SetToRibbonButton(this RibbonControl ribbon, BarButtonItem item, string caption)
+        {
+            item.Caption = caption;
+        }
+
+        /// <summary>
+        /// The number of items of the group a node shows, whether or not they are in the tree.
+        /// </summary>
+        public static int ShowChildNodesCount(this TreeListNode node)
+        {
+            NodeItem group = node.Tag as NodeItem;
+            return group != null ? group.Items.Count : node.Nodes.Count;
+        }
     }
 }

@@ -277,7 +277,7 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
-                if (Equals(editValue, value))
+                if (Equals(editValue, value) || !AcceptEditValue(value))
                 {
                     return;
                 }
@@ -308,7 +308,7 @@ namespace DevExpress.XtraEditors
 
         protected void SetValueFromEditor(object value)
         {
-            if (showing || Equals(editValue, value))
+            if (showing || Equals(editValue, value) || !AcceptEditValue(value))
             {
                 return;
             }
