@@ -24,7 +24,7 @@ namespace App {
 		}
 
 		protected override void ExecuteCore() {
-			InstanceHolder1246.Invoke(this);
+			base.ExecuteCore();
 
 			// The whole step is skipped when the check on the active control returns true, so no
 			// cells reach the panel.

@@ -35,7 +35,7 @@ namespace App
 		{
 			// The base insertion runs first. The filtering is skipped when the control check
 			// returns true.
-			InstanceHolder1246.Call(this);
+			base.ExecuteCore();
 			if (!SingletonHolder61.Invoke(InstanceHolder0012.Call(this) as SpreadsheetControl))
 			{
 				AverageCellFilter filter = new AverageCellFilter();

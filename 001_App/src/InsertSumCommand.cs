@@ -34,7 +34,7 @@ namespace App
 		{
 			// The base insertion runs first. The cell filtering below is skipped when the control
 			// check returns true.
-			InstanceHolder1246.Call(this);
+			base.ExecuteCore();
 			if (!SingletonHolder61.Invoke(InstanceHolder0012.Call(this) as SpreadsheetControl))
 			{
 				SumCellFilter filter = new SumCellFilter();

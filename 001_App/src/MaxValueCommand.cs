@@ -24,7 +24,7 @@ namespace App {
 		}
 
 		protected override void ExecuteCore() {
-			InstanceHolder1246.Invoke(this);
+			base.ExecuteCore();
 
 			// If this check on the control holds, the command ends without touching the panel.
 			if (!SingletonHolder61.Get(InstanceHolder0012.Invoke(this) as SpreadsheetControl)) {

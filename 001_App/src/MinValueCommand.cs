@@ -24,7 +24,7 @@ namespace App {
 		}
 
 		protected override void ExecuteCore() {
-			InstanceHolder1246.Invoke(this);
+			base.ExecuteCore();
 
 			// When this check on the control is true, nothing is added to the panel.
 			if (!SingletonHolder61.Get(InstanceHolder0012.Invoke(this) as SpreadsheetControl)) {
