@@ -115,14 +115,6 @@ namespace App
         public Dictionary<string, EntryItem> Entries { get; } = new Dictionary<string, EntryItem>();
     }
 
-    public partial class PriceWorkingData
-    {
-        /// <summary>
-        /// The price rows read from the workbook.
-        /// </summary>
-        public List<EntryItem> Entries { get; set; } = new List<EntryItem>();
-    }
-
     public partial class DocumentPathHolder : DocumentModel
     {
         internal override DocumentContent Read(SpreadsheetControl control)

@@ -61,7 +61,7 @@ namespace App
                 PageItem page = ItemAccessor.Invoke(node.Pages, i);
                 // A page whose name matches the current selection is left out, so the selected
                 // page never lists itself.
-                if (SingletonHolder0306.Invoke(this) != null && TextEquality.Call(page.Name, SingletonHolder0306.Invoke(this).SelectedName))
+                if (SingletonHolder0306.Invoke(this) != null && TextEquality.Call(page.Name, SingletonHolder0306.Invoke(this).Name))
                 {
                     continue;
                 }

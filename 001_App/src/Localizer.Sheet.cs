@@ -107,3 +107,33 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    public partial class Localizer
+    {
+        /// <summary>
+        /// The rules of a library field: none are kept.
+        /// </summary>
+        public IList<CellRule> GetRules(string name, string kind, string tableName, bool showAll)
+        {
+            return new List<CellRule>();
+        }
+
+        /// <summary>
+        /// The grid definitions with the given names: none are kept.
+        /// </summary>
+        public List<CellRule> GetGridRows(List<string> names)
+        {
+            return new List<CellRule>();
+        }
+
+        /// <summary>
+        /// Reads a library field again from the catalogue: there is none, so nothing is read.
+        /// </summary>
+        public bool TryUpdate(string code, string libraryId, string itemId, ref CellItem2 item)
+        {
+            return false;
+        }
+    }
+}

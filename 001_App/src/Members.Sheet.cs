@@ -217,3 +217,37 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    public partial class CellRule
+    {
+        public string GetDataType()
+        {
+            return DataType;
+        }
+
+        public int GetWidth()
+        {
+            return Length;
+        }
+
+        public string GetFormat()
+        {
+            return Format;
+        }
+    }
+
+    public abstract partial class DocumentSession
+    {
+        /// <summary>
+        /// Whether work on the document (a load or a save) is running.
+        /// </summary>
+        public SessionWork State { get; } = new SessionWork();
+    }
+
+    public sealed class SessionWork
+    {
+        public bool IsBusy { get; set; }
+    }
+}

@@ -79,15 +79,6 @@ namespace App
         }
 
         /// <summary>
-        /// Raised when a record's values or layout changed.
-        /// </summary>
-        public event EventHandler<RecordItem> FormulaChanged
-        {
-            add { cellsChanged += value; }
-            remove { cellsChanged -= value; }
-        }
-
-        /// <summary>
         /// Raised with the active cell when the selection or the active sheet changes.
         /// </summary>
         public event EventHandler<Cell> CellChanged
@@ -108,8 +99,6 @@ namespace App
         /// Raised with the shown sheet when the panel switches to another tab.
         /// </summary>
         public event EventHandler<SpreadsheetControl> SheetActivated;
-
-        public DevExpress.XtraBars.Ribbon.RibbonControl ActiveRibbon { get; set; }
 
         /// <summary>
         /// The record shown on the level sheets.
