@@ -61,7 +61,7 @@ namespace App
                 PageItem page = ItemAccessor.Invoke(node.Pages, i);
                 // A page whose name matches the current selection is left out, so the selected
                 // page never lists itself.
-                if (SelectedDrawing != null && TextEquality.Call(page.Name, SelectedDrawing.SelectedName))
+                if (SelectedDrawing != null && TextEquality.Call(page.Name, SelectedDrawing.Name))
                 {
                     continue;
                 }
