@@ -518,7 +518,7 @@ namespace App
                 SingletonHolder0096.Apply(components);
             }
 
-            Holder030.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
 

@@ -352,7 +352,7 @@ namespace App
                 }
                 // Recorded only after every check passes; BuildingFileName stays empty when the
                 // dialog is cancelled or rejected.
-                StateHolder075.Invoke(this, InstanceHolder0816.Call(buildingFileInfo));
+                BuildingFileName = InstanceHolder0816.Call(buildingFileInfo);
             }
             catch (Exception ex)
             {
@@ -638,7 +638,7 @@ namespace App
                     SingletonHolder0096.Call(components);
                 }
             }
-            Holder030.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -183,7 +183,7 @@ namespace App
                 {
                     SingletonHolder12610.Invoke(list2, addedCell);
                 }
-                string description = node.GetDescription(StateHolder113.Call(this));
+                string description = node.GetDescription(ParamFactor);
                 if ((addedCell = SheetExportModel.SetCellValue(detailCell, description, EmbeddedPayload.ReadInt32(4196) != 0, EmbeddedPayload.ReadInt32(4200))) != null)
                 {
                     SingletonHolder12610.Invoke(list2, addedCell);

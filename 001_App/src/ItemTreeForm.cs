@@ -182,7 +182,7 @@ namespace App
                 }
             }
 
-            return BaseKeyDispatcher.Dispatch(this, ref msg, keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         protected override void OnShown(System.EventArgs e)
@@ -515,7 +515,7 @@ namespace App
                 }
             }
 
-            Holder030.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -128,6 +128,6 @@ public sealed partial class MainForm : RibbonForm {
       SingletonHolder0096.Invoke(components);
     }
 
-    Holder030.Call(this, disposing);
+    base.Dispose(disposing);
   }
 }

@@ -36,7 +36,7 @@ namespace App
             }
             // Both shortcuts still fall through to the base handler, so other key handling keeps
             // working after the custom action runs.
-            return BaseKeyDispatcher.Invoke(this, ref msg, keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
 		private void InitializeToolbars()

@@ -350,7 +350,7 @@ ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys ke
                 PositionStatusBar();
             }
 
-            return BaseKeyDispatcher.Invoke(this, ref msg, keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

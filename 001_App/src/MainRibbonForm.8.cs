@@ -38,7 +38,7 @@ namespace App {
 			}
 			// Runs on every call, including when disposing is false or components is null, so the
 			// form's own disposal is never skipped.
-			Holder030.DisposeForm(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

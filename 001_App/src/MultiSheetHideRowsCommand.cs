@@ -29,7 +29,7 @@ namespace App
             // With a nonzero result the base action runs with no size limit and no notification.
             if (GroupCellMarker.Invoke(worksheet) != 0)
             {
-                AmberPivot.Call(this);
+                base.ExecuteCore();
                 return;
             }
             // Records rows that are visible before hiding; as a set, overlapping ranges do not add
@@ -68,7 +68,7 @@ namespace App
                 }
             }
             // The base hide runs only after every range has passed the size check.
-            AmberPivot.Call(this);
+            base.ExecuteCore();
             changedIndices = SingletonHolder43.Call();
             rangeEnumerator = SingletonHolder632.Invoke(SingletonHolder1366.Invoke(InstanceHolder0012.Call(this)));
             try

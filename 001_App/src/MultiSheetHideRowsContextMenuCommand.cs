@@ -30,7 +30,7 @@ namespace App
             // A nonzero result runs the base action alone, with no limit and no notification.
             if (GroupCellMarker.Invoke(worksheet) != 0)
             {
-                AmberPivot.Call(this);
+                base.ExecuteCore();
                 return;
             }
             // Keeps each row that is visible before the action; duplicates from overlapping ranges
@@ -71,7 +71,7 @@ namespace App
                 }
             }
             // Hiding happens only once every range has been checked and its visible rows recorded.
-            AmberPivot.Call(this);
+            base.ExecuteCore();
             changedIndices = SingletonHolder43.Call();
             // A fresh enumerator is needed because the first one has been used up and released.
             rangeEnumerator = SingletonHolder632.Invoke(SingletonHolder1366.Invoke(InstanceHolder0012.Call(this)));

@@ -31,7 +31,7 @@ namespace App
             // the panel.
             if (GroupCellMarker.Invoke(worksheet) != 0)
             {
-                AmberPivot.Call(this);
+                base.ExecuteCore();
                 return;
             }
             // Holds the column indices found in the first pass, before the base action changes
@@ -72,7 +72,7 @@ namespace App
             }
             // The base unhide runs only after every range has passed the size check and the first
             // pass is complete.
-            AmberPivot.Call(this);
+            base.ExecuteCore();
             changedIndices = SingletonHolder43.Call();
             // The selection is enumerated again instead of reusing the first enumerator, which has
             // already run to its end and been released in the finally block.

@@ -32,7 +32,7 @@ namespace App
             // action.
             if (GroupCellMarker.Invoke(worksheet) != 0)
             {
-                AmberPivot.Call(this);
+                base.ExecuteCore();
                 return;
             }
             HashSet<int> initialIndices = InstanceHolder0516.Call();
@@ -70,7 +70,7 @@ namespace App
                 }
             }
             // The base action runs only once the first pass has covered every range.
-            AmberPivot.Call(this);
+            base.ExecuteCore();
             changedIndices = SingletonHolder43.Call();
             rangeEnumerator = SingletonHolder632.Invoke(SingletonHolder1366.Invoke(InstanceHolder0012.Call(this)));
             try

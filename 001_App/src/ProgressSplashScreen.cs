@@ -159,7 +159,7 @@ namespace App
 				// Recomputed on every handle creation so WndProc uses the composition state that
 				// held when the window was built.
 				compositionEnabled = IsCompositionEnabled();
-				CreateParams e = BaseCreateParamsAccessor.Invoke(this);
+				CreateParams e = base.CreateParams;
 				// The fallback style is added only when composition is off; with composition on,
 				// the shadow comes from the DWM calls in WndProc.
 				if (SingletonHolder047.Invoke(this) && !compositionEnabled)
@@ -192,7 +192,7 @@ namespace App
 			}
 			// The base handler runs for every message, including the one that triggered the DWM
 			// calls.
-			BaseWndProcInvoker.Invoke(this, ref m);
+			base.WndProc(ref m);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -28,7 +28,7 @@ namespace App
                 return SingletonHolder0886.c70fc87078425622d23bc7c76b1121b23(result);
             }
 
-            return BaseOperandPropertyVisitor.c70fc87078425622d23bc7c76b1121b23(this, theOperand);
+            return base.Visit(theOperand);
         }
 
         public CriteriaOperator RewriteCriteria(CriteriaOperator criteria)

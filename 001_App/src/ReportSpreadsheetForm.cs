@@ -542,7 +542,7 @@ namespace App
                 ReportData data = result as ReportData;
                 // The stored result may be null when SaveFrom returns something other than
                 // ReportData.
-                Holder1122.Invoke(this, data);
+                WorkingData = data;
                 return data != null;
             }
             catch (Exception ex)

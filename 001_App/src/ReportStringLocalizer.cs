@@ -19,7 +19,7 @@ namespace App
             // base text, so none of the overrides below apply.
             if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
             {
-                return StateHolder076.Invoke(this, id);
+                return base.GetLocalizedString(id);
             }
 
             switch (id)
@@ -31,7 +31,7 @@ namespace App
             case ReportStringId.MenuViewToolBar:
                 return ResourceStrings.GetString(13857);
             default:
-                return StateHolder076.Invoke(this, id);
+                return base.GetLocalizedString(id);
             }
         }
     }

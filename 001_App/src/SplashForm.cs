@@ -295,7 +295,7 @@ namespace App
 					int extendResult = DwmExtendFrameIntoClientArea(FormHandleGetter.Invoke(this), ref margins);
 				}
 			}
-			BaseWndProcCaller.Invoke(this, ref m);
+			base.WndProc(ref m);
 		}
 
 		private void OnPictureMouseDown(object sender, MouseEventArgs e)
@@ -316,7 +316,7 @@ namespace App
 			{
 				SingletonHolder0096.Apply(components);
 			}
-			Holder030.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
@@ -361,7 +361,7 @@ namespace App
 			InstanceHolder0452.Apply(InstanceHolder1214.Apply(InstanceHolder0332.Apply(SingletonHolder0504.Apply(pictureEdit))), true);
 			InstanceHolder0675.Apply(SingletonHolder0504.Apply(pictureEdit), BorderStyles.NoBorder);
 			ShowMenuSetter.Apply(SingletonHolder0504.Apply(pictureEdit), true);
-			StateHolder040.Apply(SingletonHolder0504.Apply(pictureEdit), PictureSizeMode.StretchImage);
+			StateHolder040.Apply(SingletonHolder0504.Apply(pictureEdit), PictureSizeMode.Stretch);
 			InstanceHolder0722.Apply(pictureEdit, new Size(712, 267));
 			StateHolder115.Apply(pictureEdit, 0);
 			Marker096.Apply(pictureEdit, new MouseEventHandler(OnPictureMouseDown));

@@ -66,8 +66,8 @@ namespace App
         {
             Worksheet worksheet = SingletonHolder1402.CallVirt(cell);
             List<Cell> cells = SingletonHolder0686.Call();
-            string displayText = BuildDisplayText(node, StateHolder113.Call(this), SingletonHolder0306.CallVirt(this), SourceColumnProvider.CallVirt(this));
-            string valueText = node.GetValueText(StateHolder113.Call(this));
+            string displayText = BuildDisplayText(node, ParamFactor, SingletonHolder0306.CallVirt(this), SourceColumnProvider.CallVirt(this));
+            string valueText = node.GetValueText(ParamFactor);
             // Checked before any write, so this test on the display text leaves the sheet
             // untouched.
             if (SingletonHolder059.Call(displayText))
@@ -112,12 +112,12 @@ namespace App
             Worksheet worksheet = SingletonHolder1402.CallVirt(cell);
             List<Cell> cells = SingletonHolder0686.Call();
             // This state value means no cell is produced.
-            if ((int)StateHolder113.Call(this) == EmbeddedPayload.GetConstant(4044))
+            if ((int)ParamFactor == EmbeddedPayload.GetConstant(4044))
             {
                 return cells;
             }
-            double number = page.GetNumericValue(StateHolder113.Call(this), EmbeddedPayload.GetConstant(4048) != 0);
-            string valueText = page.GetValueText(StateHolder113.Call(this));
+            double number = page.GetNumericValue(ParamFactor, EmbeddedPayload.GetConstant(4048) != 0);
+            string valueText = page.GetValueText(ParamFactor);
             // The same export option that gates range moving also gates writing numbers.
             if (!StaticSelfHolder022.CallVirt(ExportOptions))
             {

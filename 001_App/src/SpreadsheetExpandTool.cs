@@ -217,9 +217,9 @@ namespace App
 			}
 			// These setters run in a fixed order after success. Each one replaces one of the
 			// values that GetCells and the builders read later.
-			Marker129.Call(this, paramFactor);
+			ParamFactor = paramFactor;
 			SelectedDrawingSetter.Invoke(this, selectedDrawing);
-			Marker043.Invoke(this, hashTags);
+			HashTags = hashTags;
 			GraniteSpool.Call(this, isExpandDownline);
 			ExpansionConfigSetter.Call(this, expansionConfig);
 			return EmbeddedPayload.ReadInt32(3656) != 0;
@@ -279,8 +279,8 @@ namespace App
 			List<Cell> list = SingletonHolder0686.Call();
 			// The display text is a formula or a name built from the current command kind, drawing
 			// and hash tags.
-			string text = this.BuildDisplayText(attribute, StateHolder113.Call(this), SingletonHolder0306.Invoke(this), SourceColumnProvider.Invoke(this));
-			string tagText = attribute.GetTagText(StateHolder113.Call(this));
+			string text = this.BuildDisplayText(attribute, ParamFactor, SingletonHolder0306.Invoke(this), SourceColumnProvider.Invoke(this));
+			string tagText = attribute.GetTagText(ParamFactor);
 			// An empty text, such as for CommandKind.None, writes nothing for this shape.
 			if (SingletonHolder059.Call(text))
 			{
@@ -340,12 +340,12 @@ namespace App
 			Worksheet sheet = SingletonHolder1402.Invoke(selectedCellProject);
 			List<Cell> list = SingletonHolder0686.Call();
 			// For the command kind read here a text box yields no cells at all.
-			if ((int)StateHolder113.Call(this) == EmbeddedPayload.ReadInt32(3716))
+			if ((int)ParamFactor == EmbeddedPayload.ReadInt32(3716))
 			{
 				return list;
 			}
-			double num = castedFloorParticle.GetNumericValue(StateHolder113.Call(this), EmbeddedPayload.ReadInt32(3720) != 0);
-			string tagText = castedFloorParticle.GetTagText(StateHolder113.Call(this));
+			double num = castedFloorParticle.GetNumericValue(ParamFactor, EmbeddedPayload.ReadInt32(3720) != 0);
+			string tagText = castedFloorParticle.GetTagText(ParamFactor);
 			// Text boxes are written only when this option is on; otherwise nothing is returned
 			// for them.
 			if (!StaticSelfHolder022.Invoke(this.ExportOptions))

@@ -298,7 +298,7 @@ namespace App
 					SingletonHolder0096.Apply(this.components);
 				}
 			}
-			Holder030.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

@@ -32,7 +32,7 @@ namespace App
                 }
             }
             // The base dispose runs last, after the owned components are released.
-            Holder030.Call(this, disposing);
+            base.Dispose(disposing);
         }
 
         private System.ComponentModel.IContainer components;

@@ -36,7 +36,7 @@ namespace App
 			Worksheet worksheet = Marker037.Invoke(InstanceHolder0012.Call(this));
 			if (GroupCellMarker.Invoke(worksheet) != 0)
 			{
-				AmberPivot.Call(this);
+				base.ExecuteCore();
 				return;
 			}
 			HashSet<int> hiddenRows = InstanceHolder0516.Call();
@@ -76,7 +76,7 @@ namespace App
 			}
 			// The base unhide must come after the first pass and before the second for the
 			// comparison to hold.
-			AmberPivot.Call(this);
+			base.ExecuteCore();
 			shownRows = SingletonHolder43.Call();
 			ranges = SingletonHolder632.Invoke(SingletonHolder1366.Invoke(InstanceHolder0012.Call(this)));
 			try

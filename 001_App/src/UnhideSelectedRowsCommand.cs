@@ -37,7 +37,7 @@ namespace App
 			Worksheet worksheet = Marker037.Invoke(InstanceHolder0012.Call(this));
 			if (GroupCellMarker.Invoke(worksheet) != 0)
 			{
-				AmberPivot.Call(this);
+				base.ExecuteCore();
 				return;
 			}
 			HashSet<int> hiddenRows = InstanceHolder0516.Call();
@@ -78,7 +78,7 @@ namespace App
 			}
 			// The base command does the unhiding. It must run between the two passes so the before
 			// and after states can be compared.
-			AmberPivot.Call(this);
+			base.ExecuteCore();
 			shownRows = SingletonHolder43.Call();
 			// Second pass: a row counts as shown only if it is visible now and was recorded as
 			// hidden. Rows that were already visible are left out.
