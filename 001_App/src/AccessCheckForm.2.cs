@@ -17,7 +17,7 @@ namespace App
         protected override void OnLoad(EventArgs e)
         {
 			string caption;
-			if (!IsNew)
+			if (!IsAddNew)
 			{
 				caption = string.Format(LookupText(ResourceStrings.GetString(58196)), Entry.Name);
 			}
@@ -26,13 +26,13 @@ namespace App
 				caption = LookupText(ResourceStrings.GetString(58245));
 			}
 			this.Text = caption;
-			okButton.Text = IsNew ? LookupText(ResourceStrings.GetString(58245)) : LookupText(ResourceStrings.GetString(47685));
+			okButton.Text = IsAddNew ? LookupText(ResourceStrings.GetString(58245)) : LookupText(ResourceStrings.GetString(47685));
 			int titleHeight = titleLabel.Size.Height * EmbeddedPayload.ReadInt32(26320) / EmbeddedPayload.ReadInt32(26324);
-			if (IsNew)
+			if (IsAddNew)
 			{
-				checkErrorCheck.Visible = ShowErrorCheck;
+				checkErrorCheck.Visible = ShowCheckForError;
 				applyAllCheck.Visible = EmbeddedPayload.ReadInt32(26328) != 0;
-				lockedCheck.Visible = ShowLockedCheck;
+				lockedCheck.Visible = ShowApplyToAll;
 				middlePanel.Visible = EmbeddedPayload.ReadInt32(26332) != 0;
 				bottomPanel.Visible = EmbeddedPayload.ReadInt32(26336) != 0;
 				// The amount removed from the form equals the hidden panels plus part of the title
@@ -64,7 +64,7 @@ namespace App
 			}
 			// base.OnLoad runs after this, so the enabled state is set before any Load handlers
 			// run.
-			outputEdit.Enabled = (IsNew ? 1 : 0) == EmbeddedPayload.ReadInt32(26376);
+			outputEdit.Enabled = (IsAddNew ? 1 : 0) == EmbeddedPayload.ReadInt32(26376);
 			base.OnLoad(e);
 		}
 
@@ -77,8 +77,8 @@ namespace App
 			typeCombo.Properties.Items.AddRange(types);
 			typeCombo.EditValue = Entry.Type;
 			browseEdit.Text = Entry.Path;
-			applyAllCheck.Checked = ApplyToAll;
-			checkErrorCheck.Checked = CheckErrors;
+			applyAllCheck.Checked = IsUpdateOrgFile;
+			checkErrorCheck.Checked = IsCheckForError;
 			titleEdit.Text = Entry.Title;
 			codeTextEdit.Text = Entry.Code;
 			notesEdit.Text = Entry.Notes;

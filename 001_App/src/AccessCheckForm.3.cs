@@ -17,7 +17,7 @@ namespace App
         {
             // The output path follows the name only while Changeble is set. Otherwise edits to the
             // name leave the shown path alone.
-            if (!this.Changeble)
+            if (!this.IsAddNew)
             {
                 return;
             }
@@ -33,7 +33,7 @@ namespace App
         {
             // Browsing is allowed only when Changeble is false, which is the opposite of the gate
             // on the path and save checks.
-            if (this.Changeble)
+            if (this.IsAddNew)
             {
                 return;
             }
@@ -44,7 +44,7 @@ namespace App
             {
                 // The last selected file pre-fills the dialog only if it still exists. A missing
                 // file just opens the dialog with its default location.
-                var tmpFile = new FileInfo(this.lastSelectEntity.Path);
+                var tmpFile = new FileInfo(this.TheDrawing.Path);
                 if(tmpFile.Exists == true)
                 {
                     oFile.InitialDirectory = tmpFile.DirectoryName;
@@ -76,7 +76,7 @@ namespace App
         private void SaveSettings(object sender, EventArgs e)
         {
             // A read-only entity is never written, and the dialog result stays unset.
-            if (this.lastSelectEntity.IsReadOnly)
+            if (this.TheDrawing.IsReadOnly)
             {
                 return;
             }
@@ -91,7 +91,7 @@ namespace App
             double depth, scale, height, bottom;
             // The output path is only validated and stored when Changeble is set. Otherwise the
             // entity's existing OutputPath is kept as it is.
-            if (this.Changeble)
+            if (this.IsAddNew)
             {
                 var outputPath = this.outputEdit.Text.Trim();
                 if (string.IsNullOrEmpty(outputPath))
@@ -112,7 +112,7 @@ namespace App
                     XtraMessageBox.Show(string.Format(LookupText(ResourceStrings.GetString(52599)), outputPath), LookupText(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                this.lastSelectEntity.OutputPath = outputPath;
+                this.TheDrawing.OutputPath = outputPath;
             }
 
             // These unboxing casts assume each editor's EditValue holds a double. Any other boxed
@@ -129,24 +129,24 @@ namespace App
                 return;
             }
 
-            this.lastSelectEntity.Name = this.nameTextEdit.Text.Trim();
-            this.lastSelectEntity.Type = Localizer.ParseType(this.typeCombo.EditValue as string);
-            this.lastSelectEntity.Path = this.browseEdit.Text;
-            this.CheckErrors = this.checkErrorCheck.Checked;
-            this.ApplyToAll = this.applyAllCheck.Checked;
-            this.IsLocked = this.lockedCheck.Checked;
-            this.lastSelectEntity.Title = this.titleEdit.Text.Trim();
-            this.lastSelectEntity.Code = this.codeTextEdit.Text.Trim();
-            this.lastSelectEntity.Notes = this.notesEdit.Text;
+            this.TheDrawing.Name = this.nameTextEdit.Text.Trim();
+            this.TheDrawing.Type = Localizer.ParseType(this.typeCombo.EditValue as string);
+            this.TheDrawing.Path = this.browseEdit.Text;
+            this.IsCheckForError = this.checkErrorCheck.Checked;
+            this.IsUpdateOrgFile = this.applyAllCheck.Checked;
+            this.IsApplyToAll = this.lockedCheck.Checked;
+            this.TheDrawing.Title = this.titleEdit.Text.Trim();
+            this.TheDrawing.Code = this.codeTextEdit.Text.Trim();
+            this.TheDrawing.Notes = this.notesEdit.Text;
             // SelectedItem is assumed to be a Template. A null or different item throws when Value
             // is read.
-            this.lastSelectEntity.Format = (this.formatCombo.SelectedItem as Template).Value;
-            this.lastSelectEntity.ScaleFactor = (double)this.scaleEdit2.EditValue;
-            this.lastSelectEntity.Depth = depth;
-            this.lastSelectEntity.Scale = scale;
-            this.lastSelectEntity.Height = height;
-            this.lastSelectEntity.Bottom = bottom;
-            this.lastSelectEntity.Layout = (this.layoutCombo.SelectedItem as BulkOption).Value;
+            this.TheDrawing.Format = (this.formatCombo.SelectedItem as Template).Value;
+            this.TheDrawing.ScaleFactor = (double)this.scaleEdit2.EditValue;
+            this.TheDrawing.Depth = depth;
+            this.TheDrawing.Scale = scale;
+            this.TheDrawing.Height = height;
+            this.TheDrawing.Bottom = bottom;
+            this.TheDrawing.Layout = (this.layoutCombo.SelectedItem as BulkOption).Value;
             this.DialogResult = DialogResult.OK;
         }
 

@@ -154,23 +154,23 @@ namespace App
 
             using (ColumnSelectForm form = new ColumnSelectForm
             {
-                SheetName = colorScheme.SheetName,
-                SheetNames = sheetNames,
-                PriceUnitColumn = colorScheme.PriceUnitColumn,
-                CartonCountColumn = colorScheme.CartonCountColumn,
-                TrackingCodeColumn = colorScheme.TrackingCodeColumn,
-                SerialNumberColumn = colorScheme.SerialNumberColumn
+                ResultSheetName = colorScheme.SheetName,
+                SheetNameList = sheetNames,
+                ColsCode = colorScheme.PriceUnitColumn,
+                ColsDesc = colorScheme.CartonCountColumn,
+                ColsUnit = colorScheme.TrackingCodeColumn,
+                ColsResult = colorScheme.SerialNumberColumn
             })
             {
                 // Choosing Cancel keeps the previous sheet and column settings and leaves the
                 // highlight index untouched.
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    colorScheme.SheetName = form.SheetName;
-                    colorScheme.PriceUnitColumn = form.PriceUnitColumn;
-                    colorScheme.CartonCountColumn = form.CartonCountColumn;
-                    colorScheme.TrackingCodeColumn = form.TrackingCodeColumn;
-                    colorScheme.SerialNumberColumn = form.SerialNumberColumn;
+                    colorScheme.SheetName = form.ResultSheetName;
+                    colorScheme.PriceUnitColumn = form.ColsCode;
+                    colorScheme.CartonCountColumn = form.ColsDesc;
+                    colorScheme.TrackingCodeColumn = form.ColsUnit;
+                    colorScheme.SerialNumberColumn = form.ColsResult;
 
                     statusLabel2.Text = string.Format(Localize("Sheet: {0}  Columns: {1}, {2}, {3}, {4}"),
                         colorScheme.SheetName,

@@ -120,7 +120,7 @@ public sealed partial class MainForm : RibbonForm {
   }
 
   private void OnSaveClick(object sender, ItemClickEventArgs e) {
-    OnSaveItemClick(sender, e);
+    OnSaveClick(sender, (EventArgs)e);
   }
 
   protected override void Dispose(bool disposing) {

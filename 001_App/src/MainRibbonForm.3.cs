@@ -223,7 +223,7 @@ namespace App
             StateHolder046.SetText(this, SortCellMarker.Join(Startup.ProductTitle, ResourceStrings.GetString(159623), SingletonHolder148.GetValue(), ResourceStrings.GetString(60037)));
             UpdateStatusItem(EmbeddedPayload.ReadInt32(78020) != 0);
             // Settings are saved each time a designer is hidden.
-            SaveConfig();
+            Startup.WriteErrorReport();
         }
 
         private void StartBackgroundTask(object sender, bool flag)

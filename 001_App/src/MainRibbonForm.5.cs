@@ -18,19 +18,19 @@ namespace App
             switch (productType)
             {
                 case PageKind.Bom:
-                    mainView.KeyResolver = GetRecentFile;
-                    mainView.IndexSelector = Callbacks.Instance.GetItemValue;
-                    mainView.TextSelector = Callbacks.Instance.GetItemText;
+                    mainView.TagGenerator = GetRecentFile;
+                    mainView.ImageIndexSelector = Callbacks.Instance.GetItemValue;
+                    mainView.NameRenderer = Callbacks.Instance.GetItemText;
                     break;
                 case PageKind.Bim:
-                    mainView.KeyResolver = GetRecentFolder;
-                    mainView.IndexSelector = Callbacks.Instance.GetItemCount;
-                    mainView.TextSelector = Callbacks.Instance.GetItemName;
+                    mainView.TagGenerator = GetRecentFolder;
+                    mainView.ImageIndexSelector = Callbacks.Instance.GetItemCount;
+                    mainView.NameRenderer = Callbacks.Instance.GetItemName;
                     break;
                 case PageKind.Drawing:
-                    mainView.KeyResolver = Callbacks.Instance.WrapValue;
-                    mainView.IndexSelector = Callbacks.Instance.GetItemIndex;
-                    mainView.TextSelector = Callbacks.Instance.GetItemLabel;
+                    mainView.TagGenerator = Callbacks.Instance.WrapValue;
+                    mainView.ImageIndexSelector = Callbacks.Instance.GetItemIndex;
+                    mainView.NameRenderer = Callbacks.Instance.GetItemLabel;
                     break;
             }
             // The selectors are set before LoadGroups so the groups are read with the callbacks
@@ -168,7 +168,7 @@ namespace App
             }
             fourthChildForm.TopMost = EmbeddedPayload.ReadInt32(78580) != 0;
             // TopMost is set again on each call, before the panel is assigned and the form shown.
-            fourthChildForm.Panel = panel;
+            fourthChildForm.CurrentMLSpreadsheet = panel;
             fourthChildForm.Show();
         }
         public void ShowPreview(RecordItem record)

@@ -25,14 +25,14 @@ namespace App
 
             try
             {
-                using (BuildingDialog2 dialog = new BuildingDialog2() { Building = building })
+                using (BuildingDialog2 dialog = new BuildingDialog2() { TheBuilding = building })
                 {
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        if (dialog.Warnings.Count > 0)
+                        if (dialog.ErrorList.Count > 0)
                         {
                             StringBuilder text = new StringBuilder();
-                            foreach (string warning in dialog.Warnings)
+                            foreach (string warning in dialog.ErrorList)
                             {
                                 // Each warning is formatted into one line of a single message, so
                                 // all warnings appear in one box rather than one box each.
@@ -47,11 +47,11 @@ namespace App
                         // The timestamp and edition flag are stamped after the dialog closes with
                         // OK, so they reflect the moment of creation and the edition that created
                         // the file; the flag later decides whether a non-full edition may open it.
-                        dialog.Building.LastSaved = DateTime.Now;
-                        dialog.Building.CreatedWithFullEdition = Startup.IsFullEdition();
+                        dialog.TheBuilding.LastSaved = DateTime.Now;
+                        dialog.TheBuilding.CreatedWithFullEdition = Startup.IsFullEdition();
                         // The building is opened first and then saved through TryInitialize, which
                         // writes to the path the dialog chose.
-                        Context.OpenBuilding(dialog.FilePath, dialog.Building, true);
+                        Context.OpenBuilding(dialog.BuildingFileName, dialog.TheBuilding, true);
                         TryInitialize();
                     }
                 }

@@ -60,6 +60,11 @@ namespace App
 
     public partial class CellItem
     {
+        public static string FormatValue(double count)
+        {
+            return count.ToString("N0", System.Globalization.CultureInfo.CurrentCulture);
+        }
+
         /// <summary>
         /// The report parameter values kept with the workbook, by parameter name.
         /// </summary>
@@ -84,5 +89,13 @@ namespace App
             NodeItem group = node.Tag as NodeItem;
             return group != null ? group.Items.Count : node.Nodes.Count;
         }
+    }
+
+    public partial class Drawing2
+    {
+        /// <summary>
+        /// The drawing's type name, as chosen in its properties dialog.
+        /// </summary>
+        public string Type { get; set; } = string.Empty;
     }
 }

@@ -35,6 +35,12 @@ namespace App
         public static bool IsFree { get; set; } = EmbeddedPayload.ReadInt32(80788) != 0;
         public static int MyUserId { get; set; } = EmbeddedPayload.ReadInt32(80792);
 
+        /// <summary>
+        /// The full edition is neither the trial nor the free one, and its module is licensed for
+        /// the signed-in user (the licence check of the sign-in sets that flag).
+        /// </summary>
+        public static bool IsFullEdition() => !IsTrial && !IsFree && SessionFlags.ModuleEnabled;
+
         private static Mutex mutex = null;
 
         [STAThread]

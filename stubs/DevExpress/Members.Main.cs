@@ -61,3 +61,48 @@ namespace DevExpress.XtraEditors
         }
     }
 }
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+
+    public partial class RecentPinItem
+    {
+        public string Caption { get; set; } = "";
+        public object Tag { get; set; }
+        public bool PinButtonChecked { get; set; }
+    }
+
+    public partial class RecentStackPanel
+    {
+        public string Caption { get; set; } = "";
+        public List<RecentPinItem> Items { get; } = new List<RecentPinItem>();
+    }
+
+    public partial class RecentItemControlHitInfo
+    {
+        public RecentPinItem Item { get; internal set; }
+    }
+
+    public partial class RecentItemControl
+    {
+        /// <summary>
+        /// The stand-in lists the items of its main panel one under the other, one row each.
+        /// </summary>
+        public const int ItemHeight = 40;
+
+        public RecentStackPanel MainPanel { get; set; }
+
+        public RecentItemControlHitInfo CalcHitInfo(Point point)
+        {
+            RecentItemControlHitInfo info = new RecentItemControlHitInfo();
+            int index = point.Y / ItemHeight;
+            if (MainPanel != null && point.Y >= 0 && index < MainPanel.Items.Count)
+            {
+                info.Item = MainPanel.Items[index];
+            }
+            return info;
+        }
+    }
+}
