@@ -64,7 +64,6 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    using System.Collections.Generic;
     using System.Drawing;
 
     public partial class RecentPinItem
@@ -72,12 +71,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Caption { get; set; } = "";
         public object Tag { get; set; }
         public bool PinButtonChecked { get; set; }
-    }
-
-    public partial class RecentStackPanel
-    {
-        public string Caption { get; set; } = "";
-        public List<RecentPinItem> Items { get; } = new List<RecentPinItem>();
     }
 
     public partial class RecentItemControlHitInfo
@@ -92,15 +85,13 @@ namespace DevExpress.XtraBars.Ribbon
         /// </summary>
         public const int ItemHeight = 40;
 
-        public RecentStackPanel MainPanel { get; set; }
-
         public RecentItemControlHitInfo CalcHitInfo(Point point)
         {
             RecentItemControlHitInfo info = new RecentItemControlHitInfo();
             int index = point.Y / ItemHeight;
             if (MainPanel != null && point.Y >= 0 && index < MainPanel.Items.Count)
             {
-                info.Item = MainPanel.Items[index];
+                info.Item = MainPanel.Items[index] as RecentPinItem;
             }
             return info;
         }
