@@ -56,13 +56,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
     }
 
-    public partial class RecentPinItem
-    {
-        public object Tag { get; set; }
-
-        public bool PinButtonChecked { get; set; }
-    }
-
     public partial class RibbonQuickAccessToolbar
     {
         // The captions of the toolbar's links, in their order, as the last layout read or kept.
