@@ -82,7 +82,7 @@ namespace App
     {
       List<ColumnDef> items =
           MenuTagReader.GetTag(sender as DXMenuItem) as List<ColumnDef>;
-      EditAttributes(items);
+      EditSelectedPages(items);
     }
 
     private void OnRecordsExportClick(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace App
     private void OnShowDialogClick(object
         sender, EventArgs e)
     {
-      ImportNodes();
+      ImportFiles();
     }
 
     private void OnStartClick(object

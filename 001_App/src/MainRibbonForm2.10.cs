@@ -50,7 +50,7 @@ namespace App
             using (CalibrationEntryForm form = new CalibrationEntryForm())
             {
                 form.ShowInTaskbar = false;
-                form.Zone = zone;
+                form.TheCalibrationZone = zone;
                 bool layoutChanged = false, valuesChanged = false;
                 // Snapshot taken before the dialog so changes made through the form can be
                 // detected afterwards.
@@ -207,7 +207,7 @@ namespace App
         private void OnItemKeyDown(object sender, KeyEventArgs e)
         {
             TreeList tl = sender as TreeList;
-            HandleTreeKeyDown(tl, e);
+            HandleKeyDown(tl, e);
         }
     }
 }

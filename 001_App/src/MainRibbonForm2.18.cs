@@ -139,15 +139,15 @@ namespace App
             }
 
             TextInputForm dialog = new TextInputForm();
-            dialog.Text = string.Format(Translate(ResourceStrings.GetString(116299), EmbeddedPayload.ReadInt32(59352) != 0), entry.Name);
-            dialog.Prompt = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(59356) != 0);
-            dialog.InputText = entry.Name;
+            dialog.Text = string.Format(Translate(ResourceStrings.GetString(116299), EmbeddedPayload.ReadInt32(59352) != 0), entry.DirectoryName);
+            dialog.TextLabel = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(59356) != 0);
+            dialog.TextValue = entry.DirectoryName;
 
             using (dialog)
             {
                 // Captured before the dialog runs so that the path can still be matched against
                 // the name as it was.
-                string oldName = entry.Name;
+                string oldName = entry.DirectoryName;
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
                     return;
@@ -163,7 +163,7 @@ namespace App
 
                 // Keeps everything before the last occurrence of the old name and joins it with
                 // the typed name, so only the final segment of the path changes.
-                string newPath = Localizer.NormalizePath(string.Format(ResourceStrings.GetString(13464), oldPath.Remove(oldPath.LastIndexOf(oldName)), dialog.InputText));
+                string newPath = Localizer.NormalizePath(string.Format(ResourceStrings.GetString(13464), oldPath.Remove(oldPath.LastIndexOf(oldName)), dialog.TextValue));
                 List<NodeItem> nodes = TreeListHelper.CollectNestedNodes<NodeItem>(node);
                 // If the nested items fail validation, no item path is rewritten and the model is
                 // left untouched.

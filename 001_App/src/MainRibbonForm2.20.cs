@@ -16,7 +16,7 @@ namespace App
         {
             // True only when every row has a distinct title; an empty or single-row list also
             // gives true, since the distinct count equals the row count.
-            var names = data.Select(GetItemTitle).Distinct().Count() == data.Count;
+            var names = data.Select(DelegateCache.Instance.GetItemTitle).Distinct().Count() == data.Count;
             var menuItems = new List<DXMenuItem>();
 
             // Caption is a format string filled with two translated parts; the Visible check
@@ -62,14 +62,14 @@ namespace App
             menuItems.Add(new DXMenuItem(Translate(ResourceStrings.GetString(112932), EmbeddedPayload.ReadInt32(59596) != 0),
                 new EventHandler(HandleCommand10), SingletonHolder0954.Create(),
                 (DXMenuItemPriority)EmbeddedPayload.ReadInt32(59600))
-                { Tag = data, BeginGroup = EmbeddedPayload.ReadInt32(59604) != 0, Visible = data.Exists(IsItemVisible) });
+                { Tag = data, BeginGroup = EmbeddedPayload.ReadInt32(59604) != 0, Visible = data.Exists(DelegateCache.Instance.IsItemVisible) });
 
             // Shown when at least one row passes IsItemEnabled, again false for an empty
             // selection.
             menuItems.Add(new DXMenuItem(Translate(ResourceStrings.GetString(112965), EmbeddedPayload.ReadInt32(59608) != 0),
                 new EventHandler(HandleCommand11), SingletonHolder0044.Create(),
                 (DXMenuItemPriority)EmbeddedPayload.ReadInt32(59612))
-                { Tag = data, Visible = data.Exists(IsItemEnabled) });
+                { Tag = data, Visible = data.Exists(DelegateCache.Instance.IsItemEnabled) });
 
             // Visible only for an exact row count rather than a minimum, unlike most items here.
             menuItems.Add(new DXMenuItem(Translate(ResourceStrings.GetString(119795), EmbeddedPayload.ReadInt32(59616) != 0),

@@ -24,9 +24,9 @@ namespace App
                         items.Count);
             using (TextInputForm form = new TextInputForm
             {
-                Message = message,
-                Caption = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(60668) != 0),
-                InputText = items[EmbeddedPayload.ReadInt32(60672)].Name
+                Text = message,
+                TextLabel = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(60668) != 0),
+                TextValue = items[EmbeddedPayload.ReadInt32(60672)].Name
             })
             {
                 if (form.ShowDialog(this) == (DialogResult)EmbeddedPayload.ReadInt32(60676))
@@ -39,7 +39,7 @@ namespace App
                     foreach (PageItem item in items)
                     {
                         // Every selected item gets the same entered name.
-                        item.Name = form.InputText;
+                        item.Name = form.TextValue;
                         renamed.Add(item);
                     }
                     Model.UpdateNodes(treeList2, EmbeddedPayload.ReadInt32(60680) != 0, renamed,
@@ -63,11 +63,11 @@ namespace App
                         items.Count);
             using (TextInputForm form = new TextInputForm
             {
-                Message = message,
-                Caption = ResourceStrings.GetString(64729),
-                InputText = string.Join(string.Empty, items[EmbeddedPayload.ReadInt32(60712)].Tags),
-                AllowEmpty = EmbeddedPayload.ReadInt32(60716) != 0,
-                Validator = DelegateCache.Instance.TryOpenReport
+                Text = message,
+                TextLabel = ResourceStrings.GetString(64729),
+                TextValue = string.Join(string.Empty, items[EmbeddedPayload.ReadInt32(60712)].Tags),
+                TextAllowEmpty = EmbeddedPayload.ReadInt32(60716) != 0,
+                CheckTextFunc = DelegateCache.Instance.TryOpenReport
             })
             {
                 if (form.ShowDialog(this) == (DialogResult)EmbeddedPayload.ReadInt32(60720))
@@ -76,7 +76,7 @@ namespace App
                     string error;
                     // A parse failure shows the error and returns before any item is touched, so a
                     // bad input leaves every tag list as it was.
-                    if (!PageItem.TryParseTags(form.InputText, out tags, out error))
+                    if (!PageItem.TryParseTags(form.TextValue, out tags, out error))
                     {
                         MessageBox.Show(error, Translate(ResourceStrings.GetString(47827), EmbeddedPayload.ReadInt32(60724) != 0),
                             (MessageBoxButtons)EmbeddedPayload.ReadInt32(60728), (MessageBoxIcon)EmbeddedPayload.ReadInt32(60732));
@@ -162,8 +162,8 @@ namespace App
                 return;
             using (ImportForm form = new ImportForm
             {
-                Item = item,
-                EditMode = EmbeddedPayload.ReadInt32(60812) != 0
+                TheDxItem = item,
+                IsAddNew = EmbeddedPayload.ReadInt32(60812) != 0
             })
             {
                 // The copy and the state are taken before the dialog runs, so they describe the

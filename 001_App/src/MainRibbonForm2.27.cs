@@ -237,13 +237,13 @@ namespace App
             List<Drawing2> items = TreeListHelper.CollectNodesOfType<Drawing2>(treeList);
             if (items.Count == 1)
             {
-                TryUpdateItem(items[0]);
+                EditEntry(items[0]);
             }
         }
 
         private void OnThirdItemClick(object sender, ItemClickEventArgs e)
         {
-            ProcessAllItems();
+            ReloadAllPages();
         }
 
         private void OnFourthItemClick(object sender, ItemClickEventArgs e)
@@ -253,7 +253,7 @@ namespace App
 
         private void OnFifthItemClick(object sender, ItemClickEventArgs e)
         {
-            SyncItemNames();
+            RebuildTrees();
         }
 
         private void OnResetItemClick(object sender, ItemClickEventArgs e)
@@ -287,7 +287,7 @@ namespace App
 
         private void OnSixthItemClick(object sender, ItemClickEventArgs e)
         {
-            ImportNodes();
+            ImportFiles();
         }
 
         private void OnSeventhItemClick(object sender, ItemClickEventArgs e)

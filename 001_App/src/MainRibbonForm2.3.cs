@@ -125,22 +125,22 @@ namespace App
 		{
 			NodeUpdateContext worker = new NodeUpdateContext
 			{
-				Args = args,
+				Item = args,
 				Owner = this,
 				Sender = sender
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.AddItems));
 		}
 
 		private void BeginSaveAsync(object sender, ItemInfo args)
 		{
 			NodeRefreshContext worker = new NodeRefreshContext
 			{
-				Args = args,
+				Item = args,
 				Owner = this,
 				Sender = sender
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.RemoveItems));
 		}
 
 		private void BeginImportAsync(object sender, ItemInfo args)
@@ -148,9 +148,9 @@ namespace App
 			ImportWorker worker = new ImportWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.CountNodes));
 		}
 
 		private void BeginExportAsync(object sender, ItemRef args)
@@ -158,9 +158,9 @@ namespace App
 			ExportWorker worker = new ExportWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.CountNodes));
 		}
 
 		private void BeginDeleteAsync(object sender, ItemInfo args)
@@ -168,9 +168,9 @@ namespace App
 			DeleteWorker worker = new DeleteWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.UpdateItems));
 		}
 
 		private void BeginMoveAsync(object sender, ItemInfo args)
@@ -178,9 +178,9 @@ namespace App
 			MoveWorker worker = new MoveWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.FocusItemNode));
 		}
 
 		private void ActivatePageSafely(object sender, Drawing2 page)

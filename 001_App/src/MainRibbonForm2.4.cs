@@ -155,7 +155,7 @@ namespace App
                 }
                 // Accepts the drag if at least one file is supported; the drop handler filters the
                 // list again with IsImportableFile.
-                if (!files.ToList().Exists(IsSupportedFile))
+                if (!files.ToList().Exists(DelegateCache.Instance.IsSupported))
                 {
                     e.Effect = (DragDropEffects)EmbeddedPayload.ReadInt32(55740);
                     return;
@@ -171,7 +171,7 @@ namespace App
             if (e.Data.GetDataPresent(DataFormats.FileDrop) && e.Data.GetData(DataFormats.FileDrop) is string[] files)
             {
                 // Only importable files are passed on; if none remain the drop does nothing.
-                string[] accepted = files.Where(IsImportableFile).ToArray();
+                string[] accepted = files.Where(DelegateCache.Instance.IsSupported).ToArray();
                 if (accepted.Length != 0)
                 {
                     // The hit test uses treeList's client coordinates, so the result assumes the

@@ -327,7 +327,7 @@ namespace App
         {
             Drawing2 documentation = MenuTagReader.GetTag(sender as DXMenuItem)
                 as Drawing2;
-            BulkEditSelected(documentation);
+            EditEntry(documentation);
         }
 
 
@@ -347,7 +347,7 @@ namespace App
         {
             Drawing2 documentation = MenuTagReader.GetTag(sender as DXMenuItem)
                 as Drawing2;
-            TryUpdateItem(documentation);
+            EditEntry(documentation);
         }
 
         private void OnCopyPathClick(object sender, EventArgs e)

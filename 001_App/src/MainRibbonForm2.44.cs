@@ -8,18 +8,18 @@ namespace App {
             internal void AddItems() {
                 // The item is added when either check passes, so a supported sender is enough even
                 // if the item's own check fails.
-                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6) || c7251a58572b65755226406c98ca26bd4.IsSupportedControl(c932e7c969adc51878fc97fdf378a6a46)) {
-                    c7251a58572b65755226406c98ca26bd4.AddMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6));
+                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item) || Owner.IsSupportedControl(Sender)) {
+                    Owner.AddMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item));
                 }
                 // The tree state is set whether or not anything was added, so it is reset on every
                 // call.
-                c7251a58572b65755226406c98ca26bd4.SetTreeState(EmbeddedPayload.ReadInt32(107808) != 0, EmbeddedPayload.ReadInt32(107812) != 0, EmbeddedPayload.ReadInt32(107816) != 0);
-                if (c7251a58572b65755226406c98ca26bd4.HasSecondaryTree) {
+                Owner.SetTreeState(EmbeddedPayload.ReadInt32(107808) != 0, EmbeddedPayload.ReadInt32(107812) != 0, EmbeddedPayload.ReadInt32(107816) != 0);
+                if (Owner.HasSecondaryTree) {
                     // Node counts are refreshed only when the grouped count is strictly above the
                     // stored threshold. A count equal to the threshold leaves the counts as they
                     // are.
-                    if (TreeListHelper.CountGroupedProfiles(c7251a58572b65755226406c98ca26bd4.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(c786660293b89b459ea979ea24c4d9ca6)) > EmbeddedPayload.ReadInt32(107820)) {
-                        c7251a58572b65755226406c98ca26bd4.UpdateNodeCounts();
+                    if (TreeListHelper.CountGroupedProfiles(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107820)) {
+                        Owner.UpdateNodeCounts();
                     }
                 }
             }
@@ -108,21 +108,21 @@ namespace App {
         private sealed class AddFilter {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
             }
         }
 
         private sealed class ItemMatchCheck {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
             }
         }
 
         private sealed class ItemMatchTest {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.cab3f0e1f99b40777274314c8c21d0779, Cell.c8002c0c7326cb0826179ffe51d06b4c9);
+                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
             }
         }
 
@@ -138,7 +138,7 @@ namespace App {
                 NameMatchPredicate predicate = new NameMatchPredicate();
                 predicate.Row = row;
                 // The || skips the key comparison when Key is null.
-                if (Key == null || StringEquality.c70fc87078425622d23bc7c76b1121b23(predicate.Row.cab3f0e1f99b40777274314c8c21d0779, Key)) {
+                if (Key == null || StringEquality.c70fc87078425622d23bc7c76b1121b23(predicate.Row.DrawingKey, Key)) {
                     if (Names != null) {
                         if (DuneRack.c5ea946ce2a328b351bf34f51cb276f9d(Names) != 0) {
                             return StaticSelfHolder020.c5ea946ce2a328b351bf34f51cb276f9d(Names, new Predicate<string>(predicate.Matches));
@@ -159,7 +159,7 @@ namespace App {
         private sealed class NameMatchPredicate {
             public DataRow Row;
             internal bool Matches(string name) {
-                return InstanceHolder0933.c5ea946ce2a328b351bf34f51cb276f9d(Row.c4ea84e3922d387b4481ceeb7aaa9818c, name);
+                return InstanceHolder0933.c5ea946ce2a328b351bf34f51cb276f9d(Row.Tags, name);
             }
         }
     }

@@ -159,7 +159,7 @@ namespace App
       internal void UpdateTitle() => this.Form.ShowStatusMessage(this.Index > EmbeddedPayload.ReadInt32(108112) ? InstanceHolder1312.Call(ResourceStrings.GetString(235367), (object) this.Index) : string.Empty);
     }
 
-    private sealed class ReloadContext
+    private sealed partial class ReloadContext
     {
       public MainRibbonForm2 Form;
       public List<DataRow> Files;
@@ -207,7 +207,7 @@ namespace App
       internal void ApplyVisible() => this.Form.ApplyTitleVisibility(this.Sender, new bool?(this.Visible));
     }
 
-    private sealed class DocumentHolder
+    private sealed partial class DocumentHolder
     {
       public MainRibbonForm2 Form;
       public DocumentType Document;

@@ -37,12 +37,12 @@ namespace App
             using (var form = new TextInputForm())
             {
                 form.Text = string.Format(Translate(ResourceStrings.GetString(115556), false), item.Name);
-                form.Prompt = Translate(ResourceStrings.GetString(78398), false);
-                form.Value = item.Name;
+                form.TextLabel = Translate(ResourceStrings.GetString(78398), false);
+                form.TextValue = item.Name;
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     // The new name is taken as typed, with no check for empty or duplicate names.
-                    item.Name = form.Value;
+                    item.Name = form.TextValue;
                     Model.RefreshTree(treeList, item, false, false, false, false, false);
                 }
             }
@@ -95,8 +95,8 @@ namespace App
                 using (var form = new TreeSelectionForm())
                 {
                     form.Text = Translate(ResourceStrings.GetString(115782), false);
-                    form.Prompt = Translate(ResourceStrings.GetString(64449), false);
-                    form.DataSource = candidates;
+                    form.HeaderText = Translate(ResourceStrings.GetString(64449), false);
+                    form.BindingList = candidates;
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
                         if (form.CheckedItems.Count > 0)

@@ -19,8 +19,8 @@ namespace App
             using (TreeSelectionForm form = new TreeSelectionForm())
             {
                 form.Text = Translate(ResourceStrings.GetString(116181), EmbeddedPayload.ReadInt32(56964) != 0);
-                form.Description = Translate(ResourceStrings.GetString(64449), EmbeddedPayload.ReadInt32(56968) != 0);
-                form.Items = sorted;
+                form.HeaderText = Translate(ResourceStrings.GetString(64449), EmbeddedPayload.ReadInt32(56968) != 0);
+                form.BindingList = sorted;
 
                 if ((int)form.ShowDialog(this) == EmbeddedPayload.ReadInt32(56972))
                 {
@@ -107,11 +107,11 @@ namespace App
 
             using (TextInputForm form = new TextInputForm())
             {
-                form.Text = string.Format(Translate(ResourceStrings.GetString(116299), EmbeddedPayload.ReadInt32(57016) != 0), folder.Name);
-                form.Prompt = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(57020) != 0);
-                form.InputText = folder.Name;
+                form.Text = string.Format(Translate(ResourceStrings.GetString(116299), EmbeddedPayload.ReadInt32(57016) != 0), folder.DirectoryName);
+                form.TextLabel = Translate(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(57020) != 0);
+                form.TextValue = folder.DirectoryName;
 
-                string oldName = folder.Name;
+                string oldName = folder.DirectoryName;
                 if ((int)form.ShowDialog(this) == EmbeddedPayload.ReadInt32(57024))
                 {
                     string oldPath = TreeListHelper.GetNodePath(node);
@@ -126,7 +126,7 @@ namespace App
                     string newPath = Localizer.NormalizePath(string.Format(
                         ResourceStrings.GetString(13464),
                         oldPath.Substring(0, oldPath.LastIndexOf(oldName)),
-                        form.InputText));
+                        form.TextValue));
 
                     // Every drawing below the folder is checked before any path changes, so a
                     // single locked item cancels the whole rename and nothing is half renamed.

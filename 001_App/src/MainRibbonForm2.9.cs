@@ -212,7 +212,7 @@ namespace App
             // 1; with zones 1, 4 and 2 the new zone gets 5. Gaps are never reused.
             int maxId = report.Zones.Count() > 0 ? report.Zones.Max(z => z.Id) : 0;
             var zone = new CalibrationZone() { Id = maxId + 1 };
-            using (var entryForm = new CalibrationEntryForm() { IsNew = true, Zone = zone })
+            using (var entryForm = new CalibrationEntryForm() { IsAddNew = true, TheCalibrationZone = zone })
             {
                 if (entryForm.ShowDialog(this) != DialogResult.OK)
                     return;
@@ -231,13 +231,13 @@ namespace App
             using (var inputForm = new TextInputForm())
             {
                 inputForm.Text = string.Format(Translate(ResourceStrings.GetString(116510), false), zone.Name);
-                inputForm.Prompt = Translate(ResourceStrings.GetString(78398), false);
-                inputForm.Value = zone.Name;
+                inputForm.TextLabel = Translate(ResourceStrings.GetString(78398), false);
+                inputForm.TextValue = zone.Name;
                 if (inputForm.ShowDialog(this) != DialogResult.OK)
                     return;
                 // The new name is stored on the zone before UpdateZone runs, and only when the
                 // dialog returns OK.
-                zone.Name = inputForm.Value;
+                zone.Name = inputForm.TextValue;
                 Model.UpdateZone(outlineTree, report, zone, false, false);
             }
         }

@@ -1,11 +1,9 @@
 // The drawing window names the action kind of its view-state handler BarItemStyle.
 global using BarItemStyle = App.ActionKind;
 
-using System.Collections;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -13,18 +11,6 @@ namespace App
 {
     // Members the main windows (MainRibbonForm, MainRibbonForm2, MainForm2) use on the program's
     // own types.
-
-    public static partial class PathFinder
-    {
-        /// <summary>
-        /// The report rows of a workbook, read from the spreadsheet that shows it (or from a pooled
-        /// one the workbook is loaded into when none is given).
-        /// </summary>
-        public static IList GetRows(RecordItem record, SpreadsheetControl spreadsheetControl)
-        {
-            return ReadReportRows(record, record.Cell, spreadsheetControl);
-        }
-    }
 
     public sealed partial class TreeListHelper
     {
@@ -98,4 +84,26 @@ namespace App
         /// </summary>
         public string Type { get; set; } = string.Empty;
     }
+
+    public partial class Localizer
+    {
+        /// <summary>
+        /// The signed-in user, or the system user before sign-in.
+        /// </summary>
+        public static string CurrentUser
+        {
+            get { return string.IsNullOrEmpty(AppConstants.UserId) ? System.Environment.UserName : AppConstants.UserId; }
+        }
+
+        /// <summary>
+        /// Adds a group to the open project; the drawing window shows it.
+        /// </summary>
+        public void AddNode(object tree, NodeItem group)
+        {
+            NodeTable[group.Key] = group;
+            IsModified = true;
+            NodeDropped?.Invoke(tree, group);
+        }
+    }
 }
+
