@@ -186,8 +186,8 @@ namespace App
                 using (MailDraft mail = new MailDraft
                 {
                     Text = GetLabelName(ResourceStrings.GetString(181121)),
-                    Recipient = address,
-                    Body = GetLabelName(ResourceStrings.GetString(181176))
+                    Url = address,
+                    LoadingTitle = GetLabelName(ResourceStrings.GetString(181176))
                 })
                 {
                     mail.ShowDialog();

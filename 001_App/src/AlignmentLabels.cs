@@ -2,6 +2,7 @@ namespace App
 {
     using System.IO;
     using Newtonsoft.Json;
+    using Communicator;
 
     /// <summary>
     /// The user's program settings (Startup.AppConfig), kept as JSON in a file. The code reaches

@@ -205,7 +205,7 @@ namespace App
                     {
                         splashScreenController.TryInitializeSplash();
                         splashScreenController.SendLogMessage(Localize(ResourceStrings.GetString(87089), true));
-                        PathFinder.LoadSpreadsheet(message, spreadsheetControl);
+                        PathFinder.Load(message, spreadsheetControl);
                     }
                     // The control is shown before the finally block releases its handle.
                     InstanceHolder0302.ShowDocument(spreadsheetControl, this);

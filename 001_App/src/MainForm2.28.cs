@@ -312,7 +312,7 @@ namespace App
 				{
 					return (EmbeddedPayload.ReadInt32((107496)));
 				}
-				return SingletonHolder0512.Invoke((InstanceHolder032.Invoke(node) as global::App.NodeItem).Data);
+				return SingletonHolder0512.Invoke((InstanceHolder032.Invoke(node) as global::App.NodeItem).Items);
 			}
 
 			internal global::App.EntryCode GetNodeTag(global::App.NodeItem node)

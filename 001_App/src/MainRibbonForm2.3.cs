@@ -212,14 +212,14 @@ namespace App
 		private void AddMatchingItems(IList<PageItem> items)
 		{
 			AddFilter filter = new AddFilter();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				cdocsHelper.AddItems(i);
 				return;
@@ -230,14 +230,14 @@ namespace App
 		private void RemoveMatchingItems(IList<PageItem> items)
 		{
 			ItemMatchCheck filter = new ItemMatchCheck();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				cdocsHelper.RemoveItems(i);
 				return;
@@ -248,14 +248,14 @@ namespace App
 		private void UpdateMatchingItems(IList<PageItem> items, bool replace = false)
 		{
 			ItemMatchTest filter = new ItemMatchTest();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				// Replace mode removes and then re-adds the same filtered list; the order matters
 				// so the view never holds duplicates.
@@ -332,7 +332,7 @@ namespace App
 		private TreeListNode AddNode(TreeListNode node, string caption = null, string path = null)
 		{
 			NameListFilter filter = new NameListFilter();
-			filter.Caption = caption;
+			filter.Key = caption;
 			// Re-entry guard: while isReordering is set, a nested AddNode (raised by the selection
 			// or check changes below) returns the node unchanged instead of reordering again.
 			if (this.isReordering)
@@ -346,14 +346,14 @@ namespace App
 				NodeItem cattachment = InstanceHolder032.Call(node) as NodeItem;
 				// A null or unparsable path clears Target, so the filter is not tied to a parsed
 				// target.
-				if (path == null || !PageItem.TryParse(path, out filter.Target, out cnom))
+				if (path == null || !PageItem.TryParse(path, out filter.Names, out cnom))
 				{
-					filter.Target = null;
+					filter.Names = null;
 				}
 				PageItem cusrT = StateHolder037.Call(cattachment.Items, new Predicate<PageItem>(filter.Matches));
 				// An explicit caption wins over the matched item's name; if both are null, name
 				// stays null.
-				string name = filter.Caption ?? cusrT?.Name;
+				string name = filter.Key ?? cusrT?.Name;
 				string corgName = name;
 				Drawing2 page;
 				// Leaves the selection untouched when the name resolves to a model page that has

@@ -381,10 +381,10 @@ namespace App {
 		  object sender,
 		  DevExpress.XtraBars.ItemClickEventArgs args) {
 			InstanceHolder1263.Show(
-			  this.Translate(
+			  Translate(
 				ResourceStrings.GetString(15682),
 				EmbeddedPayload.ReadInt32(62360) != 0),
-			  this.Translate(
+			  Translate(
 				ResourceStrings.GetString(11312),
 				EmbeddedPayload.ReadInt32(62364) != 0),
 			  (MessageBoxButtons)EmbeddedPayload.ReadInt32(62368),
@@ -395,10 +395,10 @@ namespace App {
 		  object sender,
 		  DevExpress.XtraBars.ItemClickEventArgs args) {
 			DialogResult result = InstanceHolder1263.Show(
-			  this.Translate(
+			  Translate(
 				ResourceStrings.GetString(15682),
 				EmbeddedPayload.ReadInt32(62376) != 0),
-			  this.Translate(
+			  Translate(
 				ResourceStrings.GetString(11312),
 				EmbeddedPayload.ReadInt32(62380) != 0),
 			  (MessageBoxButtons)EmbeddedPayload.ReadInt32(62384),
@@ -433,12 +433,12 @@ namespace App {
 			DevExpress.XtraBars.BarButtonItem button = this.selectionButton;
 			string caption;
 			if (wrapText) {
-				caption = this.Translate(
+				caption = Translate(
 				  ResourceStrings.GetString(121727),
 				  EmbeddedPayload.ReadInt32(62412) != 0);
 			}
 			else
-				caption = this.Translate(
+				caption = Translate(
 				  ResourceStrings.GetString(121758),
 				  EmbeddedPayload.ReadInt32(62416) != 0);
 
@@ -446,10 +446,10 @@ namespace App {
 			InstanceHolder1114.SetCaption(
 			  this.helpSearchButton,
 			  !fitWidth
-				? this.Translate(
+				? Translate(
 				  ResourceStrings.GetString(121822),
 				  EmbeddedPayload.ReadInt32(62424) != 0)
-				: this.Translate(
+				: Translate(
 				  ResourceStrings.GetString(121789), EmbeddedPayload.ReadInt32(62420) != 0));
 			this.ActiveView?.ApplyWrapText(
 			  wrapText);

@@ -214,8 +214,8 @@ namespace App
             {
                 if (this.activeNode != null)
                 {
-                    this.activeNode.MoveTo(point);
-                    this.activeNode.SetActive(0!=0);
+                    this.activeNode.MouseWCoordinate = point;
+                    this.activeNode.IsFromSnapPoint = 0!=0;
                 }
             }
         }

@@ -49,19 +49,19 @@ namespace App
             using (TextInputDialog2 dialog = new TextInputDialog2
             {
                 Text = Translate(ResourceStrings.GetString(150731), EmbeddedPayload.ReadInt32(67252) != 0),
-                FirstLabel = Translate(ResourceStrings.GetString(150957), EmbeddedPayload.ReadInt32(67256) != 0),
-                FirstValue = maxValue + EmbeddedPayload.ReadInt32(67260),
-                FirstEnabled = EmbeddedPayload.ReadInt32(67264) != 0,
-                SecondLabel = Translate(ResourceStrings.GetString(150978), EmbeddedPayload.ReadInt32(67268) != 0),
-                SecondValue = maxValue + EmbeddedPayload.ReadInt32(67272),
-                SecondEnabled = EmbeddedPayload.ReadInt32(67276) != 0,
-                ValueFormat = ResourceStrings.GetString(52936)
+                TextLabel = Translate(ResourceStrings.GetString(150957), EmbeddedPayload.ReadInt32(67256) != 0),
+                DoubleValue = maxValue + EmbeddedPayload.ReadInt32(67260),
+                IsNumeric = EmbeddedPayload.ReadInt32(67264) != 0,
+                TextLabel2 = Translate(ResourceStrings.GetString(150978), EmbeddedPayload.ReadInt32(67268) != 0),
+                DoubleValue2 = maxValue + EmbeddedPayload.ReadInt32(67272),
+                IsNumeric2 = EmbeddedPayload.ReadInt32(67276) != 0,
+                NumberMask = ResourceStrings.GetString(52936)
             })
             {
                 if ((int)dialog.ShowDialog() == EmbeddedPayload.ReadInt32(67280))
                 {
-                    double firstValue = dialog.FirstValue;
-                    double secondValue = dialog.SecondValue;
+                    double firstValue = dialog.DoubleValue;
+                    double secondValue = dialog.DoubleValue2;
                     // Typed values are rounded before the offset is removed, so fractional input
                     // lands on whole view coordinates.
                     int x = (int)(Math.Round(firstValue) - EmbeddedPayload.ReadDouble(67284));
@@ -199,7 +199,7 @@ namespace App
             activeNode = new SnapState
             {
                 Items = new List<PageItem>(),
-                Origin = origin
+                MouseWCoordinate = origin
             };
             foreach (PageItem entry in items)
             {

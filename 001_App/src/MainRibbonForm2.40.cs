@@ -16,7 +16,7 @@ namespace App
             {
                 // When the active node has exactly two selected values, they are used as the
                 // target coordinates and the clicked location is ignored.
-                if (activeNode != null && activeNode.IsActive && selectedValues != null && selectedValues.Count == 2)
+                if (activeNode != null && activeNode.IsFromSnapPoint && selectedValues != null && selectedValues.Count == 2)
                 {
                     RecalculateRows(new DataPoint(selectedValues[0], selectedValues[1], 0.0));
                     return;
@@ -37,7 +37,7 @@ namespace App
             NodeItem node = view.CurrentNode;
             // Every point moves by the same delta from this start point, so the shape keeps its
             // layout.
-            DataPoint start = activeNode.StartPoint;
+            DataPoint start = activeNode.MouseWCoordinate;
             foreach (PageItem item in activeNode.Items)
             {
                 // Items that belong to a node other than the current one, or any item when there
@@ -143,19 +143,19 @@ namespace App
             string unitName = KeyWrapper.GetUnitName(Model.Settings.Unit);
             using (TextInputDialog2 dialog = new TextInputDialog2
             {
-                Message = message,
-                Label1 = string.Format(Translate(ResourceStrings.GetString(151310), false), ResourceStrings.GetString(151333), unitName),
-                ShowValue1 = true,
-                Value1 = 0.0,
-                Label2 = string.Format(Translate(ResourceStrings.GetString(151310), false), ResourceStrings.GetString(151336), unitName),
-                ShowValue2 = true,
-                Value2 = 0.0
+                Text = message,
+                TextLabel = string.Format(Translate(ResourceStrings.GetString(151310), false), ResourceStrings.GetString(151333), unitName),
+                IsNumeric = true,
+                DoubleValue = 0.0,
+                TextLabel2 = string.Format(Translate(ResourceStrings.GetString(151310), false), ResourceStrings.GetString(151336), unitName),
+                IsNumeric2 = true,
+                DoubleValue2 = 0.0
             })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    double offsetX = dialog.Value1;
-                    double offsetY = dialog.Value2;
+                    double offsetX = dialog.DoubleValue;
+                    double offsetY = dialog.DoubleValue2;
                     ChangeHandler view = ActiveView;
                     if (view != null)
                     {

@@ -74,7 +74,7 @@ namespace App
                             // The item is taken at a fixed configured position in the collected
                             // list, so the count check above must come first to keep the index in
                             // range.
-                            TryUpdateItem(HarborRack.GetAt(b, EmbeddedPayload.ReadInt32(55856)));
+                            EditEntry(HarborRack.GetAt(b, EmbeddedPayload.ReadInt32(55856)));
                         }
                     }
                     else if (offset == 4)

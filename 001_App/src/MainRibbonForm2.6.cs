@@ -126,7 +126,7 @@ namespace App
                 : EmbeddedPayload.ReadInt32(56132));
             // Info is cleared before the refresh so the tree rebuilds this node from its new kind
             // rather than from cached details.
-            context.Node.Info = null;
+            context.Node.Details = null;
             Model.RefreshTree(treeList, context.Node,
                 EmbeddedPayload.ReadInt32(56140) != 0,
                 EmbeddedPayload.ReadInt32(56144) != 0,
@@ -317,7 +317,7 @@ namespace App
                 else if (FlagChecker.AreEqual(extension, ResourceStrings.GetString(114928))
                     || FlagChecker.AreEqual(extension, ResourceStrings.GetString(114937)))
                 {
-                    OpenPageTree(path, isLast, ref target);
+                    OpenPage(path, isLast, ref target);
                 }
                 else
                 {

@@ -80,6 +80,28 @@ namespace App
             get { return modeRadio.EditValue is bool allItems && allItems; }
         }
 
+        /// <summary>
+        /// Adds a drawing file (or an image) as one drawing after its properties are entered.
+        /// </summary>
+        private void OpenPage(string sourceName, bool markLast, ref string group)
+        {
+            Drawing2 item = new Drawing2();
+            item.Key = Guid.NewGuid().ToString();
+            item.Source = sourceName;
+            item.Caption = System.IO.Path.GetFileNameWithoutExtension(sourceName);
+            using (AccessCheckForm form = new AccessCheckForm())
+            {
+                form.IsAddNew = true;
+                form.TheDrawing = item;
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            Model.AddNode(treeList, item, group, markLast);
+            group = item.ParentName;
+        }
+
         private void ExecutePrimaryAction()
         {
             ActiveView?.Execute(this);

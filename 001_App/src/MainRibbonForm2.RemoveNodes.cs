@@ -23,7 +23,7 @@ namespace App
             if (filter.NodesByName.Count == 0)
                 return;
 
-            filter.ExpectedParent = items[EmbeddedPayload.ReadInt32(59972)].Node.Parent;
+            filter.ExpectedParent = items[EmbeddedPayload.ReadInt32(59972)].Parent;
             filter.ExpectedKind = items[EmbeddedPayload.ReadInt32(59976)].Node.Kind;
             // If any parent matches the expected parent and kind, an error is shown and nothing
             // changes.

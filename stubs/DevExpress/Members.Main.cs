@@ -97,3 +97,27 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+    using DevExpress.Utils;
+
+    public partial class XtraForm
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public Image BackgroundImageStore
+        {
+            get => BackgroundImage;
+            set => BackgroundImage = value;
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get => BackgroundImageLayout;
+            set => BackgroundImageLayout = value;
+        }
+    }
+}
