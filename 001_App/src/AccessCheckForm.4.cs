@@ -11,7 +11,7 @@ namespace App
         /// </summary>
         private bool IsDocumentKind(Template template)
         {
-            return DocumentKindResolver.GetKind(template) == InstanceHolder0544.GetInstance(this).DocumentKind;
+            return DocumentKindResolver.GetKind(template) == InstanceHolder0544.GetInstance(this).Format;
         }
         
         /// <summary>
@@ -19,7 +19,7 @@ namespace App
         /// </summary>
         private bool IsReportKind(BulkOption item)
         {
-            return LayoutReader.GetKind(item) == InstanceHolder0544.GetInstance(this).ReportKind;
+            return LayoutReader.GetKind(item) == InstanceHolder0544.GetInstance(this).Layout;
         }
     }
 }

@@ -65,7 +65,7 @@ namespace App
                 {
                     isInitialized = value;
                     EntryRoot entry = SingletonHolder0525.GetHost(this).Entry;
-                    PriceService service = (PriceService)SingletonHolder0525.GetHost(this).Service;
+                    PriceService service = (PriceService)SingletonHolder0525.GetHost(this).Document;
                     Text = string.Format(Localize(ResourceStrings.GetString(46381)), entry.FileName, service.Name) + (isInitialized ? ResourceStrings.GetString(13372) : string.Empty);
                 }
             }
@@ -180,7 +180,7 @@ namespace App
             {
                 throw new InvalidOperationException(ResourceStrings.GetString(46579));
             }
-            PriceService service = (PriceService)SingletonHolder0525.GetHost(this).Service;
+            PriceService service = (PriceService)SingletonHolder0525.GetHost(this).Document;
             if (!SingletonHolder0525.GetHost(this).IsEditable)
             {
                 footerPanel.Enabled = false;
@@ -212,7 +212,7 @@ namespace App
                 {
                     splash.TryInitializeSplash();
                     splash.SendLogMessage(string.Format(Localize(ResourceStrings.GetString(46706)), entry.FileName, service.Name));
-                    SingletonHolder0525.GetHost(this).LoadSpreadsheet(spreadsheet, (DocumentModel)colorScheme);
+                    SingletonHolder0525.GetHost(this).LoadDocument(spreadsheet, (DocumentModel)colorScheme);
                     // Set only after LoadSpreadsheet returns, so the finally block reveals the
                     // panels just when the workbook actually loaded.
                     loaded = true;

@@ -87,7 +87,7 @@ public sealed partial class MainForm : RibbonForm {
       #pragma warning restore
       // Any exception from reading is shown with the sheet name and error text instead of leaving
       // this method, so the click handler never sees it.
-      DocumentMessage documentMessage = SingletonHolder0525.Call(this).ReadDocument(spreadsheet, (DocumentModel)colorScheme);
+      DocumentMessage documentMessage = SingletonHolder0525.Call(this).LoadDocument(spreadsheet, (DocumentModel)colorScheme);
       // The result is kept even when it is not price data; the return value reports whether a
       // usable result arrived.
       SingletonHolder0653.Call(this, workbook = (object)documentMessage as PriceWorkingData);

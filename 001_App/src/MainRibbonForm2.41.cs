@@ -34,7 +34,7 @@ namespace App
 				double height = (useAverages ? items.Average(new Func<PageItem, double>(DelegateCache.Instance.AverageNodeWidth)) : defaults.Height);
 				// Captions are captured by name before resizing, so ApplyFilter receives the
 				// values as they were before the resize.
-				Dictionary<string, string> captions = items.ToDictionary(new Func<PageItem, string>(DelegateCache.Instance.GetNodeName), new Func<PageItem, string>(DelegateCache.Instance.GetNodeCaption));
+				Dictionary<string, string> captions = items.ToDictionary(new Func<PageItem, string>(DelegateCache.Instance.GetNodeName), new Func<PageItem, string>(DelegateCache.Instance.GetItemCaption));
 				// Only the items the view reports as changed are refreshed and filtered; when none
 				// changed, the tree is left untouched.
 				List<PageItem> changed = view.Resize(items, SizeFactory.Call(width, height, EmbeddedPayload.ReadDouble(67644)), applyAll);

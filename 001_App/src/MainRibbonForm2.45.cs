@@ -20,7 +20,7 @@ internal int GetTreeNodeValue(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 {
  // A node whose bound object is not a ColumnDef gets a fixed fallback value instead of a null
  // dereference on the cast.
- if (!(InstanceHolder032.Invoke(node) is ColumnDef)) { return EmbeddedPayload.ReadInt32(107876); }  return SingletonHolder0512.Invoke((InstanceHolder032.Invoke(node) as ColumnDef).Value); 
+ if (!(InstanceHolder032.Invoke(node) is ColumnDef)) { return EmbeddedPayload.ReadInt32(107876); }  return SingletonHolder0512.Invoke((InstanceHolder032.Invoke(node) as ColumnDef).Items); 
 }
 internal string GetItemTitle(DataRow row)
 {
