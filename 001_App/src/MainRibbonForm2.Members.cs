@@ -206,19 +206,19 @@ namespace App
 
         private void HandleCommand34(object sender, EventArgs e)
         {
-            List<PageItem> items = MenuTagReader.Invoke(sender as DXMenuItem) as List<PageItem>;
+            List<PageItem> items = (sender as DXMenuItem).Tag as List<PageItem>;
             ExportRows(items, (CommandKind)EmbeddedPayload.ReadInt32(68168));
         }
 
         private void HandleCommand35(object sender, EventArgs e)
         {
-            List<PageItem> items = MenuTagReader.Invoke(sender as DXMenuItem) as List<PageItem>;
+            List<PageItem> items = (sender as DXMenuItem).Tag as List<PageItem>;
             ExportRows(items, (CommandKind)EmbeddedPayload.ReadInt32(68172));
         }
 
         private void HandleCommand36(object sender, EventArgs e)
         {
-            List<PageItem> items = MenuTagReader.Invoke(sender as DXMenuItem) as List<PageItem>;
+            List<PageItem> items = (sender as DXMenuItem).Tag as List<PageItem>;
             ExportRows(items, (CommandKind)EmbeddedPayload.ReadInt32(68176));
         }
 
