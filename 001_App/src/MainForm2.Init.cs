@@ -383,6 +383,13 @@ namespace App
             clipboardState.CellEdited += new System.EventHandler<DevExpress.Spreadsheet.CellRange>(OnRangeSelected);
             clipboardState.DocumentLoaded2 += new System.EventHandler<CellRangeEventArgs>(ExportSheetRange);
             clipboardState.DocumentSaved += new System.EventHandler<CellRangeEventArgs>(ImportRangeData);
+            clipboardState.FormulaChanged += new System.EventHandler<RecordItem>(ApplyNodeFormat);
+            clipboardState.PathChanging += new System.EventHandler<RecordItem>(UpdateNodeValue);
+            clipboardState.PathChanged += new System.EventHandler<RecordItem>(RefreshTree);
+            clipboardState.DocumentOpened += new System.EventHandler<TreeNodeData>(FindTreeNode);
+            clipboardState.DocumentLoaded += new System.EventHandler<TreeNodeData>(RefreshNode);
+            clipboardState.CellChanged += new System.EventHandler<DevExpress.Spreadsheet.Cell>(OnActiveCellChanged);
+            clipboardState.SheetActivated += new System.EventHandler<DevExpress.XtraSpreadsheet.SpreadsheetControl>(UpdateButtons);
             // 
             // MainForm2
             // 
