@@ -38,7 +38,7 @@ namespace App
       // True only when the stored flag matches containment. A stored 1 requires the name to be in
       // Model, a stored 0 requires it to be absent, and any other stored value makes this always
       // false.
-      return (Model.Contains(name) ? 1 : 0) == EmbeddedPayload.ReadInt32(68012);
+      return (Model.TryGetDrawing(name, out _) ? 1 : 0) == EmbeddedPayload.ReadInt32(68012);
     }
 
     private void OnEntryEditClick(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace App
     {
       List<ColumnDef> items =
           MenuTagReader.GetTag(sender as DXMenuItem) as List<ColumnDef>;
-      EditAttributes(items);
+      EditSelectedPages(items);
     }
 
     private void OnRecordsExportClick(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace App
     private void OnShowDialogClick(object
         sender, EventArgs e)
     {
-      ImportNodes();
+      ImportFiles();
     }
 
     private void OnStartClick(object

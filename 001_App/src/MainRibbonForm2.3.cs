@@ -125,22 +125,22 @@ namespace App
 		{
 			NodeUpdateContext worker = new NodeUpdateContext
 			{
-				Args = args,
+				Item = args,
 				Owner = this,
 				Sender = sender
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.AddItems));
 		}
 
 		private void BeginSaveAsync(object sender, ItemInfo args)
 		{
 			NodeRefreshContext worker = new NodeRefreshContext
 			{
-				Args = args,
+				Item = args,
 				Owner = this,
 				Sender = sender
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.RemoveItems));
 		}
 
 		private void BeginImportAsync(object sender, ItemInfo args)
@@ -148,9 +148,9 @@ namespace App
 			ImportWorker worker = new ImportWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.CountNodes));
 		}
 
 		private void BeginExportAsync(object sender, ItemRef args)
@@ -158,9 +158,9 @@ namespace App
 			ExportWorker worker = new ExportWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.CountNodes));
 		}
 
 		private void BeginDeleteAsync(object sender, ItemInfo args)
@@ -168,9 +168,9 @@ namespace App
 			DeleteWorker worker = new DeleteWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.UpdateItems));
 		}
 
 		private void BeginMoveAsync(object sender, ItemInfo args)
@@ -178,9 +178,9 @@ namespace App
 			MoveWorker worker = new MoveWorker
 			{
 				Owner = this,
-				Args = args
+				Item = args
 			};
-			this.RunOnUiThread(new ThreadStart(worker.Run));
+			this.RunOnUiThread(new ThreadStart(worker.FocusItemNode));
 		}
 
 		private void ActivatePageSafely(object sender, Drawing2 page)
@@ -212,14 +212,14 @@ namespace App
 		private void AddMatchingItems(IList<PageItem> items)
 		{
 			AddFilter filter = new AddFilter();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				cdocsHelper.AddItems(i);
 				return;
@@ -230,14 +230,14 @@ namespace App
 		private void RemoveMatchingItems(IList<PageItem> items)
 		{
 			ItemMatchCheck filter = new ItemMatchCheck();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				cdocsHelper.RemoveItems(i);
 				return;
@@ -248,14 +248,14 @@ namespace App
 		private void UpdateMatchingItems(IList<PageItem> items, bool replace = false)
 		{
 			ItemMatchTest filter = new ItemMatchTest();
-			if ((filter.Current = this.CurrentNode) == null)
+			if ((filter.Cell = this.CurrentNode) == null)
 			{
 				return;
 			}
 			List<PageItem> i = items.Where(new Func<PageItem, bool>(filter.Matches)).ToList<PageItem>();
 			XtraTabPage ctabPage;
 			ChangeHandler cdocsHelper;
-			if (this.TryFindPage(filter.Current.Key, out ctabPage, out cdocsHelper))
+			if (this.TryFindPage(filter.Cell.Key, out ctabPage, out cdocsHelper))
 			{
 				// Replace mode removes and then re-adds the same filtered list; the order matters
 				// so the view never holds duplicates.
@@ -332,7 +332,7 @@ namespace App
 		private TreeListNode AddNode(TreeListNode node, string caption = null, string path = null)
 		{
 			NameListFilter filter = new NameListFilter();
-			filter.Caption = caption;
+			filter.Key = caption;
 			// Re-entry guard: while isReordering is set, a nested AddNode (raised by the selection
 			// or check changes below) returns the node unchanged instead of reordering again.
 			if (this.isReordering)
@@ -346,14 +346,14 @@ namespace App
 				NodeItem cattachment = InstanceHolder032.Call(node) as NodeItem;
 				// A null or unparsable path clears Target, so the filter is not tied to a parsed
 				// target.
-				if (path == null || !PageItem.TryParse(path, out filter.Target, out cnom))
+				if (path == null || !PageItem.TryParse(path, out filter.Names, out cnom))
 				{
-					filter.Target = null;
+					filter.Names = null;
 				}
 				PageItem cusrT = StateHolder037.Call(cattachment.Items, new Predicate<PageItem>(filter.Matches));
 				// An explicit caption wins over the matched item's name; if both are null, name
 				// stays null.
-				string name = filter.Caption ?? cusrT?.Name;
+				string name = filter.Key ?? cusrT?.Name;
 				string corgName = name;
 				Drawing2 page;
 				// Leaves the selection untouched when the name resolves to a model page that has
