@@ -22,27 +22,27 @@ namespace App
 
             // Recomputes every derived figure from the current settings and writes it into its
             // read-only display editor.
-            textEditSeventeen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetFirstTotal();
-            textEditEighteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetSecondTotal();
-            textEditTen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetThirdTotal();
-            textEditTwelve.EditValue = (object)SingletonHolder0935.GetSettings(this).GetFourthTotal();
-            textEditFourteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetFifthTotal();
-            textEditEight.EditValue = (object)SingletonHolder0935.GetSettings(this).GetSixthTotal();
-            textEditSix.EditValue = (object)SingletonHolder0935.GetSettings(this).GetSeventhTotal();
-            textEditThirtyNine.EditValue = (object)SingletonHolder0935.GetSettings(this).GetEighthTotal();
-            textEditThirtySeven.EditValue = (object)SingletonHolder0935.GetSettings(this).GetNinthTotal();
+            textEditSeventeen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetCount();
+            textEditEighteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetLength();
+            textEditTen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetPerimeter();
+            textEditTwelve.EditValue = (object)SingletonHolder0935.GetSettings(this).GetArea();
+            textEditFourteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetWidth();
+            textEditEight.EditValue = (object)SingletonHolder0935.GetSettings(this).GetHeight();
+            textEditSix.EditValue = (object)SingletonHolder0935.GetSettings(this).GetDepth();
+            textEditThirtyNine.EditValue = (object)SingletonHolder0935.GetSettings(this).GetVolume();
+            textEditThirtySeven.EditValue = (object)SingletonHolder0935.GetSettings(this).GetWeight();
             // Each Calculate call gets an entry code and a flag, both read from the embedded
             // payload, so the shown figure depends on those stored pairs as well as on the
             // settings.
-            textEditFifteen.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20192), EmbeddedPayload.ReadInt32(20196) != 0);
-            textEditSixteen.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20200), EmbeddedPayload.ReadInt32(20204) != 0);
-            textEditNine.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20208), EmbeddedPayload.ReadInt32(20212) != 0);
-            textEditEleven.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20216), EmbeddedPayload.ReadInt32(20220) != 0);
-            textEditThirteen.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20224), EmbeddedPayload.ReadInt32(20228) != 0);
-            textEditSeven.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20232), EmbeddedPayload.ReadInt32(20236) != 0);
-            textEditFive.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20240), EmbeddedPayload.ReadInt32(20244) != 0);
-            textEditThirtyEight.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20248), EmbeddedPayload.ReadInt32(20252) != 0);
-            textEditThirtySix.EditValue = (object)SingletonHolder0935.GetSettings(this).Calculate((EntryCode)EmbeddedPayload.ReadInt32(20256), EmbeddedPayload.ReadInt32(20260) != 0);
+            textEditFifteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20192), EmbeddedPayload.ReadInt32(20196) != 0);
+            textEditSixteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20200), EmbeddedPayload.ReadInt32(20204) != 0);
+            textEditNine.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20208), EmbeddedPayload.ReadInt32(20212) != 0);
+            textEditEleven.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20216), EmbeddedPayload.ReadInt32(20220) != 0);
+            textEditThirteen.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20224), EmbeddedPayload.ReadInt32(20228) != 0);
+            textEditSeven.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20232), EmbeddedPayload.ReadInt32(20236) != 0);
+            textEditFive.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20240), EmbeddedPayload.ReadInt32(20244) != 0);
+            textEditThirtyEight.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20248), EmbeddedPayload.ReadInt32(20252) != 0);
+            textEditThirtySix.EditValue = (object)SingletonHolder0935.GetSettings(this).GetParamValue((EntryCode)EmbeddedPayload.ReadInt32(20256), EmbeddedPayload.ReadInt32(20260) != 0);
         }
         /// <summary>
         /// Shows or hides the height editor and its check box, then shifts the controls below by

@@ -86,4 +86,63 @@ namespace App
     public partial class CalibrationZone : IRecord, IKeyed<int>
     {
     }
+
+    public partial class PageItem
+    {
+        // The item's settings edited in ImportForm: values that can follow a default instead of
+        // the item's own value, the item's height, its target path and dates, and the two counts
+        // of its summary line.
+        public bool UseDefaultPrimary { get; set; }
+
+        public double DefaultPrimaryValue { get; set; }
+
+        public bool UseDefaultText { get; set; }
+
+        public double DefaultTextValue { get; set; }
+
+        public double TextValue { get; set; }
+
+        public bool HeightEditable { get; set; }
+
+        public double HeightValue { get; set; }
+
+        public bool UseDefaultThird { get; set; }
+
+        public double DefaultThirdValue { get; set; }
+
+        public double ThirdValue { get; set; }
+
+        public bool UseDefaultFourth { get; set; }
+
+        public double DefaultFourthValue { get; set; }
+
+        public double FourthValue { get; set; }
+
+        public bool UseDefaultFifth { get; set; }
+
+        public double DefaultFifthValue { get; set; }
+
+        public double FifthValue { get; set; }
+
+        public string TargetPath { get; set; } = string.Empty;
+
+        public DateTime FirstDate { get; set; } = DateTime.Now;
+
+        public DateTime SecondDate { get; set; } = DateTime.Now;
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int SummaryFirst => Points.Count;
+
+        [Newtonsoft.Json.JsonIgnore]
+        public int SummarySecond => SubItems.Count;
+
+        /// <summary>
+        /// The item as edited within the given group.
+        /// </summary>
+        public PageItem Resolve(NodeItem group)
+        {
+            Parent = group;
+            return this;
+        }
+    }
 }
