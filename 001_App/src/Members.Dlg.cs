@@ -145,4 +145,36 @@ namespace App
             return this;
         }
     }
+
+    public partial class Localizer
+    {
+        // The search panels' lookups (ItemPickerControl, PageListControl, SearchGridPanel). The
+        // program ships no catalogue of library rows, sheet pages, their rules, warehouse items or
+        // their pictures, so these find none.
+        public List<GridRowItem> FindItems(string code, string name)
+        {
+            return new List<GridRowItem>();
+        }
+
+        public List<CellItem2> FindPages(string code, string name)
+        {
+            return new List<CellItem2>();
+        }
+
+        public IList<CellRule> GetCellRules(string code, string sheetKey, string pageKey, bool showAll)
+        {
+            return new List<CellRule>();
+        }
+
+        public List<ListItemSource> GetItems(string storageType, string warehouse)
+        {
+            return new List<ListItemSource>();
+        }
+
+        public bool TryGetLayout(int count, string material, string document, out ImageLayout layout)
+        {
+            layout = null;
+            return false;
+        }
+    }
 }
