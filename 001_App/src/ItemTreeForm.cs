@@ -473,13 +473,13 @@ namespace App
         private void OpenItem(ChildItem item)
         {
             InstanceHolder0886.Activate(AppSession.GetInstance());
-            AppSession.GetInstance().OpenItem(item);
+            AppSession.GetInstance().ShowRecordDetails(item);
         }
 
         private void OpenNode(NodeItem node)
         {
             InstanceHolder0886.Activate(Marker034.GetInstance());
-            TreeListNode result = Marker034.GetInstance().OpenNode(node, null, null);
+            TreeListNode result = Marker034.GetInstance().AddNode(node, null, null);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace App
 
         public static string ToDisplayText(Enum value) => ToText(value);
 
-        public static string ToDisplayString(Enum value) => ToText(value);
+        public static string ToDisplayString(this Enum value) => ToText(value);
 
         public static string GetName(Enum value) => ToText(value);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace App
 {
@@ -43,6 +44,39 @@ namespace App
         public bool Log { get; set; }
 
         public bool Sort { get; set; }
+    }
+
+    public partial class Building
+    {
+        // The project's history and references shown in BuildingDialog.
+        public DateTime CreatedAt { get; set; } = DateTime.Now;
+
+        public int CreatedBy { get; set; }
+
+        public DateTime ModifiedAt { get; set; } = DateTime.Now;
+
+        public int ModifiedBy { get; set; }
+
+        public ProjectOrigin Origin { get; set; }
+
+        public string Reference { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Where the project is used, each with its text.
+        /// </summary>
+        public Dictionary<string, NamedValue> Usages { get; set; } = new Dictionary<string, NamedValue>();
+    }
+
+    /// <summary>
+    /// How a project came about; its values are read from the project file.
+    /// </summary>
+    public enum ProjectOrigin
+    {
+    }
+
+    public partial class NamedValue
+    {
+        public string GetText() => string.IsNullOrEmpty(Value) ? Text : Text + " (" + Value + ")";
     }
 
     public partial class RecordItem
@@ -148,6 +182,33 @@ namespace App
 
     public partial class Localizer
     {
+        /// <summary>
+        /// The program keeps no directory of user numbers, so no name is found (BuildingDialog
+        /// then shows the date alone).
+        /// </summary>
+        public string GetUserName(int userId, bool fullName)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Whether a record of the open project already uses the alias (DocumentPropertiesForm
+        /// refuses it then).
+        /// </summary>
+        public bool IsMissing(string alias)
+        {
+            return Records.Any(record => record.Alias == alias);
+        }
+
+        /// <summary>
+        /// Whether a workbook of the open project already has the code (WorkbookEditForm refuses it
+        /// then).
+        /// </summary>
+        public bool ContainsCode(string code)
+        {
+            return References.Any(workbook => workbook.Code == code);
+        }
+
         // The search panels' lookups (ItemPickerControl, PageListControl, SearchGridPanel). The
         // program ships no catalogue of library rows, sheet pages, their rules, warehouse items or
         // their pictures, so these find none.
