@@ -63,12 +63,12 @@ namespace App
             }
 
             if (HasActiveEntry) {
-                Holder73.Invoke(this).Category = SingletonHolder82.Apply(ValueConverter.Apply(categoryBox) as ChoiceItem);
+                Holder73.Invoke(this).Choice = SingletonHolder82.Apply(ValueConverter.Apply(categoryBox) as ChoiceItem);
             }
 
             // Name and type are stored before the duplicate search, so MatchesCriteria may compare
             // against these new values; declining the prompt returns with them already set.
-            Holder73.Invoke(this).DisplayName = SingletonHolder922.Apply(TextReader.Apply(nameBox));
+            Holder73.Invoke(this).Name = SingletonHolder922.Apply(TextReader.Apply(nameBox));
             Holder73.Invoke(this).EntryType = Localizer.ParseType(ValueConverter.Apply(typeBox) as string);
 
             if (SingletonHolder084.Apply(InstanceHolder007.Invoke().Entries, new Predicate<NodeItem>(MatchesCriteria))) {
@@ -84,15 +84,15 @@ namespace App
             Holder73.Invoke(this).Mode = Marker109.Apply(ValueConverter.Apply(modeCombo) as EntryItem);
             Holder73.Invoke(this).SetCurrentPage(currentPage);
             Holder73.Invoke(this).SetEntries(entryList);
-            Holder73.Invoke(this).BackgroundColor = ColorValues.Apply(backgroundPicker);
-            Holder73.Invoke(this).BorderColor = ColorValues.Apply(borderColorPick);
+            Holder73.Invoke(this).Color = ColorValues.Apply(backgroundPicker);
+            Holder73.Invoke(this).MarkColor = ColorValues.Apply(borderColorPick);
 
             // Category 0 takes image items from the two image boxes; the other listed category
             // reads the same boxes as colour values; any other category changes neither.
-            if ((int)Holder73.Invoke(this).Category == 0) {
+            if ((int)Holder73.Invoke(this).Choice == 0) {
                 Holder73.Invoke(this).BorderImage = SingletonHolder343.Apply(ValueConverter.Apply(borderImageBox) as ImageComboItem);
                 Holder73.Invoke(this).FillImage = SingletonHolder343.Apply(ValueConverter.Apply(fillImageBox) as ImageComboItem);
-            } else if ((int)Holder73.Invoke(this).Category == EmbeddedPayload.ReadInt32(24844)) {
+            } else if ((int)Holder73.Invoke(this).Choice == EmbeddedPayload.ReadInt32(24844)) {
                 Holder73.Invoke(this).SecondaryBorder = ImageBoxValues.Apply(ValueConverter.Apply(borderImageBox) as ColorPickValue);
                 Holder73.Invoke(this).SecondaryFill = ImageBoxValues.Apply(ValueConverter.Apply(fillImageBox) as ColorPickValue);
             }

@@ -13,12 +13,12 @@ namespace App
         /// </summary>
         private bool MatchesPrimaryStatus(ChoiceItem item)
         {
-            return SingletonHolder82.Evaluate(item) == Holder73.Invoke(this).PrimaryStatus;
+            return SingletonHolder82.Evaluate(item) == Holder73.Invoke(this).Choice;
         }
 
         private bool MatchesSecondaryStatus(EntryItem item)
         {
-            return Marker109.Evaluate(item) == Holder73.Invoke(this).SecondaryStatus;
+            return Marker109.Evaluate(item) == Holder73.Invoke(this).Mode;
         }
 
         private bool ContainsAllowedValue(EntryRoot item)
@@ -53,22 +53,22 @@ namespace App
 
             internal bool MatchesStateOne(ImageComboItem item)
             {
-                return SingletonHolder343.Evaluate(item) == Holder73.Invoke(Form).StateOne;
+                return SingletonHolder343.Evaluate(item) == Holder73.Invoke(Form).BorderImage;
             }
 
             internal bool MatchesStateTwo(ImageComboItem item)
             {
-                return SingletonHolder343.Evaluate(item) == Holder73.Invoke(Form).StateTwo;
+                return SingletonHolder343.Evaluate(item) == Holder73.Invoke(Form).FillImage;
             }
 
             internal bool MatchesKindOne(ColorPickValue item)
             {
-                return ImageBoxValues.Evaluate(item) == Holder73.Invoke(Form).KindOne;
+                return ImageBoxValues.Evaluate(item) == Holder73.Invoke(Form).SecondaryBorder;
             }
 
             internal bool MatchesKindTwo(ColorPickValue item)
             {
-                return ImageBoxValues.Evaluate(item) == Holder73.Invoke(Form).KindTwo;
+                return ImageBoxValues.Evaluate(item) == Holder73.Invoke(Form).SecondaryFill;
             }
 
             /// <summary>

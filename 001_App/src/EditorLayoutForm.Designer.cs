@@ -187,8 +187,8 @@ namespace App
 			ButtonsForm buttonsForm = new ButtonsForm();
 			try
 			{
-				SingletonHolder0976.Invoke(buttonsForm, Holder73.Call(this).Resolve(EmbeddedPayload.ReadInt32(24792) != 0));
-				InstanceHolder1154.Invoke(buttonsForm).SetPage(currentPage);
+				SingletonHolder0976.Invoke(buttonsForm, Holder73.Call(this).CopyNode(EmbeddedPayload.ReadInt32(24792) != 0));
+				InstanceHolder1154.Invoke(buttonsForm).SetCurrentPage(currentPage);
 				InstanceHolder1154.Invoke(buttonsForm).CopyFrom(entryList);
 				if ((int)SingletonHolder0452.Invoke(buttonsForm) == EmbeddedPayload.ReadInt32(24796))
 				{

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -8,6 +9,49 @@ namespace App
 {
     public sealed partial class EditorLayoutForm : XtraForm
     {
+        /// <summary>
+        /// Fills the fields from the group. The page settings and the expression settings are
+        /// edited on working copies of the group, which SaveClicked hands back to it.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            NodeItem group = TheDxGroup;
+            currentPage = group.CopyNode(false);
+            entryList = group.CopyNode(false);
+            allowedValues = group.AllowedValues.ToList();
+            nameBox.Text = group.Name;
+            typeBox.EditValue = group.EntryType;
+            categoryBox.Properties.Items.AddRange(ChoiceItems);
+            categoryBox.EditValue = ChoiceItems.Find(MatchesPrimaryStatus);
+            modeCombo.Properties.Items.AddRange(EntryItems);
+            modeCombo.EditValue = EntryItems.Find(MatchesSecondaryStatus);
+            FilterContext context = new FilterContext { Form = this };
+            if ((int)group.Choice == 0)
+            {
+                borderImageBox.Properties.Items.AddRange(UnitItems);
+                fillImageBox.Properties.Items.AddRange(UnitItems);
+                borderImageBox.EditValue = UnitItems.Find(context.MatchesStateOne);
+                fillImageBox.EditValue = UnitItems.Find(context.MatchesStateTwo);
+            }
+            else
+            {
+                borderImageBox.Properties.Items.AddRange(ThemeItems);
+                fillImageBox.Properties.Items.AddRange(ThemeItems);
+                borderImageBox.EditValue = ThemeItems.Find(context.MatchesKindOne);
+                fillImageBox.EditValue = ThemeItems.Find(context.MatchesKindTwo);
+            }
+            backgroundPicker.Color = group.Color;
+            borderColorPick.Color = group.MarkColor;
+            heightEdit.Text = group.HeightText;
+            pathBox.Text = group.FilePath;
+            linkTextEdit.EditValue = group.LinkValue;
+            captionEdit.EditValue = group.CaptionValue;
+            titleEdit.EditValue = group.TitleValue;
+            heightBox.EditValue = group.HeightValue;
+            marginBox.EditValue = group.MarginValue;
+        }
+
         /// <summary>
         /// Plain designer part: the group's name and kind, its display settings (category, mode,
         /// colours and images), its sizes, its path, the button that opens the expression

@@ -44,6 +44,88 @@ namespace App
         public bool Log { get; set; }
 
         public bool Sort { get; set; }
+
+        // The group's display settings edited in EditorLayoutForm.
+        public string EntryType { get; set; } = string.Empty;
+
+        public string HeightText { get; set; } = string.Empty;
+
+        public List<string> AllowedValues { get; set; } = new List<string>();
+
+        public UnitCode BorderImage { get; set; }
+
+        public UnitCode FillImage { get; set; }
+
+        public ThemeCode SecondaryBorder { get; set; }
+
+        public ThemeCode SecondaryFill { get; set; }
+
+        public double LinkValue { get; set; }
+
+        public double CaptionValue { get; set; }
+
+        public double TitleValue { get; set; }
+
+        public double HeightValue { get; set; }
+
+        public double MarginValue { get; set; }
+
+        /// <summary>
+        /// Takes the page settings (page name, keys, hint, note and the EBS, IM and L codes) of a
+        /// working copy; a null copy changes nothing.
+        /// </summary>
+        public void SetCurrentPage(NodeItem page)
+        {
+            if (page == null)
+            {
+                return;
+            }
+            PageName = page.PageName;
+            Key = page.Key;
+            SecondKey = page.SecondKey;
+            Hint = page.Hint;
+            Note = page.Note;
+            EbsSo = page.EbsSo;
+            EbsCode = page.EbsCode;
+            EbsText = page.EbsText;
+            ImSo = page.ImSo;
+            ImCode = page.ImCode;
+            ImText = page.ImText;
+            LCode = page.LCode;
+            LText = page.LText;
+        }
+
+        /// <summary>
+        /// Takes the expression settings (ButtonsForm) of a working copy; a null copy changes
+        /// nothing.
+        /// </summary>
+        public void SetEntries(NodeItem entries)
+        {
+            if (entries == null)
+            {
+                return;
+            }
+            PageNumber = entries.PageNumber;
+            Title = entries.Title;
+            Keywords = entries.Keywords;
+            Port = entries.Port;
+            Author = entries.Author;
+            Date = entries.Date;
+            Header = entries.Header;
+            Footer = entries.Footer;
+            FileType = entries.FileType;
+            DbPath = entries.DbPath;
+            Folder = entries.Folder;
+            ExportName = entries.ExportName;
+            ExportDir = entries.ExportDir;
+            BackupPath = entries.BackupPath;
+            LastPath = entries.LastPath;
+            AutoStart = entries.AutoStart;
+            Compress = entries.Compress;
+            Backup = entries.Backup;
+            Log = entries.Log;
+            Sort = entries.Sort;
+        }
     }
 
     public partial class Building
