@@ -71,7 +71,7 @@ namespace App
             Holder73.Invoke(this).Name = SingletonHolder922.Apply(TextReader.Apply(nameBox));
             Holder73.Invoke(this).EntryType = Localizer.ParseType(ValueConverter.Apply(typeBox) as string);
 
-            if (SingletonHolder084.Apply(InstanceHolder007.Invoke().Entries, new Predicate<NodeItem>(MatchesCriteria))) {
+            if (SingletonHolder084.Apply(InstanceHolder007.Invoke().Nodes, new Predicate<NodeItem>(MatchesCriteria))) {
                 // Any answer other than the expected button cancels the save, leaving the fields
                 // after this point untouched.
                 if ((int)InstanceHolder1263.Show(InstanceHolder1312.Invoke(GetResourceText(ResourceStrings.GetString(55530)), Holder73.Invoke(this).DisplayName), GetResourceText(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(24832), (MessageBoxIcon)EmbeddedPayload.ReadInt32(24836)) != EmbeddedPayload.ReadInt32(24840)) {
