@@ -232,7 +232,7 @@ namespace App
                 // path are filled only when the patch applies.
                 if (PatchApplier.Invoke(visitor) != null)
                 {
-                    hasPatch = PatchApplier.Invoke(visitor).IsApplicable();
+                    hasPatch = PatchApplier.Invoke(visitor).IsSingleCell();
                     if (hasPatch)
                     {
                         outPatchText = Holder060.Invoke(PatchApplier.Invoke(visitor));

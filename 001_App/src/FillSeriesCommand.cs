@@ -30,7 +30,7 @@ namespace App
         {
             // The fill path needs the fill context, a node with enough pages and enough entries of
             // the matching kind; anything else falls back to the base shape handling.
-            if (FillContextHelper.Call(this) && SingletonHolder0512.Invoke(node.Pages) > EmbeddedPayload.ReadInt32(4088) && SingletonHolder0172.Call(this).Entries.Count(entry => ((int)InstanceHolder0216.Call(ref entry) == EmbeddedPayload.ReadInt32(107384) ? 1 : 0) == EmbeddedPayload.ReadInt32(107388)) > EmbeddedPayload.ReadInt32(4092))
+            if (IsExpandDownline && SingletonHolder0512.Invoke(node.Pages) > EmbeddedPayload.ReadInt32(4088) && SingletonHolder0172.Call(this).Entries.Count(entry => ((int)InstanceHolder0216.Call(ref entry) == EmbeddedPayload.ReadInt32(107384) ? 1 : 0) == EmbeddedPayload.ReadInt32(107388)) > EmbeddedPayload.ReadInt32(4092))
             {
                 return BuildFillCells(cell, node, SingletonHolder0172.Call(this).Entries);
             }
@@ -67,7 +67,7 @@ namespace App
                 }
                 // Pages are skipped by column-name match only when a non-empty source column list
                 // is present; with a null or empty list every remaining page is kept.
-                if (SourceColumnProvider.Invoke(this) != null && DuneRack.Invoke(SourceColumnProvider.Invoke(this)) > EmbeddedPayload.ReadInt32(4120) && ListExists.Invoke(SourceColumnProvider.Invoke(this), new Predicate<string>(name => (DictionaryBuilder.Contains((IEnumerable<string>)page.ColumnNames, name) ? 1 : 0) == EmbeddedPayload.ReadInt32(107392))))
+                if (HashTags != null && DuneRack.Invoke(HashTags) > EmbeddedPayload.ReadInt32(4120) && ListExists.Invoke(HashTags, new Predicate<string>(name => (DictionaryBuilder.Contains((IEnumerable<string>)page.ColumnNames, name) ? 1 : 0) == EmbeddedPayload.ReadInt32(107392))))
                 {
                     continue;
                 }

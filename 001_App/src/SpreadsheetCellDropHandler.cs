@@ -66,7 +66,7 @@ namespace App
         {
             Worksheet worksheet = SingletonHolder1402.CallVirt(cell);
             List<Cell> cells = SingletonHolder0686.Call();
-            string displayText = BuildDisplayText(node, StateHolder113.Call(this), SingletonHolder0306.CallVirt(this), SourceColumnProvider.CallVirt(this));
+            string displayText = BuildDisplayText(node, StateHolder113.Call(this), SingletonHolder0306.CallVirt(this), HashTags);
             string valueText = node.GetValueText(StateHolder113.Call(this));
             // Checked before any write, so this test on the display text leaves the sheet
             // untouched.

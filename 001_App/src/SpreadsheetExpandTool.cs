@@ -218,10 +218,10 @@ namespace App
 			// These setters run in a fixed order after success. Each one replaces one of the
 			// values that GetCells and the builders read later.
 			Marker129.Call(this, paramFactor);
-			SelectedDrawingSetter.Invoke(this, selectedDrawing);
+			SelectedDrawing = selectedDrawing;
 			Marker043.Invoke(this, hashTags);
-			GraniteSpool.Call(this, isExpandDownline);
-			ExpansionConfigSetter.Call(this, expansionConfig);
+			IsExpandDownline = isExpandDownline;
+			ExpansionConfig = expansionConfig;
 			return EmbeddedPayload.ReadInt32(3656) != 0;
 		}
 
@@ -279,7 +279,7 @@ namespace App
 			List<Cell> list = SingletonHolder0686.Call();
 			// The display text is a formula or a name built from the current command kind, drawing
 			// and hash tags.
-			string text = this.BuildDisplayText(attribute, StateHolder113.Call(this), SingletonHolder0306.Invoke(this), SourceColumnProvider.Invoke(this));
+			string text = this.BuildDisplayText(attribute, StateHolder113.Call(this), SingletonHolder0306.Invoke(this), HashTags);
 			string tagText = attribute.GetTagText(StateHolder113.Call(this));
 			// An empty text, such as for CommandKind.None, writes nothing for this shape.
 			if (SingletonHolder059.Call(text))

@@ -29,7 +29,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 			int columnIndex = GeoFencer.Invoke(e);
 			// Columns missing from colorIndexMap keep the empty caption, so whether anything is
 			// drawn then depends only on the default flag read above.
-			if (DictionaryLookup.Invoke(colorIndexMap, columnIndex, out var pageIndex))
+			if (colorIndexMap.TryGetValue(columnIndex, out var pageIndex))
 			{
 				// pageIndex comes from BuildPageIndex and is used directly as an index into
 				// pageNames, so every value stored there must be a valid position in that list.

@@ -15,7 +15,7 @@ namespace App
             // standard wording and no lookup below runs.
             if (TextEquality.AreEqual(CultureNameProvider.GetName(SingletonHolder1407.GetInstance()), ResourceStrings.GetString(13774)))
             {
-                return DefaultLocalizer.GetLocalizedString(this, id);
+                return base.GetLocalizedString(id);
             }
 
             int value = (int)id;
@@ -45,7 +45,7 @@ namespace App
                             break;
                     }
 
-                    return DefaultLocalizer.GetLocalizedString(this, id);
+                    return base.GetLocalizedString(id);
                 }
 
                 // Only even offsets carry replacements: 0 and 2 share one text, 4 and 6 share
@@ -77,7 +77,7 @@ namespace App
                         break;
                 }
 
-                return DefaultLocalizer.GetLocalizedString(this, id);
+                return base.GetLocalizedString(id);
             }
 
             // Ids above the first threshold reach this block only when they are at or below this
@@ -109,7 +109,7 @@ namespace App
                         break;
                 }
 
-                return DefaultLocalizer.GetLocalizedString(this, id);
+                return base.GetLocalizedString(id);
             }
 
             if (value == EmbeddedPayload.ReadInt32(6900)) {
@@ -132,7 +132,7 @@ namespace App
                     return ResourceStrings.GetString(14533);
             }
 
-            return DefaultLocalizer.GetLocalizedString(this, id);
+            return base.GetLocalizedString(id);
         }
 
     }

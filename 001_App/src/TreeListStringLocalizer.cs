@@ -17,7 +17,7 @@ namespace App
             // A matching culture name skips all the overrides below and returns the default text
             // for every id.
             if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
-                return DefaultLocalizedString.Invoke(this, id);
+                return base.GetLocalizedString(id);
 
             switch (id)
             {
@@ -42,7 +42,7 @@ namespace App
             // Any id not listed here, including ones added in later control versions, keeps its
             // default text.
             default:
-                return DefaultLocalizedString.Invoke(this, id);
+                return base.GetLocalizedString(id);
             }
         }
     }

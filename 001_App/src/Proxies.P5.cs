@@ -1,0 +1,1029 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Spreadsheet;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraSpreadsheet;
+using DevExpress.XtraSpreadsheet.Commands;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+// Call proxies of list p5: each stands for one plain operation of the code that calls it.
+namespace App
+{
+
+    public static class CacheAdder
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> cache, TKey key, TValue value) => cache.Add(key, value);
+    }
+
+    public static class CacheIndex
+    {
+        public static void Invoke(Control control, Size size) => control.Size = size;
+    }
+
+    public static class CalculationDictionaryAdder
+    {
+        public static void Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary.Add(key, value);
+    }
+
+    public static class CalculationValuesAccessor
+    {
+        public static Dictionary<TKey, TValue>.ValueCollection Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Values;
+    }
+
+    public static class CaptionHolder
+    {
+        public static void Invoke(ValueInputForm2 form, string label) => form.TextLabel = label;
+    }
+
+    public static class CCBasicSetting
+    {
+        public static string ApplicationTitle => Startup.ProductTitle;
+    }
+
+    public static class CellBoundsReader
+    {
+        public static Rectangle Invoke(DevExpress.XtraSpreadsheet.CustomDrawCellBackgroundEventArgs e) => e.Bounds;
+
+        public static Rectangle GetBounds(DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs e) => e.Bounds;
+    }
+
+    internal static class CellDetailsRowReader
+    {
+        public static RecordItem Invoke(CellContext context) => context.TheWorkbook;
+    }
+
+    public static class CellEnumeratorAccess
+    {
+        public static IEnumerator<Cell> Invoke(IEnumerable<Cell> cells) => cells.GetEnumerator();
+    }
+
+    public static class CellItemReader
+    {
+        public static CellItem Invoke(ParentLevelEventArgs args) => args.ParentData;
+    }
+
+    public static class CellListContains
+    {
+        public static bool Invoke(List<Cell> cells, Cell cell) => cells.Contains(cell);
+    }
+
+    public static class CellRangeMover
+    {
+        // Selects the ranges in the control; true when the control took the whole selection.
+        public static bool Invoke(SpreadsheetControl control, List<CellRange> ranges)
+        {
+            control.SetSelectedRanges(ranges);
+            return control.GetSelectedRanges().Count == ranges.Count;
+        }
+
+        public static bool CallVirt(SpreadsheetControl control, List<CellRange> ranges) => Invoke(control, ranges);
+    }
+
+    public static class CellTextAccessor
+    {
+        public static string Invoke(CellItem2 item) => item.TableName;
+    }
+
+    public static class CellValueReader
+    {
+        public static bool TryGetCellText(Cell cell, out string text)
+        {
+            text = cell == null || cell.Value.IsEmpty ? null : cell.Value.ToString();
+            return text != null;
+        }
+
+        public static bool TryGetCellNumber(Cell cell, out double number)
+        {
+            number = 0;
+            if (cell == null || !cell.Value.IsNumeric)
+            {
+                return false;
+            }
+            number = cell.Value.NumericValue;
+            return true;
+        }
+    }
+
+    public static class CertificateVault
+    {
+        public static int Invoke(SheetSelectionForm form) => form.ColsImage;
+    }
+
+    public static class ChamferSegmentsIcon
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class ChangedBinder
+    {
+        public static void Call(CheckEdit edit, EventHandler handler) => edit.CheckedChanged += handler;
+
+        public static void Invoke(CheckEdit edit, EventHandler handler) => edit.CheckedChanged += handler;
+    }
+
+    public static class ChangeTypeGetter
+    {
+        public static WatcherChangeTypes Invoke(FileSystemEventArgs e) => e.ChangeType;
+    }
+
+    public static class ChartCellMarker
+    {
+        public static RepositoryItemBreadCrumbEdit Invoke(BreadCrumbEdit edit) => edit.Properties;
+    }
+
+    public static class CheckEditReader
+    {
+        public static bool Call(CheckEdit edit) => edit.Checked;
+
+        public static bool Apply(CheckEdit edit) => edit.Checked;
+    }
+
+    public static class CheckedStateSetter
+    {
+        public static void Call(RepositoryItemCheckEdit properties, string caption) => properties.Caption = caption;
+
+        public static void Invoke(RepositoryItemCheckEdit properties, string caption) => properties.Caption = caption;
+
+        public static void Apply(RepositoryItemCheckEdit properties, string caption) => properties.Caption = caption;
+    }
+
+    public static class CheckFlagSetter
+    {
+        public static void Invoke(bool value) => SessionFlags.DeviceCheckEnabled = value;
+    }
+
+    public static class CheckSetter
+    {
+        public static void Invoke(ValueInputForm2 form, bool value) => form.ControlTextBoxEnable = value;
+    }
+
+    public static class ChildCounter
+    {
+        public static int Invoke<T>(IEnumerable<T> items) => items.Count();
+    }
+
+    public static class ChildListFactory
+    {
+        public static List<ChildItem> Call() => new List<ChildItem>();
+    }
+
+    public static class ClipboardDataSetter
+    {
+        public static void Invoke(KeyEventArgs e, bool handled) => e.Handled = handled;
+    }
+
+    public static class ClipboardRangeAccess
+    {
+        public static string Invoke(ClipboardDataObtainedEventArgs e) => e.Data.GetData(DataFormats.Text) as string;
+    }
+
+    public static class ClockColorSource
+    {
+        public static Color Call() => SystemColors.ControlText;
+    }
+
+    public static class CobaltAnchor
+    {
+        public static string Invoke(GridRowItem item) => item.Type;
+    }
+
+    public static class CobaltLedger
+    {
+        public static void Invoke(LibraryItemKey key, string itemId) => key.DxLibItemId = itemId;
+    }
+
+    public static class CobaltPivot
+    {
+        public static void Invoke(AccessCheckForm form, bool value) => form.IsAddNew = value;
+    }
+
+    public static class CobaltShelf
+    {
+        public static void Invoke(BreadCrumbNodeCollection nodes, BreadCrumbNode node) => nodes.Add(node);
+    }
+
+    public static class CodeAccessor
+    {
+        public static string GetCode(DocumentInfo document) => document.Code;
+    }
+
+    public static class CodeCellMarker
+    {
+        public static bool Get(TreeListNode node) => node.Expanded;
+
+        public static bool IsExpanded(TreeListNode node) => node.Expanded;
+    }
+
+    public static class Collections2
+    {
+        // The header of the locked content; its password check decides whether it opens.
+        public static FileHeader Invoke(ItemCollection locked) => locked.Header;
+
+        public static FileHeader Call(ItemCollection locked) => locked.Header;
+
+        public static FileHeader Get(ItemCollection locked) => locked.Header;
+    }
+
+    public static class ColorFactory
+    {
+        public static Color Call(int red, int green, int blue) => Color.FromArgb(red, green, blue);
+    }
+
+    public static class ColorValues
+    {
+        public static Color Apply(ColorPickEdit edit) => edit.Color;
+    }
+
+    public static class ColumnAccessor
+    {
+        public static string Invoke(CellItem2 item) => item.FieldName;
+    }
+
+    public static class ColumnAppearanceReader
+    {
+        public static AppearanceObject Invoke(TreeListColumn column) => column.AppearanceCell;
+    }
+
+    public static class ColumnHiddenCheck
+    {
+        public static bool Invoke(Column column) => column.Visible;
+    }
+
+    public static class ColumnIndexer
+    {
+        public static Column Invoke(ColumnCollection columns, int index) => columns[index];
+    }
+
+    public static class ColumnIndexSetter
+    {
+        public static void SetVisibleIndex(TreeListColumn column, int index) => column.VisibleIndex = index;
+    }
+
+    public static class ColumnOffsetLookup
+    {
+        public static string Invoke(GridRowItem item) => item.Offset;
+    }
+
+    public static class ColumnRangeAdder
+    {
+        public static void AddRange(TreeListColumnCollection columns, TreeListColumn[] items) => columns.AddRange(items);
+    }
+
+    public static class ColumnSpec
+    {
+        public static string Invoke(GridRowItem item) => item.Spec;
+    }
+
+    public static class ColumnVisibleSetter
+    {
+        public static void SetVisible(TreeListColumn column, bool visible) => column.Visible = visible;
+    }
+
+    public static class ColumnWidthSetter
+    {
+        public static void SetWidth(TreeListColumn column, int width) => column.Width = width;
+    }
+
+    public static class CommandAdder
+    {
+        // Adds an item for the command; the item carries the command id in its Tag.
+        public static void Invoke(DXPopupMenu menu, SpreadsheetCommandId commandId) => menu.Items.Add(new DXMenuItem(commandId.ToString()) { Tag = commandId });
+    }
+
+    public static class CommandBinder
+    {
+        public static void Call(MultiSheetUnhideColumnsCommand command, SpreadsheetPanel panel) => command.MultiSpreadsheet = panel;
+    }
+
+    public static class CommFunc
+    {
+        public static string GetString(Localizer localizer, string text) => localizer.Translate(text);
+    }
+
+    public static class CommonHelpers
+    {
+        // Replaces every formula in the ranges by the value it gives, so the cells keep the
+        // values when their sources change.
+        public static bool CopyFormulaStoreValue(SpreadsheetControl control, List<CellRange> ranges)
+        {
+            control.BeginUpdate();
+            try
+            {
+                foreach (CellRange range in ranges)
+                {
+                    foreach (Cell cell in range)
+                    {
+                        if (cell.HasFormula)
+                        {
+                            cell.Value = cell.Value;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                control.EndUpdate();
+            }
+            return true;
+        }
+    }
+
+    public static class ConditionEvaluator
+    {
+        public static string Convert(Func<string, Type, bool, string> converter, string text, Type type, bool toDisplay) => converter(text, type, toDisplay);
+
+        public static string Call(Func<string, Type, bool, string> converter, string text, Type type, bool toDisplay) => converter(text, type, toDisplay);
+    }
+
+    public static class ContentFlagReader
+    {
+        public static bool Invoke(ReportInfo content) => content.IsOptionChecked;
+    }
+
+    public static class ContentFlagWriter
+    {
+        public static void Invoke(ReportInfo content, bool value) => content.IsOptionChecked = value;
+    }
+
+    public static class ContentHolder
+    {
+        public static string Call(PriceService service) => service?.FilePath;
+    }
+
+    public static class ControlAnchorGetter
+    {
+        public static SimpleButtonImageOptions Invoke(SimpleButton button) => button.ImageOptions;
+
+        public static SimpleButtonImageOptions Call(SimpleButton button) => button.ImageOptions;
+    }
+
+    public static class ControlEnabledSetter
+    {
+        public static void Invoke(Control control, bool value) => control.Enabled = value;
+
+        public static void Apply(Control control, bool value) => control.Enabled = value;
+
+        public static void Set(Control control, bool value) => control.Enabled = value;
+    }
+
+    public static class ControlsAccessor
+    {
+        public static IList Invoke(TreeListEditorForm editor) => editor.BindingList;
+
+        public static IList GetItems(TreeListEditorForm editor) => editor.BindingList;
+    }
+
+    public static class ControlsAccessor2
+    {
+        public static Control.ControlCollection Invoke(Control control) => control.Controls;
+
+        public static Control.ControlCollection Call(Control control) => control.Controls;
+
+        public static Control.ControlCollection Apply(Control control) => control.Controls;
+
+        public static Control.ControlCollection GetControls(Control control) => control.Controls;
+    }
+
+    public static class ControlVisibility
+    {
+        public static void Invoke(Control control, string name) => control.Name = name;
+    }
+
+    public static class ControlVisibilitySetter
+    {
+        public static void Invoke(Control control, bool visible) => control.Visible = visible;
+
+        // On a tab control the flag shows or hides the page headers only.
+        public static void Invoke(DevExpress.XtraTab.XtraTabControl tabs, bool visible) => tabs.ShowTabHeader = visible ? DefaultBoolean.True : DefaultBoolean.False;
+
+        public static void Apply(Control control, bool visible) => control.Visible = visible;
+
+        public static void SetVisible(Control control, bool visible) => control.Visible = visible;
+
+        public static void Call(Control control, bool visible) => control.Visible = visible;
+    }
+
+    public static class CopyImageSource
+    {
+        public static SvgImage Call() => new SvgImage();
+    }
+
+    public static class CopyMenuImageProvider
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class CountReader
+    {
+        public static int Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Count;
+    }
+
+    public static class CriteriaHelper
+    {
+        // The names of the operand properties the criteria reads, each once.
+        public static List<string> GetOperandNames(CriteriaOperator criteria)
+        {
+            var collector = new OperandNameCollector();
+            collector.Process(criteria);
+            return collector.Names;
+        }
+
+        // Keeps every property name in visit order, repeats included.
+        private sealed class OperandNameCollector : DevExpress.Data.Filtering.Helpers.ClientCriteriaVisitorBase
+        {
+            public readonly List<string> Names = new List<string>();
+
+            protected override CriteriaOperator Visit(OperandProperty theOperand)
+            {
+                Names.Add(theOperand.PropertyName);
+                return base.Visit(theOperand);
+            }
+        }
+    }
+
+    public static class CriteriaParser
+    {
+        // Returns the parse error text, or null when the text parses.
+        public static string ParseCriteria(string text, out List<CriteriaOperator> criteria)
+        {
+            criteria = new List<CriteriaOperator>();
+            try
+            {
+                foreach (string part in SplitList(text))
+                {
+                    criteria.Add(CriteriaOperator.Parse(part));
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        // A criteria list is separated by ';' outside quoted text.
+        private static IEnumerable<string> SplitList(string text)
+        {
+            int start = 0;
+            bool quoted = false;
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '\'')
+                {
+                    quoted = !quoted;
+                }
+                else if (text[i] == ';' && !quoted)
+                {
+                    yield return text.Substring(start, i - start);
+                    start = i + 1;
+                }
+            }
+            if (start < text.Length)
+            {
+                yield return text.Substring(start);
+            }
+        }
+
+        public static string ParseOperand(string text, out CriteriaOperator criteria)
+        {
+            criteria = null;
+            try
+            {
+                criteria = CriteriaOperator.Parse(text);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+    }
+
+    public static class CStringHelper
+    {
+        public static string CFuncNameString(string format, params object[] args) => string.Format(format, args);
+    }
+
+    public static class CTypeHelper
+    {
+        // True when the index names a sheet of the collection.
+        public static bool CIsArrayCoordWithHeader(WorksheetCollection sheets, int index) => index >= 0 && index < sheets.Count;
+    }
+
+    public static class CultureNameProvider
+    {
+        public static string Call(CultureInfo culture) => culture.Name;
+
+        public static string GetName(CultureInfo culture) => culture.Name;
+    }
+
+    public static class CurrentReader
+    {
+        public static object Invoke(IEnumerator enumerator) => enumerator.Current;
+    }
+
+    public static class CursorPager
+    {
+        public static void Call(BackstageViewButtonItem item, SuperToolTip toolTip) => item.SuperTip = toolTip;
+
+        public static void Invoke(BackstageViewButtonItem item, SuperToolTip toolTip) => item.SuperTip = toolTip;
+    }
+
+    public static class CutImageSource
+    {
+        public static SvgImage Call() => new SvgImage();
+    }
+
+    public static class DataFormatChecker
+    {
+        public static bool Invoke(IDataObject data, string format) => data.GetDataPresent(format);
+    }
+
+    public static class DBRuleName
+    {
+        // Back colour of a row whose rule check failed.
+        public static readonly Color FAIL = Color.MistyRose;
+    }
+
+    internal static class DelegateCacheActivator
+    {
+        public static ReportForm.DelegateCache Invoke() => new ReportForm.DelegateCache();
+    }
+
+    internal static class DelegateCacheFactory
+    {
+        public static FileSearchForm.DelegateCache Invoke() => new FileSearchForm.DelegateCache();
+    }
+
+    public static class DelegateCombiner
+    {
+        public static Delegate Call(Delegate first, Delegate second) => Delegate.Combine(first, second);
+    }
+
+    public static class DescriptionCellMarker
+    {
+        public static bool Check(Form form) => form.Visible;
+    }
+
+    internal static class DescriptionSource
+    {
+        public static IDescribable Invoke(PathEntry entry) => entry.TheBuilding;
+    }
+
+    public static class DetailReader
+    {
+        public static string Invoke(NodeState details) => details.Keywords;
+    }
+
+    public static class DetailsIndexSetter
+    {
+        public static void Invoke(DimensionX.Entity.Report.RptRowDetails details, int rowIndex) => details.SetRowIndex(rowIndex);
+    }
+
+    public static class DeviceCatalog
+    {
+        public static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Key;
+    }
+
+    public static class DialogFlagSetter
+    {
+        public static void Invoke(TextInputForm form, string label) => form.TextLabel = label;
+
+        public static void SetLabel(TextInputForm form, string label) => form.TextLabel = label;
+    }
+
+    public static class DialogResultBinder
+    {
+        public static void Invoke(Form form, DialogResult result) => form.DialogResult = result;
+
+        public static void Call(Form form, DialogResult result) => form.DialogResult = result;
+    }
+
+    public static class DialogValueCheck
+    {
+        public static bool Invoke(InputDialog2 dialog) => dialog.BoolValue;
+    }
+
+    public static class DialogValueGetter
+    {
+        public static string Invoke(InputDialog dialog) => dialog.TextId;
+    }
+
+    public static class DialogValueSetter
+    {
+        public static void Invoke(SheetSelectionForm form, int column) => form.ColsCode = column;
+    }
+
+    public static class DictionaryAdd
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary.Add(key, value);
+    }
+
+    public static class DictionaryBuilder
+    {
+        public static bool TryFindDuplicate<T>(IEnumerable<T> items, ref T duplicate) => HasDuplicate(items, ref duplicate);
+
+        // Finds the first item seen twice.
+        public static bool HasDuplicate<T>(IEnumerable<T> items, ref T duplicate)
+        {
+            var seen = new HashSet<T>();
+            foreach (T item in items)
+            {
+                if (!seen.Add(item))
+                {
+                    duplicate = item;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public static IOrderedEnumerable<TSource> OrderByKey<TSource, TKey>(IEnumerable<TSource> source, Func<TSource, TKey> key) => source.OrderBy(key);
+
+        public static Dictionary<TKey, TSource> Map<TSource, TKey>(IEnumerable<TSource> source, Func<TSource, TKey> key) => source.ToDictionary(key);
+
+        public static Dictionary<TKey, TSource> Build<TSource, TKey>(IEnumerable<TSource> source, Func<TSource, TKey> key) => source.ToDictionary(key);
+
+        public static Dictionary<TKey, TValue> Build<TSource, TKey, TValue>(IEnumerable<TSource> source, Func<TSource, TKey> key, Func<TSource, TValue> value) => source.ToDictionary(key, value);
+
+        public static Dictionary<TKey, TValue> BuildDictionary<TSource, TKey, TValue>(IEnumerable<TSource> source, Func<TSource, TKey> key, Func<TSource, TValue> value) => source.ToDictionary(key, value);
+
+        public static Dictionary<TKey, TValue> ToDictionary<TSource, TKey, TValue>(IEnumerable<TSource> source, Func<TSource, TKey> key, Func<TSource, TValue> value) => source.ToDictionary(key, value);
+
+        public static bool Contains<T>(IEnumerable<T> items, T item) => items.Contains(item);
+    }
+
+    public static class DictionaryClearer
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Clear();
+    }
+
+    public static class DictionaryFactory
+    {
+        public static Dictionary<TKey, TValue> Call<TKey, TValue>() => new Dictionary<TKey, TValue>();
+
+        public static Dictionary<TKey, TValue> Create<TKey, TValue>() => new Dictionary<TKey, TValue>();
+    }
+
+    public static class DictionaryLookup
+    {
+        public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
+
+        public static bool c5ea946ce2a328b351bf34f51cb276f9d<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
+    }
+
+    public static class DictionaryLookup2
+    {
+        public static TValue Apply<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key) => dictionary[key];
+    }
+
+    public static class DictionaryReader
+    {
+        public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
+    }
+
+    public static class DictionaryTryGet
+    {
+        public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
+    }
+
+    public static class DirectoryInfoFactory
+    {
+        public static DirectoryInfo Invoke(string path) => Directory.CreateDirectory(path);
+    }
+
+    public static class DisplayValueProvider
+    {
+        public static double Invoke(TextInputDialog3 dialog) => dialog.DoubleValue;
+    }
+
+    public static class DocumentKindResolver
+    {
+        // The kind a template stands for; no template gives the default kind.
+        public static RuleKind Call(Template template) => template == null ? default(RuleKind) : template.Value;
+
+        public static RuleKind GetKind(Template template) => Call(template);
+
+        public static RuleKind Apply(Template template) => Call(template);
+    }
+
+    public static class DocumentValueSetter
+    {
+        public static void Invoke(SpreadsheetStateManager document, int column) => document.OptionalColumnIndex = column;
+    }
+
+    public static class DoubleClickBinder
+    {
+        public static void Attach(Control control, EventHandler handler) => control.DoubleClick += handler;
+    }
+
+    public static class DoubleValueSetter
+    {
+        public static void Invoke(TextInputDialog2 form, double value) => form.DoubleValue = value;
+    }
+
+    public static class DragContext
+    {
+        public static Keys Call() => Control.ModifierKeys;
+
+        public static Keys Get() => Control.ModifierKeys;
+    }
+
+    public static class DropEffectState
+    {
+        public static void Invoke(CellEditorView view, bool droppable) => view.Droppable = droppable;
+    }
+
+    public static class DuneBeacon
+    {
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+    }
+
+    public static class DuneCache
+    {
+        public static DialogResult Call(CommonDialog dialog) => dialog.ShowDialog();
+
+        public static DialogResult Call(XtraFolderBrowserDialog dialog) => dialog.ShowDialog();
+
+        public static DialogResult Invoke(CommonDialog dialog) => dialog.ShowDialog();
+    }
+
+    public static class DuneGate
+    {
+        public static bool Exists<T>(List<T> items, Predicate<T> match) => items.Exists(match);
+    }
+
+    public static class DuneRack
+    {
+        public static int Call<T>(List<T> items) => items.Count;
+
+        public static int Invoke<T>(List<T> items) => items.Count;
+
+        public static int Count<T>(List<T> items) => items.Count;
+
+        public static int Apply<T>(List<T> items) => items.Count;
+
+        public static int c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items) => items.Count;
+    }
+
+    public static class DuneVault
+    {
+        public static int Invoke<T>(List<T> items) => items.Count;
+    }
+
+    public static class EdgeSmoother
+    {
+        public static void Apply(DevExpress.XtraReports.UI.XtraReport report, bool request) => report.RequestParameters = request;
+    }
+
+    public static class EditAccessor
+    {
+        public static object Invoke(Control control) => control.Tag;
+    }
+
+    public static class EditorModeSetter
+    {
+        // Closes the cell editor, keeping its value in the given way.
+        public static bool Invoke(SpreadsheetControl control, CellEditorEnterValueMode mode) => control.CloseCellEditor(mode);
+    }
+
+    public static class EmailOutbox
+    {
+        public static void SetValue(FileNode node, string layerName) => node.LayerName = layerName;
+    }
+
+    public static class EmberAnchor
+    {
+        public static void Invoke(ValueInputForm2 form, string label) => form.TextLabel = label;
+    }
+
+    public static class EmberPivot
+    {
+        public static BreadCrumbNode Invoke(BreadCrumbNode node) => node.ParentNode;
+    }
+
+    internal static class EntryLabelReader
+    {
+        public static string Call(PathEntry entry) => entry.Path;
+    }
+
+    internal static class EntryListCurrent
+    {
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+    }
+
+    public static class EntryListOfPair
+    {
+        public static TValue Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
+    }
+
+    public static class EntryLookup
+    {
+        public static bool TryParse(string text, ref double value) => double.TryParse(text, out value);
+    }
+
+    public static class EntryValue
+    {
+        public static TValue Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
+    }
+
+    public static class EnumeratorAdvance
+    {
+        public static bool Call<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class EnumeratorCurrent
+    {
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+
+        public static T Invoke<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+
+        public static T Invoke<T>(IEnumerator<T> enumerator) => enumerator.Current;
+    }
+
+    public static class EnumeratorCurrent2
+    {
+        public static T Current<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+    }
+
+    public static class EnumeratorGetter
+    {
+        public static IEnumerator Invoke(IEnumerable items) => items.GetEnumerator();
+    }
+
+    public static class EnumeratorMoveNext
+    {
+        public static bool Invoke<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class EnumeratorSource
+    {
+        public static IEnumerator Invoke(IEnumerable items) => items.GetEnumerator();
+    }
+
+    public static class EnumMoveNext
+    {
+        public static bool MoveNext<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class ErrorFormatter
+    {
+        public static string Invoke(string format, object[] args) => string.Format(format, args);
+
+        public static string Create(string format, object[] args) => string.Format(format, args);
+
+        public static string Call(string format, object[] args) => string.Format(format, args);
+    }
+
+    public static class EventHandledChecker
+    {
+        public static bool Invoke(ClipboardDataObtainedEventArgs e) => e.Cancel;
+    }
+
+    public static class EventPathGetter
+    {
+        public static string Invoke(FileSystemEventArgs e) => e.FullPath;
+    }
+
+    public static class EventRouter
+    {
+        public static void Invoke(ValueInputForm2 form, bool value) => form.BoolValue = value;
+    }
+
+    public static class ExceptionFormatter
+    {
+        public static string Invoke(Exception ex) => ex.Message;
+
+        public static string GetMessage(Exception ex) => ex.Message;
+
+        public static string Format(Exception ex) => ex.Message;
+
+        public static string Call(Exception ex) => ex.Message;
+
+        public static string Apply(Exception ex) => ex.Message;
+    }
+
+    public static class ExportScheduler
+    {
+        public static object GetObject(System.ComponentModel.ComponentResourceManager resources, string name) => resources.GetObject(name);
+    }
+
+    public static class ExpressionInitializer
+    {
+        public static void Invoke(ReportColumn column, string expression) => column.Expression = expression;
+    }
+
+    internal static class FareCalculator
+    {
+        public static List<CellWithInfo> Call() => new List<CellWithInfo>();
+    }
+
+    public static class FeedAggregator
+    {
+        public static void Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary.Add(key, value);
+    }
+
+    public static class FillCancelAccess
+    {
+        public static void Invoke(RangeEventArgs e, bool cancel) => e.Cancel = cancel;
+    }
+
+    public static class FillTargetRangeAccess
+    {
+        // The part of the target range the fill adds to the source range.
+        public static CellRange Invoke(CellRange source, CellRange target)
+        {
+            Worksheet sheet = target.Worksheet;
+            if (target.BottomRowIndex > source.BottomRowIndex)
+            {
+                return sheet.Range.FromLTRB(target.LeftColumnIndex, source.BottomRowIndex + 1, target.RightColumnIndex, target.BottomRowIndex);
+            }
+            if (target.TopRowIndex < source.TopRowIndex)
+            {
+                return sheet.Range.FromLTRB(target.LeftColumnIndex, target.TopRowIndex, target.RightColumnIndex, source.TopRowIndex - 1);
+            }
+            if (target.RightColumnIndex > source.RightColumnIndex)
+            {
+                return sheet.Range.FromLTRB(source.RightColumnIndex + 1, target.TopRowIndex, target.RightColumnIndex, target.BottomRowIndex);
+            }
+            if (target.LeftColumnIndex < source.LeftColumnIndex)
+            {
+                return sheet.Range.FromLTRB(target.LeftColumnIndex, target.TopRowIndex, source.LeftColumnIndex - 1, target.BottomRowIndex);
+            }
+            return target;
+        }
+    }
+
+    internal static class FilterCacheFactory
+    {
+        public static MainForm2.FilterCache Create() => new MainForm2.FilterCache();
+    }
+
+    public static class FilterCellMarker
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
+    }
+
+    public static class FilterImageSource
+    {
+        public static SvgImage Call() => new SvgImage();
+    }
+
+    public static class FirstColumnAccessor
+    {
+        public static int Invoke(DocumentPathHolder document) => document.CodeColumn;
+    }
+
+    public static class FirstColumnSetter
+    {
+        public static void Invoke(ColumnSelectForm form, int column) => form.ColsCode = column;
+    }
+
+    public static class FlagChecker
+    {
+        public static bool AreEqual(string first, string second) => string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
+    }
+
+    public static class FlagHolder
+    {
+        public static void Invoke(LibraryItemKey key, bool hasName) => key.HasLibItemName = hasName;
+    }
+
+    internal static class FlagRegistry
+    {
+        public static SplashForm.DelegateCache Invoke() => new SplashForm.DelegateCache();
+    }
+
+    public static class FocusSetter
+    {
+        public static void Invoke(ValueInputForm2 form, bool value) => form.EnableOrDisableOnChecked = value;
+    }
+
+    public static class FontCellMarker
+    {
+        public static TValue GetValue<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
+
+        public static TValue Invoke<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
+
+        public static TValue Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
+    }
+}

@@ -1,0 +1,37 @@
+// Members of program classes that the p5 call proxies stand for.
+namespace App
+{
+    public partial class Building : IDescribable
+    {
+        string IDescribable.GetDisplayText() => Name;
+
+        string IDescribable.GetChildrenSummary() => Description;
+
+        string IDescribable.GetPath() => FileName;
+    }
+
+    public partial class DocumentPathHolder
+    {
+        // The column of the item codes.
+        public int CodeColumn { get; set; }
+    }
+
+    public partial class FileNode
+    {
+        // The layer of the drawing file the node stands for.
+        public string LayerName { get; set; }
+    }
+
+    public partial class NodeState
+    {
+        public string Note { get; set; }
+
+        public string Keywords { get; set; }
+    }
+
+    public partial class ReportInfo
+    {
+        // The option the report editor shows as a check box and saves with the content.
+        public bool IsOptionChecked { get; set; }
+    }
+}

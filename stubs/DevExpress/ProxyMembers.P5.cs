@@ -1,0 +1,20 @@
+// Members of the DevExpress stand-in that the p5 call proxies of the program need. Plain state,
+// as the rest of the stand-in.
+namespace DevExpress.XtraReports.UI
+{
+    public partial class XtraReport
+    {
+        // Whether the preview asks for parameter values before the report is built.
+        public bool RequestParameters { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    using DevExpress.Utils;
+
+    public partial class XtraTabControl
+    {
+        public DefaultBoolean ShowTabHeader { get; set; }
+    }
+}
