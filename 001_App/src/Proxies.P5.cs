@@ -1026,4 +1026,240 @@ namespace App
 
         public static TValue Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Value;
     }
+
+    public static class FormFlagSetter
+    {
+        public static void Invoke(WorkbookEditForm form, bool isAddNew) => form.IsAddNew = isAddNew;
+    }
+
+    public static class FormHandleGetter
+    {
+        public static IntPtr Invoke(Control control) => control.Handle;
+    }
+
+    public static class FormItemGetter
+    {
+        public static TreeNodeData Invoke(WorkbookEditForm form) => form.TheWorkBook;
+    }
+
+    public static class FormLocationReader
+    {
+        public static Point GetLocation(Control control) => control.Location;
+    }
+
+    public static class FormMarginSetter
+    {
+        public static void Call(Control control, Padding padding) => control.Padding = padding;
+    }
+
+    public static class FormShowProxy
+    {
+        public static void Invoke(Form form) => form.Show();
+    }
+
+    public static class FourthColumnSetter
+    {
+        public static void Invoke(ColumnSelectForm form, int column) => form.ColsResult = column;
+    }
+
+    public static class FrostAnchor
+    {
+        public static void Invoke(TreeListOptionsBehavior options, bool value) => options.Editable = value;
+    }
+
+    public static class FrostPivot
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
+    }
+
+    public static class FrostRelay
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> items) => items.GetEnumerator();
+
+        public static List<T>.Enumerator GetEnumerator<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class FrostShelf
+    {
+        public static void Invoke(InputDialog dialog, string label) => dialog.ListLabel = label;
+    }
+
+    public static class FrostVault
+    {
+        public static TextOptions Apply(AppearanceObject appearance) => appearance.TextOptions;
+
+        public static TextOptions GetTextOptions(AppearanceObject appearance) => appearance.TextOptions;
+    }
+
+    public static class FunctionListHolder
+    {
+        public static List<string> Invoke(FunctionExpressionVisitor visitor) => visitor.XGetFuncBasePrms;
+    }
+
+    public static class GeoFencer
+    {
+        public static int Invoke(CustomDrawColumnHeaderEventArgs e) => e.ColumnIndex;
+    }
+
+    public static class GraniteCache
+    {
+        public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+    }
+
+    public static class GranitePivot
+    {
+        // The file the program was started with, or empty when there is none.
+        public static string Invoke()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            return args.Skip(1).FirstOrDefault(File.Exists) ?? string.Empty;
+        }
+    }
+
+    public static class GranitePort
+    {
+        public static string Create(CellValue value) => value.ToString();
+
+        public static string Call(CellValue value) => value.ToString();
+    }
+
+    public static class GraniteRelay
+    {
+        public static void Invoke(TreeListOptionsView options, bool value) => options.ShowIndicator = value;
+
+        public static void SetFlag(TreeListOptionsView options, bool value) => options.ShowIndicator = value;
+    }
+
+    public static class GraniteVault
+    {
+        public static IEnumerator<T> Invoke<T>(IEnumerable<T> items) => items.GetEnumerator();
+    }
+
+    public static class GroupCellMarker
+    {
+        public static int Invoke(Worksheet sheet) => sheet.Index;
+    }
+
+    public static class GroupIndexPicker
+    {
+        public static string Invoke(Tuple<Drawing2, int> usage) => usage.Item1.DisplayName;
+    }
+
+    public static class GroupingKey
+    {
+        public static TKey Invoke<TKey, TElement>(IGrouping<TKey, TElement> group) => group.Key;
+    }
+
+    public static class GroupKeyReader
+    {
+        public static TKey Invoke<TKey, TElement>(IGrouping<TKey, TElement> group) => group.Key;
+    }
+
+    public static class GroupMapFactory
+    {
+        public static Dictionary<string, List<ChildItem>> Create() => new Dictionary<string, List<ChildItem>>();
+    }
+
+    public static class GroupMerger
+    {
+        // A group and its members stand for one node: the group's own.
+        public static BindingInfo Invoke(Tuple<BindingInfo, List<BindingInfo>> group) => group.Item1;
+    }
+
+    public static class GroupNameSetter
+    {
+        public static void Invoke(RibbonPageGroup group, string name) => group.Name = name;
+    }
+
+    public static class GroupVisibilitySetter
+    {
+        public static void Invoke(RibbonPageGroup group, bool visible) => group.Visible = visible;
+    }
+
+    public static class GuestRoster
+    {
+        public static IEnumerator<KeyValuePair<TKey, TValue>> Invoke<TKey, TValue>(SortedList<TKey, TValue> items) => items.GetEnumerator();
+    }
+
+    public static class HandledSetter
+    {
+        public static void Invoke(CustomDrawCellBackgroundEventArgs e, bool handled) => e.Handled = handled;
+
+        public static void Invoke(CustomDrawColumnHeaderEventArgs e, bool handled) => e.Handled = handled;
+    }
+
+    public static class HarborBeacon
+    {
+        public static void Invoke(RibbonQuickAccessToolbar toolbar, LinksChangedEventHandler handler) => toolbar.LinksChanged += handler;
+
+        public static void Attach(RibbonQuickAccessToolbar toolbar, LinksChangedEventHandler handler) => toolbar.LinksChanged += handler;
+    }
+
+    public static class HarborPivot
+    {
+        public static void Apply(AppearanceOptions options, bool value) => options.UseTextOptions = value;
+
+        public static void SetUseTextOptions(AppearanceOptions options, bool value) => options.UseTextOptions = value;
+    }
+
+    public static class HarborPort
+    {
+        public static string Invoke(CellItem2 item) => item.Name;
+    }
+
+    public static class HarborRack
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+
+        public static T GetAt<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class HarborRelay
+    {
+        public static T Invoke<T>(IEnumerator<T> enumerator) => enumerator.Current;
+    }
+
+    public static class HarborShelf
+    {
+        public static void Invoke(Control control, Size size) => control.Size = size;
+    }
+
+    public static class HarborSpool
+    {
+        public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+    }
+
+    public static class HeaderAppearanceReader
+    {
+        public static AppearanceObject GetAppearance(TreeListColumn column) => column.AppearanceHeader;
+    }
+
+    public static class HeaderMapFactory
+    {
+        public static Dictionary<int, string[]> Create() => new Dictionary<int, string[]>();
+    }
+
+    public static class HeightReader
+    {
+        public static int GetHeight(Control control) => control.Height;
+
+        public static int Invoke(Control control) => control.Height;
+    }
+
+    public static class HideRowsBinder
+    {
+        public static void Call(MultiSheetHideRowsCommand command, SpreadsheetPanel panel) => command.MultiSpreadsheet = panel;
+    }
+
+    public static class HistoryLog
+    {
+        public static string Invoke(string separator, string[] values) => string.Join(separator, values);
+
+        public static string Call(string separator, string[] values) => string.Join(separator, values);
+    }
+
+    public static class HotkeyMapper
+    {
+        public static Dictionary<TKey, TValue>.ValueCollection Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Values;
+    }
 }

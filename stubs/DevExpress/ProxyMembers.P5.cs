@@ -18,3 +18,12 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader { get; set; }
     }
 }
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class RibbonQuickAccessToolbar
+    {
+        // Raised when links are added to or removed from the toolbar.
+        public event LinksChangedEventHandler LinksChanged;
+    }
+}
