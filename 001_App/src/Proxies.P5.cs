@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
@@ -16,6 +17,7 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Commands;
@@ -49,7 +51,7 @@ namespace App
 
     public static class CaptionHolder
     {
-        public static void Invoke(ValueInputForm2 form, string label) => form.TextLabel = label;
+        public static void Invoke(InputDialog dialog, string label) => dialog.TextLabel = label;
     }
 
     public static class CCBasicSetting
@@ -403,7 +405,7 @@ namespace App
 
     public static class ControlVisibility
     {
-        public static void Invoke(Control control, string name) => control.Name = name;
+        public static void Invoke(RecentItemControl control, string title) => control.Title = title;
     }
 
     public static class ControlVisibilitySetter
@@ -1261,5 +1263,217 @@ namespace App
     public static class HotkeyMapper
     {
         public static Dictionary<TKey, TValue>.ValueCollection Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Values;
+    }
+
+    public static class IconCellMarker
+    {
+        public static void Invoke(ColumnMapping mapping, int column) => mapping.IndexColumn = column;
+    }
+
+    public static class IconRepository
+    {
+        public static void Invoke(RecentItemControl control, Component tab) => control.SelectedTab = tab;
+    }
+
+    public static class ImageBoxValues
+    {
+        public static ThemeCode Apply(ColorPickValue value) => value.Code;
+
+        public static ThemeCode Evaluate(ColorPickValue value) => value.Code;
+    }
+
+    public static class ImageCatalog
+    {
+        public static Dictionary<PageMode, SvgImage> Create() => new Dictionary<PageMode, SvgImage>();
+    }
+
+    public static class ImageHolder
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class ImageProvider3
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class ImageProvider5
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class ImageProvider8
+    {
+        public static SvgImage Create() => new SvgImage();
+
+        public static SvgImage Call() => new SvgImage();
+
+        public static SvgImage GetImage() => new SvgImage();
+
+        public static SvgImage Invoke() => new SvgImage();
+    }
+
+    public static class ImagesSvg
+    {
+        public static SvgImage YO() => new SvgImage();
+    }
+
+    public static class IndexFinder
+    {
+        public static int Invoke<T>(List<T> items, Predicate<T> match) => items.FindIndex(match);
+    }
+
+    public static class IndexInitializer
+    {
+        public static void Invoke(ReportColumn column, int index) => column.ColsIndex = index;
+    }
+
+    public static class IndexSetter
+    {
+        public static void Invoke(ColumnIndexCancelEventArgs e, int index) => e.ColsIndex = index;
+    }
+
+    public static class IntegerHelper
+    {
+        public static int Invoke<T>(List<T> items) => items.Count;
+
+        public static int Count<T>(List<T> items) => items.Count;
+    }
+
+    public static class InvoiceRounder
+    {
+        public static IList<TKey> Invoke<TKey, TValue>(SortedList<TKey, TValue> items) => items.Keys;
+    }
+
+    public static class IssueTracker
+    {
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+    }
+
+    public static class ItemAccessor
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+
+        public static T Get<T>(List<T> items, int index) => items[index];
+
+        public static T GetItem<T>(List<T> items, int index) => items[index];
+
+        public static T c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class ItemAt
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class ItemBinder
+    {
+        public static void Bind(ItemEditForm form, LibraryItem item) => form.TheDxLibItem = item;
+    }
+
+    public static class ItemCounter
+    {
+        public static int Invoke<T>(IList<T> items) => items.Count;
+    }
+
+    public static class ItemDefaultsFactory
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class ItemDescriptionFactory
+    {
+        public static SvgImage Create() => new SvgImage();
+
+        public static SvgImage GetImage() => new SvgImage();
+    }
+
+    public static class ItemFormatter
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class ItemGroupFactory
+    {
+        public static SvgImage Call() => new SvgImage();
+
+        public static SvgImage Create() => new SvgImage();
+
+        public static SvgImage GetImage() => new SvgImage();
+    }
+
+    public static class ItemIdSetter
+    {
+        public static void Invoke(BarItem item, int id) => item.Id = id;
+    }
+
+    public static class ItemImageHelper
+    {
+        public static void Invoke(BarItemImageOptions options, SvgImage image) => options.SvgImage = image;
+
+        public static void Invoke(BarItemImageOptions options, Image image) => options.Image = image;
+
+        public static void Invoke(SimpleButtonImageOptions options, SvgImage image) => options.SvgImage = image;
+
+        public static void Invoke(SimpleButtonImageOptions options, Image image) => options.Image = image;
+
+        public static void SetImage(BarItemImageOptions options, SvgImage image) => options.SvgImage = image;
+
+        public static void SetImage(BarItemImageOptions options, Image image) => options.Image = image;
+
+        public static void Call(SimpleButtonImageOptions options, SvgImage image) => options.SvgImage = image;
+
+        public static void Call(SimpleButtonImageOptions options, Image image) => options.Image = image;
+    }
+
+    public static class ItemImageSetter
+    {
+        public static void Set(DXMenuItem item, bool enabled) => item.Enabled = enabled;
+
+        public static void Apply(DXMenuItem item, bool enabled) => item.Enabled = enabled;
+    }
+
+    public static class ItemIndexSelector
+    {
+        public static string Invoke(Tuple<NodeItem, int, bool> usage) => usage.Item1.Title;
+    }
+
+    public static class ItemListAdder
+    {
+        public static void Add(IList items, object item) => items.Add(item);
+    }
+
+    public static class ItemRowSource
+    {
+        public static List<(LabelControl, ButtonEdit, CheckEdit)> Invoke() => new List<(LabelControl, ButtonEdit, CheckEdit)>();
+    }
+
+    public static class ItemsAccessor
+    {
+        public static ComboBoxItemCollection Invoke(RepositoryItemComboBox properties) => properties.Items;
+
+        public static ComboBoxItemCollection Call(RepositoryItemComboBox properties) => properties.Items;
+
+        public static ComboBoxItemCollection Apply(RepositoryItemComboBox properties) => properties.Items;
+    }
+
+    public static class ItemsHolder
+    {
+        public static void Invoke(InputDialog dialog, IList items) => dialog.BindingList = items;
+    }
+
+    public static class IvoryCache
+    {
+        public static void Invoke(bool value) => System.Net.ServicePointManager.Expect100Continue = value;
+    }
+
+    public static class JasperBeacon
+    {
+        public static void Call(Form form, bool value) => form.IsMdiContainer = value;
+    }
+
+    public static class JasperCache
+    {
+        public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key) => dictionary.ContainsKey(key);
     }
 }

@@ -1,4 +1,8 @@
 // Members of program classes that the p5 call proxies stand for.
+
+// EditorLayoutForm asks for its code and list values through the input dialog under this name.
+global using ValueInputForm = App.InputDialog;
+
 namespace App
 {
     public partial class Building : IDescribable
@@ -8,6 +12,15 @@ namespace App
         string IDescribable.GetChildrenSummary() => Description;
 
         string IDescribable.GetPath() => FileName;
+    }
+
+    public partial class ColumnMapping
+    {
+        public int IndexColumn { get; set; }
+
+        public int QuantityColumn { get; set; }
+
+        public int FactorColumn { get; set; }
     }
 
     public partial class DocumentPathHolder

@@ -27,3 +27,23 @@ namespace DevExpress.XtraBars.Ribbon
         public event LinksChangedEventHandler LinksChanged;
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    public partial class BarItem
+    {
+        public int Id { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    using System.ComponentModel;
+
+    public partial class RecentItemControl
+    {
+        public Component SelectedTab { get; set; }
+
+        public bool ShowTitle { get; set; } = true;
+    }
+}
