@@ -1476,4 +1476,424 @@ namespace App
     {
         public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key) => dictionary.ContainsKey(key);
     }
+
+    public static class JasperRelay
+    {
+        // The folder the user's program data lives in.
+        public static string Invoke() => Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        public static string Get() => Invoke();
+
+        public static string GetValue() => Invoke();
+
+        public static string GetKey() => Invoke();
+    }
+
+    public static class JasperSpool
+    {
+        public static string Invoke(DocumentLocation location) => location.SheetName;
+
+        public static string Invoke(DocumentPathHolder document) => document.SheetName;
+    }
+
+    public static class JobPlanner
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class JournalReader
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class KernelCounter
+    {
+        public static void Invoke(TextInputForm form, string label) => form.OtherActionLabel = label;
+    }
+
+    public static class KestrelAnchor
+    {
+        public static void Invoke(InputDialog dialog, string label) => dialog.TextLabel = label;
+    }
+
+    public static class KestrelCache
+    {
+        public static void AddPopupMenuShowing(TreeList treeList, DevExpress.XtraTreeList.PopupMenuShowingEventHandler handler) => treeList.PopupMenuShowing += handler;
+    }
+
+    public static class KestrelLedger
+    {
+        public static SvgImage Create() => new SvgImage();
+
+        public static SvgImage GetImage() => new SvgImage();
+    }
+
+    public static class KestrelPort
+    {
+        public static string Invoke(CellValue value) => value.TextValue;
+
+        public static string Invoke(string text) => text.Trim();
+    }
+
+    public static class KestrelRack
+    {
+        public static bool Invoke<T>(HashSet<T> items, T item) => items.Add(item);
+    }
+
+    public static class KestrelShelf
+    {
+        public static string Invoke(GridRowItem item) => item.Name;
+
+        public static string Invoke(EntryItem entry) => entry.Name;
+    }
+
+    public static class KestrelVault
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary.Add(key, value);
+    }
+
+    public static class KeyCodeReader
+    {
+        public static Keys Invoke(KeyEventArgs e) => e.KeyCode;
+    }
+
+    public static class KeyedCellLookup
+    {
+        public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
+    }
+
+    public static class KeyOf
+    {
+        public static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Key;
+    }
+
+    public static class KeyVault
+    {
+        public static Graphics Invoke(CustomDrawCellBackgroundEventArgs e) => e.Graphics;
+
+        public static Graphics Invoke(CustomDrawColumnHeaderEventArgs e) => e.Graphics;
+    }
+
+    public static class KnobPanel
+    {
+        public static T ElementAt<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class LabelCurrent
+    {
+        public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
+    }
+
+    public static class LabelEnumerator
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class LabelSetter
+    {
+        public static void Invoke(InputDialog dialog, string label) => dialog.IdLabel = label;
+    }
+
+    public static class LayoutReader
+    {
+        public static BulkOptionKind GetKind(BulkOption option) => option.Value;
+    }
+
+    public static class LinkCellMarker
+    {
+        public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+    }
+
+    public static class LinkResolver
+    {
+        public static BreadCrumbNodeCollection Invoke(RepositoryItemBreadCrumbEdit properties) => properties.Nodes;
+    }
+
+    public static class LinkStateSetter
+    {
+        public static void Invoke(BaseEdit edit, string toolTip) => edit.ToolTip = toolTip;
+
+        public static void Call(BaseEdit edit, string toolTip) => edit.ToolTip = toolTip;
+
+        public static void Apply(BaseEdit edit, string toolTip) => edit.ToolTip = toolTip;
+
+        public static void Set(LabelControl label, string toolTip) => label.ToolTip = toolTip;
+    }
+
+    public static class LinkWithGroupAdder
+    {
+        public static void Invoke(BarItemLinkCollection links, BarItem item, bool beginGroup) => links.Add(item, beginGroup);
+    }
+
+    public static class ListAdder
+    {
+        public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+
+        public static int Add(IList items, object item) => items.Add(item);
+    }
+
+    public static class ListAppender
+    {
+        public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+    }
+
+    public static class ListElementAt
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class ListElementReader
+    {
+        public static T ElementAt<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class ListEnumerators
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class ListEnumeratorSource
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class ListExists
+    {
+        public static bool Invoke<T>(List<T> items, Predicate<T> match) => items.Exists(match);
+    }
+
+    public static class ListItemAccessor
+    {
+        public static T Invoke<T>(IList<T> items, int index) => items[index];
+    }
+
+    public static class ListQuery
+    {
+        public static bool Exists<T>(List<T> items, Predicate<T> match) => items.Exists(match);
+    }
+
+    public static class ListRemover
+    {
+        public static void Invoke(IList items, object item) => items.Remove(item);
+    }
+
+    public static class Lists
+    {
+        public static List<Criterion> Create() => new List<Criterion>();
+    }
+
+    public static class ListSearch
+    {
+        public static int Invoke<T>(List<T> items, Predicate<T> match) => items.FindIndex(match);
+
+        public static bool Apply<T>(List<T> items, Predicate<T> match) => items.Exists(match);
+    }
+
+    public static class ListSearcher
+    {
+        public static int c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items, Predicate<T> match) => items.RemoveAll(match);
+    }
+
+    public static class LocalCatalog
+    {
+        public static string Translate(Localizer localizer, string text) => localizer.Translate(text);
+    }
+
+    public static class LockReleaser
+    {
+        public static void Call(object lockTarget) => Monitor.Exit(lockTarget);
+    }
+
+    public static class LoginThrottle
+    {
+        public static TResult Apply<T, TResult>(Func<T, TResult> filter, T value) => filter(value);
+    }
+
+    public static class LookupHolder
+    {
+        // Finds the document of the library item with the given code.
+        public static bool Call(IEnumerable<LibraryItem> items, string code, ref DocumentInfo document)
+        {
+            LibraryItem item = items.FirstOrDefault(candidate => candidate.Document != null && candidate.Document.Code == code);
+            if (item == null)
+            {
+                return false;
+            }
+            document = item.Document;
+            return true;
+        }
+    }
+
+    public static class LunarRelay
+    {
+        public static void SetFocusRectStyle(TreeListOptionsView options, DevExpress.XtraTreeList.DrawFocusRectStyle style) => options.FocusRectStyle = style;
+    }
+
+    internal static class LunarVault
+    {
+        public static Dictionary<string, List<CellWithInfo>> Call() => new Dictionary<string, List<CellWithInfo>>();
+    }
+
+    public static class MappedColumnReader
+    {
+        public static int Invoke(ColumnMapping mapping) => mapping.FactorColumn;
+    }
+
+    public static class MappedColumnWriter
+    {
+        public static void Invoke(ColumnMapping mapping, int column) => mapping.QuantityColumn = column;
+    }
+
+    public static class MappingDialogColumnSetter
+    {
+        public static void Invoke(ColumnMappingForm2 form, int column) => form.ColsDmcCode = column;
+    }
+
+    public static class MappingDialogFirstColumnReader
+    {
+        public static int Invoke(ColumnMappingForm2 form) => form.ColsIndex;
+    }
+
+    public static class MappingDialogSecondColumnReader
+    {
+        public static int Invoke(ColumnMappingForm2 form) => form.ColsDmcCode;
+    }
+
+    public static class MappingDialogSheetReader
+    {
+        public static string Invoke(ColumnMappingForm2 form) => form.ResultSheetName;
+    }
+
+    public static class MarkerSet
+    {
+        public static int Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Count;
+
+        public static int Count<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Count;
+    }
+
+    public static class MaxItemIdSetter
+    {
+        public static void Invoke(RibbonControl ribbon, int id) => ribbon.MaxItemId = id;
+    }
+
+    public static class MediaTranscoder
+    {
+        public static void Invoke(WorkbookEditForm form, TreeNodeData workbook) => form.TheWorkBook = workbook;
+    }
+
+    public static class MenuEntryMapper
+    {
+        public static EntryRoot Invoke(LibraryItem item) => item.Owner;
+
+        public static EntryRoot GetEntry(LibraryItem item) => item.Owner;
+    }
+
+    public static class MenuImageHolder
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class MenuImageHolder2
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class MenuItemState
+    {
+        public static bool Invoke(DXMenuItem item) => item.Enabled;
+    }
+
+    public static class MenuItemTagSetter
+    {
+        public static void SetTag(DXMenuItem item, object tag) => item.Tag = tag;
+    }
+
+    public static class MenuSource
+    {
+        public static DevExpress.XtraTreeList.Menu.TreeListMenu GetMenu(DevExpress.XtraTreeList.PopupMenuShowingEventArgs e) => e.Menu;
+    }
+
+    public static class MenuTagReader
+    {
+        public static object Invoke(DXMenuItem item) => item.Tag;
+
+        public static object GetTag(DXMenuItem item) => item.Tag;
+
+        public static object Call(DXMenuItem item) => item.Tag;
+
+        public static object c5ea946ce2a328b351bf34f51cb276f9d(DXMenuItem item) => item.Tag;
+    }
+
+    public static class MenuTypeProvider
+    {
+        public static SpreadsheetMenuType Invoke(DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs e) => e.MenuType;
+    }
+
+    public static class MergeCellMarker
+    {
+        public static void Invoke<T>(ICollection<T> items, T item) => items.Add(item);
+    }
+
+    public static class MeshSampler
+    {
+        public static IEnumerator<T> GetEnumerator<T>(IEnumerable<T> items) => items.GetEnumerator();
+    }
+
+    public static class MessageFormatter
+    {
+        public static string Call(string separator, IEnumerable<string> values) => string.Join(separator, values);
+
+        public static string Invoke(string separator, IEnumerable<string> values) => string.Join(separator, values);
+
+        public static string Join(string separator, IEnumerable<string> values) => string.Join(separator, values);
+
+        public static string Compose(string first, string second) => string.Concat(first, second);
+    }
+
+    public static class MetaCellMarker
+    {
+        public static void Invoke(Control control, Size size) => control.MinimumSize = size;
+    }
+
+    public static class MetadataPathReader
+    {
+        public static string Invoke(DrawingMetadata metadata) => metadata.DxGroupId;
+    }
+
+    public static class MetricSampler
+    {
+        public static Font Call(string familyName, float size, FontStyle style, GraphicsUnit unit, byte charSet) => new Font(familyName, size, style, unit, charSet);
+
+        public static Font Invoke(string familyName, float size, FontStyle style, GraphicsUnit unit, byte charSet) => new Font(familyName, size, style, unit, charSet);
+    }
+
+    public static class MinCommandInitializer
+    {
+        public static void Invoke(MinValueCommand command, SpreadsheetPanel panel) => command.MultiSpreadsheet = panel;
+    }
+
+    public static class MinResultHost
+    {
+        public static SpreadsheetPanel Invoke(MinValueCommand command) => command.MultiSpreadsheet;
+    }
+
+    public static class MinuteAccumulator
+    {
+        public static object Invoke(IDataObject data, string format) => data.GetData(format);
+    }
+
+    public static class ModalSetter
+    {
+        public static void Invoke(TextInputDialog3 dialog, string label) => dialog.IdLabel = label;
+    }
+
+    public static class ModelInitializer
+    {
+        public static void Apply(ImportForm form, PageItem item) => form.TheDxItem = item;
+    }
+
+    public static class ModifiedAccessor
+    {
+        public static bool Invoke(IWorkbook workbook) => workbook.Modified;
+    }
 }

@@ -47,3 +47,49 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowTitle { get; set; } = true;
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    using System.Collections.ObjectModel;
+
+    // A link of an item shown in a bar, group or page header.
+    public partial class BarItemLink
+    {
+        public BarItemLink(BarItem item, bool beginGroup)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        public BarItem Item { get; }
+
+        public bool BeginGroup { get; set; }
+    }
+
+    public partial class BarItemLinkCollection : Collection<BarItemLink>
+    {
+        public BarItemLink Add(BarItem item) => Add(item, false);
+
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            var link = new BarItemLink(item, beginGroup);
+            Add(link);
+            return link;
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class RibbonPageGroup
+    {
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class RibbonControl
+    {
+        public int MaxItemId { get; set; }
+
+        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
+    }
+}
