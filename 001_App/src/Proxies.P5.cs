@@ -679,9 +679,9 @@ namespace App
 
     public static class DictionaryFactory
     {
-        public static Dictionary<TKey, TValue> Call<TKey, TValue>() => new Dictionary<TKey, TValue>();
+        public static Dictionary<string, List<ChildItem>> Call() => new Dictionary<string, List<ChildItem>>();
 
-        public static Dictionary<TKey, TValue> Create<TKey, TValue>() => new Dictionary<TKey, TValue>();
+        public static Dictionary<int, int> Create() => new Dictionary<int, int>();
     }
 
     public static class DictionaryLookup
@@ -1628,6 +1628,8 @@ namespace App
     public static class ListAdder
     {
         public static void Invoke<T>(List<T> items, T item) => items.Add(item);
+
+        public static void Invoke(IList items, object item) => items.Add(item);
 
         public static int Add(IList items, object item) => items.Add(item);
     }

@@ -29,6 +29,16 @@ namespace App
         public int CodeColumn { get; set; }
     }
 
+    public partial class FileHeader
+    {
+        // The password checks of locked content, under the names its callers use.
+        public bool TryUnlock(string password, bool keep) => Verify(password, keep);
+
+        public bool Contains(string password, bool keep) => Verify(password, keep);
+
+        public bool CheckName(string password, bool keep) => Verify(password, keep);
+    }
+
     public partial class FileNode
     {
         // The layer of the drawing file the node stands for.

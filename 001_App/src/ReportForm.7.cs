@@ -35,7 +35,7 @@ namespace App
                     return;
                 }
                 IList items = ControlsAccessor.Invoke(editor);
-                Dictionary<string, EntryRecord> entries = DictionaryFactory.Call();
+                Dictionary<string, EntryRecord> entries = new();
                 string name = filter.page.Name;
                 // A new entry always starts with exactly one pair, keyed by the page name and
                 // holding the store's code and caption.
@@ -167,7 +167,7 @@ namespace App
                     return;
                 }
                 IList items = ControlsAccessor.Invoke(editor);
-                Dictionary<string, EntryRecord> entries = DictionaryFactory.Call();
+                Dictionary<string, EntryRecord> entries = new();
                 string name = context.page.Name;
                 StaticSelfHolder132.Invoke(entries, name, new EntryRecord(context.renameStore.Code, context.renameStore.Caption));
                 ListAdder.Invoke(items, new ExpressionItem(entries, context.page.Name));

@@ -69,7 +69,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 	private void BuildPageIndex()
 	{
 		SpreadsheetForm form = this;
-		Dictionary<int, int> dictionary = DictionaryFactory.Call();
+		Dictionary<int, int> dictionary = new();
 		int key = SingletonHolder1011.Invoke(document);
 		InstanceHolder0623.Invoke(dictionary, key, EmbeddedPayload.ReadInt32(16556));
 		int key2 = SingletonHolder1287.Invoke(document);
