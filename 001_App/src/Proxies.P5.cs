@@ -51,7 +51,7 @@ namespace App
 
     public static class CaptionHolder
     {
-        public static void Invoke(InputDialog dialog, string label) => dialog.TextLabel = label;
+        public static void Invoke(ValueInputForm form, string label) => form.TextLabel = label;
     }
 
     public static class CCBasicSetting
@@ -1059,6 +1059,37 @@ namespace App
         public static void Invoke(Form form) => form.Show();
     }
 
+    public static class FormulaEvaluator
+    {
+        // The distinct operand names of the criteria, in the order they first appear.
+        public static List<string> GetParameterNames(CriteriaOperator criteria) => CriteriaHelper.GetOperandNames(criteria).Distinct().ToList();
+
+        public static List<string> GetParameterNames(string text) => GetParameterNames(CriteriaOperator.Parse(text));
+
+        // The criteria with the values in place of its operands, and what it evaluates to.
+        public static Tuple<CriteriaOperator, object> Evaluate(CriteriaOperator criteria, Dictionary<string, object> values)
+        {
+            CriteriaOperator converted = new ValueSubstitutor(values).Process(criteria);
+            object result = CriteriaCompiler.ToUntypedDelegate(converted, CriteriaCompilerDescriptor.Get<object>())(null);
+            return Tuple.Create(converted, result);
+        }
+
+        private sealed class ValueSubstitutor : DevExpress.Data.Filtering.Helpers.ClientCriteriaVisitorBase
+        {
+            private readonly Dictionary<string, object> values;
+
+            public ValueSubstitutor(Dictionary<string, object> values)
+            {
+                this.values = values;
+            }
+
+            protected override CriteriaOperator Visit(OperandProperty theOperand)
+            {
+                return values.TryGetValue(theOperand.PropertyName, out object value) ? new OperandValue(value) : base.Visit(theOperand);
+            }
+        }
+    }
+
     public static class FourthColumnSetter
     {
         public static void Invoke(ColumnSelectForm form, int column) => form.ColsResult = column;
@@ -1459,7 +1490,7 @@ namespace App
 
     public static class ItemsHolder
     {
-        public static void Invoke(InputDialog dialog, IList items) => dialog.BindingList = items;
+        public static void Invoke(ValueInputForm form, IList items) => form.BindingList = items;
     }
 
     public static class IvoryCache
@@ -1897,5 +1928,392 @@ namespace App
     public static class ModifiedAccessor
     {
         public static bool Invoke(IWorkbook workbook) => workbook.Modified;
+    }
+
+    public static class NameBinder
+    {
+        public static void Invoke(ComboLookupForm form, object value) => form.ListValue = value;
+
+        public static void SetValue(ComboLookupForm form, object value) => form.ListValue = value;
+    }
+
+    public static class NameMapSetter
+    {
+        public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
+    }
+
+    public static class NavigationStack
+    {
+        public static string Invoke(ReferenceCollectorVisitor reference) => reference.Addr;
+
+        public static string c5ea946ce2a328b351bf34f51cb276f9d(ReferenceCollectorVisitor reference) => reference.Addr;
+    }
+
+    public static class NodeCheckState
+    {
+        public static void SetChecked(TreeNodeData node, bool value) => node.IsChecked = value;
+    }
+
+    public static class NodeDataEnumeratorGetter
+    {
+        public static List<T>.Enumerator Invoke<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class NodeDataEnumeratorMoveNext
+    {
+        public static bool Invoke<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class NodeDictionaryFactory
+    {
+        public static Dictionary<string, bool> Call() => new Dictionary<string, bool>();
+    }
+
+    public static class NodeEnumeratorAdvancer
+    {
+        public static bool MoveNext<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class NodeEnumeratorMoveNext
+    {
+        public static bool MoveNext<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class NodeFilter
+    {
+        public static List<T> Invoke<T>(List<T> items, Predicate<T> match) => items.FindAll(match);
+    }
+
+    public static class NodeFlagSetter
+    {
+        public static void Invoke(TreeNodeData node, bool dirty) => node.IsDirty = dirty;
+
+        public static void Set(TreeListNode node, bool expanded) => node.Expanded = expanded;
+    }
+
+    public static class NodeImageSetter
+    {
+        public static void SetImageIndex(TreeListNode node, int index) => node.ImageIndex = index;
+
+        public static void Call(TreeListNode node, int index) => node.ImageIndex = index;
+    }
+
+    public static class NodeListCounter
+    {
+        public static int Invoke<T>(List<T> items) => items.Count;
+    }
+
+    public static class NodeListEnumerator
+    {
+        public static List<T>.Enumerator GetEnumerator<T>(List<T> items) => items.GetEnumerator();
+    }
+
+    public static class NodeListFactory
+    {
+        public static List<Drawing2> Call() => new List<Drawing2>();
+
+        public static List<Drawing2> Invoke() => new List<Drawing2>();
+    }
+
+    public static class NodeListIndexer
+    {
+        public static T Invoke<T>(List<T> items, int index) => items[index];
+    }
+
+    public static class NodeListSource
+    {
+        public static List<TreeListNode> Invoke(TreeList treeList) => treeList.GetNodeList();
+
+        public static List<TreeListNode> Call(TreeList treeList) => treeList.GetNodeList();
+    }
+
+    public static class NodesClearer
+    {
+        public static void Clear(TreeList treeList) => treeList.ClearNodes();
+    }
+
+    public static class NodeSelectImageSetter
+    {
+        public static void SetSelectImageIndex(TreeListNode node, int index) => node.SelectImageIndex = index;
+
+        public static void Call(TreeListNode node, int index) => node.SelectImageIndex = index;
+    }
+
+    public static class NodeSelector
+    {
+        public static void Invoke(BreadCrumbEdit edit, BreadCrumbNode node) => edit.SelectedNode = node;
+
+        // Focuses the node and gives its place in the tree, -1 for none.
+        public static int Invoke(TreeList treeList, TreeListNode node)
+        {
+            treeList.FocusedNode = node;
+            return node == null ? -1 : treeList.GetNodeList().IndexOf(node);
+        }
+
+        public static int Select(TreeList treeList, TreeListNode node) => Invoke(treeList, node);
+
+        public static int Call(TreeList treeList, TreeListNode node) => Invoke(treeList, node);
+
+        public static int SetFocusedNode(TreeList treeList, TreeListNode node) => Invoke(treeList, node);
+    }
+
+    public static class NodeStateProxy
+    {
+        public static void Call(TreeListNode node, bool selected) => node.Selected = selected;
+    }
+
+    public static class NodeTextHelper
+    {
+        public static bool c70fc87078425622d23bc7c76b1121b23(MainRibbonForm2 form) => form.IsRenderCurrentDrawingDxItems;
+    }
+
+    public static class NoteCellMarker
+    {
+        public static double GetMinX(NodeState state) => state.MinX;
+
+        public static string Invoke(NodeState state) => state.Note;
+    }
+
+    internal static class NoticeBoard
+    {
+        public static bool Call<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
+    }
+
+    public static class NullableReader
+    {
+        public static T GetValue<T>(ref T? value) where T : struct => value.Value;
+    }
+
+    public static class NumberFormatter
+    {
+        public static string Create(ref double number, string format) => number.ToString(format);
+    }
+
+    public static class NumericValueReader
+    {
+        public static double Invoke(CellValue value) => value.NumericValue;
+    }
+
+    public static class ObjectStringifier
+    {
+        public static string Stringify(object value) => Convert.ToString(value);
+
+        public static string Invoke(object value) => Convert.ToString(value);
+    }
+
+    public static class ObjectToText
+    {
+        public static object Invoke(ComboLookupForm form) => form.ListValue;
+
+        public static object GetValue(ComboLookupForm form) => form.ListValue;
+    }
+
+    public static class OpenFormsProvider
+    {
+        public static List<Form> GetOpenForms() => Application.OpenForms.Cast<Form>().ToList();
+    }
+
+    public static class OptionCatalog
+    {
+        public static StringBuilder Call(StringBuilder builder, string format, string value) => builder.AppendFormat(format, value);
+    }
+
+    public static class OptionFlagSetter
+    {
+        public static void Invoke(bool value) => SessionFlags.ModuleEnabled = value;
+    }
+
+    public static class OrderAccessor
+    {
+        public static int GetOrder(DocumentInfo document) => document.Order;
+    }
+
+    public static class OrderSequencer
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class PackageListSerializer
+    {
+        public static string Invoke(object value) => Newtonsoft.Json.JsonConvert.SerializeObject(value);
+    }
+
+    public static class PaddingSetter
+    {
+        public static void Invoke(Control control, Padding padding) => control.Padding = padding;
+    }
+
+    public static class PageBorderStyleSetter
+    {
+        public static void Invoke(DevExpress.XtraTabbedMdi.XtraTabbedMdiManager manager, BorderStyles style) => manager.BorderStylePage = style;
+    }
+
+    public static class PageGroupsGetter
+    {
+        public static RibbonPageGroupCollection Invoke(RibbonPage page) => page.Groups;
+    }
+
+    public static class PageHeaderItemLinksGetter
+    {
+        public static BarItemLinkCollection Invoke(RibbonControl ribbon) => ribbon.PageHeaderItemLinks;
+    }
+
+    public static class PageKeyHelper
+    {
+        public static bool c5ea946ce2a328b351bf34f51cb276f9d(ItemInfo info) => info.Flag;
+    }
+
+    public static class PageNameSetter
+    {
+        public static void Invoke(RibbonPage page, string name) => page.Name = name;
+    }
+
+    public static class PageRangeAdder
+    {
+        public static void Invoke(RibbonPageCollection pages, RibbonPage[] items)
+        {
+            foreach (RibbonPage page in items)
+            {
+                pages.Add(page);
+            }
+        }
+    }
+
+    public static class PagerDispatcher
+    {
+        public static DocumentInfo Invoke(LibraryItem item) => item.Document;
+
+        public static DocumentInfo Get(LibraryItem item) => item.Document;
+
+        public static DocumentInfo GetItem(LibraryItem item) => item.Document;
+    }
+
+    public static class PageVisibilitySetter
+    {
+        public static void Invoke(RibbonPage page, bool visible) => page.Visible = visible;
+
+        public static void SetVisible(RibbonPage page, bool visible) => page.Visible = visible;
+    }
+
+    public static class PairName
+    {
+        public static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Key;
+    }
+
+    public static class Panel1Accessor
+    {
+        public static SplitGroupPanel Invoke(SplitContainerControl container) => container.Panel1;
+    }
+
+    public static class PanelAccessor
+    {
+        public static SpreadsheetPanel Call(UnhideRowsContextMenuCommand command) => command.MultiSpreadsheet;
+    }
+
+    public static class PanelBinder
+    {
+        public static void Call(UnhideSelectedRowsCommand command, SpreadsheetPanel panel) => command.MultiSpreadsheet = panel;
+    }
+
+    public static class PasteCancelAccess
+    {
+        public static void Invoke(CopiedRangePastingEventArgs e, bool cancel) => e.Cancel = cancel;
+    }
+
+    public static class PatchApplier
+    {
+        public static ReferenceCollectorVisitor Invoke(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
+
+        public static ReferenceCollectorVisitor c5ea946ce2a328b351bf34f51cb276f9d(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
+    }
+
+    public static class PathCombiner
+    {
+        public static string Invoke(string path) => Path.GetFileName(path);
+    }
+
+    internal static class PathEntryInit
+    {
+        public static void Invoke(CellWithInfo entry, CellItem cell) => entry.Cell = cell;
+    }
+
+    public static class PathMenuIcon
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class PathSetFactory
+    {
+        public static HashSet<string> Invoke() => new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+    }
+
+    public static class PatternMatcher
+    {
+        // A file name pattern with * and ? wildcards, matched without case.
+        public static bool Call(string value, string pattern)
+        {
+            string regex = "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
+            return System.Text.RegularExpressions.Regex.IsMatch(value ?? string.Empty, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+    }
+
+    public static class PermitChecker
+    {
+        public static ConstantArgumentCollector Invoke(FunctionExpressionVisitor visitor) => visitor.XGetDxLibItemNameVisitorResult;
+    }
+
+    public static class PictureEventBinder
+    {
+        public static void Invoke(PictureEdit edit, EventHandler handler) => edit.Click += handler;
+    }
+
+    public static class PictureOptionSetter
+    {
+        public static void Invoke(RepositoryItemPictureEdit properties, bool value) => properties.ShowMenu = value;
+    }
+
+    public static class PlaceholderFormatter
+    {
+        public static string Replace(string text, Dictionary<string, object> values) => PlaceholderResolver.Replace(text, values);
+    }
+
+    public static class PlaceholderResolver
+    {
+        // Puts each value in place of its [name] operand in the text.
+        public static string Replace(string text, Dictionary<string, object> values)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            foreach (KeyValuePair<string, object> pair in values)
+            {
+                text = text.Replace("[" + pair.Key + "]", Convert.ToString(pair.Value));
+            }
+            return text;
+        }
+
+        // Evaluates the text as criteria with the values in place of its operands.
+        public static object Evaluate(string text, Dictionary<string, object> values) => FormulaEvaluator.Evaluate(CriteriaOperator.Parse(text), values).Item2;
+    }
+
+    public static class PriceCellMarker
+    {
+        public static ToolTipTitleItem Call() => new ToolTipTitleItem();
+    }
+
+    public static class PrimaryNames
+    {
+        public static string Invoke() => RegisteredCustomFunction04.FunctionName;
+    }
+
+    public static class PrintImageHolder
+    {
+        public static SvgImage Create() => new SvgImage();
+    }
+
+    public static class PropertiesImageProvider
+    {
+        public static SvgImage GetImage() => new SvgImage();
     }
 }

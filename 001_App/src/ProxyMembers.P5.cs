@@ -1,8 +1,5 @@
 // Members of program classes that the p5 call proxies stand for.
 
-// EditorLayoutForm asks for its code and list values through the input dialog under this name.
-global using ValueInputForm = App.InputDialog;
-
 namespace App
 {
     public partial class Building : IDescribable
@@ -50,6 +47,12 @@ namespace App
         public string Note { get; set; }
 
         public string Keywords { get; set; }
+    }
+
+    public partial class TreeNodeData
+    {
+        // Whether the page is checked in the page tree.
+        public bool IsChecked { get; set; }
     }
 
     public partial class ReportInfo

@@ -93,3 +93,27 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
     }
 }
+
+namespace DevExpress.XtraTabbedMdi
+{
+    using DevExpress.XtraEditors.Controls;
+
+    public partial class XtraTabbedMdiManager
+    {
+        public BorderStyles BorderStylePage { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemPictureEdit
+    {
+        // Whether the picture's context menu (cut, copy, paste, load, save) is shown.
+        public bool ShowMenu { get; set; } = true;
+    }
+}
