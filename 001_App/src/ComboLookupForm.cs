@@ -51,7 +51,10 @@ namespace App
             lblList.Text = ListLabel;
             if (BindingList != null)
             {
-                cbList.Properties.Items.AddRange(BindingList);
+                foreach (object item in BindingList)
+                {
+                    cbList.Properties.Items.Add(item);
+                }
             }
             cbList.EditValue = ListValue;
             cbList.Properties.TextEditStyle = DropdownEditable ? DevExpress.XtraEditors.Controls.TextEditStyles.Standard : DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

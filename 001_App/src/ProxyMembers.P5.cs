@@ -1,5 +1,13 @@
 // Members of program classes that the p5 call proxies stand for.
 
+// The cell functions reach the open project's lookups under this name.
+global using WorkbookManager = App.Localizer;
+
+
+using System.Linq;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraTreeList.Nodes;
+
 namespace App
 {
     public partial class Building : IDescribable
@@ -24,6 +32,9 @@ namespace App
     {
         // The column of the item codes.
         public int CodeColumn { get; set; }
+
+        // The stored range, as its A1 reference; empty when none is stored.
+        public string RangeAddress { get; set; } = string.Empty;
     }
 
     public partial class FileHeader
@@ -55,9 +66,160 @@ namespace App
         public bool IsChecked { get; set; }
     }
 
+    public partial class NameCollection
+    {
+        public string Title { get; set; }
+    }
+
+    public partial class PriceService
+    {
+        // The range of the workbook the prices were read from, as its A1 reference.
+        public string RangeAddress { get; set; } = string.Empty;
+    }
+
     public partial class ReportInfo
     {
         // The option the report editor shows as a check box and saves with the content.
         public bool IsOptionChecked { get; set; }
+    }
+
+    public partial class Localizer
+    {
+        /// <summary>
+        /// Writes a line to the program's log without showing it.
+        /// </summary>
+        public static void Log(string message) => WriteLog(message, false);
+
+        /// <summary>
+        /// The library entry a reference such as "Entry!A1" points to, by the entry's name or
+        /// key before the '!'.
+        /// </summary>
+        public bool TryParseReference(string reference, out EntryRoot entry)
+        {
+            entry = null;
+            int separator = (reference ?? string.Empty).LastIndexOf('!');
+            return separator > 0 && TryFindEntry(reference.Substring(0, separator), out entry);
+        }
+
+        /// <summary>
+        /// The cell at the A1 address of the named record of the open project.
+        /// </summary>
+        public bool TryGetCellItem(string book, string address, string sheet, ref CellItem cell)
+        {
+            RecordItem record = Records.FirstOrDefault(candidate => candidate.Name == book || candidate.Name == sheet);
+            int row = 0;
+            if (record == null || !CellItem.IsValidCellRef(address, ref row))
+            {
+                return false;
+            }
+            string letters = new string(address.Replace("$", string.Empty).TakeWhile(char.IsLetter).ToArray()).ToUpperInvariant();
+            int column = letters.Aggregate(0, (total, letter) => total * 26 + letter - 'A' + 1) - 1;
+            CellItem found = record.Root.FindCell(row - 1, column, true);
+            cell = found ?? cell;
+            return found != null;
+        }
+    }
+
+    public sealed partial class MainRibbonForm2
+    {
+        /// <summary>
+        /// Shows the drawing's page and passes the item to the open view.
+        /// </summary>
+        public void OpenDrawing(Drawing2 drawing, ItemRecord item)
+        {
+            FocusNode(drawing);
+            if (item != null)
+            {
+                UpdateNodeData(drawing, item);
+            }
+        }
+
+        public TreeListNode AppendNode(string id, string caption, string path) => AddNode(id, caption, path);
+
+        /// <summary>
+        /// Focuses the node of the page in the profile tree; null when the page has none.
+        /// </summary>
+        public TreeListNode SelItem(PageItem page)
+        {
+            TreeListNode node = TreeListHelper.FindProfileNode(treeList2, page);
+            if (node != null)
+            {
+                treeList2.FocusedNode = node;
+            }
+            return node;
+        }
+    }
+
+    public partial class RangeSegment
+    {
+        public string Code { get; set; }
+
+        public double Length { get; set; }
+
+        public int Count { get; set; }
+    }
+
+    public sealed partial class SpreadsheetForm
+    {
+        [System.Serializable]
+        internal sealed class WorksheetNameProvider
+        {
+            public static System.Func<Worksheet, string> NameSelector;
+
+            public static readonly WorksheetNameProvider Instance = new WorksheetNameProvider();
+
+            internal string GetName(Worksheet worksheet) => worksheet.Name;
+        }
+    }
+
+    public sealed partial class SpreadsheetMainForm
+    {
+        [System.Serializable]
+        internal sealed class SheetNameSource
+        {
+            public static System.Func<Worksheet, string> SheetNameSelector;
+
+            public static readonly SheetNameSource Default = new SheetNameSource();
+
+            internal string GetSheetName(Worksheet worksheet) => worksheet.Name;
+        }
+    }
+
+    public sealed partial class SpreadsheetPanel
+    {
+        [System.Serializable]
+        internal sealed class SelectorCache
+        {
+            public static System.Func<Cell, string> FillCellLabelSelector;
+
+            public static System.Func<Cell, string> PasteCellLabelSelector;
+
+            public static System.Func<Cell, string> ClipboardCellLabelSelector;
+
+            public static System.Func<Cell, string> CellTextSelector;
+
+            public static System.Predicate<CellItem> ItemPredicate;
+
+            public static readonly SelectorCache Instance = new SelectorCache();
+
+            // A cell is named in the messages by its sheet and address.
+            internal string GetFillCellLabel(Cell cell) => GetCellText(cell);
+
+            internal string GetPasteCellLabel(Cell cell) => GetCellText(cell);
+
+            internal string GetClipboardCellLabel(Cell cell) => GetCellText(cell);
+
+            internal string GetCellText(Cell cell) => cell.Worksheet.Name + "!" + cell.GetReferenceA1();
+
+            // The items of an area that hold a value.
+            internal bool MatchItem(CellItem item) => item.Value != null;
+
+            // The levels of a navigation path are named by their cells.
+            internal string GetGroupName(CellItem item) => item.GetName();
+
+            internal string GetParentName(CellItem item) => item.GetName();
+
+            internal string GetLevelName(CellItem item) => item.GetName();
+        }
     }
 }

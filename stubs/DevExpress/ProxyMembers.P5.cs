@@ -117,3 +117,79 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    public partial class BarItem
+    {
+        // The shortcut text shown beside the caption.
+        public string ShortcutKeyDisplayString { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class RibbonForm
+    {
+        public RibbonStatusBar StatusBar { get; set; }
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    using DevExpress.XtraTreeList.Nodes;
+
+    public partial class TreeList
+    {
+        public void ExpandAll()
+        {
+            foreach (TreeListNode node in GetNodeList())
+            {
+                node.Expanded = true;
+            }
+            Invalidate();
+        }
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public partial class UserLookAndFeel
+    {
+        public string ActiveSkinName => SkinName;
+    }
+}
+
+namespace DevExpress.XtraReports.Parameters
+{
+    public partial class Parameter
+    {
+        public string Name { get; set; }
+
+        public object Value { get; set; }
+    }
+
+    public partial class ParameterCollection : System.Collections.ObjectModel.Collection<Parameter>
+    {
+    }
+}
+
+namespace DevExpress.XtraReports.UI
+{
+    public partial class XtraReport
+    {
+        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; } = new DevExpress.XtraReports.Parameters.ParameterCollection();
+    }
+}
+
+namespace DevExpress.Spreadsheet
+{
+    public partial class Worksheet
+    {
+        // Cells work out their formulas each time they are read, so nothing is kept to bring up
+        // to date here.
+        public void Calculate()
+        {
+        }
+    }
+}

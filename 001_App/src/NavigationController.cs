@@ -1,0 +1,14 @@
+using System.Linq;
+using System.Windows.Forms;
+
+namespace App
+{
+    /// <summary>
+    /// The drawing window the spreadsheet add-in navigates in: the one already open, or a new
+    /// one.
+    /// </summary>
+    public static class NavigationController
+    {
+        public static MainRibbonForm2 Instance => Application.OpenForms.OfType<MainRibbonForm2>().FirstOrDefault() ?? new MainRibbonForm2();
+    }
+}
