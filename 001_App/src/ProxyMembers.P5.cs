@@ -3,7 +3,6 @@
 // The cell functions reach the open project's lookups under this name.
 global using WorkbookManager = App.Localizer;
 
-
 using System.Linq;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraTreeList.Nodes;
@@ -102,9 +101,10 @@ namespace App
         }
 
         /// <summary>
-        /// The cell at the A1 address of the named record of the open project.
+        /// The field bound to the cell at the A1 address of the named record of the open project:
+        /// its book, sheet and address with the cell's text.
         /// </summary>
-        public bool TryGetCellItem(string book, string address, string sheet, ref CellItem cell)
+        public bool TryGetCellItem(string book, string address, string sheet, ref CellItem2 field)
         {
             RecordItem record = Records.FirstOrDefault(candidate => candidate.Name == book || candidate.Name == sheet);
             int row = 0;
@@ -114,9 +114,14 @@ namespace App
             }
             string letters = new string(address.Replace("$", string.Empty).TakeWhile(char.IsLetter).ToArray()).ToUpperInvariant();
             int column = letters.Aggregate(0, (total, letter) => total * 26 + letter - 'A' + 1) - 1;
-            CellItem found = record.Root.FindCell(row - 1, column, true);
-            cell = found ?? cell;
-            return found != null;
+            CellItem cell = record.Root.FindCell(row - 1, column, true);
+            if (cell == null)
+            {
+                return false;
+            }
+            field = new CellItem2 { TableName = book, SheetKey = sheet, Name = address };
+            field.SetText(System.Convert.ToString(cell.Value));
+            return true;
         }
     }
 

@@ -106,7 +106,7 @@ namespace DevExpress.XtraTabbedMdi
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum PictureSizeMode { Clip, StretchImage }
 }
 
 namespace DevExpress.XtraEditors.Repository
