@@ -66,7 +66,7 @@ namespace App
         {
             Worksheet worksheet = SingletonHolder1402.CallVirt(cell);
             List<Cell> cells = SingletonHolder0686.Call();
-            string displayText = BuildDisplayText(node, ParamFactor, SelectedDrawing, SourceColumnProvider.CallVirt(this));
+            string displayText = BuildDisplayText(node, ParamFactor, SelectedDrawing, HashTags);
             string valueText = node.GetValueText(ParamFactor);
             // Checked before any write, so this test on the display text leaves the sheet
             // untouched.

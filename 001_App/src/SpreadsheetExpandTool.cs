@@ -218,10 +218,10 @@ namespace App
 			// These setters run in a fixed order after success. Each one replaces one of the
 			// values that GetCells and the builders read later.
 			ParamFactor = paramFactor;
-			SelectedDrawingSetter.Invoke(this, selectedDrawing);
+			SelectedDrawing = selectedDrawing;
 			HashTags = hashTags;
-			GraniteSpool.Call(this, isExpandDownline);
-			ExpansionConfigSetter.Call(this, expansionConfig);
+			IsExpandDownline = isExpandDownline;
+			ExpansionConfig = expansionConfig;
 			return EmbeddedPayload.ReadInt32(3656) != 0;
 		}
 
@@ -279,7 +279,7 @@ namespace App
 			List<Cell> list = SingletonHolder0686.Call();
 			// The display text is a formula or a name built from the current command kind, drawing
 			// and hash tags.
-			string text = this.BuildDisplayText(attribute, ParamFactor, SelectedDrawing, SourceColumnProvider.Invoke(this));
+			string text = this.BuildDisplayText(attribute, ParamFactor, SelectedDrawing, HashTags);
 			string tagText = attribute.GetTagText(ParamFactor);
 			// An empty text, such as for CommandKind.None, writes nothing for this shape.
 			if (SingletonHolder059.Call(text))

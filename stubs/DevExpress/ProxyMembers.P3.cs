@@ -29,10 +29,6 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraBars
 {
-    public partial class BarItemLinkCollection : Collection<BarItem>
-    {
-    }
-
     public partial class BarItem
     {
         public string Name { get; set; }
