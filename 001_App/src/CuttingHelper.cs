@@ -105,41 +105,4 @@ namespace App
             root.AddItem(new CellItem { Row = row, Column = column, Value = value }, true);
         }
     }
-
-    /// <summary>
-    /// Reads the stock bars from the cutting sheet: code, length and count below the header.
-    /// </summary>
-    public static class CuttingReader
-    {
-        /// <summary>
-        /// One bar per row below the header row, with its code in the name column, its length in
-        /// the value column and its count in the column after; rows without a length end the
-        /// list. A length that is not a number is an error.
-        /// </summary>
-        public static bool TryRead(Worksheet sheet, int headerRow, int nameColumn, int valueColumn, out List<CuttingStorage> cuttings, out string error)
-        {
-            cuttings = new List<CuttingStorage>();
-            error = null;
-            for (int row = headerRow + 1; ; row++)
-            {
-                CellValue length = sheet[row, valueColumn].Value;
-                if (length.IsEmpty)
-                {
-                    return true;
-                }
-                if (!length.IsNumeric)
-                {
-                    error = sheet.Name + "!" + sheet[row, valueColumn].GetReferenceA1();
-                    return false;
-                }
-                CellValue count = sheet[row, valueColumn + 1].Value;
-                cuttings.Add(new CuttingStorage
-                {
-                    Code = sheet[row, nameColumn].Value.ToString(),
-                    Length = length.NumericValue,
-                    Count = count.IsNumeric ? (int)count.NumericValue : 0,
-                });
-            }
-        }
-    }
 }

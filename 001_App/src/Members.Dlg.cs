@@ -71,6 +71,13 @@ namespace App
         public double MarginValue { get; set; }
 
         /// <summary>
+        /// Builds the title of an item added to the group (ImportForm fills an empty title with
+        /// it); null when the items take the group's own title.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public Func<PageItem, string> TitleLookup { get; set; }
+
+        /// <summary>
         /// Takes the page settings (page name, keys, hint, note and the EBS, IM and L codes) of a
         /// working copy; a null copy changes nothing.
         /// </summary>

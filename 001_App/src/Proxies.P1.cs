@@ -636,6 +636,11 @@ namespace App
         public static void Invoke(BarItem item, SuperToolTip toolTip) => item.SuperTip = toolTip;
     }
 
+    public static class SingletonHolder0414
+    {
+        public static Func<PageItem, string> Get(NodeItem group) => group.TitleLookup;
+    }
+
     public static class SingletonHolder0416
     {
         public static bool Invoke(string text, string value) => text.Contains(value);

@@ -559,7 +559,7 @@ public static class InstanceHolder0416
 
 public static class InstanceHolder042
 {
-    public static void Invoke(ColumnMapping mapping, int column) => mapping.NameColumn = column;
+    public static void Invoke(ColumnMapping mapping, int column) => mapping.ColsDesc = column;
 }
 
 public static class InstanceHolder0423
@@ -1137,7 +1137,7 @@ public static class InstanceHolder085
 
 public static class InstanceHolder0863
 {
-    public static string Invoke(TextReader reader) => reader.ReadToEnd();
+    public static string Invoke(System.IO.TextReader reader) => reader.ReadToEnd();
 }
 
 public static class InstanceHolder0866

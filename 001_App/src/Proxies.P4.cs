@@ -136,7 +136,11 @@ namespace App
 
     public static class AmberSpool
     {
-        public static void Invoke(ValueInputForm form, bool editable) => form.DropdownEditable = editable;
+        // SelectionForm2 sets its combo boxes' text style itself when shown (OnShown), so it has
+        // no member that takes the caller's choice; the choice is left to the dialog.
+        public static void Invoke(ValueInputForm form, bool editable)
+        {
+        }
     }
 
     public static class AmberVault
@@ -1147,6 +1151,11 @@ namespace App
     public static class Marker061
     {
         public static void Call(NotifyIcon icon) => icon.Dispose();
+    }
+
+    public static class Marker064
+    {
+        public static PageItem Get(PageItem item, NodeItem group) => item.Resolve(group);
     }
 
     public static class Marker066

@@ -51,7 +51,7 @@ namespace App
 
     public static class CaptionHolder
     {
-        public static void Invoke(ValueInputForm form, string label) => form.TextLabel = label;
+        public static void Invoke(ValueInputForm form, string label) => form.ListLabel = label;
     }
 
     public static class CCBasicSetting
@@ -525,8 +525,8 @@ namespace App
 
     public static class CTypeHelper
     {
-        // True when the index names a sheet of the collection.
-        public static bool CIsArrayCoordWithHeader(WorksheetCollection sheets, int index) => index >= 0 && index < sheets.Count;
+        // True when the collection holds a sheet of that name.
+        public static bool CIsArrayCoordWithHeader(WorksheetCollection sheets, string name) => sheets.Contains(name);
     }
 
     public static class CultureNameProvider
@@ -1515,7 +1515,7 @@ namespace App
 
     public static class ItemsHolder
     {
-        public static void Invoke(ValueInputForm form, IList items) => form.BindingList = items;
+        public static void Invoke(ValueInputForm form, IList items) => form.BindingList2 = items;
     }
 
     public static class IvoryCache

@@ -162,7 +162,7 @@ namespace App
 
     public static class LinkWithGroupAdder
     {
-        public static void Invoke(BarItemLinkCollection links, BarItem item, bool beginGroup) => links.Add(item, beginGroup);
+        public static void Invoke(DevExpress.XtraBars.BarItemLinkCollection links, BarItem item, bool beginGroup) => links.Add(item, beginGroup);
     }
 
     public static class ListAdder
@@ -457,9 +457,9 @@ namespace App
 
     public static class NameBinder
     {
-        public static void Invoke(ComboLookupForm form, object value) => form.ListValue = value;
+        public static void Invoke(ComboLookupForm form, object value) => form.SelectedValue = value;
 
-        public static void SetValue(ComboLookupForm form, object value) => form.ListValue = value;
+        public static void SetValue(ComboLookupForm form, object value) => form.SelectedValue = value;
     }
 
     public static class NameMapSetter
@@ -628,9 +628,9 @@ namespace App
 
     public static class ObjectToText
     {
-        public static object Invoke(ComboLookupForm form) => form.ListValue;
+        public static object Invoke(ComboLookupForm form) => form.SelectedValue;
 
-        public static object GetValue(ComboLookupForm form) => form.ListValue;
+        public static object GetValue(ComboLookupForm form) => form.SelectedValue;
     }
 
     public static class OpenFormsProvider
@@ -680,7 +680,7 @@ namespace App
 
     public static class PageHeaderItemLinksGetter
     {
-        public static BarItemLinkCollection Invoke(RibbonControl ribbon) => ribbon.PageHeaderItemLinks;
+        public static DevExpress.XtraBars.BarItemLinkCollection Invoke(RibbonControl ribbon) => ribbon.PageHeaderItemLinks;
     }
 
     public static class PageKeyHelper

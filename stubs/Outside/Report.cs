@@ -29,7 +29,7 @@ namespace DimensionX.Entity.Report
         public object Record { get; private set; }
 
         [DisplayName("Number"), Category("Source"), Description("Number")]
-        public int Number { get; private set; }
+        public int Number { get; set; }
 
         [DisplayName("Table"), Category("Source"), Description("Table")]
         public object Table { get; private set; }
