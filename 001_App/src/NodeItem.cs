@@ -374,20 +374,20 @@ namespace App
             return DisplayName;
         }
 
-        public string GetValueText(string format)
+        public string GetValueText(CommandKind kind)
         {
-            return GetAmount(null, null).ToString(format, CultureInfo.CurrentCulture);
+            return Evaluate(kind, null, null).ToString("0.###", CultureInfo.CurrentCulture);
         }
 
-        public string GetDescription(string format)
+        public string GetDescription(CommandKind kind)
         {
-            return string.Concat(GetTitle(), ": ", GetValueText(format), " ", GetUnitText()).Trim();
+            return string.Concat(GetTitle(), ": ", GetValueText(kind), " ", UnitOf(kind, Unit)).Trim();
         }
 
         /// <summary>
         /// The tags found on the group's items, each once, in the form they are written in.
         /// </summary>
-        public string GetTagText(string format)
+        public string GetTagText(CommandKind kind)
         {
             return PageItem.FormatTags(items.SelectMany(item => item.Tags).Distinct());
         }

@@ -412,18 +412,17 @@ namespace App
             return GetValue(NodeItem.ToCommandKind(kind), scaled);
         }
 
-        public double GetNumericValue(string format, bool scaled)
+        public double GetNumericValue(CommandKind kind, bool scaled)
         {
-            double value = GetMeasure(scaled);
-            return string.IsNullOrEmpty(format) ? value : double.Parse(value.ToString(format, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return GetValue(kind, scaled);
         }
 
-        public string GetValueText(string format)
+        public string GetValueText(CommandKind kind)
         {
-            return GetMeasure(true).ToString(format, CultureInfo.CurrentCulture);
+            return GetValue(kind, true).ToString("0.###", CultureInfo.CurrentCulture);
         }
 
-        public string GetTagText(string format)
+        public string GetTagText(CommandKind kind)
         {
             return FormatTags(Tags);
         }

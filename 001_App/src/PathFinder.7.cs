@@ -96,7 +96,7 @@ namespace App
                                 var reference = PatchApplier.c5ea946ce2a328b351bf34f51cb276f9d(visitor);
                                 if (reference != null)
                                 {
-                                    if (reference.IsApplicable())
+                                    if (reference.IsSingleCell())
                                     {
                                         var referenceName = Holder060.c5ea946ce2a328b351bf34f51cb276f9d(reference);
                                         var referenceDetail = NavigationStack.c5ea946ce2a328b351bf34f51cb276f9d(reference);

@@ -146,6 +146,17 @@ namespace App
             }
         }
 
+        /// <summary>
+        /// The report rows of a record's table: read from the control when it shows that table,
+        /// otherwise from the table written into a pooled control.
+        /// </summary>
+        public static IList GetRows(RecordItem record, SpreadsheetControl control)
+        {
+            CellValueBinding binding;
+            bool shown = control != null && CellExtensions.TryGetWorkbookInfo(control.Document, out binding) && binding.Context == record && binding.Item == record.Root;
+            return ReadReportRows(record, record.Root, shown ? control : null);
+        }
+
         public static IList GetReportData(RecordItem record, SpreadsheetControl control)
         {
             return GetRows(record, control);

@@ -459,7 +459,7 @@ namespace App
 
     public static class SingletonHolder0282
     {
-        public static void Invoke(GraphicsCache cache, string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => cache.DrawString(text, font, brush, bounds, format);
+        public static void Invoke(Graphics graphics, string text, Font font, Brush brush, RectangleF bounds, StringFormat format) => graphics.DrawString(text, font, brush, bounds, format);
     }
 
     public static class SingletonHolder0284
@@ -1685,7 +1685,7 @@ namespace App
 
     public static class SingletonHolder1011
     {
-        public static int Invoke(SpreadsheetStateManager document) => document.ColsCode;
+        public static int Invoke(SpreadsheetStateManager document) => document.KeyColumnIndex;
     }
 
     public static class SingletonHolder1015

@@ -330,7 +330,7 @@ namespace App
 
     public static class SingletonHolder1159
     {
-        public static List<ConfirmableItem> Invoke(PdfPageSelectorForm form) => form.SelectedPages;
+        public static List<PdfPageSelectorForm.PageEntry> Invoke(PdfPageSelectorForm form) => form.SelectedPages;
     }
 
     public static class SingletonHolder1162

@@ -132,7 +132,8 @@ public static class InstanceHolder0076
 
 public static class InstanceHolder0085
 {
-    public static WorkbookHistory Invoke(IWorkbook workbook) => workbook.History;
+    // The sheet the workbook shows, brought up to date after the rows change.
+    public static Worksheet Invoke(IWorkbook workbook) => workbook.Worksheets.ActiveWorksheet;
 }
 
 public static class InstanceHolder0092

@@ -193,7 +193,8 @@ namespace App
 
     public static class ClipboardRangeAccess
     {
-        public static string Invoke(ClipboardDataObtainedEventArgs e) => e.Data.GetData(DataFormats.Text) as string;
+        // The sheet the clipboard data goes to.
+        public static Worksheet Invoke(ClipboardDataObtainedEventArgs e) => e.Worksheet;
     }
 
     public static class ClockColorSource

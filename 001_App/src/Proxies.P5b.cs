@@ -265,10 +265,10 @@ namespace App
     public static class LookupHolder
     {
         // Finds the document of the library item with the given code.
-        public static bool Call(IEnumerable<LibraryItem> items, string code, ref DocumentInfo document)
+        public static bool Call(Dictionary<string, LibraryItem> items, string code, ref DocumentInfo document)
         {
-            LibraryItem item = items.FirstOrDefault(candidate => candidate.Document != null && candidate.Document.Code == code);
-            if (item == null)
+            LibraryItem item;
+            if (code == null || !items.TryGetValue(code, out item))
             {
                 return false;
             }
@@ -695,7 +695,7 @@ namespace App
 
     public static class PageNumberGetter
     {
-        public static int Invoke(ConfirmableItem page) => page.PageIndex;
+        public static int Invoke(PdfPageSelectorForm.PageEntry page) => page.Index;
     }
 
     public static class PageRangeAdder
@@ -1184,7 +1184,7 @@ namespace App
 
     public static class SpreadsheetResultReader
     {
-        public static object GetResult(SpreadsheetForm form) => form.Result;
+        public static SpreadsheetDocumentLoader GetResult(SpreadsheetForm form) => form.WorkingData;
     }
 
     public static class StateDictionaryFactory

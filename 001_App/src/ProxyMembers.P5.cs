@@ -31,9 +31,6 @@ namespace App
     {
         // The column of the item codes.
         public int CodeColumn { get; set; }
-
-        // The stored range, as its A1 reference; empty when none is stored.
-        public string RangeAddress { get; set; } = string.Empty;
     }
 
     public partial class FileHeader
@@ -187,44 +184,6 @@ namespace App
             public static readonly SheetNameSource Default = new SheetNameSource();
 
             internal string GetSheetName(Worksheet worksheet) => worksheet.Name;
-        }
-    }
-
-    public sealed partial class SpreadsheetPanel
-    {
-        [System.Serializable]
-        internal sealed class SelectorCache
-        {
-            public static System.Func<Cell, string> FillCellLabelSelector;
-
-            public static System.Func<Cell, string> PasteCellLabelSelector;
-
-            public static System.Func<Cell, string> ClipboardCellLabelSelector;
-
-            public static System.Func<Cell, string> CellTextSelector;
-
-            public static System.Predicate<CellItem> ItemPredicate;
-
-            public static readonly SelectorCache Instance = new SelectorCache();
-
-            // A cell is named in the messages by its sheet and address.
-            internal string GetFillCellLabel(Cell cell) => GetCellText(cell);
-
-            internal string GetPasteCellLabel(Cell cell) => GetCellText(cell);
-
-            internal string GetClipboardCellLabel(Cell cell) => GetCellText(cell);
-
-            internal string GetCellText(Cell cell) => cell.Worksheet.Name + "!" + cell.GetReferenceA1();
-
-            // The items of an area that hold a value.
-            internal bool MatchItem(CellItem item) => item.Value != null;
-
-            // The levels of a navigation path are named by their cells.
-            internal string GetGroupName(CellItem item) => item.GetName();
-
-            internal string GetParentName(CellItem item) => item.GetName();
-
-            internal string GetLevelName(CellItem item) => item.GetName();
         }
     }
 }

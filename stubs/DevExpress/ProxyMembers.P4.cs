@@ -100,6 +100,11 @@ namespace DevExpress.XtraSpreadsheet
         /// The reference of the cells the clipboard data fills.
         /// </summary>
         public string RangeReference { get; set; }
+
+        /// <summary>
+        /// The sheet the clipboard data goes to.
+        /// </summary>
+        public DevExpress.Spreadsheet.Worksheet Worksheet { get; set; }
     }
 }
 

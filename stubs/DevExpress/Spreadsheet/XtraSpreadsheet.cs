@@ -450,11 +450,12 @@ namespace DevExpress.XtraSpreadsheet
             try { data = Clipboard.GetDataObject(); } catch (Exception) { }
             if (data == null || !data.GetDataPresent(DataFormats.UnicodeText))
                 return;
-            var obtained = new ClipboardDataObtainedEventArgs(data);
+            var lines = ((string)data.GetData(DataFormats.UnicodeText)).Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
+            var obtained = new ClipboardDataObtainedEventArgs(data) { Worksheet = ActiveWorksheet };
+            obtained.RangeReference = ActiveWorksheet.Range.FromLTRB(0, 0, lines.Max(line => line.Split('\t').Length) - 1, lines.Length - 1).GetReferenceA1();
             ClipboardDataObtained?.Invoke(this, obtained);
             if (obtained.Cancel)
                 return;
-            var lines = ((string)data.GetData(DataFormats.UnicodeText)).Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
             int width = 1;
             for (int r = 0; r < lines.Length; r++)
             {
