@@ -26,6 +26,11 @@ namespace App
             return GetType().Name;
         }
 
+        public string ToDisplayText()
+        {
+            return GetFileName();
+        }
+
         /// <summary>
         /// The keys the item is found by.
         /// </summary>

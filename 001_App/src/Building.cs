@@ -48,6 +48,9 @@ namespace App
 
         public int Unit { get; set; }
 
+        [JsonIgnore]
+        public UnitCode Units => (UnitCode)Unit;
+
         public string CultureName { get; set; }
 
         /// <summary>
@@ -83,6 +86,11 @@ namespace App
         public List<Criterion> Criteria { get; set; } = new List<Criterion>();
 
         public List<ExpansionSetting> ExpansionSettings { get; set; } = new List<ExpansionSetting>();
+
+        /// <summary>
+        /// The place of each group in the drawing window's tree, as the user last arranged it.
+        /// </summary>
+        public Dictionary<string, string> NodeIndexMap { get; set; } = new Dictionary<string, string>();
 
         /// <summary>
         /// One line per kind of content with its count.

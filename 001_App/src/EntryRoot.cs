@@ -99,6 +99,12 @@ namespace App
         [JsonIgnore]
         public bool IsOpen { get; private set; }
 
+        /// <summary>
+        /// A library is linked to the project's sheets while its file is open.
+        /// </summary>
+        [JsonIgnore]
+        public bool IsLinked => IsOpen;
+
         [JsonIgnore]
         public NameCollection Workbook { get; set; } = new NameCollection();
 
@@ -250,6 +256,9 @@ namespace App
 
         [JsonIgnore]
         public EntryRoot Owner { get; set; }
+
+        [JsonIgnore]
+        public EntryRoot Entry => Owner;
 
         public DocumentInfo Document { get; set; }
 

@@ -58,7 +58,7 @@ namespace App {
             // Ensures the lookup target is prepared before the metadata is resolved; an error is
             // shown only when nothing matches.
             InstanceHolder0886.Invoke(Marker034.Invoke());
-            if (Marker034.Invoke().Lookup(
+            if (Marker034.Invoke().AddNode(
                     MetadataPathReader.Invoke(metadata),
                     SingletonHolder70.Invoke(metadata),
                     SingletonHolder66.Invoke(metadata)

@@ -47,7 +47,7 @@ namespace App
                         items = single;
                     }
 
-                    foreach (DXMenuItem item in Marker034.GetInstance().CreateItemMenuItems(items))
+                    foreach (DXMenuItem item in Marker034.GetInstance().CreateMenuItems(items))
                         e.Menu.Items.Add(item);
 
                     e.ShowMenu = EmbeddedPayload.ReadInt32(43624) != 0;
@@ -60,7 +60,7 @@ namespace App
 
                 // Folder items get the clicked node itself, not a list, so folder commands act on
                 // one folder at a time.
-                foreach (DXMenuItem item in Marker034.GetInstance().CreateFolderMenuItems(hInfo.Node))
+                foreach (DXMenuItem item in Marker034.GetInstance().BuildNodeMenuItems(hInfo.Node))
                     e.Menu.Items.Add(item);
 
                 e.ShowMenu = EmbeddedPayload.ReadInt32(43628) != 0;
@@ -71,7 +71,7 @@ namespace App
             if (hInfo.HitInfoType == (HitInfoType)EmbeddedPayload.ReadInt32(43632))
             {
                 // Tree-level items work on the whole TreeList, not on any node.
-                foreach (DXMenuItem item in Marker034.GetInstance().CreateTreeMenuItems(tList))
+                foreach (DXMenuItem item in Marker034.GetInstance().BuildTreeMenuItems(tList))
                     e.Menu.Items.Add(item);
 
                 e.ShowMenu = EmbeddedPayload.ReadInt32(43636) != 0;
@@ -107,7 +107,7 @@ namespace App
                     pages = single;
                 }
 
-                foreach (DXMenuItem item in Marker034.GetInstance().CreatePageMenuItems(pages))
+                foreach (DXMenuItem item in Marker034.GetInstance().BuildContextMenu(pages))
                     e.Menu.Items.Add(item);
 
                 e.ShowMenu = EmbeddedPayload.ReadInt32(43644) != 0;
@@ -137,9 +137,9 @@ namespace App
 
             // Only the bookmark and preview trees get extra key handling; other trees stop here.
             if (tList == bookmarkTree)
-                Marker034.GetInstance().HandleBookmarkKeyDown(tList, e);
+                Marker034.GetInstance().HandleKeyDown(tList, e);
             else if (tList == previewTree)
-                Marker034.GetInstance().HandlePreviewKeyDown(tList, e);
+                Marker034.GetInstance().HandleKeyDown(tList, e);
         }
 
         private void OnTreeListMouseDown(object sender, MouseEventArgs e)

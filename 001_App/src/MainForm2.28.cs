@@ -87,7 +87,7 @@ namespace App
 			global::App.LibraryItem item = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as global::App.LibraryItem;
 			// Only Add, Create and Remove do anything. Any other kind falls through silently, and
 			// the Try results are discarded, so a failed attempt gives no feedback here.
-			switch (MenuEntryMapper.Invoke(item).Kind)
+			switch (MenuEntryMapper.Invoke(item).Mode)
 			{
 				case global::App.PageMode.Add:
 				{

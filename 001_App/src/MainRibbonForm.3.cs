@@ -17,7 +17,7 @@ namespace App
             // event, and only after the base window procedure has handled it.
             if (m.Msg == EmbeddedPayload.ReadInt32(77944))
             {
-                AppSession.GetInstance().OnAppEvent();
+                AppSession.GetInstance().RefreshGrid();
             }
         }
 
@@ -85,8 +85,8 @@ namespace App
             Context.DesignerClosing += new EventHandler<CancelEventArgs>(OnDesignerClosing);
             Context.DesignerOpened += new EventHandler<bool>(OnDesignerOpened);
 
-            Marker034.GetInstance().Initialize();
-            AppSession.GetInstance().Initialize();
+            Marker034.GetInstance().SubscribeModelEvents();
+            AppSession.GetInstance().SubscribeEvents();
 
             // A second DesignerOpened handler is added after initialization; both handlers run,
             // OnDesignerOpened first because it was attached first.
@@ -173,7 +173,7 @@ namespace App
             StateHolder046.SetText(form, SingletonHolder0885.Create(path, suffix));
             UpdateStatusItem(EmbeddedPayload.ReadInt32(77984) != 0);
             Marker034.GetInstance().RefreshView();
-            AppSession.GetInstance().RefreshState();
+            AppSession.GetInstance().RefreshView();
             // The file path is added to the recent list every time a designer is shown, not only
             // on first open.
             AddRecentItem(StaticSelfHolder128.GetFilePath(child));
@@ -196,7 +196,7 @@ namespace App
                 if ((int)dr == EmbeddedPayload.ReadInt32(78004))
                 {
                     bool saved;
-                    AppSession.GetInstance().Save(EmbeddedPayload.ReadInt32(78008) != 0, out saved);
+                    AppSession.GetInstance().ConfirmDelete(EmbeddedPayload.ReadInt32(78008) != 0, out saved);
                     bool initialized = TryInitialize();
                     return;
                 }
@@ -213,7 +213,7 @@ namespace App
         {
             // The session is reset before the refreshes so they show the state with no open
             // document.
-            AppSession.GetInstance().Reset();
+            AppSession.GetInstance().ResetSelection();
             SingletonHolder0473.Refresh(AppSession.GetInstance());
             SingletonHolder0473.Refresh(Marker034.GetInstance());
             DisposeOpenForms();

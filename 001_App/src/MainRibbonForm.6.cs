@@ -118,7 +118,7 @@ namespace App
             {
                 bool synchronized;
                 // The synchronized result is not used here.
-                AppSession.Current.Synchronize(false, out synchronized);
+                AppSession.Current.ConfirmDelete(false, out synchronized);
             }
         }
 

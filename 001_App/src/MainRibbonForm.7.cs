@@ -168,11 +168,11 @@ namespace App
                     // can limit its work to the parts that changed.
                     bool blUpdateBlockTableDisplayItem = (initMutiSelBlock == bitFieldStatisticsOptions.MultiSelectBlock ? 1 : 0) == EmbeddedPayload.ReadInt32(78904);
                     bool blUpdateMergeBlockDisplayItem = (initMergBlock == bitFieldStatisticsOptions.MergeBlock ? 1 : 0) == EmbeddedPayload.ReadInt32(78908);
-                    Marker034.Call().Refresh(blUpdateBlockTableDisplayItem, blUpdateMergeBlockDisplayItem, EmbeddedPayload.ReadInt32(78912) != 0);
+                    Marker034.Call().SetTreeState(blUpdateBlockTableDisplayItem, blUpdateMergeBlockDisplayItem, EmbeddedPayload.ReadInt32(78912) != 0);
                     // Both the marker and the session receive the same edited options object after
                     // Refresh has run.
-                    Marker034.Call().UpdateOptions(bitFieldStatisticsOptions);
-                    AppSession.Call().UpdateOptions(bitFieldStatisticsOptions);
+                    Marker034.Call().SetColumnCaptions(bitFieldStatisticsOptions);
+                    AppSession.Call().ApplyRowValues(bitFieldStatisticsOptions);
 
                     // The skin is re-applied only when it changed, which avoids restyling every
                     // form on an unchanged save.
@@ -193,7 +193,7 @@ namespace App
                                 if (Context.IsModified)
                                 {
                                     TryInitialize();
-                                    bool bRepeatedManager; AppSession.Call().SwitchLayout(EmbeddedPayload.ReadInt32(78916) != 0, out bRepeatedManager);
+                                    bool bRepeatedManager; AppSession.Call().ConfirmDelete(EmbeddedPayload.ReadInt32(78916) != 0, out bRepeatedManager);
                                 }
                             }
                         }

@@ -192,7 +192,7 @@ namespace App
                         // untouched.
                         if (IndexFinder.Invoke(documentation.Items, new Predicate<ItemRecord>(context.MatchesTarget)) >= EmbeddedPayload.ReadInt32(67968))
                         {
-                            context.Target.Id = SingletonHolder061.Invoke();
+                            context.Target.EndTime = SingletonHolder061.Invoke();
                             context.Target.Modified = InstanceHolder22.Invoke(Localizer.CurrentUser);
                             Model.RefreshTree(editorForm, documentation, EmbeddedPayload.ReadInt32(67972) != 0, EmbeddedPayload.ReadInt32(67976) != 0, EmbeddedPayload.ReadInt32(67980) != 0, EmbeddedPayload.ReadInt32(67984) != 0, EmbeddedPayload.ReadInt32(67988) != 0);
                         }

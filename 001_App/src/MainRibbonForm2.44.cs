@@ -91,7 +91,7 @@ namespace App {
                 bool hasSelection = Owner.HasActiveSelection();
                 if (Owner.HasSecondaryTree) {
                     if (SingletonHolder0512.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107848)) {
-                        ColumnDef column = ItemAccessor.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107852)).c7f3a2d3322a11510e72e147871905e9f;
+                        ColumnDef column = ItemAccessor.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107852)).Parent;
                         // A null column ends the lookup before the tree is searched.
                         if (column != null) {
                             TreeListNode node = TreeListHelper.FindNode(Owner.treeList2, column, NodeTextHelper.c70fc87078425622d23bc7c76b1121b23(Owner), Owner.CurrentNode);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList;
 
@@ -25,8 +26,8 @@ namespace App
             public static Func<PageItem, string> SubtitleTextFunc;
             public static Func<PageItem, string> FormattedSubtitleFunc;
             public static Func<ColumnDef, string> TextSelector;
-            public static Func<Tuple<Drawing2, int>, Drawing2> ColumnSelector;
-            public static Func<Tuple<Drawing2, int>, int> CountSelector;
+            public static Func<Tuple<NodeItem, int, bool>, NodeItem> ColumnSelector;
+            public static Func<Tuple<NodeItem, int, bool>, int> CountSelector;
             public static Func<Cell2, double> MinOfValuesSelector;
             public static Func<Cell2, double> MinOfSecondValuesSelector;
             public static Func<Cell2, double> AverageOfValuesSelector;
@@ -82,12 +83,12 @@ namespace App
                 return usage.Item2;
             }
 
-            internal Drawing2 SelectColumn(Tuple<Drawing2, int> usage)
+            internal NodeItem SelectColumn(Tuple<NodeItem, int, bool> usage)
             {
                 return usage.Item1;
             }
 
-            internal int SelectCount(Tuple<Drawing2, int> usage)
+            internal int SelectCount(Tuple<NodeItem, int, bool> usage)
             {
                 return usage.Item2;
             }
@@ -107,9 +108,12 @@ namespace App
                 return node.Key;
             }
 
+            /// <summary>
+            /// The cells of the project's workbooks whose drawing formulas name the group.
+            /// </summary>
             internal List<ChildItem> GetChildItems(NodeItem node)
             {
-                return node.Children;
+                return InstanceHolder007.GetInstance().Records.SelectMany(record => record.CollectReferences(PageKind.Drawing, node.Name)).ToList();
             }
 
             internal string GetName(PageItem item)

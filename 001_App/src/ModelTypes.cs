@@ -100,24 +100,6 @@ namespace App
     }
 
     /// <summary>
-    /// The document properties of a drawing page.
-    /// </summary>
-    public partial class DocumentProperties
-    {
-        public string Title { get; set; }
-
-        public string Author { get; set; }
-
-        public string Subject { get; set; }
-
-        public string Keywords { get; set; }
-
-        public string Comments { get; set; }
-
-        public string Category { get; set; }
-    }
-
-    /// <summary>
     /// The view options of a drawing page. The drawing window's six check buttons show the
     /// first six; its menu files call them by number (FirstOption ... SixthOption).
     /// </summary>

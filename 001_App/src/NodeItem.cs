@@ -129,6 +129,15 @@ namespace App
         public double Value4 { get; set; }
 
         /// <summary>
+        /// The values the group's print preview, page setup and export start from.
+        /// </summary>
+        public double PreviewValue { get; set; }
+
+        public double PageSetupValue { get; set; }
+
+        public double ExportValue { get; set; }
+
+        /// <summary>
         /// The single value the group stands for, as number, text, date and flag; each is read as
         /// a number by the spreadsheet. NumberValue is also the X (or Y) looked up by the
         /// interpolation functions.

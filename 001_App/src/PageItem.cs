@@ -173,6 +173,12 @@ namespace App
         }
 
         [JsonIgnore]
+        public NodeItem Entity
+        {
+            get { return Parent; }
+        }
+
+        [JsonIgnore]
         public string ParentId
         {
             get { return Parent?.Id; }
@@ -225,6 +231,12 @@ namespace App
 
         [JsonIgnore]
         public List<string> HashTagList
+        {
+            get { return Tags; }
+        }
+
+        [JsonIgnore]
+        public List<string> Path
         {
             get { return Tags; }
         }

@@ -515,6 +515,8 @@ namespace App
     public static class SingletonHolder032
     {
         public static void Invoke(BeforeDragNodeEventArgs e, bool canDrag) => e.CanDrag = canDrag;
+
+        public static void Invoke(BeforeDragNodeEventArgs e, List<TreeListNode> nodes) => e.Nodes = nodes;
     }
 
     public static class SingletonHolder0322

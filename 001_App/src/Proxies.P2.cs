@@ -856,6 +856,8 @@ namespace App
     public static class SingletonHolder14010
     {
         public static void Invoke(DevExpress.XtraBars.BarItemLinkCollection links, BarItem item) => links.Add(item);
+
+        public static void Invoke(RibbonStatusBarItemLinkCollection links, BarItem item) => links.Add(item);
     }
 
     public static class SingletonHolder1402
@@ -1454,7 +1456,7 @@ namespace App
 
     public static class SingletonHolder66
     {
-        public static string Invoke(DrawingMetadata metadata) => metadata.DxDrawingId;
+        public static string Invoke(DrawingMetadata metadata) => metadata.HashTags;
     }
 
     public static class SingletonHolder662
@@ -1496,7 +1498,7 @@ namespace App
 
     public static class SingletonHolder70
     {
-        public static string Invoke(DrawingMetadata metadata) => metadata.DxGroupId;
+        public static string Invoke(DrawingMetadata metadata) => metadata.DxDrawingId;
     }
 
     public static class SingletonHolder703

@@ -251,7 +251,7 @@ public static class InstanceHolder020
 
 public static class InstanceHolder0203
 {
-    public static double Invoke(NodeState box) => box.MinY;
+    public static string Invoke(NodeState box) => box.Title;
     public static double GetMinY(NodeState box) => box.MinY;
 }
 
@@ -947,11 +947,13 @@ public static class InstanceHolder0703
     public static void Invoke(Form form, FormBorderStyle style) => form.FormBorderStyle = style;
     public static void Apply(Form form, FormBorderStyle style) => form.FormBorderStyle = style;
     public static void SetFormBorderStyle(Form form, FormBorderStyle style) => form.FormBorderStyle = style;
+    // A view that is a control, not a form, takes the border closest to the form's.
+    public static void Invoke(UserControl control, FormBorderStyle style) => control.BorderStyle = style == FormBorderStyle.None ? BorderStyle.None : BorderStyle.FixedSingle;
 }
 
 public static class InstanceHolder0704
 {
-    public static bool Invoke(TreeListNodes nodes, TreeListNode node) => nodes.Contains(node);
+    public static bool Invoke(List<TreeListNode> nodes, TreeListNode node) => nodes.Contains(node);
 }
 
 public static class InstanceHolder0706
@@ -1285,7 +1287,7 @@ public static class InstanceHolder0965
 
 public static class InstanceHolder0973
 {
-    public static double Invoke(NodeState box) => box.MaxZ;
+    public static string Invoke(NodeState box) => box.Comments;
     public static double GetMaxZ(NodeState box) => box.MaxZ;
 }
 
@@ -1476,6 +1478,7 @@ public static class InstanceHolder11
 public static class InstanceHolder110
 {
     public static int Invoke<T>(ICollection<T> items) => items.Count;
+    public static int Invoke(TabControl.TabPageCollection pages) => pages.Count;
 }
 
 public static class InstanceHolder1102
@@ -1915,7 +1918,7 @@ public static class InstanceHolder141
 
 public static class InstanceHolder1413
 {
-    public static double Invoke(NodeState box) => box.MaxX;
+    public static string Invoke(NodeState box) => box.Author;
     public static double GetMaxX(NodeState box) => box.MaxX;
 }
 

@@ -1261,6 +1261,9 @@ namespace App
     public static class Marker101
     {
         public static void Invoke<TKey, TValue>(IDictionary<TKey, TValue> map, TKey key, TValue value) => map[key] = value;
+
+        // The program's store keeps the value under the name.
+        public static void Invoke(Localizer store, string name, string value) => Localizer.SetValue(name, value);
     }
 
     public static class Marker102

@@ -1122,7 +1122,7 @@ namespace App
 
     public static class FrostAnchor
     {
-        public static void Invoke(TreeListOptionsBehavior options, bool value) => options.Editable = value;
+        public static void Invoke(TreeListOptionsMenu options, bool value) => options.EnableFooterMenu = value;
     }
 
     public static class FrostPivot

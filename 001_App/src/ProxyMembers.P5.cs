@@ -57,6 +57,12 @@ namespace App
         public string Note { get; set; }
 
         public string Keywords { get; set; }
+
+        public string Author { get; set; }
+
+        public string Title { get; set; }
+
+        public string Comments { get; set; }
     }
 
     public partial class TreeNodeData

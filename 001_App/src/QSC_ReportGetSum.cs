@@ -181,7 +181,7 @@ namespace App
             // The calling cell is compared by reference against each open workbook's binding, so
             // only the exact same cell object matches.
             Cell currentCell = context.Sheet.Cells[context.Row, context.Column];
-            foreach (SpreadsheetControl control in AppSession.Instance.SpreadsheetControls)
+            foreach (SpreadsheetControl control in AppSession.Instance.OpenSpreadsheets)
             {
                 IWorkbook workbook = control.Document;
                 CellValueBinding binding;

@@ -34,6 +34,12 @@ namespace DevExpress.XtraEditors.Controls
 {
     public partial class ComboBoxItemCollection
     {
+        public new int Add(object item)
+        {
+            InsertItem(Count, item);
+            return Count - 1;
+        }
+
         public void AddRange(ICollection items)
         {
             foreach (object item in items)

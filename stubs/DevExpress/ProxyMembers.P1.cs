@@ -144,14 +144,21 @@ namespace DevExpress.XtraTreeList
     {
         public bool CanDrag { get; set; } = true;
 
+        private List<TreeListNode> nodes;
+
         /// <summary>
         /// The nodes being dragged: the tree's selection when the dragged node is part of it,
-        /// otherwise the dragged node alone.
+        /// otherwise the dragged node alone, unless a handler set them.
         /// </summary>
         public List<TreeListNode> Nodes
         {
+            set { nodes = value; }
             get
             {
+                if (nodes != null)
+                {
+                    return nodes;
+                }
                 TreeList tree = Node?.TreeList;
                 if (tree != null && tree.Selection.Contains(Node))
                 {
