@@ -244,6 +244,15 @@ namespace DevExpress.Utils.Svg
     [Serializable]
     public partial class SvgImage
     {
+        public SvgImage()
+        {
+        }
+
+        // Resources build their images from the file stream; the stand-in draws nothing, so the
+        // content is not kept.
+        public SvgImage(System.IO.Stream stream)
+        {
+        }
     }
 
     public static partial class SvgPaletteHelper
