@@ -1573,7 +1573,7 @@ namespace App
     {
         public static int Invoke(DocumentLocation location) => location.SerialNumberColumn;
 
-        public static int Invoke(DocumentPathHolder path) => path.ResultColumn;
+        public static int Invoke(DocumentPathHolder path) => path.ColsResult;
     }
 
     public static class SingletonHolder0942

@@ -21,8 +21,6 @@ namespace App
     {
         public int UnitColumn { get; set; }
 
-        public int ResultColumn { get; set; }
-
         /// <summary>
         /// The reference of the range the user picked on the sheet.
         /// </summary>
