@@ -136,6 +136,12 @@ namespace App
             CurrentBuilding = building;
             FilePath = path ?? string.Empty;
             IsModified = isNew;
+            // A read project's items know their drawing only by name and key; they measure with
+            // its scale once linked to it.
+            foreach (PageItem item in building.Nodes.Values.SelectMany(node => node.Items))
+            {
+                Place(item);
+            }
             Document.Items.Clear();
             Document.Items.AddRange(building.Criteria);
             DesignerOpened?.Invoke(this, isNew);

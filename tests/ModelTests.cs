@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using App;
+using DevExpress.Spreadsheet.Functions;
+using Xunit;
+
+namespace Tests {
+
+public class ModelTests : IDisposable {
+  private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+  public ModelTests() {
+    Directory.CreateDirectory(folder);
+  }
+
+  public void Dispose() {
+    Localizer.Instance.Close();
+    Directory.Delete(folder, true);
+  }
+
+  private static PageItem Item(params double[] xy) {
+    PageItem item = new PageItem { DrawingKey = "plan" };
+    for (int i = 0; i < xy.Length; i += 2) {
+      item.Points.Add(new DataPoint(xy[i], xy[i + 1], 0));
+    }
+    return item;
+  }
+
+  // A project "Tower" with the drawing "plan" at the scale and the group "Walls" holding the items.
+  private static Building Project(double scaleX, double scaleY, params PageItem[] items) {
+    Building building = new Building { Name = "Tower" };
+    building.Drawings["plan"] = new Drawing2 { Key = "plan", Name = "Plan", ScaleX = scaleX, ScaleY = scaleY };
+    building.Nodes["walls"] = new NodeItem { Key = "walls", Name = "Walls", Items = new List<PageItem>(items) };
+    return building;
+  }
+
+  [Theory]
+  [InlineData(false, 5.0, 10.0)]
+  [InlineData(true, 5.0, 2.5)]
+  [InlineData(false, 25.0, double.NaN)]
+  public void InterpolateFunction_ReadsTheGroupCurve(bool xAtY, double at, double expected) {
+    Building building = Project(1, 1, Item(0, 0, 10, 20));
+    building.Nodes["walls"].NumberValue = at;
+    Localizer.Instance.OpenBuilding(null, building, true);
+    ICustomFunction function = xAtY ? (ICustomFunction)new RegisteredCustomFunction03() : new RegisteredCustomFunction02();
+
+    ParameterValue result = function.Evaluate(new ParameterValue[] { "Tower", "Walls" }, null);
+
+    Assert.Equal(expected, result.NumericValue);
+  }
+
+  [Theory]
+  [InlineData(CommandKind.Length, 10.0)]
+  [InlineData(CommandKind.Perimeter, 17.211103)]
+  [InlineData(CommandKind.Area, 12.0)]
+  public void AddedItem_MeasuresWithTheDrawingScale(CommandKind kind, double expected) {
+    Building building = Project(2, 1);
+    Localizer.Instance.OpenBuilding(null, building, true);
+    NodeItem group = building.Nodes["walls"];
+
+    Localizer.Instance.AddItems(null, true, new List<PageItem> { Item(0, 0, 3, 0, 3, 4) }, group);
+
+    Assert.Equal(expected, group.Evaluate(kind, null, null), 6);
+  }
+
+  [Theory]
+  [InlineData(false)]
+  [InlineData(true)]
+  public void Project_SaveAsThenOpen_KeepsContentAndScale(bool protect) {
+    Building building = Project(2, 2, Item(0, 0, 1, 0, 1, 1, 0, 1, 0, 0));
+    if (protect) {
+      building.Rules.IsCompressed = building.Rules.IsEncrypted = true;
+      building.Rules.SetPassword("secret");
+    }
+    string path = Path.Combine(folder, "Tower", "Tower.json");
+    Localizer.Instance.OpenBuilding(null, building, true);
+    Localizer.Instance.SaveAs(path);
+
+    Building read = Building.Parse(Localizer.ReadFile(path), protect ? "secret" : null);
+    Localizer.Instance.OpenBuilding(path, read, false);
+
+    Assert.Equal("Tower", read.Name);
+    Assert.Equal(protect, !File.ReadAllText(path).Contains("Walls"));
+    ParameterValue total = new RegisteredCustomFunction05().Evaluate(new ParameterValue[] { "Tower", "Walls" }, null);
+    Assert.Equal(4.0, total.NumericValue);
+  }
+
+  [Fact]
+  public void ProtectedProject_OpenedWithoutPassword_IsRefusedWithItsSummary() {
+    Building building = Project(1, 1);
+    building.Rules.IsEncrypted = true;
+    building.Rules.SetPassword("secret");
+    string path = Path.Combine(folder, "Tower.json");
+    Localizer.Instance.OpenBuilding(path, building, true);
+    Localizer.Instance.Save(path);
+
+    ItemCollection refused = Assert.Throws<ItemCollection>(() => Building.Parse(Localizer.ReadFile(path), null));
+
+    Assert.Equal("Tower", ((BuildingContent)refused.Content).Name);
+    Assert.False(refused.Header.TryUnlock("wrong", true));
+    Assert.True(refused.Header.TryUnlock("secret", true));
+  }
+
+  [Fact]
+  public void Library_SaveThenOpen_KeepsItsItems() {
+    EntryRoot library = new EntryRoot { Name = "Prices", FilePath = Path.Combine(folder, "Prices.lib") };
+    library.Items.Add(new LibraryItem(library, new PriceService { Code = "B1", SourcePath = "prices.xlsx" }));
+    Localizer.Instance.SaveEntry(null, library);
+
+    EntryRoot opened = new EntryRoot { FilePath = library.FilePath };
+    opened.Open(opened.AccessKey, false);
+
+    Assert.Equal(library.Key, opened.Key);
+    Assert.Equal("Prices", opened.Name);
+    LibraryItem item = Assert.Single(opened.Items);
+    Assert.Equal("prices.xlsx", Assert.IsType<PriceService>(item.Document).SourcePath);
+    Assert.Same(opened, item.Owner);
+  }
+
+  [Fact]
+  public void History_UndoAndRedo_OfDeletedItem() {
+    PageItem first = Item(0, 0), second = Item(1, 1), third = Item(2, 2);
+    Building building = Project(1, 1, first, second, third);
+    Localizer model = Localizer.Instance;
+    model.OpenBuilding(null, building, true);
+    CommandQueue<Localizer> history = new CommandQueue<Localizer>(model);
+    List<PageItem> deleted = new List<PageItem> { second };
+    IList<int> indices = Localizer.GetIndices(deleted);
+    model.RemoveNodes(null, true, deleted);
+    history.Push(new RemoveNodesCommand(null, deleted, indices));
+
+    Assert.True(history.Undo());
+    Assert.Equal(new[] { first, second, third }, building.Nodes["walls"].Items);
+    Assert.True(history.Redo());
+    Assert.Equal(new[] { first, third }, building.Nodes["walls"].Items);
+  }
+
+  [Fact]
+  public void History_UndoAndRedo_OfEditedItem() {
+    PageItem item = Item(0, 0, 1, 0);
+    Localizer.Instance.OpenBuilding(null, Project(1, 1, item), true);
+    CommandQueue<Localizer> history = new CommandQueue<Localizer>(Localizer.Instance);
+    string state = item.GetState();
+    item.Points.Add(new DataPoint(1, 1, 0));
+    history.Push(new MoveNodeCommand(state, item));
+
+    history.Undo();
+    Assert.Equal(1.0, item.GetLength());
+    history.Redo();
+    Assert.Equal(2.0, item.GetLength());
+  }
+}
+
+}
