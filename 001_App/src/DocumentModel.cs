@@ -259,21 +259,26 @@ namespace App
         }
 
         /// <summary>
-        /// Shows the item's workbook in the control, unless the control holds unsaved edits of
-        /// it, and gives the data the model picks from it.
+        /// Shows the item's workbook in the control and gives the data the model picks from it.
+        /// The table editor saves through the same call: a control holding unsaved edits writes
+        /// them to the item's file instead.
         /// </summary>
         public DocumentContent LoadDocument(SpreadsheetControl control, DocumentModel model)
         {
-            if (!control.Modified)
+            if (control.Modified)
             {
-                if (File.Exists(WorkbookPath))
+                if (!string.IsNullOrEmpty(WorkbookPath))
                 {
-                    control.LoadDocument(WorkbookPath);
+                    control.SaveDocument(WorkbookPath);
                 }
-                else
-                {
-                    control.CreateNewDocument();
-                }
+            }
+            else if (File.Exists(WorkbookPath))
+            {
+                control.LoadDocument(WorkbookPath);
+            }
+            else
+            {
+                control.CreateNewDocument();
             }
             return model.Read(control);
         }

@@ -18,13 +18,14 @@ namespace DevExpress.Spreadsheet
                 {
                     var sheet = workbook.Worksheets.Add(source.Name);
                     sheet.Visible = source.Visibility == XLWorksheetVisibility.Visible;
-                    foreach (var column in source.ColumnsUsed(XLCellsUsedOptions.All))
+                    // Rows() and Columns() also give the rows and columns that hold no cell but are hidden or sized.
+                    foreach (var column in source.Columns())
                     {
                         var target = sheet.Columns[column.ColumnNumber() - 1];
                         target.Width = column.Width * 7;
                         target.Visible = !column.IsHidden;
                     }
-                    foreach (var row in source.RowsUsed(XLCellsUsedOptions.All))
+                    foreach (var row in source.Rows())
                         sheet.Rows[row.RowNumber() - 1].Visible = !row.IsHidden;
                     foreach (var from in source.CellsUsed(XLCellsUsedOptions.All))
                     {
@@ -43,6 +44,9 @@ namespace DevExpress.Spreadsheet
                         cell.Font.Italic = style.Font.Italic;
                         cell.Font.Strikethrough = style.Font.Strikethrough;
                         cell.Font.UnderlineType = style.Font.Underline == XLFontUnderlineValues.None ? UnderlineType.None : style.Font.Underline == XLFontUnderlineValues.Double ? UnderlineType.Double : UnderlineType.Single;
+                        if (style.Font.FontColor.ColorType == XLColorType.Color)
+                            cell.Font.Color = style.Font.FontColor.Color;
+                        cell.Alignment.Horizontal = Enum.TryParse(style.Alignment.Horizontal.ToString(), out SpreadsheetHorizontalAlignment horizontal) ? horizontal : SpreadsheetHorizontalAlignment.General;
                         cell.Alignment.WrapText = style.Alignment.WrapText;
                         cell.Alignment.Indent = style.Alignment.Indent;
                         if (from.HasComment)
@@ -110,6 +114,9 @@ namespace DevExpress.Spreadsheet
                         to.Style.Font.Strikethrough = cell.Font.Strikethrough;
                         if (cell.Font.UnderlineType != UnderlineType.None)
                             to.Style.Font.Underline = cell.Font.UnderlineType == UnderlineType.Double ? XLFontUnderlineValues.Double : XLFontUnderlineValues.Single;
+                        if (cell.Font.Color != Color.Empty)
+                            to.Style.Font.FontColor = XLColor.FromColor(cell.Font.Color);
+                        to.Style.Alignment.Horizontal = (XLAlignmentHorizontalValues)Enum.Parse(typeof(XLAlignmentHorizontalValues), cell.Alignment.Horizontal.ToString());
                         to.Style.Alignment.WrapText = cell.Alignment.WrapText;
                         to.Style.Alignment.Indent = cell.Alignment.Indent;
                     }

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+using System.Runtime.Serialization;
+using App;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraSpreadsheet;
+using DevExpress.XtraSpreadsheet.Commands;
+using DevExpress.XtraSpreadsheet.Services;
+using DimensionX.Entity.Report;
+using Xunit;
+
+namespace Tests
+{
+    public class SpreadsheetTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "sheet-" + Guid.NewGuid().ToString("N"));
+        private readonly string dataFolder = AlignmentLabels.Default.DataFolder;
+
+        public SpreadsheetTests()
+        {
+            Directory.CreateDirectory(folder);
+            AlignmentLabels.Default.DataFolder = folder;
+        }
+
+        public void Dispose()
+        {
+            Localizer.Instance.Close();
+            AlignmentLabels.Default.DataFolder = dataFolder;
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// Opens a project with one group "Pipes" whose item "P" runs through (1,2) and (3,6);
+        /// the interpolation functions look the curve up at the group's number 2.
+        /// </summary>
+        private NodeItem OpenProject()
+        {
+            NodeItem node = new NodeItem { Name = "Pipes", NumberValue = 2 };
+            PageItem item = new PageItem { Name = "P" };
+            item.Points.Add(new DataPoint(1, 2, 0));
+            item.Points.Add(new DataPoint(3, 6, 0));
+            node.Items = new List<PageItem> { item };
+            Building building = new Building();
+            building.Nodes[node.Id] = node;
+            Localizer.Instance.OpenBuilding(Path.Combine(folder, "project.json"), building, false);
+            return node;
+        }
+
+        [Theory]
+        [InlineData("=PDxInterpolateYX(\"F\", \"Pipes\")", "4")]
+        [InlineData("=PDxInterpolateXY(\"F\", \"Pipes\")", "1")]
+        [InlineData("=PDxInterpolateYX(\"F\", \"Missing\")", "#REF!")]
+        [InlineData("=PDxInterpolateYX(\"F\", \" \")", "#VALUE!")]
+        [InlineData("=PDxInterpolateYX(\"F\", \"Pipes\", \"No drawing\")", "#REF!")]
+        [InlineData("=PDxInterpolateYX(\"F\", \"Pipes\", \"\", \"no tag\")", "#VALUE!")]
+        public void CustomFunction_ComputesFromProjectItem(string formula, string expected)
+        {
+            OpenProject();
+            IWorkbook workbook = new SpreadsheetControl().Document;
+            // As SpreadsheetPanel.RegisterCustomFunctions adds them to its sheet's workbook.
+            workbook.CustomFunctions.Add(new RegisteredCustomFunction02());
+            workbook.CustomFunctions.Add(new RegisteredCustomFunction03());
+
+            Cell cell = workbook.Worksheets[0].Cells["A1"];
+            cell.Formula = formula;
+
+            Assert.Equal(expected, cell.Value.ToString());
+        }
+
+        [Fact]
+        public void Drop_DrawingGroup_GivesExpandToolWithProjectGroup()
+        {
+            NodeItem node = OpenProject();
+            SpreadsheetControl control = new SpreadsheetControl();
+            // The text the item tree's drag carries.
+            string text = SheetExportModel.BuildExport("tree", new List<BindingInfo> { node });
+
+            SheetExportModel range = SheetExportModel.CreateItemLink(text, new CellEditorView(control.ActiveCell, control, null));
+
+            Assert.IsType<SpreadsheetExpandTool>(range);
+            Assert.Same(node, Assert.Single(range.GetItems()));
+            control.Dispose();
+        }
+
+        [Theory]
+        [InlineData("not dragged items")]
+        [InlineData("{\"Source\":\"tree\",\"ItemList\":[]}")]
+        public void Drop_OtherText_GivesNoHandler(string text)
+        {
+            SpreadsheetControl control = new SpreadsheetControl();
+
+            Assert.Null(SheetExportModel.CreateItemLink(text, new CellEditorView(control.ActiveCell, control, null)));
+            control.Dispose();
+        }
+
+        [Fact]
+        public void Command_HideColumns_HidesSelectedColumns()
+        {
+            SpreadsheetControl control = new SpreadsheetControl();
+            // The panel itself cannot be built under the hidden values; the command only reports
+            // to it.
+            SpreadsheetPanel panel = (SpreadsheetPanel)FormatterServices.GetUninitializedObject(typeof(SpreadsheetPanel));
+            GC.SuppressFinalize(panel);
+            control.ReplaceService<ISpreadsheetCommandFactoryService>(new MultiSpreadsheetCommandFactory((ISpreadsheetCommandFactoryService)control.GetService(typeof(ISpreadsheetCommandFactoryService))) { Control = control, MControl = panel });
+            control.SetSelectedRanges(new List<CellRange> { control.ActiveWorksheet.Range["B2:C3"] });
+
+            control.GetService<ISpreadsheetCommandFactoryService>().CreateCommand(SpreadsheetCommandId.HideColumns).Execute();
+
+            Assert.True(control.ActiveWorksheet.Columns[0].Visible);
+            Assert.False(control.ActiveWorksheet.Columns[1].Visible);
+            Assert.False(control.ActiveWorksheet.Columns[2].Visible);
+            Assert.True(control.ActiveWorksheet.Columns[3].Visible);
+            control.Dispose();
+        }
+
+        [Fact]
+        public void Report_Load_WritesRecordTableForRowReaders()
+        {
+            CellItem table = new CellItem();
+            PathLayer layer = new PathLayer();
+            layer.Items[0] = new CellItem { Row = 0, Column = 0, Value = "1.1", Bold = true };
+            layer.Items[2] = new CellItem { Row = 0, Column = 2, Value = 12.5 };
+            table.Layers[0] = layer;
+            table.HiddenRows.Add(3);
+            table.ColumnWidths[1] = 120;
+            table.Comments.Add(new CommentSnapshot { Reference = "B1", Author = "me", Text = "note" });
+            RecordItem record = new RecordItem { Root = table };
+            SpreadsheetControl control = new SpreadsheetControl();
+
+            // As GetRows writes the record's table into a pooled control before reading its rows.
+            PathFinder.Load(new CellValueBinding(record, record.Root), control);
+
+            Worksheet sheet = control.Document.Worksheets[0];
+            Assert.Equal("1.1", sheet.Cells["A1"].Value.TextValue);
+            Assert.True(sheet.Cells["A1"].Font.Bold);
+            Assert.Equal(12.5, sheet.Cells["C1"].Value.NumericValue);
+            Assert.False(sheet.Rows[3].Visible);
+            Assert.Equal(120, sheet.Columns[1].Width);
+            Assert.Equal("note", Assert.Single(sheet.Comments).Text);
+            control.Dispose();
+        }
+
+        [Fact]
+        public void Workbook_SavedByTableEditor_OpensAgain()
+        {
+            SpreadsheetSource source = new SpreadsheetSource { FilePath = Path.Combine(folder, "prices.xlsx"), SheetName = "Prices", DataRange = "A1:B2", ValueColumnIndex = 1, OptionalColumnIndex = -1 };
+            LibraryItem item = new LibraryItem(null, source);
+            SpreadsheetStateManager model = new SpreadsheetStateManager(source);
+            SpreadsheetControl control = new SpreadsheetControl();
+            item.LoadDocument(control, model);
+            Worksheet sheet = control.Document.Worksheets[0];
+            sheet.Name = "Prices";
+            sheet.Cells["A1"].SetValue("K1");
+            sheet.Cells["B1"].SetValue(2.5);
+            sheet.Cells["A2"].SetValue("K2");
+            sheet.Cells["B2"].Formula = "=B1*2";
+            sheet.Cells["B2"].Font.Color = Color.Red;
+            sheet.Cells["B2"].Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
+            sheet.Rows[4].Visible = false;
+
+            // SpreadsheetForm saves the edited table through the same call.
+            item.LoadDocument(control, model);
+            SpreadsheetControl opened = new SpreadsheetControl();
+            SpreadsheetDocumentLoader loaded = (SpreadsheetDocumentLoader)item.LoadDocument(opened, model);
+
+            Assert.Equal(2.5, loaded.Entries["K1"].Value);
+            Assert.Equal(5.0, loaded.Entries["K2"].Value);
+            Cell cell = opened.Document.Worksheets["Prices"].Cells["B2"];
+            Assert.Equal("=B1*2", cell.Formula);
+            Assert.Equal(Color.Red.ToArgb(), cell.Font.Color.ToArgb());
+            Assert.Equal(SpreadsheetHorizontalAlignment.Center, cell.Alignment.Horizontal);
+            Assert.False(opened.Document.Worksheets["Prices"].Rows[4].Visible);
+            control.Dispose();
+            opened.Dispose();
+        }
+
+        [Fact]
+        public void ExcelAddin_OverIpc_GeneratesFormulaFromGroup()
+        {
+            OpenProject();
+            // As MainRibbonForm.StartIpcServer serves the command.
+            string port = "t" + Guid.NewGuid().ToString("N");
+            IpcChannel channel = new IpcChannel(port);
+            ChannelServices.RegisterChannel(channel, false);
+            RemotingConfiguration.RegisterWellKnownServiceType(typeof(ExcelAddinCommand), nameof(ExcelAddinCommand), WellKnownObjectMode.Singleton);
+            try
+            {
+                IQsxMsExcelAddinCmd command = (IQsxMsExcelAddinCmd)Activator.GetObject(typeof(IQsxMsExcelAddinCmd), "ipc://" + port + "/" + nameof(ExcelAddinCommand));
+
+                List<Tuple<string, string>> result = command.GenerateNewFormula(new List<string> { "~Count~Pipes~a/b" });
+
+                Assert.Equal("Count ~ Pipes ~a/b~ 1", Assert.Single(result).Item2);
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+            }
+        }
+
+        [Theory]
+        [InlineData("~Count~Pipes~P~x", "Count (P ~ Pipes ~~x~ 1)")]
+        [InlineData("~Count~Missing~a", null)]
+        [InlineData("~Unknown~Pipes~a", null)]
+        [InlineData("Count Pipes", null)]
+        public void ExcelAddin_GenerateNewFormula_Forms(string formula, string expected)
+        {
+            OpenProject();
+
+            List<Tuple<string, string>> result = new ExcelAddinCommand().GenerateNewFormula(new List<string> { formula });
+
+            Assert.Equal(expected, result.Count == 0 ? null : Assert.Single(result).Item2);
+        }
+    }
+}
