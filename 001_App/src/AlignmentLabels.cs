@@ -1,6 +1,5 @@
 namespace App
 {
-    using System.IO;
     using Newtonsoft.Json;
     using Communicator;
 
@@ -97,13 +96,12 @@ namespace App
         public int MultiYZ { get; set; }
 
         /// <summary>
-        /// Reads the settings from the file; a missing or empty file gives the defaults.
+        /// Reads the settings from the text of the settings file (Startup.LoadAppConfig reads the
+        /// file); empty text gives the defaults.
         /// </summary>
-        public static AlignmentLabels Load(string path)
+        public static AlignmentLabels Load(string text)
         {
-            if (!File.Exists(path))
-                return new AlignmentLabels();
-            return JsonConvert.DeserializeObject<AlignmentLabels>(File.ReadAllText(path)) ?? new AlignmentLabels();
+            return JsonConvert.DeserializeObject<AlignmentLabels>(text) ?? new AlignmentLabels();
         }
 
         public string Serialize()

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using App;
+using Xunit;
+
+namespace Tests {
+
+public class StartTests : IDisposable {
+    private readonly ProgramFolders folders = new ProgramFolders();
+
+    public void Dispose() {
+        folders.Dispose();
+    }
+
+    private static Exception Start(params string[] args) {
+        MethodInfo main = typeof(Startup).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+        try {
+            main.Invoke(null, new object[] { args });
+            return null;
+        }
+        catch (TargetInvocationException e) {
+            return e.InnerException;
+        }
+    }
+
+    [Fact]
+    public void Start_WithSwitch_OpensSignInWindowOrSplashByUserConfig() {
+        // The sign-in window stops in its own designer code on a font of hidden size 0.
+        Exception signIn = Start("#170315", "#170332");
+        Assert.IsType<ArgumentException>(signIn);
+        Assert.Contains("App.LoginForm..ctor", signIn.StackTrace);
+
+        Directory.CreateDirectory(Path.Combine(folders.AppData, ResourceStrings.GetString(13602)));
+        UserConfigStore.SetFreeUseFlag(true);
+        // The splash window calls the Windows-only dwmapi.dll.
+        Exception splash = Start("#170315", "#170332");
+        Assert.Contains("App.SplashForm..ctor", splash.StackTrace);
+
+        UserConfigStore.SetFreeUseFlag(false);
+        Assert.False(UserConfigStore.UserConfigExists());
+    }
+
+    [Fact]
+    public void Start_WhileAnotherCopyRuns_RefusesUnlessSwitchGiven() {
+        using (new Mutex(false, ResourceStrings.GetString(170349))) {
+            Exception refused = null;
+            int shown = Dialogs.Answer(() => refused = Start("#170315")).Count;
+            Exception second = Start("#170315", "#170332");
+
+            Assert.Null(refused);
+            Assert.Equal(1, shown);
+            Assert.Contains("App.LoginForm..ctor", second.StackTrace);
+        }
+    }
+
+    [Fact]
+    public void LoadAppConfig_ReadsSettingsFile_DefaultsDataFolder() {
+        File.WriteAllText(Path.Combine(folders.Root, ResourceStrings.GetString(170618)),
+            new AlignmentLabels { Language = "de-DE", FileHistoryIsPinAtFirst = true }.Serialize());
+
+        Startup.LoadAppConfig();
+
+        Assert.Equal("de-DE", Startup.AppConfig.Language);
+        Assert.True(Startup.AppConfig.FileHistoryIsPinAtFirst);
+        Assert.Equal(Path.Combine(folders.AppData, ResourceStrings.GetString(15506)), Startup.AppConfig.DataFolder);
+    }
+
+    [Fact]
+    public void FullEdition_LicenceRefuses_NeverOnAndFullEditionFilesRefused() {
+        Assert.False(AppConstants.ValidateLicense("KEY", Environment.MachineName));
+        Assert.False(SessionFlags.ModuleEnabled);
+        Assert.False(Startup.IsFullEdition());
+        Assert.True(new Building { CreatedWithFullEdition = true }.HasError);
+    }
+}
+}
