@@ -32,6 +32,7 @@ public class StartTests : IDisposable {
         Assert.IsType<ArgumentException>(signIn);
         Assert.Contains("App.LoginForm..ctor", signIn.StackTrace);
 
+        // The user config folder, as the first saved sign-in (SaveUserConfig) makes it.
         Directory.CreateDirectory(Path.Combine(folders.AppData, ResourceStrings.GetString(13602)));
         UserConfigStore.SetFreeUseFlag(true);
         // The splash window calls the Windows-only dwmapi.dll.

@@ -135,6 +135,7 @@ namespace App
             }
             CurrentBuilding = building;
             FilePath = path ?? string.Empty;
+            CreateWorkFolder();
             IsModified = isNew;
             Document.Items.Clear();
             Document.Items.AddRange(building.Criteria);
@@ -164,8 +165,21 @@ namespace App
                 BackgroundTaskRequested?.Invoke(this, false);
             }
             FilePath = path;
+            CreateWorkFolder();
             IsModified = false;
             FileTouched?.Invoke(this, path);
+        }
+
+        /// <summary>
+        /// Downloads and converted pages go to the work folder (82561) below the project file,
+        /// which the windows expect to exist.
+        /// </summary>
+        private void CreateWorkFolder()
+        {
+            if (!string.IsNullOrEmpty(FilePath))
+            {
+                Directory.CreateDirectory(Path.Combine(DataFolder, ResourceStrings.GetString(82561)));
+            }
         }
 
         /// <summary>

@@ -282,9 +282,18 @@ namespace App
     /// </summary>
     public partial class DocumentLocation
     {
+        /// <summary>
+        /// Starts from where the price list was last read (MainForm.LoadDocument writes it back).
+        /// </summary>
         public DocumentLocation(PriceService service)
         {
             Service = service;
+            SheetName = service.SheetName;
+            RangeAddress = service.RangeAddress;
+            PriceUnitColumn = service.PriceUnitColumn;
+            CartonCountColumn = service.CartonCountColumn;
+            TrackingCodeColumn = service.TrackingCodeColumn;
+            SerialNumberColumn = service.SerialNumberColumn;
         }
 
         public PriceService Service { get; }

@@ -31,7 +31,7 @@ namespace App
 
     public partial class PriceService
     {
-        public int TrackingCodeColumn { get; set; }
+        public int TrackingCodeColumn { get; set; } = 2;
     }
 
     public partial class PriceWorkingData

@@ -7,7 +7,7 @@ namespace App
         /// <summary>
         /// The second key column of the price list (the carton count), as in DocumentLocation.
         /// </summary>
-        public int CartonCountColumn { get; set; }
+        public int CartonCountColumn { get; set; } = 1;
     }
 
     public partial class ColumnMapping

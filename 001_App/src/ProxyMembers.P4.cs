@@ -19,7 +19,7 @@ namespace App
 
         public int PriceUnitColumn { get; set; }
 
-        public int SerialNumberColumn { get; set; }
+        public int SerialNumberColumn { get; set; } = 3;
     }
 
     public sealed partial class MainForm2

@@ -36,7 +36,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage SelectedTabPage
         {
-            get => SelectedTab as XtraTabPage;
+            get => TabPages.Count == 0 ? null : SelectedTab as XtraTabPage;
             set => SelectedTab = value;
         }
 

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using App;
+using DevExpress.Spreadsheet;
+using Xunit;
+
+namespace Tests {
+
+/// <summary>
+/// The sheet window (MainForm2) can't be built under the hidden values (ItemPickerControl's
+/// designer code fills zero-length arrays), so its jobs run through what its handlers call on the
+/// model (Presenter) and through the windows and helpers they open.
+/// </summary>
+public class SheetWindowTests : IDisposable {
+    private readonly ProgramFolders folders = new ProgramFolders();
+
+    public SheetWindowTests() {
+        Presenter.OpenBuilding(Path.Combine(folders.Data, "p.qsx"), new Building { Name = "P" }, true);
+    }
+
+    public void Dispose() {
+        folders.Dispose();
+    }
+
+    private static Localizer Presenter => Localizer.Instance;
+
+    private static Worksheet Sheet(string name, params object[][] rows) {
+        Worksheet sheet = new Workbook().Worksheets[0];
+        sheet.Name = name;
+        for (int row = 0; row < rows.Length; row++) {
+            for (int column = 0; column < rows[row].Length; column++) {
+                sheet[row, column].Value = CellValue.FromObject(rows[row][column]);
+            }
+        }
+        return sheet;
+    }
+
+    [Fact]
+    public void Records_AddAndRemove_KeptInProjectFile() {
+        RecordItem kept = new RecordItem { Name = "Walls" }, removed = new RecordItem { Name = "Doors" };
+        Presenter.AddRecord(null, kept);
+        Presenter.AddRecord(null, removed);
+        Presenter.RemoveNode(null, removed);
+        Presenter.Save(Presenter.FilePath);
+
+        Building reopened = Building.Parse(Localizer.ReadFile(Presenter.FilePath), null);
+
+        Assert.Equal(new[] { "Walls" }, reopened.Records.Values.Select(record => record.Name));
+    }
+
+    [Fact]
+    public void Library_AddItemSaveFromEditor_ReopensWithItem() {
+        EntryRoot library = new EntryRoot { Name = "Prices", FilePath = Path.Combine(folders.Data, "lib", "prices.json") };
+        Presenter.AddNode(null, library);
+        LibraryItem item = new LibraryItem(library, new PriceService { Name = "Steel", SheetName = "S" });
+        Presenter.AddItem(null, item);
+        Presenter.SaveFromEditor(null, item);
+
+        EntryRoot reopened = new EntryRoot { FilePath = library.FilePath };
+        reopened.Open(null, false);
+
+        PriceService prices = Assert.IsType<PriceService>(Assert.Single(reopened.Items).Document);
+        Assert.Equal("S", prices.SheetName);
+        Assert.Same(library, Presenter.Entries.Single());
+    }
+
+    [Fact]
+    public void Reports_SaveLayoutAndCopy_StorageServesLayout() {
+        CalculatedFields report = new CalculatedFields { Name = "Quantities", ReportName = "Quantities" };
+        Presenter.AddNode(null, report);
+        Localizer.SaveLayout(report.Key, "<XtraReportsLayout/>");
+        Presenter.CreateRecord(null, report, true, "Copy");
+
+        // ApplyItemFilter registers the storage the report designer reads from.
+        ReportStorage storage = new ReportStorage { AvailableReports = Presenter.Fields.ToDictionary(field => field.Caption) };
+
+        Assert.Equal("<XtraReportsLayout/>", Encoding.UTF8.GetString(storage.GetData("Copy")));
+        Assert.Empty(storage.GetData("Missing"));
+        Assert.Equal(2, storage.GetStandardUrls(null).Length);
+    }
+
+    [Fact]
+    public void PriceImport_SavedPriceList_ReadsEntriesOnOk() {
+        string file = Path.Combine(folders.Data, "prices.xlsx");
+        Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }, new object[] { "S2", 7.0 }).Workbook.SaveDocument(file);
+        // The sheet and range as the editor saved them into the price list last time.
+        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B3" };
+        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
+        // The fallback progress window stands in for the Windows-only ProgressSplashScreen.
+        using (SplashScreenController splash = new SplashScreenController())
+        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
+            splash.TryInitializeFallback();
+            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+            Assert.Equal(new[] { "S1", "S2" }, form.WorkingData.Entries.Select(entry => entry.Name));
+        }
+        Assert.Equal("A2:B3", prices.RangeAddress);
+    }
+
+    [Fact]
+    public void Packages_ServerList_DownloadsChosenPackage() {
+        string source = Path.Combine(folders.Root, "kit.qsx");
+        File.WriteAllText(source, "kit");
+        string answerFile = Path.Combine(ProgramFolders.Server, ResourceStrings.GetString(82434) + ".txt");
+        File.WriteAllText(answerFile, PackageEntry.SerializeList(new List<PackageEntry> {
+            new PackageEntry { Name = "Kit", Link = new Uri(source).AbsoluteUri, DownloadFilename = "kit.qsx" } }));
+
+        // ReviewAndOpenFiles: the list from the server, then the chosen package downloaded.
+        List<string> answer = AppConstants.Request(ResourceStrings.GetString(82434), new List<string> { "0", Localizer.CurrentLanguage });
+        File.Delete(answerFile);
+        PackageEntry package = PackageEntry.DeserializeList(answer[0]).Single();
+        string target = Path.Combine(Presenter.WorkingDirectory, ResourceStrings.GetString(82561), package.DownloadFilename);
+        // The program's fallback progress window stands in for ProgressSplashScreen, which calls
+        // the Windows-only dwmapi.dll.
+        using (SplashScreenController splash = new SplashScreenController()) {
+            splash.TryInitializeFallback();
+            Assert.True(ShellHelper.DownloadFile(package.Link, target, null, false, null));
+        }
+
+        Assert.Equal("kit", File.ReadAllText(target));
+    }
+
+    [Fact]
+    public void CuttingList_PiecesOnStock_RecordAdded() {
+        Worksheet pieces = Sheet("Cut", new object[] { "Code", "Length", "Count" }, new object[] { "P1", 2500.0, 2 }, new object[] { "P2", 1000.0, 1 });
+        Worksheet bars = Sheet("Stock", new object[] { "Code", "Length", "Count" }, new object[] { "Bar", 6000.0, 2 });
+        List<RangeSegment> segments;
+        List<CuttingStorage> stock;
+        string error;
+        Assert.True(CuttingHelper.TryReadSegments(pieces, 1, 2, 0, 1, 2, 0, 0, out segments, out error));
+        // The stock bars as the cutting dialog reads them from its own sheet.
+        Assert.True(CuttingReader.TryRead(bars, 0, 1, 2, out stock, out error));
+
+        List<CutResult> cuts = null;
+        RecordItem record = null;
+        Assert.True(CuttingHelper.TryBuildCuts(segments, stock, 10, 5, ref cuts, ref error));
+        Assert.True(CuttingHelper.TryBuildRecord(cuts, ref record, ref error));
+        Presenter.AddRecord(null, record);
+
+        Assert.Equal(new[] { 2, 1 }, cuts.Select(cut => cut.Pieces.Count));
+        Assert.Contains(record, Presenter.Records);
+    }
+}
+}
