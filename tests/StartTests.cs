@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using App;
@@ -35,9 +36,19 @@ public class StartTests : IDisposable {
         // The user config folder, as the first saved sign-in (SaveUserConfig) makes it.
         Directory.CreateDirectory(Path.Combine(folders.AppData, ResourceStrings.GetString(13602)));
         UserConfigStore.SetFreeUseFlag(true);
-        // The splash window calls the Windows-only dwmapi.dll.
-        Exception splash = Start("#170315", "#170332");
-        Assert.Contains("App.SplashForm..ctor", splash.StackTrace);
+        // The splash window (the automatic sign-in) opens instead; it is closed once shown.
+        Type shown = null;
+        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 }) {
+            timer.Tick += (sender, e) => {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList()) {
+                    shown = form.GetType();
+                    form.Close();
+                }
+            };
+            timer.Start();
+            Start("#170315", "#170332");
+        }
+        Assert.Equal(typeof(SplashForm), shown);
 
         UserConfigStore.SetFreeUseFlag(false);
         Assert.False(UserConfigStore.UserConfigExists());
