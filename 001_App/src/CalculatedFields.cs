@@ -58,11 +58,16 @@ namespace App
         /// </summary>
         public string FilePath { get; set; } = string.Empty;
 
-        [JsonIgnore]
+        private string fileName;
+
+        /// <summary>
+        /// The report's file name, edited apart from the layout file's path; a report given no
+        /// name takes its layout file's name.
+        /// </summary>
         public string FileName
         {
-            get => Path.GetFileName(FilePath);
-            set => FilePath = string.IsNullOrEmpty(FilePath) ? value : Path.Combine(Path.GetDirectoryName(FilePath), value);
+            get => string.IsNullOrEmpty(fileName) ? Path.GetFileName(FilePath) : fileName;
+            set => fileName = value;
         }
 
         /// <summary>
@@ -121,7 +126,7 @@ namespace App
         public bool IsChangedFrom(CalculatedFields original, out bool layoutChanged)
         {
             layoutChanged = FilePath != original.FilePath || BaseId != original.BaseId;
-            return layoutChanged || Name != original.Name || ReportName != original.ReportName
+            return layoutChanged || Name != original.Name || ReportName != original.ReportName || FileName != original.FileName
                 || Comment != original.Comment || Kind != original.Kind;
         }
 

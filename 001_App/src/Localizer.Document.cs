@@ -316,7 +316,7 @@ namespace App
         /// <summary>
         /// Whether a group of the project has this path.
         /// </summary>
-        public bool PathExists(string path) => GetModuleItems().Any(node => node.Path == path);
+        public bool PathExists(string path) => GetModuleItems().Any(node => node.FilePath == path);
 
         /// <summary>
         /// Whether a new report may take this name.

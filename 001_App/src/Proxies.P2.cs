@@ -400,7 +400,7 @@ namespace App
 
     public static class SingletonHolder1185
     {
-        public static void Invoke(ColumnMappingForm2 form, int column) => form.ColsUnit = column;
+        public static void Invoke(ColumnMappingForm2 form, int column) => form.ColsQuantity = column;
     }
 
     public static class SingletonHolder1189

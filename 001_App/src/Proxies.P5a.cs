@@ -1324,7 +1324,7 @@ namespace App
 
     public static class IconCellMarker
     {
-        public static void Invoke(ColumnMapping mapping, int column) => mapping.IndexColumn = column;
+        public static void Invoke(ColumnMapping mapping, int column) => mapping.ColsIndex = column;
     }
 
     public static class IconRepository

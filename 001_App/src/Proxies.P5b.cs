@@ -289,12 +289,12 @@ namespace App
 
     public static class MappedColumnReader
     {
-        public static int Invoke(ColumnMapping mapping) => mapping.FactorColumn;
+        public static int Invoke(ColumnMapping mapping) => mapping.ColsFactor;
     }
 
     public static class MappedColumnWriter
     {
-        public static void Invoke(ColumnMapping mapping, int column) => mapping.QuantityColumn = column;
+        public static void Invoke(ColumnMapping mapping, int column) => mapping.ColsQuantity = column;
     }
 
     public static class MappingDialogColumnSetter

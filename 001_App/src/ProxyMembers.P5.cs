@@ -18,15 +18,6 @@ namespace App
         string IDescribable.GetPath() => FileName;
     }
 
-    public partial class ColumnMapping
-    {
-        public int IndexColumn { get; set; }
-
-        public int QuantityColumn { get; set; }
-
-        public int FactorColumn { get; set; }
-    }
-
     public partial class DocumentPathHolder
     {
         // The column of the item codes.
