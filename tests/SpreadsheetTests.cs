@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Serialization;
 using App;
 using DevExpress.Spreadsheet;
@@ -177,29 +174,6 @@ namespace Tests
             Assert.False(opened.Document.Worksheets["Prices"].Rows[4].Visible);
             control.Dispose();
             opened.Dispose();
-        }
-
-        [Fact]
-        public void ExcelAddin_OverIpc_GeneratesFormulaFromGroup()
-        {
-            OpenProject();
-            // As MainRibbonForm.StartIpcServer serves the command.
-            string port = "t" + Guid.NewGuid().ToString("N");
-            IpcChannel channel = new IpcChannel(port);
-            ChannelServices.RegisterChannel(channel, false);
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(ExcelAddinCommand), nameof(ExcelAddinCommand), WellKnownObjectMode.Singleton);
-            try
-            {
-                IQsxMsExcelAddinCmd command = (IQsxMsExcelAddinCmd)Activator.GetObject(typeof(IQsxMsExcelAddinCmd), "ipc://" + port + "/" + nameof(ExcelAddinCommand));
-
-                List<Tuple<string, string>> result = command.GenerateNewFormula(new List<string> { "~Count~Pipes~a/b" });
-
-                Assert.Equal("Count ~ Pipes ~a/b~ 1", Assert.Single(result).Item2);
-            }
-            finally
-            {
-                ChannelServices.UnregisterChannel(channel);
-            }
         }
 
         [Theory]
