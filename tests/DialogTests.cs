@@ -70,8 +70,8 @@ internal static class Ui {
 
     public static void Shown(Form form) => Call(form, "OnShown", EventArgs.Empty);
 
-    // The progress splash calls Windows' dwmapi.dll; with the plain splash already up, the jobs
-    // that show a splash use it instead.
+    // As the main window's constructor does, the plain progress window is put up first; the jobs
+    // that show a splash use it.
     public static void WithSplash(Action action) {
         new SplashScreenController().TryInitializeFallback();
         try {

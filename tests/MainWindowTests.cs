@@ -77,7 +77,7 @@ public class MainWindowTests : IDisposable {
         string target = Path.Combine(folders.Data, "update.zip");
         try {
             // CheckForUpdate runs in the main window's constructor, inside its fallback progress
-            // window (the other one, ProgressSplashScreen, calls the Windows-only dwmapi.dll).
+            // window.
             using (SplashScreenController splash = new SplashScreenController()) {
                 splash.TryInitializeFallback();
                 Assert.True(ShellHelper.DownloadFile(AppConstants.GetSetting(ResourceStrings.GetString(159690)), target, null, true, ResourceStrings.GetString(159791)));

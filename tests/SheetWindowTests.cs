@@ -91,7 +91,7 @@ public class SheetWindowTests : IDisposable {
         // The sheet and range as the editor saved them into the price list last time.
         PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B3" };
         EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
-        // The fallback progress window stands in for the Windows-only ProgressSplashScreen.
+        // The main window keeps its fallback progress window up while the editors run.
         using (SplashScreenController splash = new SplashScreenController())
         using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
             splash.TryInitializeFallback();
@@ -116,8 +116,7 @@ public class SheetWindowTests : IDisposable {
         File.Delete(answerFile);
         PackageEntry package = PackageEntry.DeserializeList(answer[0]).Single();
         string target = Path.Combine(Presenter.WorkingDirectory, ResourceStrings.GetString(82561), package.DownloadFilename);
-        // The program's fallback progress window stands in for ProgressSplashScreen, which calls
-        // the Windows-only dwmapi.dll.
+        // The main window keeps its fallback progress window up while a download runs.
         using (SplashScreenController splash = new SplashScreenController()) {
             splash.TryInitializeFallback();
             Assert.True(ShellHelper.DownloadFile(package.Link, target, null, false, null));
