@@ -52,8 +52,6 @@ internal static class Ui {
 
     public static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, Any).GetValue(target);
 
-    public static void Set(object target, string field, object value) => target.GetType().GetField(field, Any).SetValue(target, value);
-
     // Calls a handler the way its control's event does.
     public static void Click(object form, string handler) {
         MethodInfo method = form.GetType().GetMethod(handler, Any);

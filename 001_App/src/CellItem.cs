@@ -387,11 +387,6 @@ namespace App
             return (index + 1).ToString(CultureInfo.CurrentCulture);
         }
 
-        public static string FormatValue(int count)
-        {
-            return count.ToString("N0", CultureInfo.CurrentCulture);
-        }
-
         /// <summary>
         /// The letters of a zero-based column: 0 is A, 25 is Z, 26 is AA.
         /// </summary>
@@ -537,11 +532,6 @@ namespace App
         public object Value
         {
             get { return Cells.Count == 0 ? null : Cells[Cells.Count - 1].Value; }
-        }
-
-        public string Path
-        {
-            get { return string.Join("/", Cells.Select(cell => cell.GetAddress())); }
         }
 
         /// <summary>

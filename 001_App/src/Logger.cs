@@ -23,8 +23,6 @@ namespace App
 
         public static void Error(Exception ex, string message) => Localizer.Instance.LogError(ex, message);
 
-        public static void CatchError(Exception ex, string message) => Localizer.Instance.LogError(ex, message);
-
         /// <summary>
         /// Rows of the open project's library items whose code is one of the keys.
         /// </summary>

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using DimensionX.Entity.Report;
 
 namespace App
 {
@@ -155,24 +154,6 @@ namespace App
             CellValueBinding binding;
             bool shown = control != null && CellExtensions.TryGetWorkbookInfo(control.Document, out binding) && binding.Context == record && binding.Item == record.Root;
             return ReadReportRows(record, record.Root, shown ? control : null);
-        }
-
-        public static IList GetReportData(RecordItem record, SpreadsheetControl control)
-        {
-            return GetRows(record, control);
-        }
-
-        /// <summary>
-        /// The details of each row of a record's table, as the report expressions see them.
-        /// </summary>
-        public static IList CollectParameters(RecordItem record, SpreadsheetControl control)
-        {
-            List<RptRowDetails> rows = new List<RptRowDetails>();
-            foreach (KeyValuePair<int, PathLayer> layer in record.Root.Layers)
-            {
-                rows.Add(BuildRowDetails(new RowContext(record, 0, record.Root, layer.Key, layer.Value)));
-            }
-            return rows;
         }
 
         private static string ReadText(Cell cell)

@@ -908,8 +908,6 @@ namespace App
     public static class SingletonHolder1408
     {
         public static DXMenuItem Create(string caption, EventHandler click, SvgImage image, DXMenuItemPriority priority) => new DXMenuItem(caption, click, image, priority);
-
-        public static DXMenuItem Create(string caption, EventHandler click, Image image, DXMenuItemPriority priority) => new DXMenuItem(caption, click, image, priority);
     }
 
     public static class SingletonHolder1409
@@ -1101,8 +1099,6 @@ namespace App
     public static class SingletonHolder284
     {
         public static void Invoke(Graphics graphics, Brush brush, Rectangle bounds) => graphics.FillRectangle(brush, bounds);
-
-        public static void Invoke(GraphicsCache cache, Brush brush, Rectangle bounds) => cache.FillRectangle(brush, bounds);
     }
 
     public static class SingletonHolder3

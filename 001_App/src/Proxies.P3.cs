@@ -1052,7 +1052,6 @@ public static class InstanceHolder0783
 public static class InstanceHolder0785
 {
     public static void Invoke(BarItemImageOptions options, Size size) => options.SvgImageSize = size;
-    public static void Invoke(SimpleButtonImageOptions options, Size size) => options.SvgImageSize = size;
     public static void Call(SimpleButtonImageOptions options, Size size) => options.SvgImageSize = size;
 }
 

@@ -757,8 +757,6 @@ namespace App
     public static class Holder111
     {
         public static bool ToBool(BarButtonItem item) => item.Down;
-
-        public static bool ToBool(BarCheckItem item) => item.Checked;
     }
 
     public static class Holder114
@@ -1269,8 +1267,6 @@ namespace App
 
     public static class Marker101
     {
-        public static void Invoke<TKey, TValue>(IDictionary<TKey, TValue> map, TKey key, TValue value) => map[key] = value;
-
         // The program's store keeps the value under the name.
         public static void Invoke(Localizer store, string name, string value) => Localizer.SetValue(name, value);
     }

@@ -1468,19 +1468,11 @@ namespace App
     {
         public static void Invoke(BarItemImageOptions options, SvgImage image) => options.SvgImage = image;
 
-        public static void Invoke(BarItemImageOptions options, Image image) => options.Image = image;
-
         public static void Invoke(SimpleButtonImageOptions options, SvgImage image) => options.SvgImage = image;
-
-        public static void Invoke(SimpleButtonImageOptions options, Image image) => options.Image = image;
 
         public static void SetImage(BarItemImageOptions options, SvgImage image) => options.SvgImage = image;
 
-        public static void SetImage(BarItemImageOptions options, Image image) => options.Image = image;
-
         public static void Call(SimpleButtonImageOptions options, SvgImage image) => options.SvgImage = image;
-
-        public static void Call(SimpleButtonImageOptions options, Image image) => options.Image = image;
     }
 
     public static class ItemImageSetter

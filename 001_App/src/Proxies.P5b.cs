@@ -71,8 +71,6 @@ namespace App
     public static class KestrelPort
     {
         public static string Invoke(CellValue value) => value.TextValue;
-
-        public static string Invoke(string text) => text.Trim();
     }
 
     public static class KestrelRack
@@ -1175,13 +1173,6 @@ namespace App
         public static List<CellRange> Create() => new List<CellRange>();
     }
 
-    public static class SpreadsheetPool
-    {
-        public static int Acquire(ref SpreadsheetControl control) => SpreadsheetHost.Acquire(out control);
-
-        public static void Release(int slot) => SpreadsheetHost.Release(slot);
-    }
-
     public static class SpreadsheetResultReader
     {
         public static SpreadsheetDocumentLoader GetResult(SpreadsheetForm form) => form.WorkingData;
@@ -1242,8 +1233,6 @@ namespace App
     public static class SurveyCollector
     {
         public static StringBuilder Call(StringBuilder builder, char value) => builder.Append(value);
-
-        public static StringBuilder Call(StringBuilder builder, string value) => builder.Append(value);
     }
 
     public static class SvgImageFactory

@@ -2,7 +2,6 @@
 // drawing types that the program's call proxies (SingletonHolder0012 .. SingletonHolder1028) reach.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -167,13 +166,5 @@ namespace DevExpress.XtraTreeList
                 return Node == null ? new List<TreeListNode>() : new List<TreeListNode> { Node };
             }
         }
-    }
-}
-
-namespace DevExpress.Utils.Drawing
-{
-    public partial class GraphicsCache
-    {
-        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => Graphics.DrawString(text, font, brush, bounds, format);
     }
 }

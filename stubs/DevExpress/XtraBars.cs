@@ -10,7 +10,6 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
@@ -30,7 +29,6 @@ namespace DevExpress.XtraBars
 
     public partial class BarItemImageOptions
     {
-        public Image Image { get; set; }
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
     }
@@ -108,24 +106,6 @@ namespace DevExpress.XtraBars
 
     public partial class BarEditItem : BarItem
     {
-        private object editValue;
-
-        public RepositoryItem Edit { get; set; }
-
-        public object EditValue
-        {
-            get => editValue;
-            set
-            {
-                if (!Equals(editValue, value))
-                {
-                    editValue = value;
-                    EditValueChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
-        }
-
-        public event EventHandler EditValueChanged;
     }
 
     public partial class BarItems : Collection<BarItem>
@@ -143,7 +123,6 @@ namespace DevExpress.XtraBars
     {
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
-        public BarItems Items { get; } = new BarItems();
     }
 
     public partial class PopupControlContainer : PanelControl
@@ -236,8 +215,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class BackstageViewItemEventArgs : EventArgs
     {
-        public BackstageViewItemEventArgs(BackstageViewItemBase item) { Item = item; }
-        public BackstageViewItemBase Item { get; }
     }
 
     public delegate void BackstageViewItemEventHandler(object sender, BackstageViewItemEventArgs e);
@@ -249,11 +226,6 @@ namespace DevExpress.XtraBars.Ribbon
         public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public event BackstageViewItemEventHandler ItemClick;
-
-        public void PerformClick()
-        {
-            ItemClick?.Invoke(this, new BackstageViewItemEventArgs(this));
-        }
     }
 
     public partial class BackstageViewButtonItem : BackstageViewItemBase

@@ -38,7 +38,6 @@ namespace DevExpress.XtraEditors
 
     public partial class XtraUserControl : UserControl
     {
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 
     public partial class SimpleButtonImageOptions
@@ -59,7 +58,6 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string ToolTip { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
     public partial class HyperlinkAppearance : AppearanceObject
@@ -401,13 +399,6 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
 
         public event ButtonPressedEventHandler ButtonPressed;
-
-        public void PerformClick(EditorButton button)
-        {
-            ButtonPressedEventArgs e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e);
-            ButtonClick?.Invoke(this, e);
-        }
     }
 
     public partial class ComboBoxEdit : ButtonEdit
@@ -874,8 +865,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class EditorButtonImageOptions
     {
-        public Image Image { get; set; }
-        public SvgImage SvgImage { get; set; }
     }
 
     public partial class EditorButton
@@ -915,8 +904,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);

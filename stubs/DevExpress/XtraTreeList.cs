@@ -135,7 +135,6 @@ namespace DevExpress.XtraTreeList
             CellValue = cellValue;
         }
         public GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public TreeListNode Node { get; }
@@ -477,7 +476,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeList TreeList => Owner?.TreeList;
         public TreeListNode ParentNode => Owner?.ParentNode;
         public object Tag { get; set; }
-        public bool Checked { get; set; }
         public bool Selected { get; set; }
         public bool Expanded { get; set; }
         public bool Visible { get; set; } = true;
@@ -485,11 +483,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public int SelectImageIndex { get; set; } = -1;
         private bool hasChildren;
         public bool HasChildren { get => hasChildren || Nodes.Count > 0; set => hasChildren = value; }
-        public bool Focused => TreeList != null && TreeList.FocusedNode == this;
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public int Id => TreeList == null ? -1 : TreeList.GetNodeList().IndexOf(this);
-
-        public TreeListNode FirstNode => Nodes.FirstNode;
 
         private int IndexOf(object columnId)
         {
@@ -508,8 +502,6 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public object GetValue(object columnId) => values.TryGetValue(IndexOf(columnId), out object value) ? value : null;
-
-        public string GetDisplayText(object columnId) => Convert.ToString(GetValue(columnId));
 
         public void SetValue(object columnId, object value)
         {
@@ -658,16 +650,7 @@ namespace DevExpress.XtraTreeList.Columns
 
         internal TreeListColumnCollection(TreeList treeList) { this.treeList = treeList; }
 
-        public int Count => list.Count;
-        public TreeListColumn this[int index] => list[index];
         public TreeListColumn this[string fieldName] => list.Find(column => column.FieldName == fieldName);
-
-        public TreeListColumn Add()
-        {
-            TreeListColumn column = new TreeListColumn();
-            Add(column);
-            return column;
-        }
 
         public void Add(TreeListColumn column)
         {

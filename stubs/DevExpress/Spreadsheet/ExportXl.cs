@@ -64,7 +64,6 @@ namespace DevExpress.Export.Xl
     public partial interface IXlSheet : IDisposable
     {
         string Name { get; set; }
-        IXlColumn CreateColumn();
         IXlColumn CreateColumn(int columnIndex);
         IXlRow CreateRow();
         IXlRow CreateRow(int rowIndex);
@@ -95,8 +94,6 @@ namespace DevExpress.Export.Xl
         internal object Raw;
         public static implicit operator XlVariantValue(string value) { return new XlVariantValue { Raw = value }; }
         public static implicit operator XlVariantValue(double value) { return new XlVariantValue { Raw = value }; }
-        public static implicit operator XlVariantValue(int value) { return new XlVariantValue { Raw = (double)value }; }
-        public static implicit operator XlVariantValue(bool value) { return new XlVariantValue { Raw = value }; }
         public static implicit operator XlVariantValue(DateTime value) { return new XlVariantValue { Raw = value }; }
     }
 
@@ -123,11 +120,10 @@ namespace DevExpress.Export.Xl
     sealed class XlSheet : IXlSheet
     {
         internal readonly Worksheet Sheet;
-        int nextRow, nextColumn;
+        int nextRow;
         internal XlSheet(Worksheet sheet) { Sheet = sheet; }
         public string Name { get { return Sheet.Name; } set { Sheet.Name = value; } }
-        public IXlColumn CreateColumn() { return CreateColumn(nextColumn); }
-        public IXlColumn CreateColumn(int columnIndex) { nextColumn = columnIndex + 1; return new XlColumn(this, Sheet.Columns[columnIndex]); }
+        public IXlColumn CreateColumn(int columnIndex) { return new XlColumn(this, Sheet.Columns[columnIndex]); }
         public IXlRow CreateRow() { return CreateRow(nextRow); }
         public IXlRow CreateRow(int rowIndex) { nextRow = rowIndex + 1; return new XlRow(this, rowIndex); }
         public void Dispose() { }

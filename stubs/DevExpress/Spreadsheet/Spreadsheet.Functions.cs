@@ -58,23 +58,15 @@ namespace DevExpress.Spreadsheet.Functions
         public static readonly ParameterValue ErrorReference = new ParameterValue(CellValue.ErrorReference.Raw);
         public static readonly ParameterValue ErrorInvalidValueInFunction = new ParameterValue(CellValue.ErrorInvalidValueInFunction.Raw);
         public static readonly ParameterValue ErrorValueNotAvailable = new ParameterValue(CellValue.ErrorValueNotAvailable.Raw);
-        public bool IsEmpty { get { return Raw == null && Range == null; } }
         public bool IsText { get { return Raw is string; } }
         public bool IsNumeric { get { return Raw is double; } }
-        public bool IsBoolean { get { return Raw is bool; } }
-        public bool IsDateTime { get { return Raw is DateTime; } }
         public bool IsError { get { return Raw is ErrorValueInfo; } }
-        public bool IsRange { get { return Range != null; } }
         public string TextValue { get { return Raw as string; } }
         public double NumericValue { get { return Raw is double d ? d : Raw is DateTime t ? t.ToOADate() : 0d; } }
-        public bool BooleanValue { get { return Raw is bool b && b; } }
-        public DateTime DateTimeValue { get { return Raw is DateTime t ? t : Raw is double d ? DateTime.FromOADate(d) : DateTime.MinValue; } }
-        public CellRange RangeValue { get { return Range; } }
         public string AsString { get { return Range != null ? Range.GetReferenceA1() : ValueText.Format(Raw); } }
         public override string ToString() { return AsString; }
         public static implicit operator ParameterValue(string value) { return new ParameterValue(CellValue.Normalize(value)); }
         public static implicit operator ParameterValue(double value) { return new ParameterValue(value); }
-        public static implicit operator ParameterValue(int value) { return new ParameterValue((double)value); }
         public static implicit operator ParameterValue(bool value) { return new ParameterValue(value); }
         public static implicit operator ParameterValue(DateTime value) { return new ParameterValue(value); }
         public static implicit operator ParameterValue(CellValue value) { return value == null ? null : new ParameterValue(value.Raw); }

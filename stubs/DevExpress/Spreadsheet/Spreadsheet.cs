@@ -23,7 +23,6 @@ namespace DevExpress.Spreadsheet
     public partial class EncryptionSettings
     {
         public EncryptionType Type { get; set; }
-        public string Password { get; set; }
     }
 
     public partial class DataImportOptions
@@ -44,7 +43,6 @@ namespace DevExpress.Spreadsheet
     {
         internal readonly object Raw;
         internal CellValue(object raw) { Raw = raw; }
-        public static readonly CellValue Empty = new CellValue(null);
         public static readonly CellValue ErrorReference = new CellValue(new ErrorValueInfo("#REF!"));
         public static readonly CellValue ErrorInvalidValueInFunction = new CellValue(new ErrorValueInfo("#VALUE!"));
         public static readonly CellValue ErrorValueNotAvailable = new CellValue(new ErrorValueInfo("#N/A"));
@@ -55,7 +53,6 @@ namespace DevExpress.Spreadsheet
         public bool IsNumeric { get { return Raw is double; } }
         public bool IsBoolean { get { return Raw is bool; } }
         public bool IsDateTime { get { return Raw is DateTime; } }
-        public bool IsError { get { return Raw is ErrorValueInfo; } }
         public string TextValue { get { return Raw as string; } }
         public double NumericValue { get { return Raw is double d ? d : Raw is DateTime t ? t.ToOADate() : 0d; } }
         public bool BooleanValue { get { return Raw is bool b && b; } }
@@ -65,9 +62,6 @@ namespace DevExpress.Spreadsheet
         public static CellValue FromObject(object value) { return new CellValue(Normalize(value)); }
         public static implicit operator CellValue(string value) { return FromObject(value); }
         public static implicit operator CellValue(double value) { return new CellValue(value); }
-        public static implicit operator CellValue(int value) { return new CellValue((double)value); }
-        public static implicit operator CellValue(bool value) { return new CellValue(value); }
-        public static implicit operator CellValue(DateTime value) { return new CellValue(value); }
         public override string ToString() { return ValueText.Format(Raw); }
 
         internal static object Normalize(object value)
@@ -120,7 +114,6 @@ namespace DevExpress.Spreadsheet
     {
         public SheetRemovingEventArgs(string sheetName) { SheetName = sheetName; }
         public string SheetName { get; }
-        public bool Cancel { get; set; }
     }
 
     public partial class RangeCopiedEventArgs : EventArgs
@@ -166,12 +159,6 @@ namespace DevExpress.Spreadsheet
         StyleCollection Styles { get; }
         bool Modified { get; set; }
         object Tag { get; set; }
-        bool LoadDocument(string fileName);
-        bool LoadDocument(byte[] buffer, DocumentFormat format);
-        bool SaveDocument(string fileName);
-        byte[] SaveDocument(DocumentFormat format, EncryptionSettings encryptionSettings);
-        void BeginUpdate();
-        void EndUpdate();
     }
 
     public partial class Workbook : IWorkbook, IDisposable
@@ -195,8 +182,6 @@ namespace DevExpress.Spreadsheet
         public StyleCollection Styles { get; }
         public bool Modified { get; set; }
         public object Tag { get; set; }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
         public void Dispose() { }
 
         internal void Changed() { Version++; Modified = true; }
@@ -215,8 +200,6 @@ namespace DevExpress.Spreadsheet
                 XlsxStore.Load(this, stream);
             return true;
         }
-
-        public bool LoadDocument(string fileName, DocumentFormat format) { return LoadDocument(fileName); }
 
         public bool LoadDocument(Stream stream, DocumentFormat format)
         {
@@ -237,8 +220,6 @@ namespace DevExpress.Spreadsheet
             Modified = false;
             return true;
         }
-
-        public bool SaveDocument(string fileName, DocumentFormat format) { return SaveDocument(fileName); }
 
         public void SaveDocument(Stream stream, DocumentFormat format) { XlsxStore.Save(this, stream); }
 
@@ -313,7 +294,6 @@ namespace DevExpress.Spreadsheet
             workbook.Changed();
             return sheet;
         }
-        public void Remove(Worksheet sheet) { sheets.Remove(sheet); workbook.Changed(); }
         internal void Clear() { sheets.Clear(); active = null; workbook.Changed(); }
         internal int IndexOf(Worksheet sheet) { return sheets.IndexOf(sheet); }
         internal Worksheet Find(string name) { return sheets.FirstOrDefault(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase)); }
@@ -493,7 +473,6 @@ namespace DevExpress.Spreadsheet
         public int RowCount { get { return BottomRowIndex - TopRowIndex + 1; } }
         public int ColumnCount { get { return RightColumnIndex - LeftColumnIndex + 1; } }
         public int Width { get { return ColumnCount; } }
-        public int Height { get { return RowCount; } }
         public Cell this[int rowOffset, int columnOffset] { get { return Worksheet.GetCell(TopRowIndex + rowOffset, LeftColumnIndex + columnOffset); } }
 
         public CellValue Value
@@ -575,7 +554,6 @@ namespace DevExpress.Spreadsheet
         internal Row(Worksheet sheet, int index) : base(sheet, index, 0, index, MaxColumn) { Index = index; }
         public int Index { get; }
         public bool Visible { get; set; } = true;
-        public bool Hidden { get { return !Visible; } set { Visible = !value; } }
         public double Height { get; set; } = 20;
     }
 
@@ -762,17 +740,12 @@ namespace DevExpress.Spreadsheet
         readonly Worksheet sheet;
         readonly List<Comment> comments = new List<Comment>();
         internal CommentCollection(Worksheet sheet) { this.sheet = sheet; }
-        public int Count { get { return comments.Count; } }
-        public Comment this[int index] { get { return comments[index]; } }
         public Comment Add(CellRange reference, string author, string text)
         {
             var comment = new Comment(reference, author, text);
             comments.Add(comment);
             return comment;
         }
-        public IList<Comment> GetComments(CellRange range) { return comments.Where(c => c.Reference.IsIntersecting(range)).ToList(); }
-        public void Remove(Comment comment) { comments.Remove(comment); }
-        public void Clear() { comments.Clear(); }
         public IEnumerator<Comment> GetEnumerator() { return comments.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
@@ -815,7 +788,6 @@ namespace DevExpress.Spreadsheet
                 cell.Rebind();
             workbook.Version++;
         }
-        public bool Contains(string name) { return Find(name) != null; }
         internal ICustomFunction Find(string name) { return functions.FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)); }
         public IEnumerator<ICustomFunction> GetEnumerator() { return functions.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

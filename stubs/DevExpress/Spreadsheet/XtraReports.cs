@@ -26,17 +26,6 @@ namespace DevExpress.XtraReports.UI
 
         public void LoadLayout(string fileName) { layout = File.ReadAllBytes(fileName); }
 
-        public void LoadLayout(Stream stream)
-        {
-            using (var copy = new MemoryStream())
-            {
-                stream.CopyTo(copy);
-                layout = copy.ToArray();
-            }
-        }
-
-        public void SaveLayout(string fileName) { File.WriteAllBytes(fileName, Layout()); }
-
         public void SaveLayout(Stream stream)
         {
             var bytes = Layout();

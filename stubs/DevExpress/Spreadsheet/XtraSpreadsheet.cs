@@ -31,8 +31,6 @@ namespace DevExpress.XtraSpreadsheet
     {
         public SpreadsheetCellEventArgs(Cell cell) { Cell = cell; }
         public Cell Cell { get; }
-        public string SheetName { get { return Cell.Worksheet.Name; } }
-        public int RowIndex { get { return Cell.RowIndex; } }
         public int ColumnIndex { get { return Cell.ColumnIndex; } }
     }
 
@@ -100,7 +98,6 @@ namespace DevExpress.XtraSpreadsheet
     {
         public PopupMenuShowingEventArgs(SpreadsheetMenuType menuType) { MenuType = menuType; }
         public SpreadsheetMenuType MenuType { get; }
-        public bool Cancel { get; set; }
     }
 
     public partial class RangeEventArgs : EventArgs
