@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -399,6 +400,49 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
 
         public event ButtonPressedEventHandler ButtonPressed;
+
+        private readonly List<Button> buttonControls = new List<Button>();
+
+        // Each visible editor button is a button at the right edge; pressing it raises
+        // ButtonPressed, then ButtonClick. A combo box shows its own drop-down button.
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (this is ComboBoxEdit)
+            {
+                return;
+            }
+            List<EditorButton> visible = Properties.Buttons.Where(button => button.Visible).ToList();
+            while (buttonControls.Count > visible.Count)
+            {
+                Controls.Remove(buttonControls[buttonControls.Count - 1]);
+                buttonControls.RemoveAt(buttonControls.Count - 1);
+            }
+            while (buttonControls.Count < visible.Count)
+            {
+                Button control = new Button { Width = 24 };
+                control.Click += (sender, e) =>
+                {
+                    ButtonPressed?.Invoke(this, new ButtonPressedEventArgs());
+                    ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
+                };
+                buttonControls.Add(control);
+                Controls.Add(control);
+            }
+            int right = ClientSize.Width;
+            for (int i = 0; i < visible.Count; i++)
+            {
+                Button control = buttonControls[i];
+                control.Text = string.IsNullOrEmpty(visible[i].Caption) ? "..." : visible[i].Caption;
+                control.Enabled = visible[i].Enabled && Enabled;
+                right -= control.Width;
+                control.Bounds = new Rectangle(right, 0, control.Width, ClientSize.Height);
+            }
+            if (Editor != null && visible.Count > 0)
+            {
+                Editor.Width = Math.Max(0, right);
+            }
+        }
     }
 
     public partial class ComboBoxEdit : ButtonEdit
