@@ -71,7 +71,7 @@ namespace App
 
         private static string Localize(string key)
         {
-            return InstanceHolder0735.Invoke(Localizer.Current, key);
+            return InstanceHolder0735.Invoke(Localizer.CurrentLanguage, key);
         }
 
         public List<string> SheetNameList { get => sheetNameList; set => sheetNameList = value; }

@@ -282,7 +282,7 @@ namespace App
                 // Any failure to read or parse leaves the current fields unchanged.
                 ScanSession session = ScanSession.FromJson(Localizer.ReadText(ResourceStrings.GetString(175710) + JasperRelay.GetKey()));
                 recentPaths = session.Paths;
-                pathEntries = session.Results.Select(path => new PathEntry { Path = path }).ToList<PathEntry>();
+                pathEntries = session.Results.Select(path => new PathEntry(path)).ToList<PathEntry>();
             }
             catch
             {

@@ -38,7 +38,7 @@ namespace App
       // True only when the stored flag matches containment. A stored 1 requires the name to be in
       // Model, a stored 0 requires it to be absent, and any other stored value makes this always
       // false.
-      return (Model.TryGetDrawing(name, out _) ? 1 : 0) == EmbeddedPayload.ReadInt32(68012);
+      return (Model.Contains(name) ? 1 : 0) == EmbeddedPayload.ReadInt32(68012);
     }
 
     private void OnEntryEditClick(object sender, EventArgs e)

@@ -442,7 +442,7 @@ namespace App
             ShowItems(tree, items);
         }
 
-        public void InsertItems(object tree, bool sameView, List<PageItem> items, NodeItem group)
+        public void InsertItems(object tree, bool sameView, IList<PageItem> items, NodeItem group)
         {
             AddNodes(tree, sameView, items, group);
         }

@@ -187,7 +187,7 @@ namespace App {
                 return;
             }
             string column = ResourceStrings.GetString(9387);
-            double? value = item.CellInfo.Value as double?;
+            double? value = item.CellInfo.Number;
             // The value is passed by reference so a null value can be handled by the converter
             // rather than here.
             node.SetValue(column, SingletonHolder0177.Invoke(ref value));

@@ -64,7 +64,7 @@ public sealed partial class MainForm2
 					InstanceHolder1263.Show(Localize(ResourceStrings.GetString(82997), EmbeddedPayload.ReadInt32(44340) != 0), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(44344) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44348), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44352));
 					return;
 				}
-				ProcessStarter.Start(SingletonHolder1246.Invoke(setting));
+				ProcessStarter.Invoke(SingletonHolder1246.Invoke(setting));
 			}
 			catch (Exception ex)
 			{

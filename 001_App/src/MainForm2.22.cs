@@ -46,7 +46,7 @@ namespace App
             // ToDictionary throws if two records produce the same menu text, so menu texts must be
             // unique within the matched items.
             storage.AvailableReports = items.ToDictionary(FilterCache.Default.GetMenuText);
-            DevExpress.XtraReports.Extensions.ReportStorageExtension.RegisterExtensionGlobal(storage);
+            storage.Show();
         }
 
         void OnCalcDragImageIndex(object sender, DevExpress.XtraTreeList.CalcNodeDragImageIndexEventArgs e)

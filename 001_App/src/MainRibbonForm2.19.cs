@@ -110,7 +110,7 @@ namespace App
             // nodeCount sums the child counts of every node. totalNodeCount uses
             // ShowChildNodesCount instead, so the two captions can differ, for example 3 and 7 for
             // the same tree.
-            var nodeCount = treeList2.GetNodeList().Sum(c => c.Nodes.Count);
+            var nodeCount = treeList2.GetNodeList().Sum(c => c.ChildNodesCount);
 
             var totalNodeCount = treeList2.GetNodeList().Sum(x => x.ShowChildNodesCount());
             // The radio items are addressed by position, so index 0 and index 1 must both exist

@@ -123,7 +123,7 @@ namespace App
                             // no history entry and no message.
                             if (parentNode != null)
                             {
-                                Model.InsertItems(treeList2, EmbeddedPayload.ReadInt32(60228) != 0, copies.ToList(), parentNode);
+                                Model.InsertItems(treeList2, EmbeddedPayload.ReadInt32(60228) != 0, copies, parentNode);
                                 History.Push(new InsertItemsCommand(treeList2, copies));
                                 if (updateParents)
                                 {

@@ -983,6 +983,7 @@ public static class InstanceHolder0724
 public static class InstanceHolder0735
 {
     public static string Invoke(Localizer localizer, string text) => localizer.Translate(text);
+    public static string Invoke(string language, string text) => Localizer.Current.Translate(text);
     public static string Call(Localizer localizer, string text) => localizer.Translate(text);
     public static string Apply(Localizer localizer, string text) => localizer.Translate(text);
     public static string Get(Localizer localizer, string text) => localizer.Translate(text);

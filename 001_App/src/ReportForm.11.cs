@@ -195,7 +195,7 @@ namespace App
                     string key = matcher.EntryKey.Name;
                     // The new entry's key is the selected Building's name, and its record is built
                     // from the NodeItem's name and value.
-                    EntryRecord record = new EntryRecord(item.Name, System.Convert.ToString(item.Value, System.Globalization.CultureInfo.InvariantCulture));
+                    EntryRecord record = new EntryRecord(item.Name, item.Value);
                     SingletonHolder0816.Apply(record, item.Options);
                     int index = ListAdder.Add(items, new System.Collections.Generic.KeyValuePair<string, EntryRecord>(key, record));
                     ListBox.RefreshTree();

@@ -128,7 +128,7 @@ namespace App
 
                 IList items = editor.BindingList;
                 var entries = new Dictionary<string, EntryRecord>();
-                var entry = new EntryRecord(checker.Model.Name, System.Convert.ToString(checker.Model.Value, System.Globalization.CultureInfo.InvariantCulture));
+                var entry = new EntryRecord(checker.Model.Name, checker.Model.Value);
                 entry.Source = checker.Model.Key;
                 // The group is keyed and named by the picked source's code, matching how entries
                 // are looked up by page code.

@@ -9,7 +9,7 @@ namespace App {
     /// <summary>
     /// Implements some aspects of keeping reports as binary data.
     /// </summary>
-    public sealed class ReportStorage : DevExpress.XtraReports.Extensions.ReportStorageExtension 
+    public sealed partial class ReportStorage : DevExpress.XtraReports.Extensions.ReportStorageExtension 
 	{
 		/// <summary>
 		/// To store reports in Dictionary of string and CalculatedFields

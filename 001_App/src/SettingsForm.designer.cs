@@ -137,7 +137,7 @@ namespace App
         {
             var dialog = new XtraFolderBrowserDialog();
             dialog.Description = Localize(ResourceStrings.GetString(68553), EmbeddedPayload.ReadInt32(33972) != 0);
-            dialog.SelectedPath = SettingsAccess.GetSettings(this).ExcelDirectory;
+            dialog.SelectedPath = SettingsAccess.Invoke(this).ExcelDirectory;
             var result = dialog;
             try
             {

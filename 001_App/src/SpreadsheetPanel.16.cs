@@ -55,7 +55,7 @@ namespace App
         private void OnTextCommitClick(object sender, System.EventArgs e)
         {
             var key = ((DevExpress.Utils.Menu.DXMenuItem)sender).Tag as LibraryItemKey;
-            // Needs a LibraryItemKey tag; anything else throws on reading Caption.
+            // Needs a LibraryItemKey tag; anything else throws on reading DxlibId.
             captionHandlers?.Invoke(this, key.DxlibId);
         }
 

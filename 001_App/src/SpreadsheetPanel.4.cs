@@ -267,7 +267,7 @@ namespace App
             {
                 Item = record.Data
             };
-            // The record's key is stored in the binding values alongside the item itself.
+            // The record's kind is stored in the binding values alongside the item itself.
             binding.Values[EmbeddedPayload.ReadInt32(7900)] = record.Data.Kind;
             AttachNode(binding, LastSheet);
 

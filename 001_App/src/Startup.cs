@@ -20,7 +20,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    static class Startup
+    static partial class Startup
     {
         public static AlignmentLabels AppConfig { get; set; }
 
@@ -34,12 +34,6 @@ namespace App
         public static bool IsTrial { get; set; } = EmbeddedPayload.ReadInt32(80784) != 0;
         public static bool IsFree { get; set; } = EmbeddedPayload.ReadInt32(80788) != 0;
         public static int MyUserId { get; set; } = EmbeddedPayload.ReadInt32(80792);
-
-        /// <summary>
-        /// The full edition is neither the trial nor the free one, and its module is licensed for
-        /// the signed-in user (the licence check of the sign-in sets that flag).
-        /// </summary>
-        public static bool IsFullEdition() => !IsTrial && !IsFree && SessionFlags.ModuleEnabled;
 
         private static Mutex mutex = null;
 

@@ -703,7 +703,7 @@ namespace App
 		{
 			// A missing result shows as the default value of double. With showValue false, a fixed
 			// stored value is shown instead.
-			double? current = record.Result.Value as double?;
+			double? current = record.Result.Number;
 			double value = current.GetValueOrDefault();
 			if (!showValue)
 				value = EmbeddedPayload.ReadDouble(6372);

@@ -490,6 +490,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id => TreeList == null ? -1 : TreeList.GetNodeList().IndexOf(this);
 
         public TreeListNode FirstNode => Nodes.FirstNode;
+        public int ChildNodesCount => Nodes.Count;
 
         private int IndexOf(object columnId)
         {
