@@ -361,7 +361,7 @@ namespace App
 			InstanceHolder0452.Apply(InstanceHolder1214.Apply(InstanceHolder0332.Apply(SingletonHolder0504.Apply(pictureEdit))), true);
 			InstanceHolder0675.Apply(SingletonHolder0504.Apply(pictureEdit), BorderStyles.NoBorder);
 			ShowMenuSetter.Apply(SingletonHolder0504.Apply(pictureEdit), true);
-			StateHolder040.Apply(SingletonHolder0504.Apply(pictureEdit), PictureSizeMode.Stretch);
+			StateHolder040.Apply(SingletonHolder0504.Apply(pictureEdit), PictureSizeMode.StretchImage);
 			InstanceHolder0722.Apply(pictureEdit, new Size(712, 267));
 			StateHolder115.Apply(pictureEdit, 0);
 			Marker096.Apply(pictureEdit, new MouseEventHandler(OnPictureMouseDown));

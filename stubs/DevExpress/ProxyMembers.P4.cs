@@ -150,7 +150,7 @@ namespace DevExpress.Pdf
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum PictureSizeMode { Clip, StretchImage, Zoom, StretchHorizontal, StretchVertical, Squeeze }
 }
 
 namespace DevExpress.XtraEditors.Repository
