@@ -187,7 +187,7 @@ namespace App
                     // MatchesTarget compares against context.Target.
                     if ((context.Target = queryConfigurationForm.AddItem(SingletonHolder1406.Invoke(editorForm))) != null)
                     {
-                        // The Id and Modified stamp are set only when the item is found in the
+                        // End time and Modified stamp are set only when the item is found in the
                         // drawing's Items, so an item the view returned but did not store is left
                         // untouched.
                         if (IndexFinder.Invoke(documentation.Items, new Predicate<ItemRecord>(context.MatchesTarget)) >= EmbeddedPayload.ReadInt32(67968))
