@@ -82,8 +82,6 @@ namespace App
                         SingletonHolder0096.Invoke(layerEnumerator);
                     }
                 }
-                // The cast with "as" yields null when the current session is not a
-                // ReportCategorizer, and the next line would then fail.
                 ReportCategorizer categorizer = (ReportCategorizer.Default.Clone() as ReportCategorizer);
                 InstanceHolder0573.Invoke(categorizer.Settings, EmbeddedPayload.ReadInt32(106932), ResourceStrings.GetString(234689));
                 // Grouping runs on the original record, cell and index, not on the filtered
