@@ -484,6 +484,7 @@ namespace DevExpress.XtraTreeList.Nodes
         private bool hasChildren;
         public bool HasChildren { get => hasChildren || Nodes.Count > 0; set => hasChildren = value; }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+        public int ChildNodesCount => Nodes.Count;
 
         private int IndexOf(object columnId)
         {
