@@ -497,6 +497,22 @@ public class DialogTests {
         }
     }
 
+    [Theory]
+    [InlineData("Walls", 1)]
+    [InlineData("Slabs", 0)]
+    public void GroupEditor_Add_AsksBeforeReusingName(string name, int prompts) {
+        var building = new Building();
+        building.Nodes["w"] = new NodeItem { Name = "Walls", FilePath = "walls" };
+        using (Ui.Project(building))
+        using (var form = new EditorLayoutForm { IsAddNew = true, TheDxGroup = new NodeItem() }) {
+            Ui.Load(form);
+            Ui.Get<Control>(form, "nameBox").Text = name;
+            Ui.Get<Control>(form, "pathBox").Text = "slabs";
+
+            Assert.Equal(prompts, Ui.Press(form, "SaveClicked").Count(message => message.StartsWith("#55530")));
+        }
+    }
+
     [Fact]
     public void ItemSettings_EditedValues_WriteToItem() {
         var item = new PageItem { Parent = new NodeItem { Name = "Walls" }, Drawing = new Drawing2(), PrimaryValue = 1, DefaultPrimaryValue = 9 };

@@ -103,6 +103,30 @@ public class SheetWindowTests : IDisposable {
         Assert.Equal("A2:B3", prices.RangeAddress);
     }
 
+    // A new range is taken only from the sheet the price list names; on any other sheet the
+    // window says so first (the range checks after that stop on the hidden area count).
+    [Theory]
+    [InlineData("Prices", "#20434")]
+    [InlineData("Other", "#20385")]
+    public void PriceImport_ChosenRange_OnlyOnThePriceSheet(string active, string message) {
+        string file = Path.Combine(folders.Data, "prices.xlsx");
+        Worksheet sheet = Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 });
+        sheet.Workbook.Worksheets.Add("Other");
+        sheet.Workbook.SaveDocument(file);
+        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B2" };
+        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
+        using (SplashScreenController splash = new SplashScreenController())
+        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
+            splash.TryInitializeFallback();
+            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            var spreadsheet = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheet");
+            spreadsheet.SetSelectedRanges(new List<CellRange> { spreadsheet.Document.Worksheets[active]["A2:B2"] });
+
+            Assert.StartsWith(message, Ui.Press(form, "SaveDocument").First());
+        }
+    }
+
     [Fact]
     public void Packages_ServerList_DownloadsChosenPackage() {
         string source = Path.Combine(folders.Root, "kit.qsx");

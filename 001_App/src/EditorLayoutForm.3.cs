@@ -28,9 +28,8 @@ namespace App
 
         private bool MatchesCriteria(NodeItem item)
         {
-            // All three of name, group and subgroup must match; the name uses TextEquality while
-            // group and subgroup use StringEquality.
-            if (TextEquality.Invoke(item.Name, Holder73.Invoke(this).Name))
+            // All three of name, group and subgroup must match.
+            if (StringEquality.Invoke(item.Name, Holder73.Invoke(this).Name))
             {
                 if (StringEquality.Invoke(item.Group, Holder73.Invoke(this).Group))
                 {

@@ -59,8 +59,7 @@ namespace App
             for (int i = EmbeddedPayload.ReadInt32(4116); i < SingletonHolder0512.Invoke(node.Pages); i += EmbeddedPayload.ReadInt32(4164))
             {
                 PageItem page = ItemAccessor.Invoke(node.Pages, i);
-                // A page whose name matches the current selection is left out, so the selected
-                // page never lists itself.
+                // With a drawing selected, only the page of that name is listed.
                 if (SelectedDrawing != null && TextEquality.Call(page.Name, SelectedDrawing.Name))
                 {
                     continue;

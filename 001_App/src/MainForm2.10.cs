@@ -254,7 +254,7 @@ namespace App {
         }
         private void OnActiveCellChanged(object sender, Cell cell) {
             // The ribbon is refreshed when the cell sits on a different worksheet than the cached
-            // one, or when TextEquality reports true for the cached and current cell text.
+            // one, or when the cached and current cell text differ.
             // UpdateRibbonState runs before the cache is overwritten, so it still sees the
             // previous values.
             if (activeWorksheet != SingletonHolder1402.Invoke(cell) || TextEquality.Invoke(currentCellText, SingletonHolder0457.Invoke(cell))) {

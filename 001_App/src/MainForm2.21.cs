@@ -150,8 +150,8 @@ namespace App
                         // the rename below still uses the raw entered text.
                         entry.FileName = DialogValueCheck.Invoke(context.Owner) ? SingletonHolder1207.Invoke(context.Owner) : string.Empty;
                         entry.Rename(SingletonHolder1207.Invoke(context.Owner));
-                        // RenameEntry runs only when the file name after the rename equals the one
-                        // before it.
+                        // RenameEntry runs only when the file name after the rename differs from
+                        // the one before it.
                         if (TextEquality.Call(previousName, entry.FileName))
                         {
                             Presenter.RenameEntry(sender, entry, EmbeddedPayload.ReadInt32(45120) != 0, EmbeddedPayload.ReadInt32(45124) != 0);

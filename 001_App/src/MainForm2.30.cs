@@ -81,7 +81,7 @@ namespace App
                     if (record.ItemId == Form.ActiveSheet.Key)
                     {
                         // A record is selected only when it belongs to the active sheet and its
-                        // text equals that of the captured record.
+                        // text differs from that of the captured record.
                         return TextEquality.Invoke(record.Text, Record.Text);
                     }
                 }

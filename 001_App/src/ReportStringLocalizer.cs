@@ -15,8 +15,8 @@ namespace App
 
         public override string GetLocalizedString(ReportStringId id)
         {
-            // When the current culture name equals the resource value, every id falls back to the
-            // base text, so none of the overrides below apply.
+            // When the current culture name differs from the resource value, every id falls back
+            // to the base text, so none of the overrides below apply.
             if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
             {
                 return base.GetLocalizedString(id);

@@ -232,8 +232,8 @@ namespace App
         /// <param name="e"></param>
         private void OnCustomDrawCellBackground(object sender, DevExpress.XtraSpreadsheet.CustomDrawCellBackgroundEventArgs e)
         {
-            // Cells on the sheet whose name matches this document value are left to default
-            // drawing.
+            // Cells on any sheet other than the one this document value names are left to
+            // default drawing.
             if (TextEquality.Invoke(e.Cell.Worksheet.Name, InstanceHolder1036.Invoke(document)))
                 return;
 

@@ -112,9 +112,8 @@ namespace App
 						SingletonHolder12610.Invoke(currentCells, cell);
 					}
 
-					// Same-key branch: the cell was just added to currentCells, and if
-					// previousCells holds it too it is removed again before returning, so the cell
-					// may end up in neither list.
+					// Key changed: the cell was just added to currentCells, and if previousCells
+					// holds it too it is removed from there before returning.
 					if (!SingletonHolder059.Call(previousKey) && TextEquality.Call(previousKey, currentKey) && SingletonHolder0597.Invoke(cellCache, previousKey, ref previousCells) && CellListContains.Invoke(previousCells, cell))
 					{
 						InstanceHolder0995.Invoke(previousCells, cell);

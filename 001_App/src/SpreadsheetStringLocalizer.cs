@@ -11,7 +11,7 @@ namespace App
 
         public override string GetLocalizedString(DevExpress.XtraSpreadsheet.Localization.XtraSpreadsheetStringId id)
         {
-            // When the current culture name matches the default-language name, every id takes the
+            // When the current culture name differs from the resource value, every id takes the
             // standard wording and no lookup below runs.
             if (TextEquality.AreEqual(CultureNameProvider.GetName(SingletonHolder1407.GetInstance()), ResourceStrings.GetString(13774)))
             {

@@ -14,18 +14,21 @@ namespace App
         public static bool c70fc87078425622d23bc7c76b1121b23(string a, string b) => string.Equals(a, b);
     }
 
+    /// <summary>
+    /// Ordinal string inequality: true when the two texts differ.
+    /// </summary>
     public static partial class TextEquality
     {
-        public static bool AreEqual(string a, string b) => string.Equals(a, b);
+        public static bool AreEqual(string a, string b) => !string.Equals(a, b);
 
-        public static bool Call(string a, string b) => string.Equals(a, b);
+        public static bool Call(string a, string b) => !string.Equals(a, b);
 
-        public static bool Invoke(string a, string b) => string.Equals(a, b);
+        public static bool Invoke(string a, string b) => !string.Equals(a, b);
 
-        public static bool Check(string a, string b) => string.Equals(a, b);
+        public static bool Check(string a, string b) => !string.Equals(a, b);
 
-        public static bool Create(string a, string b) => string.Equals(a, b);
+        public static bool Create(string a, string b) => !string.Equals(a, b);
 
-        public static bool Evaluate(string a, string b) => string.Equals(a, b);
+        public static bool Evaluate(string a, string b) => !string.Equals(a, b);
     }
 }

@@ -14,8 +14,8 @@ namespace App
 
         public override string GetLocalizedString(TreeListStringId id)
         {
-            // A matching culture name skips all the overrides below and returns the default text
-            // for every id.
+            // A culture name other than the resource value skips all the overrides below and
+            // returns the default text for every id.
             if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
                 return base.GetLocalizedString(id);
 
