@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using App;
 using DevExpress.Spreadsheet;
@@ -113,6 +114,23 @@ namespace Tests
             Assert.False(control.ActiveWorksheet.Columns[2].Visible);
             Assert.True(control.ActiveWorksheet.Columns[3].Visible);
             control.Dispose();
+        }
+
+        [Fact]
+        public void MovedRange_LinkedItemsKeepTheirRowAndColumn()
+        {
+            CellItem root = new CellItem();
+            root.Append(new CellItem { Row = 1, Column = 1, Value = "link" }, true);
+            Worksheet sheet = new Workbook().Worksheets[0];
+            SpreadsheetPanel panel = (SpreadsheetPanel)FormatterServices.GetUninitializedObject(typeof(SpreadsheetPanel));
+            GC.SuppressFinalize(panel);
+
+            // B2:D3 (two rows, three columns) moved to B6:D7.
+            var copies = (List<CellItem>)typeof(SpreadsheetPanel).GetMethod("CreateShiftedRanges", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(panel, new object[] { root, sheet.Range["B2:D3"], sheet.Range["B6:D7"], true });
+
+            Assert.Contains(copies, copy => copy.Row == 5 && copy.Column == 1);
+            Assert.All(copies, copy => Assert.True(copy.Row >= 5 && copy.Row <= 6 && copy.Column >= 1 && copy.Column <= 3));
         }
 
         [Fact]

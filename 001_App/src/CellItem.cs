@@ -206,12 +206,12 @@ namespace App
                 .ToList();
         }
 
-        public List<CellItem> FindInRange(int left, int right, int top, int bottom, bool visible, Predicate<CellItem> match)
+        public List<CellItem> FindInRange(int top, int bottom, int left, int right, bool visible, Predicate<CellItem> match)
         {
             return GetItemsInRange(top, left, bottom, right, visible, match);
         }
 
-        public List<CellItem> FindItemsInArea(int left, int right, int top, int bottom, bool visible, Predicate<CellItem> match)
+        public List<CellItem> FindItemsInArea(int top, int bottom, int left, int right, bool visible, Predicate<CellItem> match)
         {
             return GetItemsInRange(top, left, bottom, right, visible, match);
         }

@@ -1526,8 +1526,7 @@ namespace App
 
     public static class SingletonHolder75
     {
-        // The point is on the screen, as a drag event gives it.
-        public static TreeListHitInfo Create(Point point, TreeList treeList) => treeList.CalcHitInfo(treeList.PointToClient(point));
+        public static TreeListHitInfo Create(Point point, TreeList treeList) => treeList.CalcHitInfo(point);
     }
 
     public static class SingletonHolder76

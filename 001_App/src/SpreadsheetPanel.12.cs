@@ -210,19 +210,19 @@ namespace App {
             var result = StaticSelfHolder071.Call();
             // Steps are the source height and width from the inclusive bounds, so a source
             // spanning rows 2 to 4 repeats every three rows in the target.
-            int rowStep = SingletonHolder0793.Invoke(sourceRange) - SingletonHolder1342.Invoke(sourceRange) + EmbeddedPayload.ReadInt32(9696);
-            int columnStep = InstanceHolder0286.Invoke(sourceRange) - SingletonHolder099.Invoke(sourceRange) + EmbeddedPayload.ReadInt32(9700);
+            int rowStep = InstanceHolder0286.Invoke(sourceRange) - SingletonHolder099.Invoke(sourceRange) + EmbeddedPayload.ReadInt32(9696);
+            int columnStep = SingletonHolder0793.Invoke(sourceRange) - SingletonHolder1342.Invoke(sourceRange) + EmbeddedPayload.ReadInt32(9700);
             foreach (CellItem source in sourceItems) {
                 // Offsets are measured from the source's top-left corner, so each copy keeps the
                 // item's relative position inside the tiled block.
-                int rowOffset = source.Row - SingletonHolder1342.Invoke(sourceRange);
-                int columnOffset = source.Column - SingletonHolder099.Invoke(sourceRange);
+                int rowOffset = source.Row - SingletonHolder099.Invoke(sourceRange);
+                int columnOffset = source.Column - SingletonHolder1342.Invoke(sourceRange);
                 // The loop walks from the target's top-left plus the item's offset inside the
                 // source, stepping by the source size, so the source pattern is tiled across the
                 // target; a target smaller than the source yields a copy only where the offset
                 // still fits.
-                for (int row = SingletonHolder1342.Invoke(targetRange) + rowOffset; row <= SingletonHolder0793.Invoke(targetRange); row += rowStep) {
-                    for (int column = SingletonHolder099.Invoke(targetRange) + columnOffset; column <= InstanceHolder0286.Invoke(targetRange); column += columnStep) {
+                for (int row = SingletonHolder099.Invoke(targetRange) + rowOffset; row <= InstanceHolder0286.Invoke(targetRange); row += rowStep) {
+                    for (int column = SingletonHolder1342.Invoke(targetRange) + columnOffset; column <= SingletonHolder0793.Invoke(targetRange); column += columnStep) {
                         // Each target position gets its own clone, so editing one copy leaves the
                         // others and the source untouched.
                         CellItem copy = source.Clone(EmbeddedPayload.ReadInt32(9704) != 0);
