@@ -74,10 +74,9 @@ namespace App
                 int oldOrder = OrderAccessor.GetOrder(PagerDispatcher.GetItem(document));
                 if ((int)SingletonHolder1114.ShowDialog(dialog, this) == EmbeddedPayload.ReadInt32(44892))
                 {
-                    // The ternary is tested first. Only when both name and code differ from their
-                    // old values is the order compared, and that result is checked against a
-                    // stored value. If only one of them changed, or neither, a fixed stored flag
-                    // decides instead.
+                    // The ternary is tested first. Only when both name and code keep their old
+                    // values is the order compared, and that result is checked against a stored
+                    // value. If either of them changed, a fixed stored flag decides instead.
                     bool refreshAll = !TextEquality.AreEqual(oldName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))) && !TextEquality.AreEqual(oldCode, CodeAccessor.GetCode(PagerDispatcher.GetItem(document))) ? ((oldOrder == OrderAccessor.GetOrder(PagerDispatcher.GetItem(document)) ? 1 : 0) == EmbeddedPayload.ReadInt32(44896)) : EmbeddedPayload.ReadInt32(44900) != 0;
                     Presenter.RefreshNode(treeList, document, refreshAll);
                 }
