@@ -319,6 +319,8 @@ public class DialogTests {
     [Fact]
     public void RecordNamer_Ok_HandsBackNameAndAutoId() {
         using (TextInputDialog3 dialog = RecordNamer(id => true)) {
+            // Its designer code leaves the dialog usable.
+            Assert.True(dialog.Enabled);
             Ui.Get<CheckEdit>(dialog, "autoIdCheckEdit").Checked = true;
             Ui.Get<Control>(dialog, "textEdit").Text = "Sheet 2";
             Ui.Click(dialog, "okButton_Click");

@@ -353,7 +353,7 @@ namespace App
 
     public static class SingletonHolder0224
     {
-        public static ReferenceCollectorVisitor Invoke(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
+        public static LibraryCallCollector Invoke(FunctionExpressionVisitor visitor) => visitor.XGetDxLibPriceVisitorResult;
     }
 
     public static class SingletonHolder023

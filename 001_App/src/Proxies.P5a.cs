@@ -379,11 +379,11 @@ namespace App
 
     public static class ControlEnabledSetter
     {
-        public static void Invoke(Control control, bool value) => control.Enabled = value;
+        public static void Invoke(Form form, bool value) => form.MaximizeBox = value;
 
-        public static void Apply(Control control, bool value) => control.Enabled = value;
+        public static void Apply(Form form, bool value) => form.MaximizeBox = value;
 
-        public static void Set(Control control, bool value) => control.Enabled = value;
+        public static void Set(Form form, bool value) => form.MaximizeBox = value;
     }
 
     public static class ControlsAccessor
@@ -1152,7 +1152,7 @@ namespace App
 
     public static class FunctionListHolder
     {
-        public static List<string> Invoke(FunctionExpressionVisitor visitor) => visitor.XGetFuncBasePrms;
+        public static List<string> Invoke(FunctionExpressionVisitor visitor) => visitor.XGetSumDownlinePrms;
     }
 
     public static class GeoFencer

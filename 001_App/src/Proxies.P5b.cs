@@ -1195,7 +1195,7 @@ namespace App
 
     public static class StatusBarVisibilitySetter
     {
-        public static void Apply(RibbonStatusBar statusBar) => statusBar.Show();
+        public static void Apply(RibbonStatusBar statusBar) => statusBar.UnMergeStatusBar();
     }
 
     public static class StreamWrapper
@@ -1294,7 +1294,7 @@ namespace App
 
     public static class TextMatcher
     {
-        public static bool Invoke(string first, string second) => string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
+        public static bool Invoke(string text, string extension) => text.EndsWith(extension, StringComparison.OrdinalIgnoreCase);
     }
 
     public static class TextReader
@@ -1306,7 +1306,7 @@ namespace App
 
     public static class TextSlicer
     {
-        public static int Call(string text, char value) => text.IndexOf(value);
+        public static int Call(string text, char value) => text.LastIndexOf(value);
 
         public static int IndexOf(string text, char value) => text.IndexOf(value);
     }
@@ -1361,9 +1361,9 @@ namespace App
 
     public static class ToolbarRefresher
     {
-        public static void Refresh(Control control) => control.Refresh();
+        public static void Refresh(Control control) => control.Show();
 
-        public static void Invoke(Control control) => control.Refresh();
+        public static void Invoke(Control control) => control.Show();
     }
 
     public static class ToolTipControllerFactory

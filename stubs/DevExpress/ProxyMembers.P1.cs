@@ -80,6 +80,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public partial class RibbonStatusBar
     {
+        private readonly List<BarItem> merged = new List<BarItem>();
+
         public RibbonStatusBarItemLinkCollection ItemLinks { get; } = new RibbonStatusBarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
 
@@ -91,7 +93,20 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (BarItem item in statusBar.ItemLinks.Where(item => !ItemLinks.Contains(item)).ToList())
             {
                 ItemLinks.Add(item);
+                merged.Add(item);
             }
+        }
+
+        /// <summary>
+        /// Takes the items a merge added back off this bar.
+        /// </summary>
+        public void UnMergeStatusBar()
+        {
+            foreach (BarItem item in merged)
+            {
+                ItemLinks.Remove(item);
+            }
+            merged.Clear();
         }
     }
 
