@@ -1058,7 +1058,7 @@ public static class InstanceHolder0785
 
 public static class InstanceHolder0786
 {
-    public static bool Invoke<T>(ICollection<T> items, T item) => items.Contains(item);
+    public static bool Invoke<T>(ICollection<T> items, T item) => items.Remove(item);
 }
 
 public static class InstanceHolder079
@@ -1337,7 +1337,7 @@ public static class InstanceHolder0993
 
 public static class InstanceHolder0995
 {
-    public static void Invoke<T>(ICollection<T> items, T item) => items.Add(item);
+    public static void Invoke<T>(ICollection<T> items, T item) => items.Remove(item);
 }
 
 public static class InstanceHolder10

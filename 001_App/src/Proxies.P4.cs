@@ -1705,9 +1705,9 @@ namespace App
 
     public static class StaticSelfHolder025
     {
-        public static bool Invoke(TreeNodeData node) => node.IsLinked;
+        public static bool Invoke(TreeNodeData node) => node.IsDirty;
 
-        public static bool IsChecked(TreeNodeData node) => node.IsLinked;
+        public static bool IsChecked(TreeNodeData node) => node.IsDirty;
     }
 
     public static class StaticSelfHolder026

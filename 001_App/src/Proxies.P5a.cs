@@ -973,7 +973,7 @@ namespace App
     public static class FillTargetRangeAccess
     {
         // The part of the target range the fill adds to the source range.
-        public static CellRange Invoke(CellRange source, CellRange target)
+        public static CellRange Invoke(CellRange target, CellRange source)
         {
             Worksheet sheet = target.Worksheet;
             if (target.BottomRowIndex > source.BottomRowIndex)

@@ -474,7 +474,7 @@ namespace App
 
     public static class NodeCheckState
     {
-        public static void SetChecked(TreeNodeData node, bool value) => node.IsChecked = value;
+        public static void SetChecked(TreeNodeData node, bool value) => node.IsDirty = value;
     }
 
     public static class NodeDataEnumeratorGetter

@@ -53,12 +53,6 @@ namespace App
         public string Comments { get; set; }
     }
 
-    public partial class TreeNodeData
-    {
-        // Whether the page is checked in the page tree.
-        public bool IsChecked { get; set; }
-    }
-
     public partial class NameCollection
     {
         public string Title { get; set; }
