@@ -102,6 +102,23 @@ public class ModelTests : IDisposable {
     Assert.True(refused.Header.TryUnlock("secret", true));
   }
 
+  // The tag dialog and the drawing picker write tags back joined with nothing between them.
+  [Fact]
+  public void Tags_JoinedAgain_ParseToTheSameTags() {
+    Assert.True(PageItem.TryParseTags("#wall #slab", out List<string> tags, out _));
+    Assert.True(PageItem.Validate(string.Join("", tags), out List<string> again, out _));
+    Assert.Equal(tags, again);
+    Assert.False(PageItem.Validate("wall", out _, out _));
+  }
+
+  // A new report takes the standard layout copied into it, as the report designer opens it.
+  [Fact]
+  public void Report_WithoutFile_OpensWithItsLayout() {
+    CalculatedFields report = new CalculatedFields { Layout = "<XtraReportsLayout/>" };
+
+    Assert.Equal("<XtraReportsLayout/>", ReportBinder.Serialize(report.CreateReport()));
+  }
+
   [Fact]
   public void Library_SaveThenOpen_KeepsItsItems() {
     EntryRoot library = new EntryRoot { Name = "Prices", FilePath = Path.Combine(folder, "Prices.lib") };

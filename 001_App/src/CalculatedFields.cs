@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 
@@ -132,7 +133,7 @@ namespace App
 
         /// <summary>
         /// Loads the report from its layout file, or from the base report's for an inherited
-        /// report; a report without a file starts empty.
+        /// report; a report without a file takes the layout it holds, if any.
         /// </summary>
         public XtraReport CreateReport()
         {
@@ -141,7 +142,19 @@ namespace App
             {
                 source = Localizer.Instance.Fields.Find(field => field.Key == BaseId) ?? this;
             }
-            return File.Exists(source.FilePath) ? XtraReport.FromFile(source.FilePath, true) : new XtraReport();
+            if (File.Exists(source.FilePath))
+            {
+                return XtraReport.FromFile(source.FilePath, true);
+            }
+            XtraReport report = new XtraReport();
+            if (!string.IsNullOrEmpty(source.Layout))
+            {
+                using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(source.Layout)))
+                {
+                    report.LoadLayout(stream);
+                }
+            }
+            return report;
         }
 
         public XtraReport LoadRerportDefinitionByName() => CreateReport();

@@ -235,7 +235,7 @@ namespace App
 
         public bool HitTest(PageItem item, int x, int y)
         {
-            return !locked && ClientRectangle.Contains(PointToClient(new Point(x, y)));
+            return !locked && ClientRectangle.Contains(x, y);
         }
 
         public bool TryGetDropAction(PageItem item, int x, int y, ref ActionKind action)
@@ -286,8 +286,7 @@ namespace App
             {
                 return false;
             }
-            Point client = PointToClient(new Point(x, y));
-            MoveItem(item, client.X, client.Y);
+            MoveItem(item, x, y);
             return true;
         }
 
@@ -925,7 +924,9 @@ namespace App
             if (hit != null)
             {
                 selection.Add(hit);
-                SelectionRefreshed?.Invoke(this, hit.Points.OfType<DataPoint>().SelectMany(p => new[] { p.X, p.Y }).ToList());
+                // The point count leads; the x,y pairs follow from element 1.
+                List<DataPoint> points = hit.Points.OfType<DataPoint>().ToList();
+                SelectionRefreshed?.Invoke(this, new List<double> { points.Count }.Concat(points.SelectMany(p => new[] { p.X, p.Y })).ToList());
             }
             Invalidate();
         }

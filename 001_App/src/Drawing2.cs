@@ -25,7 +25,9 @@ namespace App
             Settings = new DocumentSettings();
         }
 
-        public string Id { get; set; }
+        // The tabs and trees find a drawing by its key under this name.
+        [JsonIgnore]
+        public string Id { get => Key; set => Key = value; }
 
         public string Key { get; set; }
 

@@ -78,7 +78,7 @@ namespace App
             {
                 dialog.Text = title;
                 dialog.TextLabel = prompt;
-                dialog.TextId = string.Concat(record.Title, suffix);
+                dialog.TextValue = string.Concat(record.Title, suffix);
                 dialog.IdLabel = Localize(ResourceStrings.GetString(52334), true);
                 dialog.textValidator = new Func<string, bool>(IsKindC);
                 if (dialog.ShowDialog(this) != DialogResult.OK)
@@ -90,8 +90,8 @@ namespace App
                 {
                     return;
                 }
-                report.Title = dialog.TextId;
-                report.Name = dialog.TextValue;
+                report.Title = dialog.TextValue;
+                report.Name = dialog.TextId;
                 Presenter.AddRecord(this, report);
             }
         }

@@ -147,12 +147,12 @@ namespace App
             }
 
             /// <summary>
-            /// Whether the column is marked; the search item of the column menu shows and toggles
-            /// this state.
+            /// Whether the column is not marked yet: the search item of the column menu marks the
+            /// list when one of them is unmarked, and unmarks it otherwise.
             /// </summary>
             internal bool HasMatch(ColumnDef column)
             {
-                return column.IsMarked;
+                return !column.IsMarked;
             }
 
             // The two entries of the tree menu carry the tree list as their tag and act on the

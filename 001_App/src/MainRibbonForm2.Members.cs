@@ -285,13 +285,13 @@ namespace App
         private void OnNodeOptionsClick(object sender, EventArgs e)
         {
             (PageItem item, Point point) = ((PageItem, Point))(sender as DXMenuItem).Tag;
-            PerformDrop(item, point);
+            HandleDropBeside(item, point);
         }
 
         private void OnParentOptionsClick(object sender, EventArgs e)
         {
             (PageItem item, Point point) = ((PageItem, Point))(sender as DXMenuItem).Tag;
-            PerformDrop(item, point);
+            HandleDropBeside(item, point);
         }
 
         private void OnNodeReviewClick(object sender, EventArgs e)
@@ -303,19 +303,19 @@ namespace App
         private void OnNodeReviewExtraClick(object sender, EventArgs e)
         {
             (PageItem item, Point point) = ((PageItem, Point))(sender as DXMenuItem).Tag;
-            HandleDropBeside(item, point);
+            PerformDrop(item, point);
         }
 
         private void OnNodeReviewOptionsClick(object sender, EventArgs e)
         {
             (PageItem item, Point point) = ((PageItem, Point))(sender as DXMenuItem).Tag;
-            ShowContextMenu2(item, point);
+            HandleDropInside(item, point);
         }
 
         private void OnNodeGroupClick(object sender, EventArgs e)
         {
             (PageItem item, Point point) = ((PageItem, Point))(sender as DXMenuItem).Tag;
-            HandleDropInside(item, point);
+            ShowContextMenu2(item, point);
         }
 
         // The label menu of the view's background.

@@ -137,15 +137,7 @@ namespace App
 
         public bool PageSetupActive { get; set; }
 
-        public bool ShowMargins { get; set; }
-
-        public bool SelectionMode { get; set; }
-
-        public bool HelpSearchMode { get; set; }
-
         public bool ToggleState { get; set; }
-
-        public bool ShowPrintPreview { get; set; }
 
         public bool LabelsVisible { get; set; }
 
@@ -166,6 +158,14 @@ namespace App
         public bool IsEnabled => AllowDelete;
 
         public bool IsReadOnly => ReadOnly;
+
+        public bool ShowMargins => CompactMode;
+
+        public bool SelectionMode => WrapText;
+
+        public bool HelpSearchMode => FitWidth;
+
+        public bool ShowPrintPreview => Highlight;
     }
 
     /// <summary>

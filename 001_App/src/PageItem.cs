@@ -101,7 +101,8 @@ namespace App
 
         public List<string> DataNames { get; set; } = new List<string>();
 
-        public List<string> ColumnNames { get; set; } = new List<string>();
+        [JsonIgnore]
+        public List<string> ColumnNames => Tags;
 
         public List<PageItem> SubItems { get; set; } = new List<PageItem>();
 
@@ -610,9 +611,9 @@ namespace App
         }
 
         /// <summary>
-        /// Splits tag text into its tags. Each tag starts with '#'; tags may follow each other
-        /// with or without spaces. Text outside a tag, an empty tag or a tag with a space in it
-        /// is an error.
+        /// Splits tag text into its tags, each kept with its '#', so that the tags joined again
+        /// give tag text. Tags may follow each other with or without spaces. Text outside a tag,
+        /// an empty tag or a tag with a space in it is an error.
         /// </summary>
         public static bool TryParseTags(string text, out List<string> tags, out string error)
         {
@@ -630,8 +631,8 @@ namespace App
             }
             foreach (string part in trimmed.Split(TagMark).Skip(1))
             {
-                string tag = part.Trim();
-                if (tag.Length == 0 || tag.Any(char.IsWhiteSpace))
+                string tag = TagMark + part.Trim();
+                if (tag.Length == 1 || tag.Any(char.IsWhiteSpace))
                 {
                     error = string.Format(CultureInfo.CurrentCulture, "'{0}{1}' is not a tag.", TagMark, part);
                     tags.Clear();
@@ -672,50 +673,16 @@ namespace App
         }
 
         /// <summary>
-        /// Checks that a file can be read as a list of tagged items: one item per line, the name
-        /// first, then its tags.
+        /// Checks tag text as the tag dialog takes it.
         /// </summary>
-        public static bool Validate(string path, out List<string> errors, out string message)
+        public static bool Validate(string text, out List<string> tags, out string message)
         {
-            errors = new List<string>();
-            if (!File.Exists(path))
-            {
-                message = string.Format(CultureInfo.CurrentCulture, "'{0}' does not exist.", path);
-                errors.Add(message);
-                return false;
-            }
-            string[] lines = File.ReadAllLines(path);
-            for (int i = 0; i < lines.Length; i++)
-            {
-                string line = lines[i].Trim();
-                int mark = line.IndexOf(TagMark);
-                List<string> tags;
-                string error;
-                if (line.Length == 0)
-                {
-                    continue;
-                }
-                if (mark == 0)
-                {
-                    errors.Add(string.Format(CultureInfo.CurrentCulture, "{0}: no name.", i + 1));
-                }
-                else if (mark > 0 && !TryParseTags(line.Substring(mark), out tags, out error))
-                {
-                    errors.Add(string.Format(CultureInfo.CurrentCulture, "{0}: {1}", i + 1, error));
-                }
-            }
-            message = string.Join(Environment.NewLine, errors);
-            return errors.Count == 0;
+            return TryParseTags(text, out tags, out message);
         }
 
         internal static string FormatTags(IEnumerable<string> tags)
         {
-            StringBuilder text = new StringBuilder();
-            foreach (string tag in tags)
-            {
-                text.Append(TagMark).Append(tag);
-            }
-            return text.ToString();
+            return string.Concat(tags);
         }
 
         /// <summary>

@@ -26,6 +26,13 @@ namespace DevExpress.XtraReports.UI
 
         public void LoadLayout(string fileName) { layout = File.ReadAllBytes(fileName); }
 
+        public void LoadLayout(Stream stream)
+        {
+            var copy = new MemoryStream();
+            stream.CopyTo(copy);
+            layout = copy.ToArray();
+        }
+
         public void SaveLayout(Stream stream)
         {
             var bytes = Layout();
