@@ -160,15 +160,15 @@ public sealed partial class MainForm2
 			StateHolder060.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44448) != 0);
 			SingletonHolder0706.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44452) != 0);
 			using var dialog = optionsForm;
-			// The old path is kept so it can be compared with the path chosen in the dialog.
-			var previousPath = entry.FilePath;
+			// The old access key is kept so it can be compared with the password chosen in the dialog.
+			var previousPath = entry.AccessKey;
 			if ((int)SingletonHolder1114.Invoke(dialog, this) == EmbeddedPayload.ReadInt32(44456)) {
 				try {
 					SingletonHolder404.Invoke(prompt.Workbook, SingletonHolder061.Invoke());
 					entry.Refresh();
-					// The path becomes an empty string when the dialog's flag is not set.
-					entry.FilePath = StateHolder042.Invoke(dialog) ? SingletonHolder012.Invoke(dialog) : string.Empty;
-					if (TextEquality.Invoke(entry.FilePath, previousPath)) {
+					// The access key becomes an empty string when the dialog's flag is not set.
+					entry.AccessKey = StateHolder042.Invoke(dialog) ? SingletonHolder012.Invoke(dialog) : string.Empty;
+					if (TextEquality.Invoke(entry.AccessKey, previousPath)) {
 						Presenter.UpdateNode(dialog, entry, EmbeddedPayload.ReadInt32(44460) != 0, EmbeddedPayload.ReadInt32(44464) != 0);
 					}
 					return;
