@@ -103,6 +103,25 @@ public class SheetWindowTests : IDisposable {
         Assert.Equal("A2:B3", prices.RangeAddress);
     }
 
+    // Any change to the sheet, not only a typed one, marks the price list as unsaved.
+    [Fact]
+    public void PriceEditor_CellWrittenByCode_MarksUnsaved() {
+        string file = Path.Combine(folders.Data, "prices.xlsx");
+        Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }).Workbook.SaveDocument(file);
+        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B2" };
+        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
+        using (SplashScreenController splash = new SplashScreenController())
+        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
+            splash.TryInitializeFallback();
+            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+            Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheet").Document.Worksheets[0].Cells["A3"].SetValue("S3");
+
+            Assert.EndsWith("#13372", form.Text);
+        }
+    }
+
     // A new range is taken only from the sheet the price list names; on any other sheet the
     // window says so first (the range checks after that stop on the hidden area count).
     [Theory]

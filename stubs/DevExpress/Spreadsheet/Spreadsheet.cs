@@ -180,7 +180,24 @@ namespace DevExpress.Spreadsheet
         public FormulaEngine FormulaEngine { get; }
         public WorkbookHistory History { get; }
         public StyleCollection Styles { get; }
-        public bool Modified { get; set; }
+        bool modified;
+
+        public bool Modified
+        {
+            get { return modified; }
+            set
+            {
+                if (modified != value)
+                {
+                    modified = value;
+                    ModifiedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        // Raised when Modified flips, whatever changed the workbook.
+        internal event EventHandler ModifiedChanged;
+
         public object Tag { get; set; }
         public void Dispose() { }
 

@@ -185,6 +185,7 @@ namespace DevExpress.XtraSpreadsheet
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             BackColor = Color.White;
             services[typeof(ISpreadsheetCommandFactoryService)] = new SpreadsheetCommandFactoryService(this);
+            document.ModifiedChanged += (sender, e) => ModifiedChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public event EventHandler<ActiveSheetChangedEventArgs> ActiveSheetChanged;
@@ -294,7 +295,6 @@ namespace DevExpress.XtraSpreadsheet
         public bool SaveDocument(string fileName)
         {
             document.SaveDocument(fileName);
-            ModifiedChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
 
@@ -403,7 +403,6 @@ namespace DevExpress.XtraSpreadsheet
                 redo.Clear();
             }
             CellValueChanged?.Invoke(this, new SpreadsheetCellEventArgs(cell));
-            ModifiedChanged?.Invoke(this, EventArgs.Empty);
             Invalidate();
         }
 
@@ -604,7 +603,12 @@ namespace DevExpress.XtraSpreadsheet
             if (e.Button == MouseButtons.Left || !GetSelectedRanges().Any(r => r.IsIntersecting(cell)))
                 SelectedCell = cell;
             if (e.Button == MouseButtons.Right)
-                PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(SpreadsheetMenuType.Cell));
+            {
+                var args = new PopupMenuShowingEventArgs(SpreadsheetMenuType.Cell);
+                PopupMenuShowing?.Invoke(this, args);
+                if (args.Menu.Items.Count > 0)
+                    args.Menu.ShowPopup(this, e.Location);
+            }
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
