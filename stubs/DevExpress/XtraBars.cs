@@ -56,6 +56,14 @@ namespace DevExpress.XtraBars
         protected virtual void OnClick()
         {
         }
+
+        internal void PerformDoubleClick()
+        {
+            if (Enabled)
+            {
+                ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this));
+            }
+        }
     }
 
     public partial class BarButtonItem : BarItem
@@ -207,6 +215,38 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override Size DefaultSize => new Size(400, 30);
+
+        // Drawn plainly: one button per item on a tool strip; clicking a button clicks the item.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
+            foreach (BarItem item in Items)
+            {
+                ToolStripButton button = new ToolStripButton { Tag = item, DoubleClickEnabled = true };
+                button.Click += (sender, args) => item.PerformClick();
+                button.DoubleClick += (sender, args) => item.PerformDoubleClick();
+                strip.Items.Add(button);
+            }
+            // Captions and states are read again whenever the pointer comes to the strip.
+            strip.MouseEnter += (sender, args) => ShowItems(strip);
+            ShowItems(strip);
+            Controls.Add(strip);
+        }
+
+        private static void ShowItems(ToolStrip strip)
+        {
+            foreach (ToolStripButton button in strip.Items)
+            {
+                BarItem item = (BarItem)button.Tag;
+                button.Text = item.Caption;
+                button.Enabled = item.Enabled;
+                button.Visible = item.Visibility != BarItemVisibility.Never;
+                button.Checked = item is BarButtonItem pressed && pressed.Down || item is BarCheckItem check && check.Checked;
+            }
+        }
     }
 
     public partial class RibbonStatusBar : Control

@@ -371,9 +371,15 @@ namespace DevExpress.XtraEditors
 
         protected override object ParseText(string text)
         {
-            if (Properties.Mask.MaskType == MaskType.Numeric && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal number))
+            if (Properties.Mask.MaskType == MaskType.Numeric)
             {
+                // A number keeps the type the value had; text that is no number yet (a lone
+                // minus sign) leaves the value as it was.
                 object old = EditValue;
+                if (!decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal number))
+                {
+                    return old;
+                }
                 return old is IConvertible && !(old is string) ? Convert.ChangeType(number, old.GetType(), CultureInfo.CurrentCulture) : number;
             }
             return text;
