@@ -300,8 +300,17 @@ namespace DevExpress.Spreadsheet
         public Worksheet ActiveWorksheet
         {
             get { return active != null && sheets.Contains(active) ? active : sheets.FirstOrDefault(); }
-            set { active = value; }
+            set
+            {
+                var old = ActiveWorksheet;
+                active = value;
+                if (value != old)
+                    ActiveChanged?.Invoke(old, value);
+            }
         }
+
+        // Raised when another sheet becomes the active one, whoever set it.
+        internal event Action<Worksheet, Worksheet> ActiveChanged;
         public bool Contains(string name) { return Find(name) != null; }
         public Worksheet Add() { return Add(NextName()); }
         public Worksheet Add(string name)

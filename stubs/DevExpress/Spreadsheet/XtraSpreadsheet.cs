@@ -186,6 +186,11 @@ namespace DevExpress.XtraSpreadsheet
             BackColor = Color.White;
             services[typeof(ISpreadsheetCommandFactoryService)] = new SpreadsheetCommandFactoryService(this);
             document.ModifiedChanged += (sender, e) => ModifiedChanged?.Invoke(this, EventArgs.Empty);
+            document.Worksheets.ActiveChanged += (old, active) =>
+            {
+                ActiveSheetChanged?.Invoke(this, new ActiveSheetChangedEventArgs(old?.Name, active?.Name));
+                Invalidate();
+            };
         }
 
         public event EventHandler<ActiveSheetChangedEventArgs> ActiveSheetChanged;
@@ -222,12 +227,7 @@ namespace DevExpress.XtraSpreadsheet
             get { return document.Worksheets.ActiveWorksheet; }
             set
             {
-                var old = ActiveWorksheet;
-                if (value == old)
-                    return;
                 document.Worksheets.ActiveWorksheet = value;
-                ActiveSheetChanged?.Invoke(this, new ActiveSheetChangedEventArgs(old?.Name, value?.Name));
-                Invalidate();
             }
         }
 
