@@ -212,7 +212,12 @@ namespace App
             cancelButton.Location = new Point(960, 580);
             cancelButton.DialogResult = DialogResult.Cancel;
             nameTextEdit.EditValueChanged += new EventHandler(HandlePathChanged);
+            browseEdit.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
             browseEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OnBrowseButtonPressed);
+            foreach (TextEdit sizeEdit in new[] { depthEdit, scaleEdit, heightEdit, bottomEdit })
+            {
+                sizeEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            }
             applyCheck.CheckedChanged += new EventHandler(OnKeepRatioChanged);
             scaleEdit.Validating += new CancelEventHandler(OnWidthValidating);
             depthEdit.Validating += new CancelEventHandler(OnHeightValidating);

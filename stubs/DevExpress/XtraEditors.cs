@@ -307,8 +307,16 @@ namespace DevExpress.XtraEditors
 
         protected void SetValueFromEditor(object value)
         {
-            if (showing || Equals(editValue, value) || !AcceptEditValue(value))
+            if (showing || Equals(editValue, value))
             {
+                return;
+            }
+            if (!AcceptEditValue(value))
+            {
+                // A refused value puts the editor back to the value it keeps.
+                showing = true;
+                ShowValue(editValue);
+                showing = false;
                 return;
             }
             editValue = value;
