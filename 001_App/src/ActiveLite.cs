@@ -25,11 +25,19 @@ namespace App
         {
             if (!File.Exists(path))
                 return null;
-            string folder = string.IsNullOrEmpty(backupFolder) ? Path.GetDirectoryName(path) : backupFolder;
-            Directory.CreateDirectory(folder);
-            string backup = Path.Combine(folder, Path.GetFileName(path) + ".bak");
+            string backup = GetBackupPath(path);
+            Directory.CreateDirectory(Path.GetDirectoryName(backup));
             File.Copy(path, backup, true);
             return backup;
+        }
+
+        /// <summary>
+        /// Where the backup of the file lies.
+        /// </summary>
+        public static string GetBackupPath(string path)
+        {
+            string folder = string.IsNullOrEmpty(backupFolder) ? Path.GetDirectoryName(path) : backupFolder;
+            return Path.Combine(folder, Path.GetFileName(path) + ".bak");
         }
     }
 }

@@ -106,7 +106,7 @@ namespace App
                 return null;
             }
             string path = recent[0].Filename;
-            string backup = path + ".bak";
+            string backup = ActiveLite.GetBackupPath(path);
             if (!File.Exists(backup))
             {
                 return null;
