@@ -84,38 +84,36 @@ public class SheetWindowTests : IDisposable {
         Assert.Equal(2, storage.GetStandardUrls(null).Length);
     }
 
+    // The price-list editor with the price list saved in the sheet file opened in it. The main
+    // window keeps its fallback progress window up while the editors run.
+    private MainForm OpenPriceEditor(Worksheet sheet, string range, SplashScreenController splash) {
+        string file = Path.Combine(folders.Data, "prices.xlsx");
+        sheet.Workbook.SaveDocument(file);
+        // The sheet and range as the editor saved them into the price list last time.
+        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = range };
+        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
+        MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) };
+        splash.TryInitializeFallback();
+        Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
+        Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+        return form;
+    }
+
     [Fact]
     public void PriceImport_SavedPriceList_ReadsEntriesOnOk() {
-        string file = Path.Combine(folders.Data, "prices.xlsx");
-        Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }, new object[] { "S2", 7.0 }).Workbook.SaveDocument(file);
-        // The sheet and range as the editor saved them into the price list last time.
-        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B3" };
-        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
-        // The main window keeps its fallback progress window up while the editors run.
+        Worksheet sheet = Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }, new object[] { "S2", 7.0 });
         using (SplashScreenController splash = new SplashScreenController())
-        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
-            splash.TryInitializeFallback();
-            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
-            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
-
+        using (MainForm form = OpenPriceEditor(sheet, "A2:B3", splash)) {
             Assert.Equal(new[] { "S1", "S2" }, form.WorkingData.Entries.Select(entry => entry.Name));
+            Assert.Equal("A2:B3", ((PriceService)form.DxPriceLibItem.Document).RangeAddress);
         }
-        Assert.Equal("A2:B3", prices.RangeAddress);
     }
 
     // Any change to the sheet, not only a typed one, marks the price list as unsaved.
     [Fact]
     public void PriceEditor_CellWrittenByCode_MarksUnsaved() {
-        string file = Path.Combine(folders.Data, "prices.xlsx");
-        Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }).Workbook.SaveDocument(file);
-        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B2" };
-        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
         using (SplashScreenController splash = new SplashScreenController())
-        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
-            splash.TryInitializeFallback();
-            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
-            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
-
+        using (MainForm form = OpenPriceEditor(Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 }), "A2:B2", splash)) {
             Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheet").Document.Worksheets[0].Cells["A3"].SetValue("S3");
 
             Assert.EndsWith("#13372", form.Text);
@@ -128,17 +126,10 @@ public class SheetWindowTests : IDisposable {
     [InlineData("Prices", "#20434")]
     [InlineData("Other", "#20385")]
     public void PriceImport_ChosenRange_OnlyOnThePriceSheet(string active, string message) {
-        string file = Path.Combine(folders.Data, "prices.xlsx");
         Worksheet sheet = Sheet("Prices", new object[] { "Code", "Price" }, new object[] { "S1", 12.5 });
         sheet.Workbook.Worksheets.Add("Other");
-        sheet.Workbook.SaveDocument(file);
-        PriceService prices = new PriceService { Name = "Steel", FilePath = file, SheetName = "Prices", RangeAddress = "A2:B2" };
-        EntryRoot library = new EntryRoot { Name = "Prices", Kind = (RecordState)1500, FilePath = Path.Combine(folders.Data, "prices.json") };
         using (SplashScreenController splash = new SplashScreenController())
-        using (MainForm form = new MainForm { DxPriceLibItem = new LibraryItem(library, prices) }) {
-            splash.TryInitializeFallback();
-            Dialogs.Answer(() => { form.Show(); Application.DoEvents(); });
-            Dialogs.Answer(() => typeof(MainForm).GetMethod("OnOpenItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+        using (MainForm form = OpenPriceEditor(sheet, "A2:B2", splash)) {
             var spreadsheet = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheet");
             spreadsheet.SetSelectedRanges(new List<CellRange> { spreadsheet.Document.Worksheets[active]["A2:B2"] });
 
