@@ -537,6 +537,11 @@ namespace DevExpress.XtraTreeList.Nodes
             node.Owner?.list.Remove(node);
             node.Owner = this;
             list.Add(node);
+            // As the real tree does, a tree with nodes and no focused node focuses its first one.
+            if (TreeList != null && TreeList.FocusedNode == null)
+            {
+                TreeList.FocusedNode = TreeList.Nodes.FirstNode;
+            }
             TreeList?.Invalidate();
         }
 
@@ -554,13 +559,15 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Remove(TreeListNode node)
         {
+            int index = list.IndexOf(node);
             if (list.Remove(node))
             {
                 node.Owner = null;
                 TreeList owner = TreeList;
                 if (owner != null && owner.FocusedNode != null && (owner.FocusedNode == node || owner.FocusedNode.TreeList == null))
                 {
-                    owner.FocusedNode = null;
+                    // Focus moves to the next node, else the previous one, else the parent.
+                    owner.FocusedNode = index < list.Count ? list[index] : index > 0 ? list[index - 1] : ParentNode;
                 }
                 owner?.Invalidate();
             }
