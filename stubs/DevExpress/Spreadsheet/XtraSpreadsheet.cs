@@ -306,16 +306,18 @@ namespace DevExpress.XtraSpreadsheet
         public void CreateNewDocument()
         {
             document.CreateNewDocument();
-            AfterLoad();
+            AfterLoad(false);
         }
 
-        void AfterLoad()
+        // A new empty document is not a loaded one: only a load raises DocumentLoaded.
+        void AfterLoad(bool loaded = true)
         {
             CloseCellEditor(CellEditorEnterValueMode.Cancel);
             undo.Clear();
             redo.Clear();
             copied = null;
-            DocumentLoaded?.Invoke(this, EventArgs.Empty);
+            if (loaded)
+                DocumentLoaded?.Invoke(this, EventArgs.Empty);
             Invalidate();
         }
 
@@ -566,10 +568,10 @@ namespace DevExpress.XtraSpreadsheet
                         var style = (cell.Font.Bold ? FontStyle.Bold : 0) | (cell.Font.Italic ? FontStyle.Italic : 0) | (cell.Font.Strikethrough ? FontStyle.Strikeout : 0) | (cell.Font.UnderlineType != UnderlineType.None ? FontStyle.Underline : 0);
                         using (var font = new Font(Font.FontFamily, Font.Size, style))
                         {
-                            var args = new CustomDrawCellEventArgs(cell, g, cellBounds, font, cell.Font.Color.IsEmpty ? ForeColor : cell.Font.Color);
+                            var args = new CustomDrawCellEventArgs(cell, g, cellBounds, font, cell.Font.Color.IsEmpty ? ForeColor : cell.Font.Color) { Text = cell.DisplayText };
                             CustomDrawCell?.Invoke(this, args);
                             if (!args.Handled)
-                                TextRenderer.DrawText(g, cell.DisplayText, args.Font, cellBounds, args.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (cell.Value.IsNumeric ? TextFormatFlags.Right : TextFormatFlags.Left));
+                                TextRenderer.DrawText(g, args.Text, args.Font, cellBounds, args.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (cell.Value.IsNumeric ? TextFormatFlags.Right : TextFormatFlags.Left));
                         }
                     }
                 }
