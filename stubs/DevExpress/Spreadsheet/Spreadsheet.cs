@@ -198,6 +198,9 @@ namespace DevExpress.Spreadsheet
         // Raised when Modified flips, whatever changed the workbook.
         internal event EventHandler ModifiedChanged;
 
+        // Raised when a sheet's selection is set, by the control or through the sheet.
+        internal Action<Worksheet> SelectionChanged;
+
         public object Tag { get; set; }
         public void Dispose() { }
 
@@ -370,11 +373,15 @@ namespace DevExpress.Spreadsheet
         public CellRange Selection
         {
             get { return selection.Count > 0 ? selection[0] : GetCell(0, 0); }
-            set { selection = new List<CellRange> { value }; }
+            set { SetSelectedRanges(new List<CellRange> { value }); }
         }
 
         public IList<CellRange> GetSelectedRanges() { return selection.ToList(); }
-        public void SetSelectedRanges(IList<CellRange> ranges) { selection = ranges.ToList(); }
+        public void SetSelectedRanges(IList<CellRange> ranges)
+        {
+            selection = ranges.ToList();
+            Workbook.SelectionChanged?.Invoke(this);
+        }
 
         public CellRange GetUsedRange()
         {

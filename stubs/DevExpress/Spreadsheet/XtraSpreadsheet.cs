@@ -186,6 +186,14 @@ namespace DevExpress.XtraSpreadsheet
             BackColor = Color.White;
             services[typeof(ISpreadsheetCommandFactoryService)] = new SpreadsheetCommandFactoryService(this);
             document.ModifiedChanged += (sender, e) => ModifiedChanged?.Invoke(this, EventArgs.Empty);
+            document.SelectionChanged += sheet =>
+            {
+                if (sheet == ActiveWorksheet)
+                {
+                    SelectionChanged?.Invoke(this, EventArgs.Empty);
+                    Invalidate();
+                }
+            };
             document.Worksheets.ActiveChanged += (old, active) =>
             {
                 ActiveSheetChanged?.Invoke(this, new ActiveSheetChangedEventArgs(old?.Name, active?.Name));
@@ -255,8 +263,6 @@ namespace DevExpress.XtraSpreadsheet
             if (ranges.Count > 0 && ranges[0].Worksheet != ActiveWorksheet)
                 ActiveWorksheet = ranges[0].Worksheet;
             ActiveWorksheet.SetSelectedRanges(ranges);
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
-            Invalidate();
         }
 
         public CellRange VisibleRange
