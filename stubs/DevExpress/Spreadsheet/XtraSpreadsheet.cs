@@ -248,7 +248,7 @@ namespace DevExpress.XtraSpreadsheet
             }
         }
 
-        public CellRange SelectedCell { get { return Selection; } set { Selection = value; } }
+        public CellRange SelectedCell { get { return ActiveCell; } set { Selection = value; } }
 
         public CellRange Selection
         {
