@@ -536,7 +536,7 @@ namespace DevExpress.Spreadsheet
                     if ((pasteType & PasteSpecial.Formats) != 0)
                         to.CopyFormat(from);
                     if ((pasteType & PasteSpecial.Formulas) != 0 && from.HasFormula)
-                        to.Formula = from.Formula;
+                        to.Formula = CellReference.Shift(from.Formula, to.RowIndex - from.RowIndex, to.ColumnIndex - from.ColumnIndex);
                     else if ((pasteType & PasteSpecial.Values) != 0)
                         to.Value = from.Value;
                 }
@@ -837,6 +837,35 @@ namespace DevExpress.Spreadsheet
         }
 
         internal static string ToA1(int row, int column) { return ColumnName(column) + (row + 1); }
+
+        static readonly System.Text.RegularExpressions.Regex Reference =
+            new System.Text.RegularExpressions.Regex(@"(?<![A-Za-z0-9_.$])\$?[A-Za-z]{1,3}\$?[0-9]+(:\$?[A-Za-z]{1,3}\$?[0-9]+)?(?![A-Za-z0-9_(])");
+
+        // A copied formula's relative references move by the offset of the copy; $-anchored parts
+        // and text in quotes stay, and a reference moved off the sheet becomes #REF!.
+        internal static string Shift(string formula, int rows, int columns)
+        {
+            var parts = formula.Split('"');
+            for (int i = 0; i < parts.Length; i += 2)
+                parts[i] = Reference.Replace(parts[i], m =>
+                {
+                    var ends = m.Value.Split(':');
+                    for (int e = 0; e < ends.Length; e++)
+                    {
+                        string end = ends[e];
+                        int digits = end.IndexOfAny("0123456789".ToCharArray());
+                        bool fixedColumn = end[0] == '$', fixedRow = end[digits - 1] == '$';
+                        TryParse(end, out int row, out int column);
+                        column += fixedColumn ? 0 : columns;
+                        row += fixedRow ? 0 : rows;
+                        if (column < 0 || row < 0)
+                            return "#REF!";
+                        ends[e] = (fixedColumn ? "$" : "") + ColumnName(column) + (fixedRow ? "$" : "") + (row + 1);
+                    }
+                    return string.Join(":", ends);
+                });
+            return string.Join("\"", parts);
+        }
 
         // A part without letters gives column -1, a part without digits gives row -1 (whole rows or columns).
         internal static bool TryParse(string text, out int row, out int column)
