@@ -36,6 +36,8 @@ public class ServerTests : IDisposable {
   [InlineData("anna", "", false)]
   [InlineData("", "pw", false)]
   public void Login_NeedsUserAndPassword(string user, string password, bool accepted) {
+    // A refused sign-in does not keep the account signed in before it.
+    Assert.Null(AppConstants.Login("bob", 0, "pw"));
     string error = AppConstants.Login(user, 0, password);
 
     Assert.Equal(accepted, string.IsNullOrEmpty(error));

@@ -75,13 +75,15 @@ public class SheetWindowTests : IDisposable {
         Presenter.AddNode(null, report);
         Localizer.SaveLayout(report.Key, "<XtraReportsLayout/>");
         Presenter.CreateRecord(null, report, true, "Copy");
+        // The copy's layout saved from the designer is the copy's alone.
+        Localizer.SaveLayout(Presenter.Fields.Single(field => field.Name == "Copy").Key, "<XtraReportsLayout Name=\"Copy\"/>");
 
-        // ApplyItemFilter registers the storage the report designer reads from.
+        // ApplyItemFilter registers the storage the report designer reads from; each report the
+        // designer lists loads its own layout.
         ReportStorage storage = new ReportStorage { AvailableReports = Presenter.Fields.ToDictionary(field => field.Caption) };
 
-        Assert.Equal("<XtraReportsLayout/>", Encoding.UTF8.GetString(storage.GetData("Copy")));
+        Assert.Equal(new[] { "<XtraReportsLayout/>", "<XtraReportsLayout Name=\"Copy\"/>" }, storage.GetStandardUrls(null).Select(url => Encoding.UTF8.GetString(storage.GetData(url))));
         Assert.Empty(storage.GetData("Missing"));
-        Assert.Equal(2, storage.GetStandardUrls(null).Length);
     }
 
     // The price-list editor with the price list saved in the sheet file opened in it. The main
@@ -106,6 +108,27 @@ public class SheetWindowTests : IDisposable {
         using (MainForm form = OpenPriceEditor(sheet, "A2:B3", splash)) {
             Assert.Equal(new[] { "S1", "S2" }, form.WorkingData.Entries.Select(entry => entry.Name));
             Assert.Equal("A2:B3", ((PriceService)form.DxPriceLibItem.Document).RangeAddress);
+        }
+    }
+
+    // The batch check's range window: the range is copied in, OK hands on the entries read from
+    // the window's sheet (its area is one cell while its size is hidden), and the range link
+    // clears a picked range.
+    [Fact]
+    public void PriceCheck_RangeWindowOk_HandsOnEntries() {
+        Worksheet sheet = Sheet("Prices", new object[] { "S1", 12.5 });
+        using (SpreadsheetMainForm form = new SpreadsheetMainForm()) {
+            RangeAssigner.Invoke(form, sheet.Range["A1:B1"]);
+            Ui.WithSplash(() => Ui.Shown(form));
+            Assert.Empty(Ui.Press(form, "CloseForm"));
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(new[] { "S1" }, SingletonHolder108.Invoke(form).Entries.Select(entry => entry.Name));
+
+            DocumentPathHolder area = Ui.Get<DocumentPathHolder>(form, "documentPath");
+            area.RangeAddress = "A1:D4";
+            Ui.Click(form, "ResetDocument");
+            Assert.Empty(area.RangeAddress);
         }
     }
 
@@ -157,6 +180,9 @@ public class SheetWindowTests : IDisposable {
         }
 
         Assert.Equal("kit", File.ReadAllText(target));
+        // The import's finally removes the downloaded package from the project folder.
+        Localizer.Release(target);
+        Assert.False(File.Exists(target));
     }
 
     [Fact]

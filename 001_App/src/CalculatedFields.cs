@@ -38,10 +38,11 @@ namespace App
 
         public string Expression { get; set; } = string.Empty;
 
-        // The report is shown and compared under these names too.
+        // The menu text that keys the report storage, whose designer lists reports by ReportName.
         [JsonIgnore]
-        public string Caption => Name;
+        public string Caption => ReportName;
 
+        // The report is shown and compared under these names too.
         [JsonIgnore]
         public string Text => Name;
 

@@ -619,8 +619,18 @@ namespace App
             get { return LeftColumn + Math.Max(ColumnCount, 1) - 1; }
         }
 
-        public string drawingPath;
+        // The window's reset and save read the picked range and the sheet under these names, as
+        // its sibling SpreadsheetForm reads DataRange and SheetName.
+        public string drawingPath
+        {
+            get { return RangeAddress; }
+            set { RangeAddress = value; }
+        }
 
-        public string excelUrl;
+        public string excelUrl
+        {
+            get { return SheetName; }
+            set { SheetName = value; }
+        }
     }
 }

@@ -624,6 +624,16 @@ namespace App
             CalculatedFields copy = field.Clone();
             copy.Key = Guid.NewGuid().ToString();
             copy.Name = name;
+            // The copy is a report of its own: its own name in the report storage and its own
+            // layout file, so saving one layout leaves the other's alone.
+            copy.ReportName = GenerateId(name, true);
+            copy.FilePath = string.Empty;
+            if (File.Exists(field.FilePath))
+            {
+                copy.FilePath = LayoutPath(copy.Key);
+                Directory.CreateDirectory(Path.GetDirectoryName(copy.FilePath));
+                File.Copy(field.FilePath, copy.FilePath);
+            }
             copy.IsChecked = withStats;
             CurrentBuilding.Calculations[copy.Key] = copy;
             IsModified = true;
@@ -643,12 +653,14 @@ namespace App
             field.Layout = layout;
             if (string.IsNullOrEmpty(field.FilePath))
             {
-                field.FilePath = Path.Combine(Instance.DataFolder, ResourceStrings.GetString(76298), field.Key + ".repx");
+                field.FilePath = LayoutPath(field.Key);
             }
             Directory.CreateDirectory(Path.GetDirectoryName(field.FilePath));
             File.WriteAllText(field.FilePath, layout);
             Instance.IsModified = true;
         }
+
+        private static string LayoutPath(string key) => Path.Combine(Instance.DataFolder, ResourceStrings.GetString(76298), key + ".repx");
 
         /// <summary>
         /// Stores a report saved from the designer under a new name in the report folder.

@@ -200,15 +200,9 @@ namespace App
         }
 
         /// <summary>
-        /// Clears the read-only flag of a downloaded file so it can be replaced or deleted.
+        /// Removes a downloaded package once it is imported, as its twin import does.
         /// </summary>
-        public static void Release(string path)
-        {
-            if (File.Exists(path))
-            {
-                File.SetAttributes(path, File.GetAttributes(path) & ~FileAttributes.ReadOnly);
-            }
-        }
+        public static void Release(string path) => DeleteFile(path);
 
         public static string Encode(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
 

@@ -136,7 +136,8 @@ namespace App
 
     public static class SingletonHolder108
     {
-        public static PriceWorkingData Invoke(SpreadsheetMainForm form) => form.WorkingData;
+        // The window's OK stores what it read in Tag.
+        public static PriceWorkingData Invoke(SpreadsheetMainForm form) => form.Tag as PriceWorkingData;
     }
 
     public static class SingletonHolder10810

@@ -29,10 +29,11 @@ namespace Server
         public string UserId { get; private set; }
 
         /// <summary>
-        /// Returns null on success, else the reason.
+        /// Returns null on success, else the reason; a refused sign-in leaves nobody signed in.
         /// </summary>
         public string SignIn(string userName, string password)
         {
+            UserId = null;
             if (string.IsNullOrEmpty(userName) || string.IsNullOrEmpty(password))
                 return "User name and password are required.";
             UserId = userName;
@@ -40,10 +41,12 @@ namespace Server
         }
 
         /// <summary>
-        /// Signs a device in by its key pair. Returns null on success, else the reason.
+        /// Signs a device in by its key pair. Returns null on success, else the reason; a refused
+        /// sign-in leaves nobody signed in.
         /// </summary>
         public string SignInDevice(string key, string secret)
         {
+            UserId = null;
             if (string.IsNullOrEmpty(key) || string.IsNullOrEmpty(secret))
                 return "The device key pair is required.";
             UserId = key;
