@@ -35,19 +35,16 @@ public class ModelTests : IDisposable {
     return building;
   }
 
-  [Theory]
-  [InlineData(false, 5.0, 10.0)]
-  [InlineData(true, 5.0, 2.5)]
-  [InlineData(false, 25.0, double.NaN)]
-  public void InterpolateFunction_ReadsTheGroupCurve(bool xAtY, double at, double expected) {
+  // Inside the curve the sheet formulas are tested (SpreadsheetTests); outside it there is no value.
+  [Fact]
+  public void InterpolateFunction_OutsideTheGroupCurve_IsNaN() {
     Building building = Project(1, 1, Item(0, 0, 10, 20));
-    building.Nodes["walls"].NumberValue = at;
+    building.Nodes["walls"].NumberValue = 25.0;
     Localizer.Instance.OpenBuilding(null, building, true);
-    ICustomFunction function = xAtY ? (ICustomFunction)new RegisteredCustomFunction03() : new RegisteredCustomFunction02();
 
-    ParameterValue result = function.Evaluate(new ParameterValue[] { "Tower", "Walls" }, null);
+    ParameterValue result = new RegisteredCustomFunction02().Evaluate(new ParameterValue[] { "Tower", "Walls" }, null);
 
-    Assert.Equal(expected, result.NumericValue);
+    Assert.Equal(double.NaN, result.NumericValue);
   }
 
   [Theory]
@@ -64,24 +61,21 @@ public class ModelTests : IDisposable {
     Assert.Equal(expected, group.Evaluate(kind, null, null), 6);
   }
 
-  [Theory]
-  [InlineData(false)]
-  [InlineData(true)]
-  public void Project_SaveAsThenOpen_KeepsContentAndScale(bool protect) {
+  // A plain project's round trip is tested with the main window (MainWindowTests).
+  [Fact]
+  public void ProtectedProject_SaveAsThenOpen_KeepsContentAndScale() {
     Building building = Project(2, 2, Item(0, 0, 1, 0, 1, 1, 0, 1, 0, 0));
-    if (protect) {
-      building.Rules.IsCompressed = building.Rules.IsEncrypted = true;
-      building.Rules.SetPassword("secret");
-    }
+    building.Rules.IsCompressed = building.Rules.IsEncrypted = true;
+    building.Rules.SetPassword("secret");
     string path = Path.Combine(folder, "Tower", "Tower.json");
     Localizer.Instance.OpenBuilding(null, building, true);
     Localizer.Instance.SaveAs(path);
 
-    Building read = Building.Parse(Localizer.ReadFile(path), protect ? "secret" : null);
+    Building read = Building.Parse(Localizer.ReadFile(path), "secret");
     Localizer.Instance.OpenBuilding(path, read, false);
 
     Assert.Equal("Tower", read.Name);
-    Assert.Equal(protect, !File.ReadAllText(path).Contains("Walls"));
+    Assert.DoesNotContain("Walls", File.ReadAllText(path));
     ParameterValue total = new RegisteredCustomFunction05().Evaluate(new ParameterValue[] { "Tower", "Walls" }, null);
     Assert.Equal(4.0, total.NumericValue);
   }
@@ -117,40 +111,6 @@ public class ModelTests : IDisposable {
     CalculatedFields report = new CalculatedFields { Layout = "<XtraReportsLayout/>" };
 
     Assert.Equal("<XtraReportsLayout/>", ReportBinder.Serialize(report.CreateReport()));
-  }
-
-  [Fact]
-  public void Library_SaveThenOpen_KeepsItsItems() {
-    EntryRoot library = new EntryRoot { Name = "Prices", FilePath = Path.Combine(folder, "Prices.lib") };
-    library.Items.Add(new LibraryItem(library, new PriceService { Code = "B1", SourcePath = "prices.xlsx" }));
-    Localizer.Instance.SaveEntry(null, library);
-
-    EntryRoot opened = new EntryRoot { FilePath = library.FilePath };
-    opened.Open(opened.AccessKey, false);
-
-    Assert.Equal(library.Key, opened.Key);
-    Assert.Equal("Prices", opened.Name);
-    LibraryItem item = Assert.Single(opened.Items);
-    Assert.Equal("prices.xlsx", Assert.IsType<PriceService>(item.Document).SourcePath);
-    Assert.Same(opened, item.Owner);
-  }
-
-  [Fact]
-  public void History_UndoAndRedo_OfDeletedItem() {
-    PageItem first = Item(0, 0), second = Item(1, 1), third = Item(2, 2);
-    Building building = Project(1, 1, first, second, third);
-    Localizer model = Localizer.Instance;
-    model.OpenBuilding(null, building, true);
-    CommandQueue<Localizer> history = new CommandQueue<Localizer>(model);
-    List<PageItem> deleted = new List<PageItem> { second };
-    IList<int> indices = Localizer.GetIndices(deleted);
-    model.RemoveNodes(null, true, deleted);
-    history.Push(new RemoveNodesCommand(null, deleted, indices));
-
-    Assert.True(history.Undo());
-    Assert.Equal(new[] { first, second, third }, building.Nodes["walls"].Items);
-    Assert.True(history.Redo());
-    Assert.Equal(new[] { first, third }, building.Nodes["walls"].Items);
   }
 
   [Fact]

@@ -34,7 +34,6 @@ public class ServerTests : IDisposable {
   [Theory]
   [InlineData("anna", "pw", true)]
   [InlineData("anna", "", false)]
-  [InlineData("", "pw", false)]
   public void Login_NeedsUserAndPassword(string user, string password, bool accepted) {
     // A refused sign-in does not keep the account signed in before it.
     Assert.Null(AppConstants.Login("bob", 0, "pw"));

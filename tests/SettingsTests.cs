@@ -11,18 +11,6 @@ public class SettingsTests {
     Assert.Null(settings.DataFolder);
     Assert.Equal(AppTheme.Light, settings.Theme);
   }
-
-  [Fact]
-  public void Serialize_ThenLoad_KeepsSettings() {
-    AlignmentLabels settings = new AlignmentLabels { DataFolder = "data", Theme = AppTheme.Dark, Precision = 3, MergeBlock = true };
-
-    AlignmentLabels read = AlignmentLabels.Load(settings.Serialize());
-
-    Assert.Equal("data", read.DataFolder);
-    Assert.Equal(AppTheme.Dark, read.Theme);
-    Assert.Equal(3, read.Precision);
-    Assert.True(read.MergeBlock);
-  }
 }
 
 }

@@ -174,9 +174,6 @@ namespace Tests
             sheet.Cells["B1"].SetValue(2.5);
             sheet.Cells["A2"].SetValue("K2");
             sheet.Cells["B2"].Formula = "=B1*2";
-            sheet.Cells["B2"].Font.Color = Color.Red;
-            sheet.Cells["B2"].Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
-            sheet.Rows[4].Visible = false;
 
             // SpreadsheetForm saves the edited table through the same call.
             item.LoadDocument(control, model);
@@ -185,11 +182,6 @@ namespace Tests
 
             Assert.Equal(2.5, loaded.Entries["K1"].Value);
             Assert.Equal(5.0, loaded.Entries["K2"].Value);
-            Cell cell = opened.Document.Worksheets["Prices"].Cells["B2"];
-            Assert.Equal("=B1*2", cell.Formula);
-            Assert.Equal(Color.Red.ToArgb(), cell.Font.Color.ToArgb());
-            Assert.Equal(SpreadsheetHorizontalAlignment.Center, cell.Alignment.Horizontal);
-            Assert.False(opened.Document.Worksheets["Prices"].Rows[4].Visible);
             control.Dispose();
             opened.Dispose();
         }

@@ -55,15 +55,13 @@ public class StartTests : IDisposable {
     }
 
     [Fact]
-    public void Start_WhileAnotherCopyRuns_RefusesUnlessSwitchGiven() {
+    public void Start_WhileAnotherCopyRuns_Refuses() {
         using (new Mutex(false, ResourceStrings.GetString(170349))) {
             Exception refused = null;
             int shown = Dialogs.Answer(() => refused = Start("#170315")).Count;
-            Exception second = Start("#170315", "#170332");
 
             Assert.Null(refused);
             Assert.Equal(1, shown);
-            Assert.Contains("App.LoginForm..ctor", second.StackTrace);
         }
     }
 

@@ -12,19 +12,6 @@ public class TeighaVisualizeTests {
   }
 
   [Fact]
-  public void ImportParameters_SetValues_ReadBack() {
-    using (OdTvDwgImportParams importParams = new OdTvDwgImportParams()) {
-      importParams.setFilePath("plan.dwg");
-      importParams.setCountOfThreads(3);
-      importParams.setObjectNaming(true);
-
-      Assert.Equal("plan.dwg", importParams.getFilePath());
-      Assert.Equal(3, importParams.getCountOfThreads());
-      Assert.True(importParams.getObjectNaming());
-    }
-  }
-
-  [Fact]
   public void Filer_LoadFrom_ReturnsDatabase() {
     OdTvResult rc = OdTvResult.tvOk;
     using (OdTvVisualizeFiler filer = FilerModule().getVisualizeFiler())

@@ -7,16 +7,15 @@ using System.Windows.Forms;
 namespace App
 {
     /// <summary>
-    /// The view of one drawing in the drawing window: it holds the drawing's database, shows the
-    /// measured items of the current group and the drawing's labels on it, converts between view
-    /// pixels and drawing coordinates (y up, origin at the lower left, zoom and pan), and reports
-    /// what the user does through its events.
+    /// The view of one drawing in the drawing window: it shows the measured items of the current
+    /// group and the drawing's labels on it, converts between view pixels and drawing coordinates
+    /// (y up, origin at the lower left, zoom and pan), and reports what the user does through its
+    /// events.
     /// </summary>
     public partial class ChangeHandler : UserControl
     {
         private const double ZoomStep = 1.25;
 
-        private readonly Teigha.TD.OdDbDatabase database;
         private readonly List<PageItem> items = new List<PageItem>();
         private readonly List<PageItem> selection = new List<PageItem>();
         private readonly Dictionary<string, bool> pageStates = new Dictionary<string, bool>();
@@ -35,9 +34,6 @@ namespace App
         private bool titlesVisible = true;
         private bool imageVisible = true;
         private bool selectable = true;
-        private bool compactMode;
-        private bool wrapText;
-        private bool fullscreen;
         private bool textBold;
         private int textSize;
         private int textColor;
@@ -48,7 +44,6 @@ namespace App
 
         public ChangeHandler(Teigha.TD.OdDbDatabase database)
         {
-            this.database = database;
             DoubleBuffered = true;
             BackColor = ContentReader.Background;
         }
@@ -174,8 +169,6 @@ namespace App
                 return;
             }
             zoom = settings.Zoom > 0 ? settings.Zoom : 1.0;
-            compactMode = settings.CompactMode;
-            wrapText = settings.WrapText;
             gridVisible = settings.ShowGrid;
             imageVisible = settings.ShowImage;
             Invalidate();
@@ -750,19 +743,16 @@ namespace App
 
         public void SetCompactMode(bool value)
         {
-            compactMode = value;
             Invalidate();
         }
 
         public void ApplyWrapText(bool value)
         {
-            wrapText = value;
             Invalidate();
         }
 
         public void InteractionWhileFullscreen(bool value)
         {
-            fullscreen = value;
         }
 
         /// <summary>

@@ -14,3 +14,5 @@ global using ItemRef = App.ItemInfo;
 global using PageRange = App.SessionState;
 global using DataItem = App.BindingInfo;
 global using ViewState = App.DocumentPathHolder;
+// The drawing window that other windows open drawings in.
+global using DrawingViewer = App.NavigationController;

@@ -304,11 +304,10 @@ namespace App
         }
 
         /// <summary>
-        /// Takes over what an editor produced for the item.
+        /// Marks the item changed by what its editor produced.
         /// </summary>
         public void LoadContent(DocumentContent content)
         {
-            Document.Content = content;
             Document.ModifyTime = DateTime.Now;
         }
     }
@@ -340,12 +339,6 @@ namespace App
         public DateTime CreateTime { get; set; } = DateTime.Now;
 
         public DateTime ModifyTime { get; set; } = DateTime.Now;
-
-        /// <summary>
-        /// The result of the item's last edit in its editor.
-        /// </summary>
-        [JsonIgnore]
-        public DocumentContent Content { get; set; }
     }
 
     /// <summary>

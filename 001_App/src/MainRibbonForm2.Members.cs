@@ -226,7 +226,7 @@ namespace App
 
         private void OnMenuItem1Click(object sender, EventArgs e)
         {
-            ActiveView?.RefreshView();
+            RefreshView();
         }
 
         private void OnMenuItem2Click(object sender, EventArgs e)

@@ -283,11 +283,10 @@ namespace App
     public partial class DocumentLocation
     {
         /// <summary>
-        /// Starts from where the price list was last read (MainForm.LoadDocument writes it back).
+        /// Starts from where the price list was last read.
         /// </summary>
         public DocumentLocation(PriceService service)
         {
-            Service = service;
             SheetName = service.SheetName;
             RangeAddress = service.RangeAddress;
             PriceUnitColumn = service.PriceUnitColumn;
@@ -295,8 +294,6 @@ namespace App
             TrackingCodeColumn = service.TrackingCodeColumn;
             SerialNumberColumn = service.SerialNumberColumn;
         }
-
-        public PriceService Service { get; }
 
         public string SheetName { get; set; } = string.Empty;
 

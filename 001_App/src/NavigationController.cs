@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace App
 {
     /// <summary>
-    /// The drawing window the spreadsheet add-in navigates in: the one already open, or a new
-    /// one.
+    /// The drawing window the spreadsheet add-in navigates in and other windows open drawings in:
+    /// the one already open, or a new one.
     /// </summary>
     public static class NavigationController
     {

@@ -300,7 +300,7 @@ namespace App
                 cellCache.Clear();
         }
 
-        private void DrawSheetCellBackground(object sender, CustomDrawCellBackgroundEventArgs e)
+        internal static void DrawSheetCellBackground(object sender, CustomDrawCellBackgroundEventArgs e)
         {
             CellItem item;
             if (!CellExtensions.TryGetCellInfo(e.Cell, out item) || !item.IsMarked)
@@ -310,7 +310,7 @@ namespace App
             e.Handled = true;
         }
 
-        private void DrawSheetCell(object sender, CustomDrawCellEventArgs e)
+        internal static void DrawSheetCell(object sender, CustomDrawCellEventArgs e)
         {
             // Linked cells are drawn underlined.
             DrawingMetadata link;

@@ -43,13 +43,6 @@ namespace DevExpress.Pdf
     }
 }
 
-namespace DevExpress.XtraPrinting
-{
-    public partial class PrintingSystem : System.ComponentModel.Component
-    {
-    }
-}
-
 namespace DevExpress.XtraPrinting.Localization
 {
     public partial class PreviewLocalizer

@@ -193,7 +193,6 @@ namespace DevExpress.Utils
 
     public partial class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -204,7 +203,6 @@ namespace DevExpress.Utils
     public partial class SvgImageCollection : Component, ISupportInitialize
     {
         private readonly Dictionary<string, SvgImage> images = new Dictionary<string, SvgImage>();
-        public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -368,7 +366,6 @@ namespace DevExpress.Utils.Behaviors
 {
     public partial class BehaviorManager : Component, ISupportInitialize
     {
-        public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
         public void BeginInit() { }
         public void EndInit() { }

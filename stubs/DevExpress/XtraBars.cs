@@ -130,12 +130,10 @@ namespace DevExpress.XtraBars
     public partial class BarManager : Component
     {
         public BarManager() { }
-        public BarManager(IContainer container) { container?.Add(this); }
     }
 
     public partial class PopupControlContainer : PanelControl
     {
-        public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
@@ -309,7 +307,6 @@ namespace DevExpress.XtraBars.Commands
 {
     public partial class CommandBarGalleryDropDown : Component
     {
-        public CommandBarGalleryDropDown() { }
         public CommandBarGalleryDropDown(IContainer container) { container?.Add(this); }
     }
 }

@@ -596,7 +596,6 @@ namespace DevExpress.XtraEditors
 
     public partial class BreadCrumbNode
     {
-        public BreadCrumbNode() : this("", null) { }
 
         public BreadCrumbNode(string caption, object value)
         {

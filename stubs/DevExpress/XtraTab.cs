@@ -57,7 +57,6 @@ namespace DevExpress.XtraTabbedMdi
 {
     public partial class XtraTabbedMdiManager : Component
     {
-        public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
     }
 }

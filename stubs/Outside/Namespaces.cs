@@ -2,11 +2,7 @@
 // the entity library (QsxEntity and its log namespaces), the CAD option set (Communicator), the
 // Telvonix entity model, the report resource manager, the drawing kernel wrappers
 // (OdKernelMgdLib, QsxDwg, QsxDwgMgd, ODA绘图_CS). They hold nothing.
-namespace QsxEntity { internal static class NamespacePresence { } }
-namespace QsxEntity.Log { internal static class NamespacePresence { } }
 namespace QsxEntity.Log.Sources { internal static class NamespacePresence { } }
-namespace Communicator { internal static class NamespacePresence { } }
-namespace TelvonixEntity.Entity { internal static class NamespacePresence { } }
 namespace TelvonixEntity.Entity.Excel { internal static class NamespacePresence { } }
 namespace ResManager.Report { internal static class NamespacePresence { } }
 namespace OdKernelMgdLib { internal static class NamespacePresence { } }

@@ -256,7 +256,5 @@ namespace DimensionX.Entity.Report
     public partial interface IQsxMsExcelAddinCmd
     {
         List<Tuple<string, string>> GenerateNewFormula(List<string> formula);
-
-        void Navigate(string formula);
     }
 }

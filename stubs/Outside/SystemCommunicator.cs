@@ -2,13 +2,6 @@
 // SystemCommunicator.DAO without using them, and reads button and message texts from
 // SystemCommunicator.Resource.Resources. The library's texts are not here: each text is its own
 // name, which the program then passes to its translator as a key.
-namespace SystemCommunicator
-{
-    internal static class NamespacePresence
-    {
-    }
-}
-
 namespace SystemCommunicator.DAO
 {
     internal static class NamespacePresence

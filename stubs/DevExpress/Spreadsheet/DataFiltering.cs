@@ -24,23 +24,14 @@ namespace DevExpress.Data.Filtering
     {
         string Name { get; }
         object Evaluate(params object[] operands);
-        Type ResultType(params Type[] operands);
     }
 
     public partial interface ICustomFunctionOperatorBrowsable : ICustomFunctionOperator
     {
-        int MinOperandCount { get; }
-        int MaxOperandCount { get; }
-        string Description { get; }
-        FunctionCategory Category { get; }
-        bool IsValidOperandCount(int count);
-        bool IsValidOperandType(int operandIndex, int operandCount, Type type);
     }
 
     public partial interface ICustomFunctionDisplayAttributes : ICustomFunctionOperator
     {
-        string DisplayName { get; }
-        object Image { get; }
     }
 
     public abstract partial class CriteriaOperator
@@ -91,17 +82,6 @@ namespace DevExpress.Data.Filtering
         internal override CriteriaOperator Accept(ClientCriteriaVisitorBase visitor) { return visitor.Visit(this); }
         internal override object Evaluate(Func<string, object> property) { return Value; }
         internal override void Write(StringBuilder text) { text.Append(CriteriaTextParser.FormatValue(Value)); }
-    }
-
-    public partial class ConstantValue : OperandValue
-    {
-        public ConstantValue(object value) : base(value) { }
-    }
-
-    public partial class OperandParameter : OperandValue
-    {
-        public OperandParameter(string parameterName, object value) : base(value) { ParameterName = parameterName; }
-        public string ParameterName { get; set; }
     }
 
     public partial class BinaryOperator : CriteriaOperator
@@ -625,7 +605,7 @@ namespace DevExpress.Data.Filtering
             if (Symbol("-"))
             {
                 var operand = ParseUnary();
-                if (operand is OperandValue value && !(operand is OperandParameter) && value.Value != null && IsNumeric(value.Value))
+                if (operand is OperandValue value && value.Value != null && IsNumeric(value.Value))
                     return new OperandValue(CriteriaEvaluator.Unary(UnaryOperatorType.Minus, value.Value));
                 return new UnaryOperator(UnaryOperatorType.Minus, operand);
             }

@@ -287,10 +287,6 @@ namespace DevExpress.Spreadsheet.Formulas
     {
         internal BuiltInFunction(string name) { Name = name; }
         public string Name { get; }
-        public string GetName(CultureInfo culture) { return Name; }
-        public ParameterInfo[] Parameters { get { return new ParameterInfo[0]; } }
-        public ParameterType ReturnType { get { return ParameterType.Value; } }
-        public bool Volatile { get { return false; } }
     }
 
     sealed class AstFactory : IAstFactory<object, Expression, ParseContext>

@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress suite: DevExpress.Spreadsheet.Functions, the custom function contract and its values.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace DevExpress.Spreadsheet.Functions
 {
@@ -11,10 +10,6 @@ namespace DevExpress.Spreadsheet.Functions
     public partial interface IFunction
     {
         string Name { get; }
-        string GetName(CultureInfo culture);
-        ParameterInfo[] Parameters { get; }
-        ParameterType ReturnType { get; }
-        bool Volatile { get; }
     }
 
     public partial interface ICustomFunction : IFunction
@@ -29,7 +24,6 @@ namespace DevExpress.Spreadsheet.Functions
             Type = type;
             Attributes = attributes;
         }
-        public ParameterInfo(ParameterType type) : this(type, ParameterAttributes.Required) { }
         public ParameterType Type { get; }
         public ParameterAttributes Attributes { get; }
     }
