@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using App;
 using DevExpress.XtraBars;
@@ -108,6 +110,69 @@ public class DrawingWindowTests : IDisposable {
         Assert.Equal(new[] { first, second }, group.Items);
         forward.PerformClick();
         Assert.Equal(new[] { second }, group.Items);
+    }
+
+    [Fact]
+    public void Drawing_EditedUnchangedThenRekeyed_KeepsItsItems() {
+        // OpenPage keys a new drawing from its caption; its edit dialog hands back the id it fills
+        // from the caption.
+        Drawing2 plan = new Drawing2 { Caption = "Plan A-1", Key = TreeNodeBuilder.BuildKey("Plan A-1", false) };
+        string key = plan.Key;
+        NodeItem walls = new NodeItem { Name = "Walls" };
+        Context.AddNode(null, plan, string.Empty, false);
+        Context.InsertNodes(null, new List<NodeItem> { walls });
+        Context.AddItems(null, true, new List<PageItem> { new PageItem { Name = "W1", DrawingKey = key } }, walls);
+
+        Context.UpdateNode(null, plan, plan.Group, plan.ParentName, Localizer.MakeId(plan.Caption, false));
+        Assert.Equal(key, plan.Key);
+        Context.UpdateNode(null, plan, plan.Group, plan.ParentName, "Other");
+        Assert.Equal(1, Context.GetReferences(plan).Single().Item2);
+    }
+
+    [Fact]
+    public void ModelEvents_RaisedWhereTheirActionsHappen() {
+        var raised = new List<string>();
+        var handlers = typeof(Localizer).GetEvents().Select(e => Tuple.Create(e, Expression.Lambda(e.EventHandlerType,
+            Expression.Call(Expression.Constant(raised), "Add", null, Expression.Constant(e.Name)),
+            e.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType))).Compile())).ToList();
+        handlers.ForEach(h => h.Item1.AddEventHandler(Context, h.Item2));
+        Func<Action, string> on = action => { raised.Clear(); action(); return string.Join(" ", raised); };
+        try {
+            NodeItem walls = new NodeItem { Name = "Walls" };
+            CalibrationZone zone = new CalibrationZone { Id = 1 };
+            Assert.Equal("FileNodeExpanded", on(() => Context.InsertNodes(null, new List<NodeItem> { walls })));
+            Assert.Equal("RefreshRequested SyncRequested", on(() => Context.AddItems(null, true, new List<PageItem> { new PageItem(), new PageItem() }, walls)));
+            Assert.Equal("MoveRequested", on(() => Context.InsertItem(null, true, walls, 0, 1)));
+            Assert.Equal("NodeShown FileNodeLoading", on(() => Context.UpdateNode(null, walls, false, 0, false, false, false, false)));
+            Assert.Equal("FileTreeRefreshing NodesRefreshed", on(() => Context.Update(null, new List<NodeItem> { walls })));
+            Assert.Equal("SaveRequested NodeChanged FileNodeCollapsed", on(() => Context.RemoveNode(null, walls)));
+            Assert.Equal("ItemSelected PageInserted", on(() => Context.AddNode(null, new Drawing2(), string.Empty, true)));
+            Assert.Equal("SelectionRemoved PageUpdated", on(() => Context.AddZone(null, drawing, zone)));
+            Assert.Equal("SelectionAdded DeleteRequested PageUpdated", on(() => Context.RemoveZone(null, drawing, zone)));
+            Assert.Equal("PageSelected PagesLoaded", on(() => Context.RemoveNode(null, drawing)));
+            Assert.Equal("DesignerCloseRequested DesignerClosing CacheCleared DesignerHidden", on(() => Context.Close()));
+            Assert.Equal("LayoutChanged DesignerOpened WatchPathChanged FileTouched", on(() => Context.OpenBuilding(null, new Building(), true)));
+        } finally {
+            handlers.ForEach(h => h.Item1.RemoveEventHandler(Context, h.Item2));
+        }
+    }
+
+    [Fact]
+    public void ViewDelete_GoesOnlyWhereItsCheckAgrees() {
+        ChangeHandler view = OpenView();
+        PageItem item = new PageItem();
+        var deleted = new List<PageItem>();
+        bool refuse = true;
+        view.PageValuesRequested += (sender, e) => e.Cancel = refuse && e.Items.Contains(item);
+        view.ExportRequested += (sender, items) => deleted.AddRange(items);
+        view.AddItems(new List<PageItem> { item });
+        view.SelectItem(item);
+
+        view.Delete(null);
+        Assert.Empty(deleted);
+        refuse = false;
+        view.Delete(null);
+        Assert.Equal(new[] { item }, deleted);
     }
 }
 }

@@ -653,6 +653,12 @@ namespace App
                 return;
             }
             List<PageItem> removed = new List<PageItem>(selection);
+            DocumentSet check = new DocumentSet { Items = removed };
+            PageValuesRequested?.Invoke(this, check);
+            if (check.Cancel)
+            {
+                return;
+            }
             RemoveItems(removed);
             ExportRequested?.Invoke(this, removed);
         }

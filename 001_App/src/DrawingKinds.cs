@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 
 namespace App
 {
@@ -148,22 +147,9 @@ namespace App
     public partial class TreeNodeBuilder
     {
         /// <summary>
-        /// A key from a caption: letters and digits kept, other characters as '_'; a unique key
-        /// gets a short random suffix.
+        /// A key from a caption, by the same rule as the drawing's edit dialog fills its id.
         /// </summary>
-        public static string BuildKey(string caption, bool unique)
-        {
-            StringBuilder key = new StringBuilder();
-            foreach (char c in Normalize(caption))
-            {
-                key.Append(char.IsLetterOrDigit(c) ? c : '_');
-            }
-            if (unique)
-            {
-                key.Append('_').Append(Guid.NewGuid().ToString("N").Substring(0, 8));
-            }
-            return key.ToString();
-        }
+        public static string BuildKey(string caption, bool unique) => Localizer.MakeId(caption, unique);
 
         public static string Normalize(string text)
         {

@@ -145,6 +145,7 @@ namespace App
             }
             Document.Items.Clear();
             Document.Items.AddRange(building.Criteria);
+            LayoutChanged?.Invoke(this, isNew);
             DesignerOpened?.Invoke(this, isNew);
             WatchPathChanged?.Invoke(this, true);
             FileTouched?.Invoke(this, FilePath);
@@ -232,6 +233,7 @@ namespace App
             FilePath = string.Empty;
             IsModified = false;
             Document.Items.Clear();
+            CacheCleared?.Invoke(this, true);
             DesignerHidden?.Invoke(this, true);
             return true;
         }

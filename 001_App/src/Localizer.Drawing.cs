@@ -10,8 +10,8 @@ namespace App
     /// <summary>
     /// The drawing side of the model: the project's drawings with their zones and labels, the
     /// groups with their measured items, and the events the drawing window follows. Each change
-    /// updates the tree it is given (when it is a TreeList), marks the project modified and raises
-    /// the event that lets open views follow.
+    /// marks the project modified and raises the events that let open views follow; where the
+    /// window's handler does not do it, it also updates the tree it is given (when a TreeList).
     /// </summary>
     public partial class Localizer
     {
@@ -47,7 +47,7 @@ namespace App
 
         public event EventHandler<NodeItem> ShowNodeRequested;
 
-        public event Action<List<PageItem>> NodesRefreshed;
+        public event EventHandler<List<NodeItem>> NodesRefreshed;
 
         /// <summary>
         /// Items were added to groups; views showing their drawing add them.
@@ -254,22 +254,22 @@ namespace App
                 drawing.Key = drawing.Id;
             }
             DrawingTable[drawing.Key] = drawing;
-            TreeList treeList = tree as TreeList;
-            if (treeList != null)
-            {
-                TreeListHelper.EnsureEntryNode(treeList, drawing);
-            }
             Changed();
+            // The window adds the drawing's node; the last of several added takes the focus.
+            ItemSelected?.Invoke(tree, new NodeEventArgs(drawing, insert));
             (insert ? PageInserted : PageAdded)?.Invoke(tree, drawing);
             return drawing;
         }
 
         public Drawing2 UpdateNode(object tree, Drawing2 drawing, string group, string parentName, string key)
         {
+            List<PageItem> placed = ItemsOn(drawing);
             DrawingTable.Remove(drawing.Key ?? string.Empty);
             drawing.Group = group;
             drawing.ParentName = parentName;
             drawing.Key = string.IsNullOrEmpty(key) ? drawing.Key : key;
+            // The items placed on the drawing follow its new key.
+            placed.ForEach(item => item.DrawingKey = drawing.Key);
             DrawingTable[drawing.Key] = drawing;
             RefreshTree(tree, drawing, true, false, false, false, true);
             return drawing;
@@ -281,13 +281,9 @@ namespace App
         public void RemoveNode(object tree, Drawing2 drawing)
         {
             DrawingTable.Remove(drawing.Key ?? string.Empty);
-            TreeList treeList = tree as TreeList;
-            TreeListNode node = treeList == null ? null : TreeListHelper.FindNodeByRecord(treeList, drawing);
-            if (node != null)
-            {
-                treeList.DeleteNode(node);
-            }
             Changed();
+            // The window closes the drawing's tab and deletes its node.
+            PageSelected?.Invoke(tree, drawing);
             PagesLoaded?.Invoke(tree, Drawings);
         }
 
@@ -364,11 +360,8 @@ namespace App
         public void AddZone(object tree, Drawing2 drawing, CalibrationZone zone)
         {
             drawing.Zones.Add(zone);
-            TreeList treeList = tree as TreeList;
-            if (treeList != null)
-            {
-                TreeListHelper.AddIndexedItems(treeList, zone);
-            }
+            // The window adds the zone's node when it shows the drawing.
+            SelectionRemoved?.Invoke(tree, new SelectionInfo(drawing, zone));
             RefreshTree(tree, drawing, true, false, false, false, true);
         }
 
@@ -400,7 +393,9 @@ namespace App
             {
                 drawing.ZoneId = 0;
             }
-            RefreshTree(tree, drawing, true, true, true, false, true);
+            // The window deletes the zone's node; the tree given is the drawings' tree.
+            SelectionAdded?.Invoke(tree, new SelectionInfo(drawing, zone));
+            RefreshTree(tree, drawing, true, false, true, false, true);
         }
 
         /// <summary>
@@ -419,21 +414,18 @@ namespace App
                 Place(item);
             }
             Changed();
-            RefreshRequested?.Invoke(sender, new ItemInfo(items.ToList(), sameView));
+            ItemInfo info = new ItemInfo(items.ToList(), sameView);
+            RefreshRequested?.Invoke(sender, info);
+            SyncRequested?.Invoke(sender, info);
             return items;
         }
 
         /// <summary>
-        /// Adds items to the groups they name; the flags choose whether the views and the tree
-        /// follow and whether the project counts as changed.
+        /// Adds items to the groups they name.
         /// </summary>
         public void AddItems(object sender, bool sameView, List<PageItem> items, bool refreshTree, bool refreshView, bool modified)
         {
             AddItems(sender, sameView, items, null);
-            if (refreshTree)
-            {
-                NodesRefreshed?.Invoke(items);
-            }
         }
 
         public void AddNodes(object tree, bool sameView, IList<PageItem> items, NodeItem group)
@@ -457,6 +449,7 @@ namespace App
             parent.Items.Insert(Math.Max(0, Math.Min(position, parent.Items.Count)), item);
             RefreshGroup(tree, parent);
             Changed();
+            MoveRequested?.Invoke(tree, new ItemInfo(new List<PageItem> { item }, sameView));
         }
 
         /// <summary>
@@ -550,7 +543,7 @@ namespace App
                 {
                     TreeListHelper.GetOrCreateModuleNode(treeList, node);
                 }
-                NodeChanged?.Invoke(tree, node);
+                FileNodeExpanded?.Invoke(tree, node);
             }
             Changed();
         }
@@ -562,6 +555,7 @@ namespace App
                 RefreshGroup(tree, node);
             }
             Changed();
+            RefreshGroups(tree, nodes);
         }
 
         /// <summary>
@@ -580,7 +574,8 @@ namespace App
                 OnItemsChanged(tree, node.Items.ToList(), false);
             }
             Changed();
-            NodeChanged?.Invoke(tree, node);
+            NodeShown?.Invoke(tree, node);
+            FileNodeLoading?.Invoke(tree, node);
         }
 
         public void RefreshNode(object tree, NodeItem node, bool renamed, int order, bool moved, bool valuesChanged, bool styleChanged, bool other)
@@ -610,6 +605,7 @@ namespace App
                 shown[i].Order = i;
             }
             Changed();
+            RefreshGroups(sender, nodes);
         }
 
         /// <summary>
@@ -627,6 +623,7 @@ namespace App
             }
             Changed();
             NodeChanged?.Invoke(tree, node);
+            FileNodeCollapsed?.Invoke(tree, node);
         }
 
         /// <summary>
@@ -723,7 +720,6 @@ namespace App
         private void OnItemsChanged(object sender, List<PageItem> items, bool replace)
         {
             DeleteRequested?.Invoke(sender, new ItemInfo(items, replace));
-            NodesRefreshed?.Invoke(items);
         }
 
         private void ShowItems(object tree, IEnumerable<PageItem> items)
@@ -746,7 +742,15 @@ namespace App
             {
                 TreeListHelper.UpdateGroupNode(treeList, node, true, true);
             }
-            NodeChanged?.Invoke(tree, node);
+        }
+
+        /// <summary>
+        /// Groups changed in bulk: the windows reload their group lists.
+        /// </summary>
+        private void RefreshGroups(object sender, List<NodeItem> nodes)
+        {
+            FileTreeRefreshing?.Invoke(sender, nodes);
+            NodesRefreshed?.Invoke(sender, nodes);
         }
 
         /// <summary>
