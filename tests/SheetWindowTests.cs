@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Windows.Forms;
 using App;
 using DevExpress.Spreadsheet;
+using DevExpress.XtraGrid;
 using Xunit;
 
 namespace Tests {
@@ -67,6 +70,24 @@ public class SheetWindowTests : IDisposable {
         PriceService prices = Assert.IsType<PriceService>(Assert.Single(reopened.Items).Document);
         Assert.Equal("S", prices.SheetName);
         Assert.Same(library, Presenter.Entries.Single());
+    }
+
+    [Fact]
+    public void ItemPicker_Filters_ShowLibraryRowsHoldingCodeAndName() {
+        EntryRoot library = new EntryRoot { Name = "Prices" };
+        Presenter.AddNode(null, library);
+        Presenter.AddItem(null, new LibraryItem(library, new DocumentInfo { Code = "ST-1", Name = "Steel beam" }));
+        Presenter.AddItem(null, new LibraryItem(library, new DocumentInfo { Code = "CO-2", Name = "Concrete" }));
+        // The picker itself can't be built under the hidden values; its search needs only its grid.
+        var picker = (ItemPickerControl)FormatterServices.GetUninitializedObject(typeof(ItemPickerControl));
+        GC.SuppressFinalize(picker);
+        var grid = new GridControl();
+        typeof(ItemPickerControl).GetField("gridControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(picker, grid);
+
+        picker.LoadFilteredItems("st", "BEAM");
+        Assert.Equal(new object[] { "ST-1" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(row => row[1]));
+        picker.LoadFilteredItems("", "");
+        Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
     }
 
     [Fact]

@@ -36,11 +36,19 @@ namespace App
         private static List<BindingInfo> FindRows(List<string> keys, Func<DocumentInfo, string> key)
         {
             var wanted = new HashSet<string>(keys);
+            return FindRows(document => wanted.Contains(key(document))).ToList<BindingInfo>();
+        }
+
+        /// <summary>
+        /// Rows of the open project's library items whose document matches (also the item
+        /// picker's search).
+        /// </summary>
+        public static IEnumerable<GridRowItem> FindRows(Func<DocumentInfo, bool> match)
+        {
             return Localizer.Instance.Entries
                 .SelectMany(entry => entry.Items)
-                .Where(item => item.Document != null && wanted.Contains(key(item.Document)))
-                .Select(item => (BindingInfo)new GridRowItem { Id = item.Document.Id.ToString(), Code = item.Document.Code, Name = item.Document.Name, Description = item.Document.Remark })
-                .ToList();
+                .Where(item => item.Document != null && match(item.Document))
+                .Select(item => new GridRowItem { Id = item.Document.Id.ToString(), Code = item.Document.Code, Name = item.Document.Name, Description = item.Document.Remark });
         }
     }
 }

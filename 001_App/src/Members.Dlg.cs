@@ -299,11 +299,13 @@ namespace App
         }
 
         // The search panels' lookups (ItemPickerControl, PageListControl, SearchGridPanel). The
-        // program ships no catalogue of library rows, sheet pages, their rules, warehouse items or
-        // their pictures, so these find none.
+        // item picker finds the open project's library rows whose code and name hold its two
+        // filters (case aside; an empty filter takes any). The program ships no catalogue of sheet
+        // pages, their rules, warehouse items or their pictures, so the others find none.
         public List<GridRowItem> FindItems(string code, string name)
         {
-            return new List<GridRowItem>();
+            bool Holds(string text, string filter) => (text ?? string.Empty).IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0;
+            return Logger.FindRows(document => Holds(document.Code, code) && Holds(document.Name, name)).ToList();
         }
 
         public List<CellItem2> FindPages(string code, string name)
