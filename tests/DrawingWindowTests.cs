@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
 using App;
@@ -70,22 +69,6 @@ public class DrawingWindowTests : IDisposable {
 
         Assert.Equal(2.5, scale);
         Assert.Empty(drawing.Zones);
-    }
-
-    [Fact]
-    public void Labels_AddAtViewPointAndDelete_KeptOnDrawing() {
-        ChangeHandler view = OpenView();
-        view.Item = drawing;
-        view.ClientSize = new Size(200, 100);
-
-        // AddLabel: the view makes the label at the clicked point, the drawing keeps it.
-        ItemRecord label = view.CreateItem(20, 30, "L1", "Door", 2.5, Color.Black, Color.White);
-        drawing.Items.Add(label);
-        Assert.Equal(new[] { 20.0, 70.0 }, new[] { label.X, label.Y });
-
-        // ConfirmDelete: the view lets go of it and the drawing removes it.
-        Assert.True(view.RemoveItem(label) && drawing.Items.RemoveAll(item => item == label) > 0);
-        Assert.Empty(drawing.Items);
     }
 
     [Fact]

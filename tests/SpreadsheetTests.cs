@@ -97,22 +97,28 @@ namespace Tests
         }
 
         [Fact]
-        public void Command_HideColumns_HidesSelectedColumns()
+        public void Command_HideColumns_HidesSelectedColumnsRefusesLongRange()
         {
             SpreadsheetControl control = new SpreadsheetControl();
             // The panel itself cannot be built under the hidden values; the command only reports
-            // to it.
+            // to it, and that report stops at the sheet info check (a hidden 0).
             SpreadsheetPanel panel = (SpreadsheetPanel)FormatterServices.GetUninitializedObject(typeof(SpreadsheetPanel));
             GC.SuppressFinalize(panel);
             control.ReplaceService<ISpreadsheetCommandFactoryService>(new MultiSpreadsheetCommandFactory((ISpreadsheetCommandFactoryService)control.GetService(typeof(ISpreadsheetCommandFactoryService))) { Control = control, MControl = panel });
+            ISpreadsheetCommandFactoryService commands = control.GetService<ISpreadsheetCommandFactoryService>();
             control.SetSelectedRanges(new List<CellRange> { control.ActiveWorksheet.Range["B2:C3"] });
 
-            control.GetService<ISpreadsheetCommandFactoryService>().CreateCommand(SpreadsheetCommandId.HideColumns).Execute();
+            commands.CreateCommand(SpreadsheetCommandId.HideColumns).Execute();
 
             Assert.True(control.ActiveWorksheet.Columns[0].Visible);
             Assert.False(control.ActiveWorksheet.Columns[1].Visible);
             Assert.False(control.ActiveWorksheet.Columns[2].Visible);
             Assert.True(control.ActiveWorksheet.Columns[3].Visible);
+
+            // The program's command refuses a range over 1000 columns wide with a warning.
+            control.SetSelectedRanges(new List<CellRange> { control.ActiveWorksheet.Range["A1:ALM1"] });
+            Assert.Single(Dialogs.Answer(() => commands.CreateCommand(SpreadsheetCommandId.HideColumns).Execute()));
+            Assert.True(control.ActiveWorksheet.Columns[0].Visible);
             control.Dispose();
         }
 

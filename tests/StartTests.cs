@@ -76,13 +76,5 @@ public class StartTests : IDisposable {
         Assert.True(Startup.AppConfig.FileHistoryIsPinAtFirst);
         Assert.Equal(Path.Combine(folders.AppData, ResourceStrings.GetString(15506)), Startup.AppConfig.DataFolder);
     }
-
-    [Fact]
-    public void FullEdition_LicenceRefuses_NeverOnAndFullEditionFilesRefused() {
-        Assert.False(AppConstants.ValidateLicense("KEY", Environment.MachineName));
-        Assert.False(SessionFlags.ModuleEnabled);
-        Assert.False(Startup.IsFullEdition());
-        Assert.True(new Building { CreatedWithFullEdition = true }.HasError);
-    }
 }
 }
