@@ -114,10 +114,9 @@ namespace App
 						}
 					}
 				}
-				// If no cell or rule has a placeholder, no dialog is shown and binding reports
-				// failure, so BuildCells returns no cells.
-				if (values.Count == 0)
-					return false;
+				// If no cell or rule has a placeholder, no dialog is shown and binding goes on
+				// with no values to substitute.
+				if (values.Count > 0)
 				using (KeyValueDialog dialog = new KeyValueDialog { Text = EscapeText(ResourceStrings.GetString(10782)) })
 				{
 					foreach (KeyValuePair<string, object> kvp in values)
