@@ -28,7 +28,7 @@ namespace App
                 List<CellRange> sourceRanges = new List<CellRange>();
                 // Same single-column span as the move handler: ItemList.Count - 1 rows from the
                 // start row.
-                sourceRanges.Add(startCell.Worksheet.Range.FromLTRB(startCell.LeftColumnIndex, startCell.TopRowIndex, startCell.LeftColumnIndex, startCell.TopRowIndex + ItemList.Count - 2));
+                sourceRanges.Add(startCell.Worksheet.Range.FromLTRB(startCell.LeftColumnIndex, startCell.TopRowIndex, startCell.LeftColumnIndex, startCell.TopRowIndex + ItemList.Count - 1));
                 bool i = CommonHelpers.CopyFormulaStoreValue(spreadsheetControlTemp, sourceRanges);
 
                 return DragDropEffects.Copy;
