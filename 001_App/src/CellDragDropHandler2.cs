@@ -158,7 +158,10 @@ namespace App
                         if (rule.Category == ResourceStrings.GetString(10890))
                         {
                             if (startRow > row - EmbeddedPayload.ReadInt32(4572))
+                            {
+                                row += EmbeddedPayload.ReadInt32(4644);
                                 continue;
+                            }
                             topItem.AddItem(SheetExportModel.CreateCellInfo(topItem, row, EmbeddedPayload.ReadInt32(4576), string.Format(ResourceStrings.GetString(10893), startRow + EmbeddedPayload.ReadInt32(4580), row)), EmbeddedPayload.ReadInt32(4584) != 0);
                             topItem.AddItem(SheetExportModel.CreateCellInfo(topItem, row, EmbeddedPayload.ReadInt32(4588), string.Format(ResourceStrings.GetString(10924), row + EmbeddedPayload.ReadInt32(4592))), EmbeddedPayload.ReadInt32(4596) != 0);
                             int nextRow = row + EmbeddedPayload.ReadInt32(4604);
