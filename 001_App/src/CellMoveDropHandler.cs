@@ -24,8 +24,8 @@ namespace App
             SpreadsheetControl spreadsheetControlTemp = spreadsheetControl;
             List<CellRange> sourceRanges = new List<CellRange>();
             // The range covers only the start cell's column, from its row down ItemList.Count - 1
-            // rows; e.g. with 5 items at row 10 it spans rows 10 to 13.
-            sourceRanges.Add(startCell.Worksheet.Range.FromLTRB(startCell.LeftColumnIndex, startCell.TopRowIndex, startCell.LeftColumnIndex, startCell.TopRowIndex + ItemList.Count - 2));
+            // rows; e.g. with 5 items at row 10 it spans rows 10 to 14.
+            sourceRanges.Add(startCell.Worksheet.Range.FromLTRB(startCell.LeftColumnIndex, startCell.TopRowIndex, startCell.LeftColumnIndex, startCell.TopRowIndex + ItemList.Count - 1));
             // The returned flag is not checked; the drop is offered as Copy either way.
             bool result = CommonHelpers.CopyFormulaStoreValue(spreadsheetControlTemp, sourceRanges);
 
