@@ -78,7 +78,14 @@ namespace App {
 			if (pasteSpecialMode == PasteMode.None)
 			{
 				barCheckItem.Checked = false;
+				ClearPasteSource();
 			}
+		}
+
+		void ClearPasteSource()
+		{
+			sourceCellRange = null;
+			pasteSpecialMode = PasteMode.Cut;
 		}
 
 		void OnSheetActivated(object sender, SpreadsheetControl e)
@@ -95,6 +102,7 @@ namespace App {
 				if (e.SheetName == sourceCellRange.Worksheet.Name)
 				{
 					barCheckItem.Checked = false;
+					ClearPasteSource();
 				}
 			}
 		}
@@ -117,6 +125,7 @@ namespace App {
 			if(e.KeyCode == Keys.Enter)
 			{
 				barCheckItem.Checked = false;
+				ClearPasteSource();
 			}
 		}
 
@@ -126,7 +135,7 @@ namespace App {
 			{
 				barCheckItem.Enabled = true;
 				// Any new selection with a cell or worksheet unchecks the button, though the
-				// source range and mode stay as set.
+				// source range and mode stay as set, so the click that made it still pastes.
 				barCheckItem.Checked = false;
 			}
 			else
