@@ -101,9 +101,8 @@ namespace App
             sheetComboBox.EditValue = this.ResultSheetName;
 			// Adding items for code column 编码
 			List<char> choices = new List<char>();
-			// Stepping by 4 from 'A' gives the items 'A' and 'E' only, since the next step reaches
-			// 'I', past 'E'.
-			for (char c = 'A'; c <= 'E'; c += (char)4)
+			// Stepping by 1 from 'A' gives the items 'A' through 'E'.
+			for (char c = 'A'; c <= 'E'; c++)
 			{
 				choices.Add(c);
 			}
