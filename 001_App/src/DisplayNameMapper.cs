@@ -38,10 +38,9 @@ namespace App
 			{
                 var excelProperty = excelProperties[i];
                 var attriutePropertyName = excelProperty.Name;
-                // Takes the second custom attribute of each property and expects it to be
-                // DisplayNameAttribute; fewer than two attributes throws, and another attribute
-                // type leaves attr null so the next line throws.
-                var attr = excelProperty.GetCustomAttributes().ElementAt(1) as System.ComponentModel.DisplayNameAttribute;
+                // Takes the DisplayNameAttribute of each property; a property without one
+                // leaves attr null so the next line throws.
+                var attr = excelProperty.GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>();
                 var attrDisplayName = attr.DisplayName;
                 // Add throws on a repeated key, so every name, and every display name, must be
                 // unique in the type.
