@@ -237,7 +237,7 @@ namespace App
             // the FactorItems added there.
             this.ParamFactor = (cmbSelectDrawing.SelectedItem as FactorItem).Kind;
             this.SelectedDrawing = (cbxParamFactor.SelectedItem as DrawingItem).Item;
-            // HashTags is cleared first, so it stays null unless parsing succeeds with more than
+            // HashTags is cleared first, so it stays null unless parsing succeeds with at least
             // one code.
             this.HashTags = null;
 
@@ -246,8 +246,8 @@ namespace App
 
             if (PageItem.ParseInput(txtLabel.Text, out CodeOrder, out Label))
             {
-                // A list with a single code is left out, so HashTags stays null in that case.
-                if (CodeOrder.Count > 1)
+                // An empty list is left out, so HashTags stays null in that case.
+                if (CodeOrder.Count > 0)
                 {
                     this.HashTags = CodeOrder;
                 }
