@@ -54,9 +54,10 @@ namespace App
                 return (System.Windows.Forms.DragDropEffects)EmbeddedPayload.ReadInt32(5508);
 
             List<CellRange> ranges = new List<CellRange>();
+            IList<BindingInfo> items = this.GetItems();
             // Selects the whole row for each item below the active cell, matching the rows
             // GetCells fills.
-            for (int i = EmbeddedPayload.ReadInt32(5512); i < ItemList.Count; i = i + EmbeddedPayload.ReadInt32(5516))
+            for (int i = EmbeddedPayload.ReadInt32(5512); i < items.Count; i = i + EmbeddedPayload.ReadInt32(5516))
             {
                 ranges.Add(cell.Worksheet.Rows[cell.RowIndex + i]);
             }
