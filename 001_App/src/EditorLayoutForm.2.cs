@@ -28,6 +28,11 @@ namespace App
                 return;
             }
 
+            var oldPath = Holder73.Invoke(this).FilePath;
+            var oldCategory = Holder73.Invoke(this).Choice;
+            var oldName = Holder73.Invoke(this).Name;
+            var oldType = Holder73.Invoke(this).EntryType;
+
             if (Holder75.Invoke(this)) {
                 // The path is read once and reused, so every check and the final assignment see
                 // the same value.
@@ -67,7 +72,7 @@ namespace App
             }
 
             // Name and type are stored before the duplicate search, so MatchesCriteria may compare
-            // against these new values; declining the prompt returns with them already set.
+            // against these new values; declining the prompt restores the earlier values.
             Holder73.Invoke(this).Name = SingletonHolder922.Apply(TextReader.Apply(nameBox));
             Holder73.Invoke(this).EntryType = Localizer.ParseType(ValueConverter.Apply(typeBox) as string);
 
@@ -75,6 +80,10 @@ namespace App
                 // Any answer other than the expected button cancels the save, leaving the fields
                 // after this point untouched.
                 if ((int)InstanceHolder1263.Show(InstanceHolder1312.Invoke(GetResourceText(ResourceStrings.GetString(55530)), Holder73.Invoke(this).DisplayName), GetResourceText(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(24832), (MessageBoxIcon)EmbeddedPayload.ReadInt32(24836)) != EmbeddedPayload.ReadInt32(24840)) {
+                    Holder73.Invoke(this).FilePath = oldPath;
+                    Holder73.Invoke(this).Choice = oldCategory;
+                    Holder73.Invoke(this).Name = oldName;
+                    Holder73.Invoke(this).EntryType = oldType;
                     return;
                 }
             }
