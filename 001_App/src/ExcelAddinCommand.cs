@@ -16,10 +16,10 @@ namespace App
         /// </summary>
         private static Regex ReOutputNavi1 = new Regex("^\\s*~([a-zA-Z][a-zA-Z0-9_]*)~([_a-zA-Z][_a-zA-Z0-9]*)?(~([_a-zA-Z0-9/|]*))(~.*~)?$", RegexOptions.IgnoreCase);
         /// <summary>
-        /// Differs from ReOutputNavi1: the node name is required, group 3 takes exactly one
-        /// character as the sheet name, and group 4 is an optional tail starting with '~'.
+        /// Differs from ReOutputNavi1: the node name is required, group 3 takes one or more
+        /// characters as the sheet name, and group 4 is an optional tail starting with '~'.
         /// </summary>
-        private static Regex ReOutputNavi3 = new Regex("^\\s*~([a-zA-Z][a-zA-Z0-9_]*)~([_a-zA-Z][_a-zA-Z0-9]*)~([_a-zA-Z0-9/|])(~.*)?$", RegexOptions.IgnoreCase);
+        private static Regex ReOutputNavi3 = new Regex("^\\s*~([a-zA-Z][a-zA-Z0-9_]*)~([_a-zA-Z][_a-zA-Z0-9]*)~([_a-zA-Z0-9/|]+)(~.*)?$", RegexOptions.IgnoreCase);
 
         public Localizer FunctionRegistry
         {
