@@ -48,9 +48,11 @@ namespace App
                 {
                     foreach (string path in paths)
                     {
-                        // Paths are appended without a duplicate check, so saving the same path
-                        // twice lists it twice.
-                        pendingPaths.Add(path);
+                        // Paths already pending are skipped, so each path is listed once.
+                        if (!pendingPaths.Contains(path))
+                        {
+                            pendingPaths.Add(path);
+                        }
                     }
                     PersistSelection();
                 }
