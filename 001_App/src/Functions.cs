@@ -16,10 +16,11 @@ App
         protected readonly ParameterInfo[] parameterInfos;
         private string functionName = FunctionResources._functionname__getxyzvalue_function__name_;
         public CustomFunctionBase() {
-            ParameterInfo[] parameterArray = new ParameterInfo[3];
+            ParameterInfo[] parameterArray = new ParameterInfo[4];
             parameterArray[0] = new ParameterInfo(ParameterType.String, ParameterAttributes.None);
             parameterArray[1] = new ParameterInfo(ParameterType.String, ParameterAttributes.None);
             parameterArray[2] = new ParameterInfo(ParameterType.String, ParameterAttributes.Optional);
+            parameterArray[3] = new ParameterInfo(ParameterType.String, ParameterAttributes.Optional);
             parameterInfos = parameterArray;
         }
         /// <summary>
