@@ -148,9 +148,10 @@ namespace App
 			EditTextValue.Text = TextValue ?? string.Empty;
 			EditTextValue.Focus();
 			bCheckEdit.Text = BoolLabel;
-			// Setting Checked here raises CheckedChanged, which applies the enable rule to the
-			// initial state.
+			// Setting Checked raises CheckedChanged only when the state changes, so the enable
+			// rule is also applied to the initial state directly.
 			bCheckEdit.Checked = BoolValue;
+			bCheckEdit_CheckedChanged(bCheckEdit, EventArgs.Empty);
 		}
 
 		private void bCheckEdit_CheckedChanged(object sender, EventArgs e)
