@@ -169,7 +169,7 @@ namespace App
                 }
                 info.Code = text;
             }
-            int num = (int)this.txtOrder.EditValue;
+            int num = Convert.ToInt32(this.txtOrder.EditValue);
             if (num < 0)
             {
                 XtraMessageBox.Show(Localize(ResourceStrings.GetString(52662)), Localize(ResourceStrings.GetString(11312)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
