@@ -401,12 +401,12 @@ namespace App
         {
             if ((int)e.Button == EmbeddedPayload.GetConstant(10780))
             {
-                // A press with Shift, Ctrl or Alt held does not update downHitInfo or toggle the
+                // A press with Shift, Ctrl or Alt held clears downHitInfo and does not toggle the
                 // check, leaving those keys to the grid's own multi-select handling.
                 if ((int)Control.ModifierKeys == 0)
                 {
                     GridView view = (GridView)sender;
-                    // downHitInfo keeps this hit until the next plain left press, and MouseMove
+                    // downHitInfo keeps this hit until the next left press, and MouseMove
                     // uses it as the drag origin.
                     downHitInfo = view.CalcHitInfo(new Point(e.X, e.Y));
                     if (downHitInfo != null)
@@ -421,6 +421,10 @@ namespace App
                             }
                         }
                     }
+                }
+                else
+                {
+                    downHitInfo = null;
                 }
             }
         }

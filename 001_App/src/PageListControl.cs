@@ -292,6 +292,10 @@ namespace App
                         }
                     }
                 }
+                else
+                {
+                    this.downHitInfo = null;
+                }
             }
         }
 

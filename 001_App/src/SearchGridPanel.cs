@@ -249,7 +249,7 @@ namespace App
         private void gridView1_MouseDown(object sender, MouseEventArgs e)
         {
             // Only a plain left press counts. Ctrl or Shift clicks are left to the grid's
-            // multi-selection and do not toggle checks.
+            // multi-selection, clear the kept hit info and do not toggle checks.
             if (e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.None)
             {
                 GridView view = (GridView)sender;
@@ -261,6 +261,10 @@ namespace App
                     bool isChecked = (bool)gridView1.GetRowCellValue(rowIndex, CheckBoxFieldName);
                     gridView1.SetRowCellValue(rowIndex, CheckBoxFieldName, !isChecked);
                 }
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                _currentRowIndex = null;
             }
         }
 
