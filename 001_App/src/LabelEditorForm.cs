@@ -124,8 +124,8 @@ namespace App
 			// Editors are filled here rather than in OnLoad, so they show the colours OnLoad may
 			// have changed.
 			base.OnShown( e );
-			fontEdit1.EditValue = ResourceStrings.GetString(17869);
-			comboBoxEdit1.EditValue = (object)EmbeddedPayload.ReadDouble(36936);
+			fontEdit1.EditValue = IsAddNew ? ResourceStrings.GetString(17869) : Markup.FontName;
+			comboBoxEdit1.EditValue = IsAddNew ? (object)EmbeddedPayload.ReadDouble(36936) : (object)Markup.TextHeight;
 			colorPickEdit1.Color = Markup.ForeColor;
 			colorPickEdit2.Color = Markup.BackColor;
 			textEdit1.Text = Markup.Text;
