@@ -176,6 +176,7 @@ namespace App
 						}
 					}
 				e.Cache.DrawImage(icon, iconBounds);
+				icon.Dispose();
 			}
 			else
 			{
