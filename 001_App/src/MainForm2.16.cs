@@ -158,6 +158,7 @@ namespace App
             subReset.Items.Add(itemResetLayout);
             subReset.Items.Add(itemResetFilters);
             subReset.Items.Add(itemResetSorts);
+            lst_Menus.Add(subReset);
 
             return lst_Menus;
         }
