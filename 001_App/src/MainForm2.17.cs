@@ -113,6 +113,8 @@ namespace App
 			int saveIndex = Holder33.Add(RegistryKeeper.GetItems(fileSubMenu), saveItem);
 			Holder33.Add(RegistryKeeper.GetItems(fileSubMenu), closeItem);
 
+			SingletonHolder1373.Add(exportList, fileSubMenu);
+
 			return exportList;
 		}
 
