@@ -41,6 +41,7 @@ namespace App
                 {
                     return;
                 }
+                bool inserted = false;
                 try
                 {
                     record = dialog.TheReport;
@@ -71,6 +72,7 @@ namespace App
                     // cancelled, the record is removed again below, so a cancelled design leaves
                     // no entry behind.
                     Presenter.InsertRecord(treeList2, record);
+                    inserted = true;
                     IList list2 = null;
                     // The splash only covers fetching the report data; it is disposed before the
                     // modal designer is shown.
@@ -101,12 +103,17 @@ namespace App
                         else
                         {
                             // A cancelled designer undoes the insert made above.
+                            inserted = false;
                             Presenter.RemoveRecord(treeList2, record);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
+                    if (inserted && record.State != RecordState.Saved)
+                    {
+                        Presenter.RemoveRecord(treeList2, record);
+                    }
                     MessageBox.Show(ex.Message, Localize(ResourceStrings.GetString(86755), true), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
