@@ -276,6 +276,7 @@ namespace App
             ExportFileToFolder();
             // The form joins the clipboard viewer chain. ReleaseResources later leaves that chain.
             nint nextViewer = ShellHelper.SetClipboardViewer(FormHandleGetter.Invoke(this));
+            savedHandle = nextViewer;
         }
         /// <summary>
         /// When the form is already loaded, the close is cancelled or allowed by the flag read from
