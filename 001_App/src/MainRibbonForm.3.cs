@@ -191,13 +191,17 @@ namespace App
                 // blank name.
                 string name = SingletonHolder059.IsEmpty(StaticSelfHolder128.GetFilePath(child)) ? ResourceStrings.GetString(160957) : StaticSelfHolder128.GetFilePath(child);
                 DialogResult dr = InstanceHolder1263.Show(InstanceHolder1312.Combine(LocalizeText(ResourceStrings.GetString(160972), EmbeddedPayload.ReadInt32(77988) != 0), name), LocalizeText(ResourceStrings.GetString(80474), EmbeddedPayload.ReadInt32(77992) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(77996), (MessageBoxIcon)EmbeddedPayload.ReadInt32(78000));
-                // On the save answer the session saves and the close goes on; the close is not
-                // cancelled even if the save did not complete.
+                // On the save answer the session saves and the close goes on; the close is
+                // cancelled if the save did not complete.
                 if ((int)dr == EmbeddedPayload.ReadInt32(78004))
                 {
                     bool saved;
                     AppSession.GetInstance().ConfirmDelete(EmbeddedPayload.ReadInt32(78008) != 0, out saved);
                     bool initialized = TryInitialize();
+                    if (!saved || !initialized)
+                    {
+                        SingletonHolder1162.SetCancel(e, true);
+                    }
                     return;
                 }
                 // Only the cancel answer cancels the close; any other answer lets it proceed
