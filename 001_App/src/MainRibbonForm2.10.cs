@@ -139,6 +139,7 @@ namespace App
                     }
                 }
                 e.Cache.DrawImage(icon, iconRect);//绘制图片
+                icon.Dispose();
             }
             else
             {
