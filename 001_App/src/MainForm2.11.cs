@@ -97,6 +97,8 @@ namespace App {
                     List<ChildItem> references = PathFinder.CollectReferences(record, (PageKind)EmbeddedPayload.ReadInt32(43076),
                         node.Name,
                         null);
+                    if (references.Count == 0)
+                        continue;
                     // All records add to the same list under the node name, so the map holds at
                     // most one entry after the loop.
                     if (!groups.TryGetValue(node.Name, out children)) {
@@ -109,8 +111,8 @@ namespace App {
                     splash.Dispose();
             }
 
-            // The map stays empty only when there are no records, because the first record always
-            // creates the entry, even when it finds no references.
+            // The map stays empty when no record finds a reference, because only a record with
+            // references creates the entry.
             if (groups.Count == 0) {
                 XtraMessageBox.Show(Localize(ResourceStrings.GetString(80197), EmbeddedPayload.ReadInt32(43080) != 0),
                                 Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(43084) != 0),
@@ -147,6 +149,8 @@ namespace App {
                     List<ChildItem> references = PathFinder.CollectReferences(record, (PageKind)EmbeddedPayload.ReadInt32(43124),
                         entry.Name,
                         null);
+                    if (references.Count == 0)
+                        continue;
                     if (!groups.TryGetValue(entry.Name, out children)) {
                         groups[entry.Name] = children = new List<ChildItem>();
                     }

@@ -79,6 +79,10 @@ namespace App
                     while (StaticSelfHolder127.Call(ref records))
                     {
                         List<ChildItem> references = PathFinder.CollectReferences(EnumeratorCurrent.Call(ref records), (PageKind)EmbeddedPayload.ReadInt32(45056), MenuEntryMapper.Invoke(document).Key, Marker102.Invoke(PagerDispatcher.Invoke(document)));
+                        if (references.Count == 0)
+                        {
+                            continue;
+                        }
                         // Every record is filed under the same document key, so all collected
                         // references end up in one shared list under that key. The list is created
                         // on first use and added to on later passes.

@@ -183,6 +183,8 @@ namespace App
                             while (StaticSelfHolder127.Call(ref records))
                             {
                                 List<ChildItem> references = PathFinder.CollectReferences(RecordCurrent.Call(ref records), (PageKind)EmbeddedPayload.GetConstant(59232), node.Key, (string)null);
+                                if (references.Count == 0)
+                                    continue;
                                 // Groups are keyed by node.Key, so two selected items with the
                                 // same key share one list and their references accumulate together
                                 // rather than replacing each other.
@@ -192,9 +194,8 @@ namespace App
                                     KestrelVault.Invoke(groups, node.Key, lstrowtemp = ChildListFactory.Call());
                                     group = lstrowtemp;
                                 }
-                                // This runs for every record, including records that produce no
-                                // references, so each key gets a group entry even when nothing is
-                                // added to it.
+                                // This runs only for records that produce references, so a key gets
+                                // a group entry only when something is added to it.
                                 SingletonHolder1062.Invoke(group, references);
                             }
                         }
