@@ -107,12 +107,12 @@ namespace App
                                         // The rescale runs only when both target-size checks pass;
                                         // otherwise the point is written back with its coordinates
                                         // unchanged. Example: x = 50, source width 200, target
-                                        // width 100 gives 50 * 200 / 100 = 100.
+                                        // width 100 gives 50 * 100 / 200 = 25.
                                         if ((targetWidth == EmbeddedPayload.ReadDouble(60196) ? 1 : 0) == EmbeddedPayload.ReadInt32(60204)
                                             & (targetHeight == EmbeddedPayload.ReadDouble(60208) ? 1 : 0) == EmbeddedPayload.ReadInt32(60216))
                                         {
-                                            dataPoint.X = x * sourceWidth / targetWidth;
-                                            dataPoint.Y = y * sourceHeight / targetHeight;
+                                            dataPoint.X = x * targetWidth / sourceWidth;
+                                            dataPoint.Y = y * targetHeight / sourceHeight;
                                         }
                                         Marker092.Invoke(copy.Points, i, dataPoint);
                                     }
