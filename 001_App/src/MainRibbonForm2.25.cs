@@ -183,7 +183,7 @@ namespace App
                         // The state captured before the dialog is what the undo step returns the
                         // item to.
                         History.Push(new MoveNodeCommand(state, item));
-                        if (string.Join("", item.Tags) == string.Join("", original.Tags))
+                        if (string.Join("", item.Tags) != string.Join("", original.Tags))
                         {
                             SavePages();
                         }
