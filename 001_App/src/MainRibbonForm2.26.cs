@@ -220,9 +220,9 @@ namespace App {
             }
             if (updateSummary) {
                 if (isExport) {
-                    // The current node is passed on as the page to reload, so the summary is
+                    // The current page is passed on as the page to reload, so the summary is
                     // rebuilt around it.
-                    Drawing2 page = CurrentNode;
+                    var page = CurrentPage;
                     ReloadPages(page);
                 }
                 else
