@@ -357,9 +357,9 @@ namespace App
 				string corgName = name;
 				Drawing2 page;
 				// Leaves the selection untouched when the name resolves to a model page that has
-				// no node in treeList. This dereferences cusrT, so it relies on a caption only
-				// being passed with a matching item.
-				if (!SingletonHolder059.Invoke(corgName) && this.Model.TryGetPage(corgName, out page) && this.FindPageNode(cusrT.Page) == null)
+				// no node in treeList. The looked-up page is checked, so no matching item is
+				// needed.
+				if (!SingletonHolder059.Invoke(corgName) && this.Model.TryGetPage(corgName, out page) && this.FindPageNode(page) == null)
 				{
 					return node;
 				}
