@@ -15,9 +15,9 @@ namespace App {
             List<NodeItem> nodes;
             NodeItem groupNode;
             TreeListHelper.GetFirstGroupNode(treeList3, out nodes, out groupNode);
-            // Read-only state is the XOR of the stored setting and the path match, so a matching
-            // path inverts the setting rather than forcing read-only on.
-            view.SetReadOnly(drawing.Settings.IsReadOnly ^ TextMatcher.Invoke(SingletonHolder0787.Invoke(drawing.FilePath), ResourceStrings.GetString(114919)));
+            // Read-only state is set when either the stored setting or the path match asks for it,
+            // so a matching path forces read-only on.
+            view.SetReadOnly(drawing.Settings.IsReadOnly || TextMatcher.Invoke(SingletonHolder0787.Invoke(drawing.FilePath), ResourceStrings.GetString(114919)));
             // SetLocked runs only when the drawing is unlocked, so it always receives false; a
             // failure there is logged and the page still opens.
             if (!drawing.Settings.IsLocked) {
