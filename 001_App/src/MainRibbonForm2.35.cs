@@ -110,9 +110,9 @@ namespace App
             // nothing.
             if (!(this.actionButton.Tag is string tagText))
                 return;
-            // The first capture is the kind and the second is the command, up to the closing
-            // parenthesis.
-            var match = new Regex(@"piclustpeak\(\s*([^,]+)\s*,\s*(.+?)\s*\)").Match(tagText);
+            // The first capture is the kind, the second is the command and the third is the
+            // argument list, up to the closing parenthesis.
+            var match = new Regex(@"piclustpeak\(\s*([^,]+)\s*,\s*([^,]+?)\s*,\s*(.+?)\s*\)").Match(tagText);
             if (!match.Success)
                 return;
             var kind = match.Groups[1].Value;
