@@ -43,7 +43,7 @@ namespace App
             // The largest converted cell value seeds both dialog defaults; results below a
             // threshold fall back to a fixed floor so an empty or low drawing still gets a usable
             // starting value.
-            int maxValue = (int)item.Cells.Max(cell => context.ConvertToDouble(cell));
+            int maxValue = (int)(item.Cells.Select(cell => (double?)context.ConvertToDouble(cell)).Max() ?? EmbeddedPayload.ReadInt32(67248));
             maxValue = maxValue >= EmbeddedPayload.ReadInt32(67244) ? maxValue : EmbeddedPayload.ReadInt32(67248);
 
             using (TextInputDialog2 dialog = new TextInputDialog2
