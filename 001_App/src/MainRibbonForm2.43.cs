@@ -53,7 +53,7 @@ namespace App
             }
             finally
             {
-                InstanceHolder0802.Invoke(comboBox);
+                InstanceHolder0802.Invoke(comboBoxEdit);
             }
         }
         void HandleCommand05(object sender, System.EventArgs e)
