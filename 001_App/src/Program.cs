@@ -42,9 +42,9 @@ namespace App
                 }
             }
 
-            // This is true only when Presenter.Records is empty. Records whose references are all
-            // empty still leave a key and so pass this check.
-            if (groups.Count == 0)
+            // This is true when Presenter.Records is empty or when no record yields any
+            // references, since such records leave only an empty list under the key.
+            if (groups.Count == 0 || groups[root.Path].Count == 0)
             {
                 MessageBox.Show(Localize(ResourceStrings.GetString(80197), EmbeddedPayload.GetConstant(44648) != 0), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.GetConstant(44652) != 0), (MessageBoxButtons)EmbeddedPayload.GetConstant(44656), (MessageBoxIcon)EmbeddedPayload.GetConstant(44660));
                 return;
