@@ -193,9 +193,8 @@ namespace App
 
                         ExpressionContext expressionContext = new ExpressionContext(0, 0, workbook.Worksheets[0]);
 
-                        // The reference is wrapped in quotes, so the engine evaluates it as a
-                        // string literal expression in the first worksheet at A1.
-                        result = engine.Evaluate("\"" + cellRefString + "\"", expressionContext);
+                        // The reference is evaluated as an expression in the first worksheet at A1.
+                        result = engine.Evaluate(cellRefString, expressionContext);
 
                         SetReportDownline(workbook.Worksheets[0], currentCell, result);
                         IsResultFound = true;
@@ -247,7 +246,7 @@ namespace App
 
                         ExpressionContext expressionContext = new ExpressionContext(0, 0, sheet);
 
-                        result = engine.Evaluate("\"" + cellRefString + "\"", expressionContext);
+                        result = engine.Evaluate(cellRefString, expressionContext);
 
                         SetReportDownline(sheet, currentCell, result);
                     }
