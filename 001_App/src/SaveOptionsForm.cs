@@ -183,7 +183,7 @@ namespace App
         private void btnOk_Click(Object sender, EventArgs e) {
             var removePasswordChecked = CbxRemovePassword.Checked;
             var compressChecked = chkCompress.Checked;
-            var encryptChecked = chkEncrypt.Checked;
+            var encryptChecked = !removePasswordChecked && chkEncrypt.Checked;
 
             var passwordText = PasswordTxt.Text;
             var confirmPasswordText = ConfirmPasswordTxt.Text;
