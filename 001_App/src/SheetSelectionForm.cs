@@ -91,7 +91,7 @@ namespace App
             // Zero-based index to letter: ColsCode 0 gives 'A', the default ColsDesc 2 gives 'C'.
             cmb_code.SelectedItem= (char)( 'A' +ColsCode);
             cmb_desc.SelectedItem = (char)( 'A' +  ColsDesc);
-            cmb_image.SelectedItem = ColsImage >= 23 ? (char)(  'V' + ColsImage  ): 'S';
+            cmb_image.SelectedItem = (char)( 'A' + ColsImage);
 
             cmb_SheetName.Focus();
         }
@@ -133,7 +133,8 @@ namespace App
             // The unboxing cast assumes a column is selected; an empty selection would throw here.
             ColsCode = (char)cmb_code.SelectedItem-'A';
             ColsDesc = (char)cmb_desc.SelectedItem-'A';
-            ColsImage = cmb_image.SelectedIndex>5? (char)cmb_image.SelectedItem-'V': 23;
+            // An unset image column (below 0) shows no letter, so it is kept as it was given.
+            ColsImage = cmb_image.SelectedItem is char image ? image-'A' : ColsImage;
             int[] index = new int[3] { ColsCode, ColsDesc, ColsImage };
             if (!CheckDuplicate(index))
             {
