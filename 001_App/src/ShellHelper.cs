@@ -58,8 +58,8 @@ namespace App
             args.Closed += delegate (object sender, XtraMessageBoxClosedArgs e)
             {
                 // The answer is remembered only when the chosen result is one of autoRetVal and
-                // the do-not-show option was not enabled at close time.
-                switch ((autoRetVal.Contains(e.Result)) && (!(e.DoNotShowEnabled)))
+                // the do-not-show option was enabled at close time.
+                switch ((autoRetVal.Contains(e.Result)) && (e.DoNotShowEnabled))
                 {
                     case true:
                         isShownMsg[dontShow] = e.Result;
@@ -228,6 +228,7 @@ namespace App
                 // Starting at -1 makes the first report, even at 0 percent, reach the splash.
                 // After that, the splash is updated only when the whole percentage changes.
                 int Old_Percent = -1;
+                Exception downloadError = null;
                 using (SplashScreenController dialog = new SplashScreenController())
                 {
                     dialog.TryInitializeSplash();
@@ -255,6 +256,7 @@ namespace App
                             {
                                 // WebClient raises this event on success, on error and on cancel,
                                 // so the wait below always ends.
+                                downloadError = e.Error;
                                 downloadCompleted.Set();
                             }
                         );
@@ -265,6 +267,10 @@ namespace App
                     // The calling thread blocks here until the download finishes. Progress events
                     // are raised on the worker thread.
                     downloadCompleted.WaitOne();
+                    if (downloadError != null)
+                    {
+                        throw downloadError;
+                    }
                     if (extract)
                     {
                         string targetDir = Path.GetDirectoryName(localPath);
