@@ -56,7 +56,7 @@ namespace App {
                         spreadsheetControl1.CloseCellEditor(CellEditorEnterValueMode.Default);
                     }
 
-                    if (!cell.IsEmpty){
+                    if (cell != null){
                         // When PasteText reports more than one, the selection moves two rows below
                         // the active cell; for example, a paste at row 5 (index 4) selects row 7
                         // (index 6).
