@@ -228,11 +228,11 @@ private string numberMask = ResourceStrings.GetString(48599);
 					return;
 				}
 			}
-			// The casts assume the editor still holds the type set in OnShown: a double under a
-			// numeric mask, a string otherwise. The value is taken from EditValue, not from the
+			// A numeric field is converted to double from whatever number or null the editor
+			// holds, and a text field is cast to string. The value is taken from EditValue, not from the
 			// trimmed text checked above, so a text result is trimmed again here.
-			if ( IsNumeric ) DoubleValue = ( double ) valueEdit . EditValue ; else TextValue = ( ( string ) valueEdit . EditValue ) . Trim ( ) ;
-			if ( IsNumeric2 ) DoubleValue2 = ( double ) value2Edit . EditValue ; else TextValue2 = ( ( string ) value2Edit . EditValue ) . Trim ( ) ;
+			if ( IsNumeric ) DoubleValue = Convert . ToDouble ( valueEdit . EditValue ) ; else TextValue = ( ( string ) valueEdit . EditValue ) . Trim ( ) ;
+			if ( IsNumeric2 ) DoubleValue2 = Convert . ToDouble ( value2Edit . EditValue ) ; else TextValue2 = ( ( string ) value2Edit . EditValue ) . Trim ( ) ;
 			// The dialog closes with OK only after both values are copied back, so callers read
 			// DoubleValue, TextValue and their second counterparts only when ShowDialog returns
 			// OK.
