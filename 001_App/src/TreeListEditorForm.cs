@@ -115,8 +115,8 @@ namespace App
 
         protected void ApplyButtonTexts()
         {
-            btnOk.Text = Translate(DeleteListStrings.BtnCancel);
-            btnCancel.Text = Translate(DeleteListStrings.BtnOk);
+            btnOk.Text = Translate(DeleteListStrings.BtnOk);
+            btnCancel.Text = Translate(DeleteListStrings.BtnCancel);
             btnAdd.Text = Translate(DeleteListStrings.BtnAdd);
             btnDelete.Text = Translate(DeleteListStrings.BtnUp);
             btnEdit.Text = Translate(DeleteListStrings.BtnDown);
