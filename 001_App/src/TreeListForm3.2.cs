@@ -18,9 +18,9 @@ namespace App
         private void OnTreeKeyDown(object sender, KeyEventArgs e)
         {
             Keys keyCode = e.KeyCode;
-            // Right arrow deletes the focused item rather than expanding it, and returns at once
-            // so no other key branch runs.
-            if (keyCode == Keys.Right)
+            // Delete removes the focused item, and returns at once so no other key branch runs;
+            // right arrow keeps its default expand behaviour.
+            if (keyCode == Keys.Delete)
             {
                 if (this.treeList.FocusedNode != null && this.treeList.FocusedNode.Tag is ColumnInfo2)
                 {
