@@ -140,9 +140,13 @@ namespace App {
             {
                 if (hit.Node.Tag is ColumnInfo2)
                 {
-                    // The result is ignored here, so a click does not call Host.UpdateView the way
-                    // the key path below does.
+                    // As in the key path below, Host.UpdateView runs only when TryOpenNode returns
+                    // true.
                     bool isKeepRun = TryOpenNode(hit.Node);
+                    if (isKeepRun)
+                    {
+                        Host.UpdateView(this);
+                    }
                 }
             }
         }
