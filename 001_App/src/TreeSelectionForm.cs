@@ -264,7 +264,7 @@ namespace App
             ((ISupportInitialize)(this.treeList1)).BeginInit();
             this.SuspendLayout();
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnOK.Location = new Point(248, 371);
+            this.btnOK.Location = new Point(153, 371);
             this.btnOK.Name = ResourceStrings.GetString(14969);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 4;
@@ -272,7 +272,7 @@ namespace App
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new Point(343, 371);
+            this.btnCancel.Location = new Point(248, 371);
             this.btnCancel.Name = ResourceStrings.GetString(19197);
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.TabIndex = 5;
