@@ -118,7 +118,7 @@ namespace App
             // DoubleValueMain and BoolValue are written only on OK. After Cancel they still hold
             // the values the caller passed in.
             bool result = this.chBool.Checked;
-            this.DoubleValueMain = (double)this.textEditMain.EditValue;
+            this.DoubleValueMain = Convert.ToDouble(this.textEditMain.EditValue);
             this.BoolValue = result;
             // Setting DialogResult on a modal form closes it and returns OK from ShowDialog.
             this.DialogResult = DialogResult.OK;
