@@ -236,9 +236,9 @@ namespace App
             if (this.IsNumeric)
             {
                 var isChecked = this.chkChecked.Checked;
-                // In numeric mode the mask keeps EditValue numeric, which the cast relies on; it
+                // In numeric mode the mask keeps EditValue numeric (or empty, read as zero); it
                 // was seeded from DoubleValue in OnShown.
-                this.DoubleValue = (double)this.textBoxAvancado.EditValue;
+                this.DoubleValue = Convert.ToDouble(this.textBoxAvancado.EditValue);
                 this.BoolValue = isChecked;
                 this.DialogResult = DialogResult.OK;
             }
