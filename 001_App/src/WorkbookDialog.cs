@@ -219,7 +219,7 @@ namespace App
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.SimpleButton2;
+            this.CancelButton = this.SimpleButton3;
             this.ClientSize = new System.Drawing.Size(567, 524);
             this.Controls.Add(this.AxSpreadsheetControl1);
             this.Controls.Add(this.ePanel);
