@@ -72,6 +72,8 @@ swigCPtr = new HandleRef(this, cPtr);
         // "Teigha.Visualize.OdTvBaseImportParams,TV_SwigDbMgd". The type must live in that
         // namespace and assembly.
         Type type = Type.GetType(string.Concat("Teigha.Visualize.", className, ",TV_SwigDbMgd"));
+        if (type == null)
+          return null;
 
         // Every concrete wrapper must expose an (IntPtr, bool) constructor for this lookup.
         var ctorInfo = type.GetConstructor(new Type[] { typeof(IntPtr), typeof(bool) });
