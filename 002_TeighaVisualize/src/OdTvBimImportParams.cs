@@ -5,6 +5,8 @@ namespace Teigha.Visualize {
 public class OdTvBimImportParams : OdTvBaseImportParams {
   private HandleRef swigCPtr;
   private object locker = new object();
+  private TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative chooseCallbackNative;
+  private TV_Globals.OdTvFeedbackForWarningCallbackDelegateNative warningCallbackNative;
 
   [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
   public OdTvBimImportParams(global::System.IntPtr cPtr, bool cMemoryOwn) : base(TV_GlobalsPINVOKE.OdTvBimImportParams_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -100,6 +102,7 @@ public class OdTvBimImportParams : OdTvBaseImportParams {
     if (pCallback != null)
       native0 = (__arg0_) => pCallback(Teigha.Core.OdMarshalHelper.PtrToObject<Teigha.Visualize.OdTvFilerFeedbackForChooseObject>(__arg0_));
     global::System.IntPtr pCallback_ = ((pCallback == null) ? global::System.IntPtr.Zero : Marshal.GetFunctionPointerForDelegate(native0));
+    chooseCallbackNative = native0;
     TV_GlobalsPINVOKE.OdTvBimImportParams_setFeedbackForChooseCallback(swigCPtr, pCallback_);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
@@ -122,6 +125,7 @@ public class OdTvBimImportParams : OdTvBaseImportParams {
     if (pCallback != null)
       native0 = (__arg0_) => pCallback(Teigha.Core.OdMarshalHelper.PtrToObject<Teigha.Visualize.OdTvFilerFeedbackForWarning>(__arg0_));
     global::System.IntPtr pCallback_ = ((pCallback == null) ? global::System.IntPtr.Zero : Marshal.GetFunctionPointerForDelegate(native0));
+    warningCallbackNative = native0;
     TV_GlobalsPINVOKE.OdTvBimImportParams_setFeedbackForWarningCallback(swigCPtr, pCallback_);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
