@@ -11,6 +11,7 @@ namespace Teigha.Visualize {
 public class OdTvDgnImportParams : OdTvBaseImportParams {
   private HandleRef swigCPtr;
   private object locker = new object();
+  private TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative feedbackForChooseCallbackNativeRef;
 
   /// <summary>
   /// Used internally; please do not call this member function.
@@ -105,6 +106,7 @@ public class OdTvDgnImportParams : OdTvBaseImportParams {
     }
     // A null callback passes a zero pointer, which replaces any callback set before.
     IntPtr pCallback_swigRef = (pCallback == null) ? System.IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(OdTvFeedbackForChooseCallback_native);
+    feedbackForChooseCallbackNativeRef = OdTvFeedbackForChooseCallback_native;
     TV_GlobalsPINVOKE.OdTvDgnImportParams_setFeedbackForChooseCallback(swigCPtr, pCallback_swigRef);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
