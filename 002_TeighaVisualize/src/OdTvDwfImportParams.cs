@@ -11,6 +11,7 @@ namespace Teigha.Visualize {
 public class OdTvDwfImportParams : OdTvBaseImportParams {
   private HandleRef swigCPtr;
   private object locker = new object();
+  private TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative feedbackForChooseCallbackNative;
 
   /// <summary>
   /// Used internally; please do not call this member function.
@@ -147,6 +148,7 @@ public class OdTvDwfImportParams : OdTvBaseImportParams {
     }
     // A null callback passes a zero pointer, which replaces any callback set before.
     IntPtr pCallback_swigRef = (pCallback == null) ? System.IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(OdTvFeedbackForChooseCallback_native);
+    feedbackForChooseCallbackNative = OdTvFeedbackForChooseCallback_native;
     TV_GlobalsPINVOKE.OdTvDwfImportParams_setFeedbackForChooseCallback(swigCPtr, pCallback_swigRef);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
