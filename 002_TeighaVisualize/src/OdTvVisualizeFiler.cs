@@ -277,16 +277,19 @@ public class OdTvVisualizeFiler : global::System.IDisposable {
   /// </summary>
   public virtual Teigha.Core.OdRxValue getNativePropertyValue(ulong dbHandle, Teigha.Core.OdRxProperty pProperty, bool bReadOnly, ref OdTvResult rc) {
     Teigha.Core.OdRxValue ret = new Teigha.Core.OdRxValue(TV_GlobalsPINVOKE.OdTvVisualizeFiler_getNativePropertyValue__SWIG_0(swigCPtr, dbHandle, Teigha.Core.OdRxProperty.getCPtr(pProperty), bReadOnly, ref rc), false);
+    if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual Teigha.Core.OdRxValue getNativePropertyValue(ulong dbHandle, Teigha.Core.OdRxProperty pProperty, bool bReadOnly) {
     Teigha.Core.OdRxValue ret = new Teigha.Core.OdRxValue(TV_GlobalsPINVOKE.OdTvVisualizeFiler_getNativePropertyValue__SWIG_1(swigCPtr, dbHandle, Teigha.Core.OdRxProperty.getCPtr(pProperty), bReadOnly), false);
+    if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual Teigha.Core.OdRxValue getNativePropertyValue(ulong dbHandle, Teigha.Core.OdRxProperty pProperty) {
     Teigha.Core.OdRxValue ret = new Teigha.Core.OdRxValue(TV_GlobalsPINVOKE.OdTvVisualizeFiler_getNativePropertyValue__SWIG_2(swigCPtr, dbHandle, Teigha.Core.OdRxProperty.getCPtr(pProperty)), false);
+    if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
