@@ -5,6 +5,7 @@ namespace Teigha.Visualize {
 /// </summary>
 public class OdTvNwImportParams : OdTvCustomBaseImportParams {
   private System.Runtime.InteropServices.HandleRef swigCPtr;
+  private TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative feedbackForChooseCallbackNative;
   private object locker = new object();
 
   [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -135,6 +136,7 @@ public class OdTvNwImportParams : OdTvCustomBaseImportParams {
     }
     // A null callback is sent as a zero pointer, which clears any callback set earlier.
     System.IntPtr pCallback_c_delegate = pCallback == null ? System.IntPtr.Zero : System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(pCallback_native);
+    feedbackForChooseCallbackNative = pCallback_native;
     TV_GlobalsPINVOKE.OdTvNwImportParams_setFeedbackForChooseCallback(swigCPtr, pCallback_c_delegate);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
