@@ -319,12 +319,16 @@ public class OdTvDwgImportParams : OdTvBaseImportParams {
     return ret;
   }
 
+  private TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative m_feedbackForChooseCallbackNative;
+
   public void setFeedbackForChooseCallback(TV_Globals.OdTvFeedbackForChooseCallbackDelegate pCallback) {
     TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative pCallback_native = null;
     if(pCallback != null)
         pCallback_native = new TV_Globals.OdTvFeedbackForChooseCallbackDelegateNative(delegate (IntPtr arg0) {
         pCallback(Teigha.Core.OdMarshalHelper.PtrToObject<OdTvFilerFeedbackForChooseObject>(arg0));
     });
+    // Kept in a field so the wrapper stays reachable while native code holds its pointer.
+    m_feedbackForChooseCallbackNative = pCallback_native;
     // A null callback is sent as a zero pointer instead of a wrapper.
     TV_GlobalsPINVOKE.OdTvDwgImportParams_setFeedbackForChooseCallback(swigCPtr, pCallback == null ? IntPtr.Zero : Marshal.GetFunctionPointerForDelegate(pCallback_native));
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
