@@ -140,6 +140,37 @@ namespace Tests
         }
 
         [Fact]
+        public void FormatPainter_OneShot_PastesOnTheNextClickOnly()
+        {
+            SpreadsheetControl control = new SpreadsheetControl();
+            Worksheet sheet = control.ActiveWorksheet;
+            sheet.Cells["A1"].Font.Bold = true;
+            control.SelectedCell = sheet.Cells["A1"];
+            // The panel cannot be built under the hidden values; the controller only reads its
+            // sheets, and with no tab page the shown sheet is the workbook file's one.
+            SpreadsheetPanel panel = (SpreadsheetPanel)FormatterServices.GetUninitializedObject(typeof(SpreadsheetPanel));
+            GC.SuppressFinalize(panel);
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(SpreadsheetPanel).GetField("<Spreadsheets>k__BackingField", field).SetValue(panel, new List<SpreadsheetControl>());
+            typeof(SpreadsheetPanel).GetField("spreadsheet", field).SetValue(panel, control);
+            typeof(SpreadsheetPanel).GetField("tabControl", field).SetValue(panel, new DevExpress.XtraTab.XtraTabControl());
+            DevExpress.XtraBars.BarCheckItem button = new DevExpress.XtraBars.BarCheckItem();
+            new CellPasteController().Attach(panel, button);
+
+            button.PerformClick();
+            // A click selects the cell on mouse down, then the mouse up pastes.
+            foreach (string target in new[] { "B2", "C3" })
+            {
+                control.SelectedCell = sheet.Cells[target];
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseUp", field).Invoke(control, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0) });
+            }
+
+            Assert.True(sheet.Cells["B2"].Font.Bold);
+            Assert.False(sheet.Cells["C3"].Font.Bold);
+            control.Dispose();
+        }
+
+        [Fact]
         public void Report_Load_WritesRecordTableForRowReaders()
         {
             CellItem table = new CellItem();
