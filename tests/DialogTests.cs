@@ -448,6 +448,14 @@ public class DialogTests {
         Assert.Equal(new[] { "A", "B", "A", "B", "A" }, chains.First().Item3);
     }
 
+    [Fact]
+    public void GroupExpressions_ItemFieldNames_Convert() {
+        // As the group dialog turns the stored expressions into the texts it shows and back.
+        var mapper = new DisplayNameMapper(typeof(DimensionX.Entity.Report.RptDxItemContext));
+
+        Assert.Equal("[Barcodes] > 1", mapper.ToPropertyCriteria(mapper.ToDisplayCriteria("[Barcodes] > 1")));
+    }
+
     private static EditorLayoutForm GroupEditor(NodeItem group) {
         var form = new EditorLayoutForm { IsAddNew = false, TheDxGroup = group };
         Ui.Load(form);
