@@ -524,6 +524,23 @@ public class DialogTests {
     }
 
     [Fact]
+    public void GroupEditor_Add_DeclinedReuseLeavesGroupUnchanged() {
+        var building = new Building();
+        building.Nodes["w"] = new NodeItem { Name = "Walls", FilePath = "walls" };
+        var group = new NodeItem();
+        using (Ui.Project(building))
+        using (var form = new EditorLayoutForm { IsAddNew = true, TheDxGroup = group }) {
+            Ui.Load(form);
+            Ui.Get<Control>(form, "nameBox").Text = "Walls";
+            Ui.Get<Control>(form, "pathBox").Text = "slabs";
+
+            Assert.Single(Ui.Press(form, "SaveClicked"));
+            Assert.Null(group.Name);
+            Assert.Null(group.FilePath);
+        }
+    }
+
+    [Fact]
     public void ItemSettings_EditedValues_WriteToItem() {
         var item = new PageItem { Parent = new NodeItem { Name = "Walls" }, Drawing = new Drawing2(), PrimaryValue = 1, DefaultPrimaryValue = 9 };
         using (var form = new ImportForm { TheDxItem = item }) {
