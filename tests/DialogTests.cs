@@ -647,6 +647,19 @@ public class DialogTests {
         }
     }
 
+    [Fact]
+    public void LibraryItem_Add_TakesTypedOrder() {
+        var info = new DocumentInfo();
+        using (ItemEditForm form = LibraryItemEditor(info)) {
+            Ui.Get<Control>(form, "txtName").Text = "Beams";
+            Ui.Get<Control>(form, "txtCode").Text = "B1";
+            Ui.Get<Control>(form, "txtOrder").Text = "5";
+            Ui.Click(form, "btnOk_Click");
+
+            Assert.Equal(5, info.Order);
+        }
+    }
+
     [Theory]
     [InlineData(" ", "B1", 0, "#52502")]
     [InlineData("Beams", "", 0, "#52547")]
@@ -848,6 +861,17 @@ public class DialogTests {
 
             Assert.Equal("#175854", title);
             Assert.Equal(entry.TheBuilding.GetSummary(), content);
+        }
+    }
+
+    [Fact]
+    public void ProjectSearch_SaveAgain_ListsEachFolderOnce() {
+        using (var form = new FileSearchForm()) {
+            form.GetType().GetField("pendingPaths", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<string> { "/data" });
+            Ui.Call(form, "PersistSelection");
+            Ui.Press(form, "OnSaveClick", DialogResult.OK);
+
+            Assert.Equal(1, Ui.Get<DevExpress.XtraTreeList.TreeList>(form, "pathTree").Nodes.Count);
         }
     }
 

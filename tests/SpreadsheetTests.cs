@@ -236,5 +236,15 @@ namespace Tests
 
             Assert.Equal(expected, result.Count == 0 ? null : Assert.Single(result).Item2);
         }
+
+        [Fact]
+        public void ExcelAddin_GenerateNewFormula_LongSheetName()
+        {
+            OpenProject().Pages[0].Name = "Plan";
+
+            List<Tuple<string, string>> result = new ExcelAddinCommand().GenerateNewFormula(new List<string> { "~Count~Pipes~Plan~x" });
+
+            Assert.Equal("Count (Plan ~ Pipes ~~x~ 1)", Assert.Single(result).Item2);
+        }
     }
 }
