@@ -788,6 +788,17 @@ public class DialogTests {
         }
     }
 
+    [Fact]
+    public void SheetColumns_Ok_HandsBackImageColumnAsShown() {
+        using (var form = new SheetSelectionForm { SheetNameList = new List<string> { "S1" }, ResultSheetName = "S1" }) {
+            Ui.Shown(form);
+            Ui.Click(form, "Button2_Click");
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(3, form.ColsImage);
+        }
+    }
+
     [Theory]
     [InlineData("S1", 'C')]
     [InlineData(null, 'A')]
