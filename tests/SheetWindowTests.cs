@@ -207,6 +207,19 @@ public class SheetWindowTests : IDisposable {
     }
 
     [Fact]
+    public void Packages_MissingPackage_DownloadFails() {
+        string target = Path.Combine(folders.Root, "kit.qsx");
+        bool downloaded = true;
+        using (SplashScreenController splash = new SplashScreenController()) {
+            splash.TryInitializeFallback();
+            List<string> messages = Ui.Modal(() => downloaded = ShellHelper.DownloadFile(new Uri(Path.Combine(folders.Root, "gone.qsx")).AbsoluteUri, target, null, false, null));
+            Assert.Single(messages);
+        }
+
+        Assert.False(downloaded);
+    }
+
+    [Fact]
     public void CuttingList_PiecesOnStock_RecordAdded() {
         Worksheet pieces = Sheet("Cut", new object[] { "Code", "Length", "Count" }, new object[] { "P1", 2500.0, 2 }, new object[] { "P2", 1000.0, 1 });
         Worksheet bars = Sheet("Stock", new object[] { "Code", "Length", "Count" }, new object[] { "Bar", 6000.0, 2 });
