@@ -136,6 +136,21 @@ public class TreeFormTests : IDisposable {
         }
     }
 
+    [Fact]
+    public void Criteria_RightArrow_KeepsNode() {
+        using (var form = new TreeListForm3()) {
+            Ui.Modal(() => Ui.Click(form, "OnResetClick"), dialog => {
+                FillCategorizer(dialog, "Walls", "[Length] > 1", "[Length]");
+                Ui.Click(dialog, "OkButton_Click");
+            });
+            var tree = Ui.Get<TreeList>(form, "treeList");
+            tree.FocusedNode = tree.Nodes[0];
+
+            Assert.Empty(Ui.Modal(() => Ui.Call(form, "OnTreeKeyDown", tree, new KeyEventArgs(Keys.Right)), null, DialogResult.Yes));
+            Assert.Single(tree.Nodes);
+        }
+    }
+
     [Theory]
     [InlineData(" ", "[A] > 1", "[A]", "#65249")]
     [InlineData("Walls", "", "[A]", "#65302")]
