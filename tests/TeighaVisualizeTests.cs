@@ -44,6 +44,20 @@ public class TeighaVisualizeTests {
   }
 
   [Fact]
+  public void FeedbackForChooseCallback_AfterCollection_StillCalled() {
+    using (OdTvDwgImportParams importParams = new OdTvDwgImportParams()) {
+      int calls = 0;
+      importParams.setFeedbackForChooseCallback(chooseObject => calls++);
+      GC.Collect();
+      GC.WaitForPendingFinalizers();
+      GC.Collect();
+
+      importParams.getFeedbackForChooseCallback()(null);
+      Assert.Equal(1, calls);
+    }
+  }
+
+  [Fact]
   public void Dispose_NonOwningWrapper_KeepsObject() {
     OdTvVisualizeFiler filer = FilerModule().getVisualizeFiler();
     IntPtr handle = OdTvVisualizeFiler.getCPtr(filer).Handle;
