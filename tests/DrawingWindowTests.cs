@@ -141,6 +141,15 @@ public class DrawingWindowTests : IDisposable {
     }
 
     [Fact]
+    public void References_NoneInAnyRecord_ShowsNoResultMessage() {
+        Context.AddRecord(null, new RecordItem { Name = "Walls" });
+
+        List<string> texts = Ui.Modal(() => Call("ApplyGroups", new List<NodeItem> { new NodeItem { Key = "N1", Name = "Door" } }));
+
+        Assert.Single(texts);
+    }
+
+    [Fact]
     public void ViewDelete_GoesOnlyWhereItsCheckAgrees() {
         ChangeHandler view = OpenView();
         PageItem item = new PageItem();
