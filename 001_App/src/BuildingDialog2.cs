@@ -366,7 +366,7 @@ namespace App
             InstanceHolder1242.Invoke(this).Notes = TextReader.Call(notesMemo);
             // The default folder setting is updated and saved when this check holds, so the next
             // new project starts from the same place.
-            if (TextEquality.Invoke(folder, AlignmentLabelsSource.Invoke().DefaultFolder))
+            if (TextInequality.Invoke(folder, AlignmentLabelsSource.Invoke().DefaultFolder))
             {
                 AlignmentLabelsSource.Invoke().DefaultFolder = folder;
                 Startup.WriteErrorReport();

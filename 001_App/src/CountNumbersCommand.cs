@@ -51,7 +51,7 @@ namespace App {
 
 							// A null stored value is passed on as null instead of being converted,
 							// so the text check sees null.
-							return TextEquality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
+							return TextInequality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
 
 						}
 						return EmbeddedPayload.ReadInt32(108948) != 0;

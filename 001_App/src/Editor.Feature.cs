@@ -77,7 +77,7 @@ namespace App
                     // The ternary is tested first. Only when both name and code keep their old
                     // values is the order compared, and that result is checked against a stored
                     // value. If either of them changed, a fixed stored flag decides instead.
-                    bool refreshAll = !TextEquality.AreEqual(oldName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))) && !TextEquality.AreEqual(oldCode, CodeAccessor.GetCode(PagerDispatcher.GetItem(document))) ? ((oldOrder == OrderAccessor.GetOrder(PagerDispatcher.GetItem(document)) ? 1 : 0) == EmbeddedPayload.ReadInt32(44896)) : EmbeddedPayload.ReadInt32(44900) != 0;
+                    bool refreshAll = !TextInequality.AreEqual(oldName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))) && !TextInequality.AreEqual(oldCode, CodeAccessor.GetCode(PagerDispatcher.GetItem(document))) ? ((oldOrder == OrderAccessor.GetOrder(PagerDispatcher.GetItem(document)) ? 1 : 0) == EmbeddedPayload.ReadInt32(44896)) : EmbeddedPayload.ReadInt32(44900) != 0;
                     Presenter.RefreshNode(treeList, document, refreshAll);
                 }
             }

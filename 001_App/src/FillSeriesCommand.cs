@@ -60,7 +60,7 @@ namespace App
             {
                 PageItem page = ItemAccessor.Invoke(node.Pages, i);
                 // With a drawing selected, only the page of that name is listed.
-                if (SelectedDrawing != null && TextEquality.Call(page.Name, SelectedDrawing.Name))
+                if (SelectedDrawing != null && TextInequality.Call(page.Name, SelectedDrawing.Name))
                 {
                     continue;
                 }

@@ -66,7 +66,7 @@ namespace App
 						// passed as null rather than converted.
 						if (Marker134.Invoke(cell))
 						{
-							return TextEquality.Call(Holder048.Invoke(cell), item.Value == null ? null : InstanceHolder1045.Invoke(item.Value));
+							return TextInequality.Call(Holder048.Invoke(cell), item.Value == null ? null : InstanceHolder1045.Invoke(item.Value));
 						}
 						return EmbeddedPayload.ReadInt32(108936) != 0;
 					}

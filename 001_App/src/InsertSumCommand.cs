@@ -65,7 +65,7 @@ namespace App
 						// value. A null value is compared as null.
 						if (Marker134.Invoke(cell))
 						{
-							return TextEquality.Call(Holder048.Invoke(cell), item.Value == null ? null : InstanceHolder1045.Invoke(item.Value));
+							return TextInequality.Call(Holder048.Invoke(cell), item.Value == null ? null : InstanceHolder1045.Invoke(item.Value));
 						}
 						return EmbeddedPayload.ReadInt32(108924) != 0;
 					}

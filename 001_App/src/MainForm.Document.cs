@@ -11,7 +11,7 @@ public sealed partial class MainForm : RibbonForm {
   private void SaveDocument(object sender, EventArgs e) {
     // Nothing is stored unless the current selection sits on the sheet the model names; otherwise
     // the user gets a message and the stored reference stays unchanged.
-    if (SingletonHolder059.Call(JasperSpool.Invoke(colorScheme)) || TextEquality.Call(InstanceHolder0613.Invoke(InstanceHolder1323.Invoke(spreadsheet)), JasperSpool.Invoke(colorScheme))) {
+    if (SingletonHolder059.Call(JasperSpool.Invoke(colorScheme)) || TextInequality.Call(InstanceHolder0613.Invoke(InstanceHolder1323.Invoke(spreadsheet)), JasperSpool.Invoke(colorScheme))) {
       _ = InstanceHolder1263.Show(Localize(ResourceStrings.GetString(20385)), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(69744), (MessageBoxIcon)EmbeddedPayload.ReadInt32(69748));
       return;
     }

@@ -168,7 +168,7 @@ public sealed partial class MainForm2
 					entry.Refresh();
 					// The access key becomes an empty string when the dialog's flag is not set.
 					entry.AccessKey = StateHolder042.Invoke(dialog) ? SingletonHolder012.Invoke(dialog) : string.Empty;
-					if (TextEquality.Invoke(entry.AccessKey, previousPath)) {
+					if (TextInequality.Invoke(entry.AccessKey, previousPath)) {
 						Presenter.UpdateNode(treeList, entry, EmbeddedPayload.ReadInt32(44460) != 0, EmbeddedPayload.ReadInt32(44464) != 0);
 					}
 					return;

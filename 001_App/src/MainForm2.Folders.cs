@@ -183,7 +183,7 @@ namespace App {
                     // node.Name is replaced in place, without cloning, whenever the dialog result
                     // matches.
                     node.Name = InstanceHolder0242.Invoke(renameForm);
-                    if (TextEquality.Invoke(oldName, node.Name)) {
+                    if (TextInequality.Invoke(oldName, node.Name)) {
                         Presenter.RefreshTree(pageTree);
                     }
                 }
@@ -257,7 +257,7 @@ namespace App {
             // one, or when the cached and current cell text differ.
             // UpdateRibbonState runs before the cache is overwritten, so it still sees the
             // previous values.
-            if (activeWorksheet != SingletonHolder1402.Invoke(cell) || TextEquality.Invoke(currentCellText, SingletonHolder0457.Invoke(cell))) {
+            if (activeWorksheet != SingletonHolder1402.Invoke(cell) || TextInequality.Invoke(currentCellText, SingletonHolder0457.Invoke(cell))) {
                 UpdateRibbonState(sender, cell);
                 activeWorksheet = SingletonHolder1402.Invoke(cell);
                 currentCellText = SingletonHolder0457.Invoke(cell);

@@ -156,7 +156,7 @@ namespace App
                         entry.Rename(SingletonHolder1207.Invoke(context.Owner));
                         // RenameEntry runs only when the file name after the rename differs from
                         // the one before it.
-                        if (TextEquality.Call(previousName, entry.FileName))
+                        if (TextInequality.Call(previousName, entry.FileName))
                         {
                             Presenter.RenameEntry(sender, entry, EmbeddedPayload.ReadInt32(45120) != 0, EmbeddedPayload.ReadInt32(45124) != 0);
                         }

@@ -82,7 +82,7 @@ namespace App
                     {
                         // A record is selected only when it belongs to the active sheet and its
                         // text differs from that of the captured record.
-                        return TextEquality.Invoke(record.Text, Record.Text);
+                        return TextInequality.Invoke(record.Text, Record.Text);
                     }
                 }
                 return EmbeddedPayload.ReadInt32(107728) != 0;

@@ -112,7 +112,7 @@ namespace App {
             job.Report.BeforePrint += job.OnReportPrinting;
             var changed = false;
             // A value is written when its name is not yet in the sheet's parameters, or when both
-            // the old and new values are strings that pass TextEquality.Check. An existing
+            // the old and new values are strings that pass TextInequality.Check. An existing
             // non-string value is never overwritten here.
             foreach (ParamItem item in job.ParameterSource.Parameters) {
               object existing = null;
@@ -123,7 +123,7 @@ namespace App {
                 }
 
                 string newText = item.Value as string;
-                if (newText == null || !TextEquality.Check(oldText, newText)) {
+                if (newText == null || !TextInequality.Check(oldText, newText)) {
                   continue;
                 }
               }

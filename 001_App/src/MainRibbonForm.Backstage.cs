@@ -142,7 +142,7 @@ namespace App
                 var dialogResult = statisticsDlg.ShowDialog(this);
                 if (dialogResult == (DialogResult)EmbeddedPayload.ReadInt32(78876))
                 {
-                    if (TextEquality.Call(initExcelDirectory, bitFieldStatisticsOptions.ExcelDirectory))
+                    if (TextInequality.Call(initExcelDirectory, bitFieldStatisticsOptions.ExcelDirectory))
                     {
                         InstanceHolder1263.Show(
                             LocalizeText(ResourceStrings.GetString(163329), EmbeddedPayload.ReadInt32(78880) != 0),

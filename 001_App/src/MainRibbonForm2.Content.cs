@@ -217,7 +217,7 @@ namespace App
                         // The new name is written and the tree refreshed only when this comparison
                         // between the chosen text and the current value succeeds; a cancelled
                         // dialog or a failed check changes nothing.
-                        if (TextEquality.Evaluate(ObjectToText.GetValue(form) as string, WindowSizer.GetValue(fileNode)))
+                        if (TextInequality.Evaluate(ObjectToText.GetValue(form) as string, WindowSizer.GetValue(fileNode)))
                         {
                             EmailOutbox.SetValue(fileNode, ObjectToText.GetValue(form) as string);
                             Model.RefreshTree(treeList, item,

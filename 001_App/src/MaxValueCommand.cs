@@ -48,7 +48,7 @@ namespace App {
 
 							// A null stored value reaches the comparison as null, never as
 							// converted text.
-							return TextEquality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
+							return TextInequality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
 
 						}
 						return EmbeddedPayload.ReadInt32(108972) != 0;

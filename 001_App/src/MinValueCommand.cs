@@ -48,7 +48,7 @@ namespace App {
 
 							// Null stored values stay null for the comparison instead of being
 							// converted.
-							return TextEquality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
+							return TextInequality.Invoke(Holder048.Get(cell), (item.Value == null ? null : InstanceHolder1045.Get(item.Value)));
 
 						}
 						// The three fixed outcomes come from separate payload offsets, so each

@@ -71,7 +71,7 @@ namespace App
                                     // The increment depends on whether the replacement changed the
                                     // text, so unchanged cells and rewritten cells add different
                                     // amounts.
-                                    count += TextEquality.Call(value, updated) ? EmbeddedPayload.ReadInt32(106844) : EmbeddedPayload.ReadInt32(106840);
+                                    count += TextInequality.Call(value, updated) ? EmbeddedPayload.ReadInt32(106844) : EmbeddedPayload.ReadInt32(106840);
                                     // This writes into the cell object itself, so callers must
                                     // pass a copy if the original tree has to stay intact.
                                     child.Value = updated;

@@ -17,7 +17,7 @@ namespace App
         {
             // When the current culture name differs from the resource value, every id falls back
             // to the base text, so none of the overrides below apply.
-            if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
+            if (TextInequality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
             {
                 return base.GetLocalizedString(id);
             }

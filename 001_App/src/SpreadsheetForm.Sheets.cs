@@ -17,7 +17,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 	{
 		// Custom header drawing runs only when this comparison fails; otherwise the default header
 		// is left untouched.
-		if (!TextEquality.Call(InstanceHolder0613.Invoke(ActiveSheetAccessor.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(SingletonHolder1311.Invoke(e))))), InstanceHolder1036.Invoke(document)))
+		if (!TextInequality.Call(InstanceHolder0613.Invoke(ActiveSheetAccessor.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(SingletonHolder1311.Invoke(e))))), InstanceHolder1036.Invoke(document)))
 		{
 			bool drawCaption = ((byte)EmbeddedPayload.ReadInt32(16524) != 0);
 			string caption = "";

@@ -234,7 +234,7 @@ namespace App
         {
             // Cells on any sheet other than the one this document value names are left to
             // default drawing.
-            if (TextEquality.Invoke(e.Cell.Worksheet.Name, InstanceHolder1036.Invoke(document)))
+            if (TextInequality.Invoke(e.Cell.Worksheet.Name, InstanceHolder1036.Invoke(document)))
                 return;
 
             bool IsCustomDraw = false;
@@ -267,7 +267,7 @@ namespace App
 
         private void OnCustomDrawCell(object sender, DevExpress.XtraSpreadsheet.CustomDrawCellEventArgs e)
         {
-            if (TextEquality.Invoke(e.Cell.Worksheet.Name, InstanceHolder1036.Invoke(document)))
+            if (TextInequality.Invoke(e.Cell.Worksheet.Name, InstanceHolder1036.Invoke(document)))
                 return;
 
             int index = SingletonHolder048.Invoke(e.Cell);

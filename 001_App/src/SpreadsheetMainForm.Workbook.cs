@@ -11,7 +11,7 @@ namespace App
 		{
 			// Captions are drawn only on the sheet picked in the settings. Every other sheet keeps
 			// its default headers.
-			if (TextEquality.Create(InstanceHolder0613.Invoke(ActiveSheetAccessor.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(SingletonHolder1311.Invoke(args))))), JasperSpool.Invoke(documentPath)))
+			if (TextInequality.Create(InstanceHolder0613.Invoke(ActiveSheetAccessor.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(SingletonHolder1311.Invoke(args))))), JasperSpool.Invoke(documentPath)))
 			{
 				return;
 			}
@@ -178,7 +178,7 @@ namespace App
 		{
 			// A range can only be applied once a sheet is chosen and that sheet is the active one.
 			// Otherwise the saved range would refer to a different sheet.
-			if (SingletonHolder059.Create(JasperSpool.Invoke(documentPath)) || TextEquality.Create(InstanceHolder0613.Invoke(InstanceHolder1323.Invoke(spreadsheet)), JasperSpool.Invoke(documentPath)))
+			if (SingletonHolder059.Create(JasperSpool.Invoke(documentPath)) || TextInequality.Create(InstanceHolder0613.Invoke(InstanceHolder1323.Invoke(spreadsheet)), JasperSpool.Invoke(documentPath)))
 			{
 				InstanceHolder1263.Show(ResolveText(ResourceStrings.GetString(20385)), ResolveText(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(12764), (MessageBoxIcon)EmbeddedPayload.ReadInt32(12768));
 				return;

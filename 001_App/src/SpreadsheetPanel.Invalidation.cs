@@ -114,7 +114,7 @@ namespace App
 
 					// Key changed: the cell was just added to currentCells, and if previousCells
 					// holds it too it is removed from there before returning.
-					if (!SingletonHolder059.Call(previousKey) && TextEquality.Call(previousKey, currentKey) && SingletonHolder0597.Invoke(cellCache, previousKey, ref previousCells) && CellListContains.Invoke(previousCells, cell))
+					if (!SingletonHolder059.Call(previousKey) && TextInequality.Call(previousKey, currentKey) && SingletonHolder0597.Invoke(cellCache, previousKey, ref previousCells) && CellListContains.Invoke(previousCells, cell))
 					{
 						InstanceHolder0995.Invoke(previousCells, cell);
 						return;

@@ -13,7 +13,7 @@ namespace App
         {
             // When the current culture name differs from the resource value, every id takes the
             // standard wording and no lookup below runs.
-            if (TextEquality.AreEqual(CultureNameProvider.GetName(SingletonHolder1407.GetInstance()), ResourceStrings.GetString(13774)))
+            if (TextInequality.AreEqual(CultureNameProvider.GetName(SingletonHolder1407.GetInstance()), ResourceStrings.GetString(13774)))
             {
                 return base.GetLocalizedString(id);
             }

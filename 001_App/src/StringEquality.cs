@@ -17,7 +17,7 @@ namespace App
     /// <summary>
     /// Ordinal string inequality: true when the two texts differ.
     /// </summary>
-    public static partial class TextEquality
+    public static partial class TextInequality
     {
         public static bool AreEqual(string a, string b) => !string.Equals(a, b);
 

@@ -16,7 +16,7 @@ namespace App
         {
             // A culture name other than the resource value skips all the overrides below and
             // returns the default text for every id.
-            if (TextEquality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
+            if (TextInequality.Invoke(CultureNameProvider.Call(SingletonHolder1407.Invoke()), ResourceStrings.GetString(13774)))
                 return base.GetLocalizedString(id);
 
             switch (id)
