@@ -57,7 +57,7 @@ namespace App
         {
             InitializeButtons();
 
-            SingletonHolder682.c70fc87078425622d23bc7c76b1121b23(this, SingletonHolder0036.c70fc87078425622d23bc7c76b1121b23());
+            SingletonHolder682.Apply(this, SingletonHolder0036.Get());
             BuildLayout();
         }
 
@@ -130,7 +130,7 @@ namespace App
         /// </summary>
         static string Localize(string key)
         {
-            return InstanceHolder0735.c5ea946ce2a328b351bf34f51cb276f9d(Localizer.cb24bf7a7e1ccf4406318e63a45605016, key);
+            return InstanceHolder0735.Translate(Localizer.Instance, key);
         }
       
         

@@ -52,8 +52,6 @@ namespace App
 
         public static Localizer BaseDirectory => Instance;
 
-        public static Localizer cb24bf7a7e1ccf4406318e63a45605016 => Instance;
-
         /// <summary>
         /// The culture name of the interface language; ApplyLanguage changes it.
         /// </summary>

@@ -8,8 +8,8 @@ namespace App {
             internal void AddItems() {
                 // The item is added when either check passes, so a supported sender is enough even
                 // if the item's own check fails.
-                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item) || Owner.IsSupportedControl(Sender)) {
-                    Owner.AddMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item));
+                if (PageKeyHelper.GetFlag(Item) || Owner.IsSupportedControl(Sender)) {
+                    Owner.AddMatchingItems(SingletonHolder0734.Invoke(Item));
                 }
                 // The tree state is set whether or not anything was added, so it is reset on every
                 // call.
@@ -18,7 +18,7 @@ namespace App {
                     // Node counts are refreshed only when the grouped count is strictly above the
                     // stored threshold. A count equal to the threshold leaves the counts as they
                     // are.
-                    if (TreeListHelper.CountGroupedProfiles(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107820)) {
+                    if (TreeListHelper.CountGroupedProfiles(Owner.treeList2, SingletonHolder0734.Invoke(Item)) > EmbeddedPayload.ReadInt32(107820)) {
                         Owner.UpdateNodeCounts();
                     }
                 }
@@ -35,14 +35,14 @@ namespace App {
             public MainRibbonForm2 Owner;
             public object Sender;
             internal void RemoveItems() {
-                if (PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item) || Owner.IsSupportedControl(Sender)) {
-                    Owner.RemoveMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item));
+                if (PageKeyHelper.GetFlag(Item) || Owner.IsSupportedControl(Sender)) {
+                    Owner.RemoveMatchingItems(SingletonHolder0734.Invoke(Item));
                 }
                 // The state flags come from offsets separate from the add path's, so adding and
                 // removing can leave the tree in different states.
                 Owner.SetTreeState(EmbeddedPayload.ReadInt32(107824) != 0, EmbeddedPayload.ReadInt32(107828) != 0, EmbeddedPayload.ReadInt32(107832) != 0);
                 if (Owner.HasSecondaryTree) {
-                    if (TreeListHelper.CountEnabledProfiles(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107836)) {
+                    if (TreeListHelper.CountEnabledProfiles(Owner.treeList2, SingletonHolder0734.Invoke(Item)) > EmbeddedPayload.ReadInt32(107836)) {
                         Owner.UpdateNodeCounts();
                     }
                 }
@@ -54,7 +54,7 @@ namespace App {
             public ItemInfo Item;
             internal void CountNodes() {
                 if (Owner.HasSecondaryTree) {
-                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107840) != 0);
+                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.Invoke(Item), EmbeddedPayload.ReadInt32(107840) != 0);
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace App {
             public ItemRef Item;
             internal void CountNodes() {
                 if (Owner.HasSecondaryTree) {
-                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107844) != 0);
+                    int count = TreeListHelper.CountProfileNodes(Owner.treeList2, SingletonHolder0734.Invoke(Item), EmbeddedPayload.ReadInt32(107844) != 0);
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace App {
             /// The same item feeds both arguments, which keeps the match and the key paired.
             /// </summary>
             internal void UpdateItems() {
-                Owner.UpdateMatchingItems(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), PageKeyHelper.c5ea946ce2a328b351bf34f51cb276f9d(Item));
+                Owner.UpdateMatchingItems(SingletonHolder0734.Invoke(Item), PageKeyHelper.GetFlag(Item));
             }
         }
 
@@ -90,11 +90,11 @@ namespace App {
             internal void FocusItemNode() {
                 bool hasSelection = Owner.HasActiveSelection();
                 if (Owner.HasSecondaryTree) {
-                    if (SingletonHolder0512.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item)) > EmbeddedPayload.ReadInt32(107848)) {
-                        ColumnDef column = ItemAccessor.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0734.c5ea946ce2a328b351bf34f51cb276f9d(Item), EmbeddedPayload.ReadInt32(107852)).Parent;
+                    if (SingletonHolder0512.Count(SingletonHolder0734.Invoke(Item)) > EmbeddedPayload.ReadInt32(107848)) {
+                        ColumnDef column = ItemAccessor.Get(SingletonHolder0734.Invoke(Item), EmbeddedPayload.ReadInt32(107852)).Parent;
                         // A null column ends the lookup before the tree is searched.
                         if (column != null) {
-                            TreeListNode node = TreeListHelper.FindNode(Owner.treeList2, column, NodeTextHelper.c70fc87078425622d23bc7c76b1121b23(Owner), Owner.CurrentNode);
+                            TreeListNode node = TreeListHelper.FindNode(Owner.treeList2, column, NodeTextHelper.IsRenderCurrentDrawingDxItems(Owner), Owner.CurrentNode);
                         }
                     }
                 }
@@ -108,21 +108,21 @@ namespace App {
         private sealed class AddFilter {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
+                return StringEquality.AreEqual(row.DrawingKey, Cell.Key);
             }
         }
 
         private sealed class ItemMatchCheck {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
+                return StringEquality.AreEqual(row.DrawingKey, Cell.Key);
             }
         }
 
         private sealed class ItemMatchTest {
             public Drawing2 Cell;
             internal bool Matches(DataRow row) {
-                return StringEquality.c70fc87078425622d23bc7c76b1121b23(row.DrawingKey, Cell.Key);
+                return StringEquality.AreEqual(row.DrawingKey, Cell.Key);
             }
         }
 
@@ -138,10 +138,10 @@ namespace App {
                 NameMatchPredicate predicate = new NameMatchPredicate();
                 predicate.Row = row;
                 // The || skips the key comparison when Key is null.
-                if (Key == null || StringEquality.c70fc87078425622d23bc7c76b1121b23(predicate.Row.DrawingKey, Key)) {
+                if (Key == null || StringEquality.AreEqual(predicate.Row.DrawingKey, Key)) {
                     if (Names != null) {
-                        if (DuneRack.c5ea946ce2a328b351bf34f51cb276f9d(Names) != 0) {
-                            return StaticSelfHolder020.c5ea946ce2a328b351bf34f51cb276f9d(Names, new Predicate<string>(predicate.Matches));
+                        if (DuneRack.Count(Names) != 0) {
+                            return StaticSelfHolder020.Exists(Names, new Predicate<string>(predicate.Matches));
                         }
                     }
                     // This is reached when Names is null or has a count of zero.
@@ -159,7 +159,7 @@ namespace App {
         private sealed class NameMatchPredicate {
             public DataRow Row;
             internal bool Matches(string name) {
-                return InstanceHolder0933.c5ea946ce2a328b351bf34f51cb276f9d(Row.Tags, name);
+                return InstanceHolder0933.Contains(Row.Tags, name);
             }
         }
     }

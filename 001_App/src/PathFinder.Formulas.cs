@@ -44,13 +44,13 @@ namespace App
                         continue;
 
 
-                    if (!SingletonHolder0752.c5ea946ce2a328b351bf34f51cb276f9d(formula, ResourceStrings.GetString(8252)))
+                    if (!SingletonHolder0752.StartsWith(formula, ResourceStrings.GetString(8252)))
                         continue;
 
 
                     // A cell with no nested layers is treated as a formula leaf and parsed; any
                     // other cell falls through to the recursive descent below.
-                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.Layers) == 0)
+                    if (SingletonHolder37.Invoke(childCell.Layers) == 0)
                     {
                         // The lease must hold a value before the try block, because the finally
                         // block reads it even when the lease call itself throws.
@@ -58,22 +58,22 @@ namespace App
                         try
                         {
                             lease = SpreadsheetHost.Acquire(out spreadsheet);
-                            var formulaEngine = Holder065.c5ea946ce2a328b351bf34f51cb276f9d(WorkbookAccessor.c5ea946ce2a328b351bf34f51cb276f9d(spreadsheet));
-                            ExpressionContext context = SingletonHolder732.c70fc87078425622d23bc7c76b1121b23(EmbeddedPayload.ReadInt32(107316), 
-                                EmbeddedPayload.ReadInt32(107320), SingletonHolder1417.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0065.c5ea946ce2a328b351bf34f51cb276f9d(WorkbookAccessor.c5ea946ce2a328b351bf34f51cb276f9d(spreadsheet))
+                            var formulaEngine = Holder065.Invoke(WorkbookAccessor.Invoke(spreadsheet));
+                            ExpressionContext context = SingletonHolder732.Create(EmbeddedPayload.ReadInt32(107316), 
+                                EmbeddedPayload.ReadInt32(107320), SingletonHolder1417.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(spreadsheet))
                                 , EmbeddedPayload.ReadInt32(107324)));
-                            ParsedExpression expression = Marker026.c5ea946ce2a328b351bf34f51cb276f9d(formulaEngine, formula);
+                            ParsedExpression expression = Marker026.Invoke(formulaEngine, formula);
 
                             var visitor = new FunctionExpressionVisitor();
-                            InstanceHolder0386.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder1233.c5ea946ce2a328b351bf34f51cb276f9d(expression), visitor);
+                            InstanceHolder0386.Invoke(SingletonHolder1233.Invoke(expression), visitor);
 
 
                             // The default mode matches on the function the visitor found; the
                             // other mode matches on the sheet and cell the formula refers to.
                             if (mode == default(PageKind))
                             {
-                                if (DuneRack.c5ea946ce2a328b351bf34f51cb276f9d(InstanceHolder0514.c5ea946ce2a328b351bf34f51cb276f9d(visitor)) <= EmbeddedPayload.ReadInt32(107332) ||
-                                    !StringEquality.c70fc87078425622d23bc7c76b1121b23(InstanceHolder139.c5ea946ce2a328b351bf34f51cb276f9d(InstanceHolder0514.c5ea946ce2a328b351bf34f51cb276f9d(visitor), EmbeddedPayload.ReadInt32(107336)), searchText))
+                                if (DuneRack.Count(InstanceHolder0514.Invoke(visitor)) <= EmbeddedPayload.ReadInt32(107332) ||
+                                    !StringEquality.AreEqual(InstanceHolder139.GetAt(InstanceHolder0514.Invoke(visitor), EmbeddedPayload.ReadInt32(107336)), searchText))
                                 {
                                     // The continue runs through the finally block, so the lease is
                                     // released even for formulas that do not match.
@@ -82,7 +82,7 @@ namespace App
 
 
                                 var match = parent.Clone();
-                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107340) != 0));
+                                SingletonHolder0012.Invoke(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107340) != 0));
 
                                 result.Add(match);
 
@@ -93,22 +93,22 @@ namespace App
                             // nothing.
                             if ((int)mode == EmbeddedPayload.ReadInt32(107328))
                             {
-                                var reference = PatchApplier.c5ea946ce2a328b351bf34f51cb276f9d(visitor);
+                                var reference = PatchApplier.Invoke(visitor);
                                 if (reference != null)
                                 {
                                     if (reference.IsSingleCell())
                                     {
-                                        var referenceName = Holder060.c5ea946ce2a328b351bf34f51cb276f9d(reference);
-                                        var referenceDetail = NavigationStack.c5ea946ce2a328b351bf34f51cb276f9d(reference);
+                                        var referenceName = Holder060.Invoke(reference);
+                                        var referenceDetail = NavigationStack.Invoke(reference);
 
-                                        if (StringEquality.c70fc87078425622d23bc7c76b1121b23(referenceName, searchText))
+                                        if (StringEquality.AreEqual(referenceName, searchText))
                                         {
                                             // A null or empty detail is checked first, so leaving
                                             // it out matches every reference to the named sheet.
-                                            if (SingletonHolder059.c70fc87078425622d23bc7c76b1121b23(searchDetail) || StringEquality.c70fc87078425622d23bc7c76b1121b23(referenceDetail, searchDetail))
+                                            if (SingletonHolder059.IsEmpty(searchDetail) || StringEquality.AreEqual(referenceDetail, searchDetail))
                                             {
                                                 var singleMatch = parent.Clone();
-                                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(singleMatch.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107344) != 0));
+                                                SingletonHolder0012.Invoke(singleMatch.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107344) != 0));
                                                 result.Add(singleMatch);
                                             }
                                         }
@@ -124,7 +124,7 @@ namespace App
                         {
                             // A formula that fails to parse is logged and skipped, so one bad cell
                             // does not stop the search.
-                            InstanceHolder007.c70fc87078425622d23bc7c76b1121b23().LogError(ex, @"ME146");
+                            InstanceHolder007.GetLogger().LogError(ex, @"ME146");
                             continue;
                         }
                         finally
@@ -141,7 +141,7 @@ namespace App
                     // A fresh copy of the parent path is built for every child, so sibling
                     // branches never share a path list.
                     var childEntry = parent.Clone();
-                    SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107352) != 0));
+                    SingletonHolder0012.Invoke(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107352) != 0));
 
                     var nested = CollectFormulas(childCell, childEntry, mode, searchText, searchDetail);
                     result.AddRange(nested);
@@ -166,7 +166,7 @@ namespace App
                 {
                     var childCell = cellEntry.Value;
 
-                    if (SingletonHolder37.c5ea946ce2a328b351bf34f51cb276f9d(childCell.Layers) == 0)
+                    if (SingletonHolder37.Invoke(childCell.Layers) == 0)
                     {
                         // Unlike the other search, the string check applies only to leaf cells, so
                         // nested groups are always descended into whatever their value is.
@@ -178,7 +178,7 @@ namespace App
                         // matches are appended in both passes.
                         foreach (var searchText in searchTexts)
                         {
-                            if (SingletonHolder0416.c5ea946ce2a328b351bf34f51cb276f9d(SingletonHolder0787.c5ea946ce2a328b351bf34f51cb276f9d(formula), searchText)) // формула содержит передаваемый текст из списка
+                            if (SingletonHolder0416.Invoke(SingletonHolder0787.Normalize(formula), searchText)) // формула содержит передаваемый текст из списка
                             {
                                 if (!result.TryGetValue(searchText, out List<ChildItem> matches))
                                 {
@@ -186,7 +186,7 @@ namespace App
                                 }
 
                                 var match = parent.Clone();
-                                SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107356) != 0));
+                                SingletonHolder0012.Invoke(match.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107356) != 0));
 
                                 matches.Add(match);
                             }
@@ -195,7 +195,7 @@ namespace App
                     else
                     {
                         var childEntry = parent.Clone();
-                        SingletonHolder0012.c5ea946ce2a328b351bf34f51cb276f9d(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107360) != 0));
+                        SingletonHolder0012.Invoke(childEntry.Cells, childCell.Clone(EmbeddedPayload.ReadInt32(107360) != 0));
 
                         // Results from the nested groups are merged into this level by key,
                         // appending to lists that already exist instead of replacing them.

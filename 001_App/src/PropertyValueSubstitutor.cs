@@ -23,9 +23,9 @@ namespace App
         {
             double result = default;
             // result is only read when the lookup reports a match.
-            if (DictionaryLookup.c5ea946ce2a328b351bf34f51cb276f9d(Values, SingletonHolder035.c5ea946ce2a328b351bf34f51cb276f9d(theOperand), ref result))
+            if (DictionaryLookup.Invoke(Values, SingletonHolder035.GetPropertyName(theOperand), ref result))
             {
-                return SingletonHolder0886.c70fc87078425622d23bc7c76b1121b23(result);
+                return SingletonHolder0886.Create(result);
             }
 
             return base.Visit(theOperand);
@@ -33,7 +33,7 @@ namespace App
 
         public CriteriaOperator RewriteCriteria(CriteriaOperator criteria)
         {
-            return SingletonHolder1266.c70fc87078425622d23bc7c76b1121b23(this, criteria);
+            return SingletonHolder1266.Process(this, criteria);
         }
     }
 }

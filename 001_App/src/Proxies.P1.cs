@@ -36,8 +36,6 @@ namespace App
     public static class SingletonHolder0012
     {
         public static void Invoke<T>(ICollection<T> list, T item) => list.Add(item);
-
-        public static void c5ea946ce2a328b351bf34f51cb276f9d<T>(ICollection<T> list, T item) => list.Add(item);
     }
 
     public static class SingletonHolder0015
@@ -85,8 +83,6 @@ namespace App
         public static Icon Get() => Properties.Resources.AppIcon;
 
         public static Icon Create() => Properties.Resources.AppIcon;
-
-        public static Icon c70fc87078425622d23bc7c76b1121b23() => Properties.Resources.AppIcon;
     }
 
     public static class SingletonHolder0044
@@ -138,14 +134,12 @@ namespace App
 
     public static class SingletonHolder0064
     {
-        public static void c5ea946ce2a328b351bf34f51cb276f9d(RepositoryItemComboBox properties, int rows) => properties.DropDownRows = rows;
+        public static void SetDropDownRows(RepositoryItemComboBox properties, int rows) => properties.DropDownRows = rows;
     }
 
     public static class SingletonHolder0065
     {
         public static WorksheetCollection Invoke(IWorkbook workbook) => workbook.Worksheets;
-
-        public static WorksheetCollection c5ea946ce2a328b351bf34f51cb276f9d(IWorkbook workbook) => workbook.Worksheets;
     }
 
     public static class SingletonHolder007
@@ -573,7 +567,7 @@ namespace App
 
     public static class SingletonHolder035
     {
-        public static string c5ea946ce2a328b351bf34f51cb276f9d(OperandProperty operand) => operand.PropertyName;
+        public static string GetPropertyName(OperandProperty operand) => operand.PropertyName;
     }
 
     public static class SingletonHolder0353
@@ -646,8 +640,6 @@ namespace App
     public static class SingletonHolder0416
     {
         public static bool Invoke(string text, string value) => text.Contains(value);
-
-        public static bool c5ea946ce2a328b351bf34f51cb276f9d(string text, string value) => text.Contains(value);
     }
 
     public static class SingletonHolder0426
@@ -837,8 +829,6 @@ namespace App
         public static int Count<T>(ICollection<T> list) => list.Count;
 
         public static int GetCount<T>(ICollection<T> list) => list.Count;
-
-        public static int c5ea946ce2a328b351bf34f51cb276f9d<T>(ICollection<T> list) => list.Count;
     }
 
     public static class SingletonHolder0516
@@ -959,8 +949,6 @@ namespace App
         public static bool IsBlank(string text) => string.IsNullOrEmpty(text);
 
         public static bool IsEmpty(string text) => string.IsNullOrEmpty(text);
-
-        public static bool c70fc87078425622d23bc7c76b1121b23(string text) => string.IsNullOrEmpty(text);
     }
 
     public static class SingletonHolder0594
@@ -1252,8 +1240,6 @@ namespace App
     public static class SingletonHolder0734
     {
         public static List<PageItem> Invoke(ItemInfo info) => info.Items;
-
-        public static List<PageItem> c5ea946ce2a328b351bf34f51cb276f9d(ItemInfo info) => info.Items;
     }
 
     public static class SingletonHolder0735
@@ -1288,7 +1274,7 @@ namespace App
 
     public static class SingletonHolder0752
     {
-        public static bool c5ea946ce2a328b351bf34f51cb276f9d(string text, string value) => text.StartsWith(value);
+        public static bool StartsWith(string text, string value) => text.StartsWith(value);
     }
 
     public static class SingletonHolder0754
@@ -1342,8 +1328,6 @@ namespace App
         public static string Call(string text) => text.ToLower();
 
         public static string Normalize(string text) => text.ToLower();
-
-        public static string c5ea946ce2a328b351bf34f51cb276f9d(string text) => text.ToLower();
 
         public static string ToText(BulkOptionKind kind) => kind.ToString();
     }
@@ -1486,7 +1470,7 @@ namespace App
 
     public static class SingletonHolder0886
     {
-        public static CriteriaOperator c70fc87078425622d23bc7c76b1121b23(double value) => new OperandValue(value);
+        public static CriteriaOperator Create(double value) => new OperandValue(value);
     }
 
     public static class SingletonHolder0887

@@ -486,8 +486,6 @@ namespace App
     public static class SingletonHolder1233
     {
         public static DevExpress.Spreadsheet.Formulas.Expression Invoke(DevExpress.Spreadsheet.Formulas.ParsedExpression parsed) => parsed.Expression;
-
-        public static DevExpress.Spreadsheet.Formulas.Expression c5ea946ce2a328b351bf34f51cb276f9d(DevExpress.Spreadsheet.Formulas.ParsedExpression parsed) => parsed.Expression;
     }
 
     public static class SingletonHolder1236
@@ -569,7 +567,7 @@ namespace App
 
     public static class SingletonHolder1266
     {
-        public static CriteriaOperator c70fc87078425622d23bc7c76b1121b23(DevExpress.Data.Filtering.Helpers.ClientCriteriaVisitorBase visitor, CriteriaOperator criteria) => visitor.Process(criteria);
+        public static CriteriaOperator Process(DevExpress.Data.Filtering.Helpers.ClientCriteriaVisitorBase visitor, CriteriaOperator criteria) => visitor.Process(criteria);
     }
 
     public static class SingletonHolder1268
@@ -929,8 +927,6 @@ namespace App
     public static class SingletonHolder1417
     {
         public static Worksheet Invoke(WorksheetCollection worksheets, int index) => worksheets[index];
-
-        public static Worksheet c5ea946ce2a328b351bf34f51cb276f9d(WorksheetCollection worksheets, int index) => worksheets[index];
     }
 
     public static class SingletonHolder1419
@@ -1178,8 +1174,6 @@ namespace App
     public static class SingletonHolder37
     {
         public static int Invoke(ICollection collection) => collection.Count;
-
-        public static int c5ea946ce2a328b351bf34f51cb276f9d(ICollection collection) => collection.Count;
     }
 
     public static class SingletonHolder373
@@ -1477,8 +1471,6 @@ namespace App
         public static void Call(Form form, Icon icon) => form.Icon = icon;
 
         public static void Apply(Form form, Icon icon) => form.Icon = icon;
-
-        public static void c70fc87078425622d23bc7c76b1121b23(Form form, Icon icon) => form.Icon = icon;
     }
 
     public static class SingletonHolder683
@@ -1510,7 +1502,7 @@ namespace App
 
     public static class SingletonHolder732
     {
-        public static DevExpress.Spreadsheet.Formulas.ExpressionContext c70fc87078425622d23bc7c76b1121b23(int column, int row, Worksheet sheet) => new DevExpress.Spreadsheet.Formulas.ExpressionContext(column, row, sheet);
+        public static DevExpress.Spreadsheet.Formulas.ExpressionContext Create(int column, int row, Worksheet sheet) => new DevExpress.Spreadsheet.Formulas.ExpressionContext(column, row, sheet);
     }
 
     public static class SingletonHolder733

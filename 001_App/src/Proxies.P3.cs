@@ -117,7 +117,6 @@ public static class InstanceHolder007
     public static Localizer Get() => Localizer.Instance;
     public static Localizer GetInstance() => Localizer.Instance;
     public static Localizer GetLogger() => Localizer.Instance;
-    public static Localizer c70fc87078425622d23bc7c76b1121b23() => Localizer.Instance;
 }
 
 public static class InstanceHolder0074
@@ -392,7 +391,6 @@ public static class InstanceHolder032
     public static object Call(TreeListNode node) => node.Tag;
     public static object GetTag(TreeListNode node) => node.Tag;
     public static object GetNodeData(TreeListNode node) => node.Tag;
-    public static object c5ea946ce2a328b351bf34f51cb276f9d(TreeListNode node) => node.Tag;
 }
 
 public static class InstanceHolder0323
@@ -505,7 +503,6 @@ public static class InstanceHolder0384
 public static class InstanceHolder0386
 {
     public static void Invoke(Expression expression, ExpressionVisitor visitor) => expression.Visit(visitor);
-    public static void c5ea946ce2a328b351bf34f51cb276f9d(Expression expression, ExpressionVisitor visitor) => expression.Visit(visitor);
 }
 
 public static class InstanceHolder039
@@ -687,7 +684,6 @@ public static class InstanceHolder0513
 public static class InstanceHolder0514
 {
     public static List<string> Invoke(FunctionExpressionVisitor visitor) => visitor.XGetFuncBasePrms;
-    public static List<string> c5ea946ce2a328b351bf34f51cb276f9d(FunctionExpressionVisitor visitor) => visitor.XGetFuncBasePrms;
 }
 
 public static class InstanceHolder0515
@@ -990,7 +986,6 @@ public static class InstanceHolder0735
     public static string GetString(Localizer localizer, string text) => localizer.Translate(text);
     public static string Lookup(Localizer localizer, string text) => localizer.Translate(text);
     public static string Translate(Localizer localizer, string text) => localizer.Translate(text);
-    public static string c5ea946ce2a328b351bf34f51cb276f9d(Localizer localizer, string text) => localizer.Translate(text);
 }
 
 public static class InstanceHolder0743
@@ -1257,7 +1252,6 @@ public static class InstanceHolder0933
 {
     public static bool Contains<T>(IEnumerable<T> items, T item) => items.Contains(item);
     public static bool Evaluate<T>(IEnumerable<T> items, T item) => items.Contains(item);
-    public static bool c5ea946ce2a328b351bf34f51cb276f9d<T>(IEnumerable<T> items, T item) => items.Contains(item);
 }
 
 public static class InstanceHolder094
@@ -1391,7 +1385,6 @@ public static class InstanceHolder1044
 {
     public static string Invoke(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
     public static string Call(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
-    public static string c5ea946ce2a328b351bf34f51cb276f9d(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
 }
 
 public static class InstanceHolder1045
@@ -1878,7 +1871,6 @@ public static class InstanceHolder139
     public static T Apply<T>(IList<T> items, int index) => items[index];
     public static T GetAt<T>(IList<T> items, int index) => items[index];
     public static T ElementAt<T>(IEnumerable<T> items, int index) => items.ElementAt(index);
-    public static T c5ea946ce2a328b351bf34f51cb276f9d<T>(IList<T> items, int index) => items[index];
 }
 
 public static class InstanceHolder1393

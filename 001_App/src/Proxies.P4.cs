@@ -566,8 +566,6 @@ namespace App
     public static class Holder060
     {
         public static string Invoke(ReferenceCollectorVisitor reference) => reference.Sheetname;
-
-        public static string c5ea946ce2a328b351bf34f51cb276f9d(ReferenceCollectorVisitor reference) => reference.Sheetname;
     }
 
     public static class Holder061
@@ -578,8 +576,6 @@ namespace App
     public static class Holder065
     {
         public static FormulaEngine Invoke(IWorkbook workbook) => workbook.FormulaEngine;
-
-        public static FormulaEngine c5ea946ce2a328b351bf34f51cb276f9d(IWorkbook workbook) => workbook.FormulaEngine;
     }
 
     public static class Holder069
@@ -959,8 +955,6 @@ namespace App
         public static string GetName(DirectoryEntry entry) => entry.DirectoryName;
 
         public static string Invoke(DirectoryEntry entry) => entry.DirectoryName;
-
-        public static string c5ea946ce2a328b351bf34f51cb276f9d(DirectoryEntry entry) => entry.DirectoryName;
     }
 
     public static class Holder73
@@ -1071,8 +1065,6 @@ namespace App
     public static class Marker026
     {
         public static ParsedExpression Invoke(FormulaEngine engine, string formula) => engine.Parse(formula);
-
-        public static ParsedExpression c5ea946ce2a328b351bf34f51cb276f9d(FormulaEngine engine, string formula) => engine.Parse(formula);
     }
 
     public static class Marker031
@@ -1415,8 +1407,6 @@ namespace App
         public static void Invoke(Form form, bool show) => form.ShowInTaskbar = show;
 
         public static void Set(Form form, bool show) => form.ShowInTaskbar = show;
-
-        public static void c70fc87078425622d23bc7c76b1121b23(Form form, bool show) => form.ShowInTaskbar = show;
     }
 
     public static class StateHolder022
@@ -1688,7 +1678,7 @@ namespace App
 
     public static class StaticSelfHolder020
     {
-        public static bool c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> list, Predicate<T> match) => list.Exists(match);
+        public static bool Exists<T>(List<T> list, Predicate<T> match) => list.Exists(match);
     }
 
     public static class StaticSelfHolder022

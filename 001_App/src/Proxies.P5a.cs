@@ -693,8 +693,6 @@ namespace App
     public static class DictionaryLookup
     {
         public static bool Invoke<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
-
-        public static bool c5ea946ce2a328b351bf34f51cb276f9d<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, ref TValue value) => dictionary.TryGetValue(key, out value);
     }
 
     public static class DictionaryLookup2
@@ -797,8 +795,6 @@ namespace App
         public static int Count<T>(List<T> items) => items.Count;
 
         public static int Apply<T>(List<T> items) => items.Count;
-
-        public static int c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items) => items.Count;
     }
 
     public static class DuneVault
@@ -1414,8 +1410,6 @@ namespace App
         public static T Get<T>(List<T> items, int index) => items[index];
 
         public static T GetItem<T>(List<T> items, int index) => items[index];
-
-        public static T c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items, int index) => items[index];
     }
 
     public static class ItemAt

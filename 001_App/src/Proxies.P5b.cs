@@ -231,7 +231,7 @@ namespace App
 
     public static class ListSearcher
     {
-        public static int c5ea946ce2a328b351bf34f51cb276f9d<T>(List<T> items, Predicate<T> match) => items.RemoveAll(match);
+        public static int RemoveAll<T>(List<T> items, Predicate<T> match) => items.RemoveAll(match);
     }
 
     public static class LocalCatalog
@@ -371,8 +371,6 @@ namespace App
         public static object GetTag(DXMenuItem item) => item.Tag;
 
         public static object Call(DXMenuItem item) => item.Tag;
-
-        public static object c5ea946ce2a328b351bf34f51cb276f9d(DXMenuItem item) => item.Tag;
     }
 
     public static class MenuTypeProvider
@@ -468,8 +466,6 @@ namespace App
     public static class NavigationStack
     {
         public static string Invoke(ReferenceCollectorVisitor reference) => reference.Addr;
-
-        public static string c5ea946ce2a328b351bf34f51cb276f9d(ReferenceCollectorVisitor reference) => reference.Addr;
     }
 
     public static class NodeCheckState
@@ -587,7 +583,7 @@ namespace App
 
     public static class NodeTextHelper
     {
-        public static bool c70fc87078425622d23bc7c76b1121b23(MainRibbonForm2 form) => form.IsRenderCurrentDrawingDxItems;
+        public static bool IsRenderCurrentDrawingDxItems(MainRibbonForm2 form) => form.IsRenderCurrentDrawingDxItems;
     }
 
     public static class NoteCellMarker
@@ -683,7 +679,7 @@ namespace App
 
     public static class PageKeyHelper
     {
-        public static bool c5ea946ce2a328b351bf34f51cb276f9d(ItemInfo info) => info.Flag;
+        public static bool GetFlag(ItemInfo info) => info.Flag;
     }
 
     public static class PageNameSetter
@@ -751,8 +747,6 @@ namespace App
     public static class PatchApplier
     {
         public static ReferenceCollectorVisitor Invoke(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
-
-        public static ReferenceCollectorVisitor c5ea946ce2a328b351bf34f51cb276f9d(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
     }
 
     public static class PathCombiner
@@ -1514,8 +1508,6 @@ namespace App
     public static class WorkbookAccessor
     {
         public static IWorkbook Invoke(SpreadsheetControl control) => control.Document;
-
-        public static IWorkbook c5ea946ce2a328b351bf34f51cb276f9d(SpreadsheetControl control) => control.Document;
     }
 
     public static class WorksheetAccess

@@ -31,7 +31,7 @@ namespace App
         public SelectionForm2()
         {
             InitializeComponent();
-            SingletonHolder682.c70fc87078425622d23bc7c76b1121b23(this, SingletonHolder0036.c70fc87078425622d23bc7c76b1121b23());
+            SingletonHolder682.Apply(this, SingletonHolder0036.Get());
             DialogResult = (System.Windows.Forms.DialogResult)EmbeddedPayload.ReadInt32(90108);
             // Captions are set after InitializeComponent so the localized texts replace the
             // designer texts.
@@ -46,8 +46,8 @@ namespace App
 
         private static string Localize(string key)
         {
-            return InstanceHolder0735.c5ea946ce2a328b351bf34f51cb276f9d(
-                Localizer.cb24bf7a7e1ccf4406318e63a45605016,
+            return InstanceHolder0735.Translate(
+                Localizer.Instance,
                 key);
         }
 
@@ -190,7 +190,7 @@ namespace App
             DevExpress.XtraEditors.Controls.EditorButton[] value2 = new DevExpress.XtraEditors.Controls.EditorButton[EmbeddedPayload.ReadInt32(90036)];
             value2[EmbeddedPayload.ReadInt32(90040)] = new DevExpress.XtraEditors.Controls.EditorButton((DevExpress.XtraEditors.Controls.ButtonPredefines)EmbeddedPayload.ReadInt32(90044));
             properties2.AddRange(value2);
-            SingletonHolder0064.c5ea946ce2a328b351bf34f51cb276f9d(secondComboBox.Properties, EmbeddedPayload.ReadInt32(90048));
+            SingletonHolder0064.SetDropDownRows(secondComboBox.Properties, EmbeddedPayload.ReadInt32(90048));
             secondComboBox.Size = new System.Drawing.Size(EmbeddedPayload.ReadInt32(90052), EmbeddedPayload.ReadInt32(90056));
             secondComboBox.TabIndex = EmbeddedPayload.ReadInt32(90060);
             AcceptButton = okButton;
@@ -208,7 +208,7 @@ namespace App
             MaximizeBox = EmbeddedPayload.ReadInt32(90088) != 0;
             MinimizeBox = EmbeddedPayload.ReadInt32(90092) != 0;
             Name = ResourceStrings.GetString(15083);
-            StateHolder020.c70fc87078425622d23bc7c76b1121b23(this, EmbeddedPayload.ReadInt32(90096) != 0);
+            StateHolder020.Set(this, EmbeddedPayload.ReadInt32(90096) != 0);
             StartPosition = (System.Windows.Forms.FormStartPosition)EmbeddedPayload.ReadInt32(90100);
             Text = ResourceStrings.GetString(74196);
             ((System.ComponentModel.ISupportInitialize)firstComboBox.Properties).EndInit();

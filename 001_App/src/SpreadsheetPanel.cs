@@ -100,7 +100,7 @@ namespace App
         /// </summary>
         private static string FormatCaption(string text)
         {
-            return InstanceHolder1044.c5ea946ce2a328b351bf34f51cb276f9d(InstanceHolder0735.c5ea946ce2a328b351bf34f51cb276f9d(Localizer.cb24bf7a7e1ccf4406318e63a45605016, text), ResourceStrings.GetString(6990), ResourceStrings.GetString(6999));
+            return InstanceHolder1044.Invoke(InstanceHolder0735.Translate(Localizer.Instance, text), ResourceStrings.GetString(6990), ResourceStrings.GetString(6999));
         }
 
         public void RegisterCustomFunctions()

@@ -10,8 +10,6 @@ namespace App
         public static bool Call(string a, string b) => string.Equals(a, b);
 
         public static bool Invoke(string a, string b) => string.Equals(a, b);
-
-        public static bool c70fc87078425622d23bc7c76b1121b23(string a, string b) => string.Equals(a, b);
     }
 
     /// <summary>
