@@ -529,7 +529,7 @@ namespace App
             DevExpress.Utils.SerializableAppearanceObject appearance2 = AppearanceObjectFactory.Invoke();
             DevExpress.Utils.SerializableAppearanceObject appearance3 = AppearanceObjectFactory.Invoke();
             DevExpress.Utils.SerializableAppearanceObject appearance4 = AppearanceObjectFactory.Invoke();
-            this.generalGroup = ButtonFactory.Invoke();
+            this.generalGroup = GroupControlFactory.Invoke();
             this.projectButtonEdit = InstanceHolder006.Invoke();
             this.projectLabel = SingletonHolder1252.Invoke();
             this.descriptionTextEdit = TextEditFactory.Invoke();
@@ -538,7 +538,7 @@ namespace App
             this.nameLabel = SingletonHolder1252.Invoke();
             this.cancelButton = SingletonHolder0922.Invoke();
             this.okButton = SingletonHolder0922.Invoke();
-            this.detailsGroup = ButtonFactory.Invoke();
+            this.detailsGroup = GroupControlFactory.Invoke();
             this.measure3TextEdit = TextEditFactory.Invoke();
             this.detailLabel3 = SingletonHolder1252.Invoke();
             this.measure2TextEdit = TextEditFactory.Invoke();
@@ -553,7 +553,7 @@ namespace App
             this.detailLabel1 = SingletonHolder1252.Invoke();
             this.kindLabel = SingletonHolder1252.Invoke();
             this.kindComboBox = SingletonHolder0472.Invoke();
-            this.historyGroup = ButtonFactory.Invoke();
+            this.historyGroup = GroupControlFactory.Invoke();
             this.usagesLink = SingletonHolder0612.Invoke();
             this.referenceLabel = SingletonHolder1252.Invoke();
             this.originLabel = SingletonHolder1252.Invoke();
@@ -631,7 +631,7 @@ namespace App
             InstanceHolder002.Apply(
                 this.historyGroup);
 
-            RosterSync.Invoke(this);
+            LayoutSuspender.Invoke(this);
 
             StateHolder036.Apply
                 (
@@ -919,7 +919,7 @@ namespace App
                     this.kindComboBox
                     ));
             DevExpress.XtraEditors.Controls.EditorButton[] value2 = new DevExpress.XtraEditors.Controls.EditorButton[EmbeddedPayload.GetConstant(30796)];
-            value2[EmbeddedPayload.GetConstant(30800)] = UpdateChannel.Invoke((DevExpress.XtraEditors.Controls.ButtonPredefines)EmbeddedPayload.GetConstant(30804));
+            value2[EmbeddedPayload.GetConstant(30800)] = EditorButtonFactory.Invoke((DevExpress.XtraEditors.Controls.ButtonPredefines)EmbeddedPayload.GetConstant(30804));
 
             ButtonCollectionAssigner.Apply(editorButtonCollection_1, value2);
 
@@ -986,7 +986,7 @@ namespace App
             StaticSelfHolder078.Apply(
                 AppearanceAccessor.Apply(
                     this.usagesLink),
-                    MetricSampler.Invoke(
+                    FontFactory.Invoke(
                         ResourceStrings.GetString(55927),
 
                         EmbeddedPayload.ResolveFloat(30844),
@@ -996,7 +996,7 @@ namespace App
                         )
                         );
 
-            ReadOnlySetter.Apply(
+            UseFontSetter.Apply(
                 SingletonHolder263.Apply(
                     AppearanceAccessor.Apply(
                         this.usagesLink)),
@@ -1078,14 +1078,14 @@ namespace App
                         this.generalGroup
                         );
             InstanceHolder0703.Invoke(this, (System.Windows.Forms.FormBorderStyle)EmbeddedPayload.GetConstant(31064));
-            ControlEnabledSetter.Invoke(this, EmbeddedPayload.GetConstant(31068) != 0);
+            MaximizeBoxSetter.Invoke(this, EmbeddedPayload.GetConstant(31068) != 0);
             InstanceHolder030.Invoke(this, EmbeddedPayload.GetConstant(31072) != 0);
             InstanceHolder041.Invoke(this, ResourceStrings.GetString(15083));
             StateHolder020.Invoke(this, EmbeddedPayload.GetConstant(31076) != 0);
             InstanceHolder1344.Invoke(this, (System.Windows.Forms.FormStartPosition)EmbeddedPayload.GetConstant(31080));
             StateHolder046.Apply(this, ResourceStrings.GetString(63609));
             SingletonHolder58.Apply(this.generalGroup);
-            QuoteEngine.Apply(this.generalGroup, EmbeddedPayload.GetConstant(31084) != 0);
+            LayoutResumer.Apply(this.generalGroup, EmbeddedPayload.GetConstant(31084) != 0);
             SingletonHolder1344.Apply(this.generalGroup);
 
             SingletonHolder58.Apply
@@ -1110,7 +1110,7 @@ namespace App
             SingletonHolder58.Apply(
                 this.detailsGroup);
 
-            QuoteEngine.Apply(
+            LayoutResumer.Apply(
                 this.detailsGroup
                 ,EmbeddedPayload.GetConstant(31088) != 0
                 );
@@ -1153,7 +1153,7 @@ namespace App
             SingletonHolder58.Apply(
                 this.historyGroup);
 
-            QuoteEngine.Apply(
+            LayoutResumer.Apply(
                 this.historyGroup
                 ,EmbeddedPayload.GetConstant(31092) != 0
                 );

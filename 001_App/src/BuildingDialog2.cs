@@ -321,7 +321,7 @@ namespace App
                 }
                 DirectoryInfo folderInfo = SingletonHolder0717.Invoke(folder);
                 DirectoryInfo targetInfo = SingletonHolder0717.Invoke(targetDirectory);
-                FileInfo buildingFileInfo = ZipArchiver.Invoke(buildingFile);
+                FileInfo buildingFileInfo = FileInfoFactory.Invoke(buildingFile);
                 if (!Marker018.Call(folderInfo))
                 {
                     InstanceHolder1263.Show(InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(152085)), folder), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.GetConstant(68380), (MessageBoxIcon)EmbeddedPayload.GetConstant(68384));
@@ -442,7 +442,7 @@ namespace App
                         SingletonHolder31.Call(InstanceHolder1242.Invoke(this).TreeNodes, copy.Key, copy);
                     }
                 }
-                foreach (EntryRoot entry in HotkeyMapper.Call(sourceBuilding.Entries))
+                foreach (EntryRoot entry in DictionaryValues.Call(sourceBuilding.Entries))
                 {
                     string error;
                     if (!SingletonHolder059.Invoke(error = CopyEntryFile(sourcePath, entry, targetDirectory)))
@@ -452,7 +452,7 @@ namespace App
                     else
                     {
                         EntryRoot copy = entry.Clone();
-                        FeedAggregator.Call(InstanceHolder1242.Invoke(this).Entries, copy.Key, copy);
+                        DictionaryAdder.Call(InstanceHolder1242.Invoke(this).Entries, copy.Key, copy);
                     }
                 }
             }
@@ -516,7 +516,7 @@ namespace App
             {
                 ErrorContext context = new ErrorContext();
                 context.Exception = ex;
-                string fileName = PathCombiner.Invoke(path);
+                string fileName = FileNameReader.Invoke(path);
                 InputDialog3 dialog = new InputDialog3();
                 StateHolder046.Call(dialog, SingletonHolder1404.Invoke(ResourceStrings.GetString(66880), Localize(ResourceStrings.GetString(152383)), fileName));
                 InstanceHolder0795.Call(dialog, Localize(ResourceStrings.GetString(82825)));
@@ -578,8 +578,8 @@ namespace App
         {
             try
             {
-                string sourceDirectory = InstanceHolder0816.Call(StateHolder085.Call(ZipArchiver.Invoke(sourceFile)));
-                FileInfo sourceFileInfo = ZipArchiver.Invoke(InstanceHolder0363.Invoke(sourceDirectory, relativeFile));
+                string sourceDirectory = InstanceHolder0816.Call(StateHolder085.Call(FileInfoFactory.Invoke(sourceFile)));
+                FileInfo sourceFileInfo = FileInfoFactory.Invoke(InstanceHolder0363.Invoke(sourceDirectory, relativeFile));
                 // The source must both exist and stay inside the source building's folder. A name
                 // that resolves elsewhere is refused with the same message as a missing file.
                 if (!IsInsideFolder(sourceDirectory, InstanceHolder0816.Call(sourceFileInfo)) || !Marker018.Call(sourceFileInfo))
@@ -653,7 +653,7 @@ namespace App
             SerializableAppearanceObject sourceButtonAppearance2 = AppearanceObjectFactory.Invoke();
             SerializableAppearanceObject sourceButtonAppearance3 = AppearanceObjectFactory.Invoke();
             SerializableAppearanceObject sourceButtonAppearance4 = AppearanceObjectFactory.Invoke();
-            groupControl1 = ButtonFactory.Invoke();
+            groupControl1 = GroupControlFactory.Invoke();
             folderEdit = InstanceHolder006.Invoke();
             descriptionEdit = TextEditFactory.Invoke();
             nameEdit = TextEditFactory.Invoke();
@@ -662,7 +662,7 @@ namespace App
             labelControl2 = SingletonHolder1252.Invoke();
             cancelButton = SingletonHolder0922.Invoke();
             okButton = SingletonHolder0922.Invoke();
-            groupControl2 = ButtonFactory.Invoke();
+            groupControl2 = GroupControlFactory.Invoke();
             dimension3Edit = TextEditFactory.Invoke();
             labelControl10 = SingletonHolder1252.Invoke();
             dimension2Edit = TextEditFactory.Invoke();
@@ -677,7 +677,7 @@ namespace App
             labelControl12 = SingletonHolder1252.Invoke();
             labelControl4 = SingletonHolder1252.Invoke();
             templateCombo = SingletonHolder0472.Invoke();
-            groupControl3 = ButtonFactory.Invoke();
+            groupControl3 = GroupControlFactory.Invoke();
             sourceOptionsPanel = SingletonHolder164.Invoke();
             copyDrawingsCheck = SingletonHolder0524.Invoke();
             copyCalculationsCheck = SingletonHolder0524.Invoke();
@@ -714,7 +714,7 @@ namespace App
             Holder041.Call(InstanceHolder0815.Call(copyPagesCheck));
             Holder041.Call(ButtonPropertyGetter.Call(sourceInfoMemo));
             Holder041.Call(ButtonEditHost.Call(sourceFileEdit));
-            RosterSync.Invoke(this);
+            LayoutSuspender.Invoke(this);
             StateHolder036.Call(ControlsAccessor2.Call(groupControl1), folderEdit);
             StateHolder036.Call(ControlsAccessor2.Call(groupControl1), descriptionEdit);
             StateHolder036.Call(ControlsAccessor2.Call(groupControl1), nameEdit);
@@ -867,7 +867,7 @@ namespace App
             InstanceHolder041.Call(templateCombo, ResourceStrings.GetString(60290));
             EditorButtonCollection templateButtons = InstanceHolder117.Call(SingletonHolder0247.Call(templateCombo));
             EditorButton[] templateButtonArray = new EditorButton[EmbeddedPayload.GetConstant(69008)];
-            templateButtonArray[EmbeddedPayload.GetConstant(69012)] = UpdateChannel.Invoke((ButtonPredefines)EmbeddedPayload.GetConstant(69016));
+            templateButtonArray[EmbeddedPayload.GetConstant(69012)] = EditorButtonFactory.Invoke((ButtonPredefines)EmbeddedPayload.GetConstant(69016));
             ButtonCollectionAssigner.Call(templateButtons, templateButtonArray);
             InstanceHolder050.Call(SingletonHolder0247.Call(templateCombo), (TextEditStyles)EmbeddedPayload.GetConstant(69020));
             InstanceHolder0722.Call(templateCombo, new System.Drawing.Size(EmbeddedPayload.GetConstant(69024), EmbeddedPayload.GetConstant(69028)));
@@ -981,20 +981,20 @@ namespace App
             StateHolder036.Call(ControlsAccessor2.Invoke(this), groupControl2);
             StateHolder036.Call(ControlsAccessor2.Invoke(this), groupControl1);
             InstanceHolder0703.Invoke(this, (FormBorderStyle)EmbeddedPayload.GetConstant(69404));
-            ControlEnabledSetter.Invoke(this, EmbeddedPayload.GetConstant(69408) != 0);
+            MaximizeBoxSetter.Invoke(this, EmbeddedPayload.GetConstant(69408) != 0);
             InstanceHolder030.Invoke(this, EmbeddedPayload.GetConstant(69412) != 0);
             InstanceHolder041.Invoke(this, ResourceStrings.GetString(15083));
             StateHolder020.Invoke(this, EmbeddedPayload.GetConstant(69416) != 0);
             InstanceHolder1344.Invoke(this, (FormStartPosition)EmbeddedPayload.GetConstant(69420));
             StateHolder046.Call(this, ResourceStrings.GetString(153063));
             SingletonHolder58.Call(groupControl1);
-            QuoteEngine.Call(groupControl1, EmbeddedPayload.GetConstant(69424) != 0);
+            LayoutResumer.Call(groupControl1, EmbeddedPayload.GetConstant(69424) != 0);
             SingletonHolder1344.Call(groupControl1);
             SingletonHolder58.Call(ButtonEditHost.Call(folderEdit));
             SingletonHolder58.Call(ButtonEnabledGetter.Call(descriptionEdit));
             SingletonHolder58.Call(ButtonEnabledGetter.Call(nameEdit));
             SingletonHolder58.Call(groupControl2);
-            QuoteEngine.Call(groupControl2, EmbeddedPayload.GetConstant(69428) != 0);
+            LayoutResumer.Call(groupControl2, EmbeddedPayload.GetConstant(69428) != 0);
             SingletonHolder1344.Call(groupControl2);
             SingletonHolder58.Call(ButtonEnabledGetter.Call(dimension3Edit));
             SingletonHolder58.Call(ButtonEnabledGetter.Call(dimension2Edit));
@@ -1002,10 +1002,10 @@ namespace App
             SingletonHolder58.Call(ButtonEnabledGetter.Call(dimension1Edit));
             SingletonHolder58.Call(SingletonHolder0247.Call(templateCombo));
             SingletonHolder58.Call(groupControl3);
-            QuoteEngine.Call(groupControl3, EmbeddedPayload.GetConstant(69432) != 0);
+            LayoutResumer.Call(groupControl3, EmbeddedPayload.GetConstant(69432) != 0);
             SingletonHolder1344.Call(groupControl3);
             SingletonHolder58.Call(sourceOptionsPanel);
-            QuoteEngine.Call(sourceOptionsPanel, EmbeddedPayload.GetConstant(69436) != 0);
+            LayoutResumer.Call(sourceOptionsPanel, EmbeddedPayload.GetConstant(69436) != 0);
             SingletonHolder58.Call(InstanceHolder0815.Call(copyDrawingsCheck));
             SingletonHolder58.Call(InstanceHolder0815.Call(copyCalculationsCheck));
             SingletonHolder58.Call(InstanceHolder0815.Call(copyRecordsCheck));

@@ -96,7 +96,7 @@ namespace App {
             this.titleLabel = SingletonHolder1252.Apply();
             this.statusLabel = SingletonHolder1252.Apply();
             this.titleEdit = InstanceHolder006.Apply();
-            this.generalGroup = ButtonFactory.Apply();
+            this.generalGroup = GroupControlFactory.Apply();
             this.extraPathLabel = SingletonHolder1252.Apply();
             this.dbPathLabel = SingletonHolder1252.Apply();
             this.timeoutLabel = SingletonHolder1252.Apply();
@@ -113,11 +113,11 @@ namespace App {
             this.authorEdit = InstanceHolder006.Apply();
             this.portEdit = InstanceHolder006.Apply();
             this.keywordsEdit = InstanceHolder006.Apply();
-            this.advancedGroup = ButtonFactory.Apply();
+            this.advancedGroup = GroupControlFactory.Apply();
             this.saveButton = SingletonHolder0922.Apply();
             this.testButton = SingletonHolder0922.Apply();
             this.busyBar = InstanceHolder0366.Apply();
-            this.connectionGroup = ButtonFactory.Apply();
+            this.connectionGroup = GroupControlFactory.Apply();
             this.sortCheck = SingletonHolder0524.Apply();
             this.logCheck = SingletonHolder0524.Apply();
             this.sortLabel = SingletonHolder1252.Apply();
@@ -170,7 +170,7 @@ namespace App {
             Holder041.Invoke(ButtonEditHost.Invoke(this.folderEdit));
             // This call runs after every per-control call above and before any control is
             // positioned.
-            RosterSync.Apply(this);
+            LayoutSuspender.Apply(this);
 
             //
             // pageNumberEdit
@@ -722,7 +722,7 @@ namespace App {
             StateHolder036.Invoke(ControlsAccessor2.Apply(this), this.generalGroup);
             // The integer casts to FormBorderStyle and FormStartPosition are not range-checked.
             InstanceHolder0703.Apply(this, (System.Windows.Forms.FormBorderStyle)EmbeddedPayload.ReadInt32(75928));
-            ControlEnabledSetter.Apply(this, EmbeddedPayload.ReadInt32(75932) != 0);
+            MaximizeBoxSetter.Apply(this, EmbeddedPayload.ReadInt32(75932) != 0);
             InstanceHolder030.Apply(this, EmbeddedPayload.ReadInt32(75936) != 0);
             InstanceHolder041.Apply(this, ResourceStrings.GetString(15083));
             StateHolder020.Apply(this, EmbeddedPayload.ReadInt32(75940) != 0);
@@ -734,9 +734,9 @@ namespace App {
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.pageNumberEdit));
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.titleEdit));
             SingletonHolder58.Invoke(this.generalGroup);
-            // Each group gets QuoteEngine and SingletonHolder1344 after its SingletonHolder58
+            // Each group gets LayoutResumer and SingletonHolder1344 after its SingletonHolder58
             // call, matching the extra InstanceHolder002 call it got at the start.
-            QuoteEngine.Invoke(this.generalGroup, EmbeddedPayload.ReadInt32(75948) != 0);
+            LayoutResumer.Invoke(this.generalGroup, EmbeddedPayload.ReadInt32(75948) != 0);
             SingletonHolder1344.Invoke(this.generalGroup);
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.dbPathEdit));
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.fileTypeEdit));
@@ -747,11 +747,11 @@ namespace App {
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.portEdit));
             SingletonHolder58.Invoke(ButtonEditHost.Invoke(this.keywordsEdit));
             SingletonHolder58.Invoke(this.advancedGroup);
-            QuoteEngine.Invoke(this.advancedGroup, EmbeddedPayload.ReadInt32(75952) != 0);
+            LayoutResumer.Invoke(this.advancedGroup, EmbeddedPayload.ReadInt32(75952) != 0);
             SingletonHolder1344.Invoke(this.advancedGroup);
             SingletonHolder58.Invoke(SingletonHolder0027.Invoke(this.busyBar));
             SingletonHolder58.Invoke(this.connectionGroup);
-            QuoteEngine.Invoke(this.connectionGroup, EmbeddedPayload.ReadInt32(75956) != 0);
+            LayoutResumer.Invoke(this.connectionGroup, EmbeddedPayload.ReadInt32(75956) != 0);
             SingletonHolder1344.Invoke(this.connectionGroup);
             SingletonHolder58.Invoke(InstanceHolder0815.Invoke(this.sortCheck));
             SingletonHolder58.Invoke(InstanceHolder0815.Invoke(this.logCheck));

@@ -18,7 +18,7 @@ namespace App
             // never carries into this one; it is set again only when the drag context and the
             // active cell both pass.
             DropEffectState.Invoke(ExportOptions, EmbeddedPayload.ReadInt32(5368) != 0);
-            if (((int)DragContext.Get() & EmbeddedPayload.ReadInt32(5372)) == EmbeddedPayload.ReadInt32(5376))
+            if (((int)ModifierKeysReader.Get() & EmbeddedPayload.ReadInt32(5372)) == EmbeddedPayload.ReadInt32(5376))
             {
                 if (CellExtensions.IsCellWithinBounds(ActiveCellResolver.Invoke(ExportOptions), EmbeddedPayload.ReadInt32(5380), EmbeddedPayload.ReadInt32(5384)))
                 {
@@ -35,7 +35,7 @@ namespace App
             // Same reset-then-check as the drag-effect query, so the file-name query sees state
             // for the current active cell.
             DropEffectState.Invoke(ExportOptions, EmbeddedPayload.ReadInt32(5392) != 0);
-            if (((int)DragContext.Get() & EmbeddedPayload.ReadInt32(5396)) == EmbeddedPayload.ReadInt32(5400))
+            if (((int)ModifierKeysReader.Get() & EmbeddedPayload.ReadInt32(5396)) == EmbeddedPayload.ReadInt32(5400))
             {
                 if (CellExtensions.IsCellWithinBounds(ActiveCellResolver.Invoke(ExportOptions), EmbeddedPayload.ReadInt32(5404), EmbeddedPayload.ReadInt32(5408)))
                 {
@@ -51,7 +51,7 @@ namespace App
         {
             // Unlike the two queries above, this one does not reset the state first; it only sets
             // it when the check passes and otherwise keeps whatever state is already there.
-            if (((int)DragContext.Get() & EmbeddedPayload.ReadInt32(5416)) == EmbeddedPayload.ReadInt32(5420))
+            if (((int)ModifierKeysReader.Get() & EmbeddedPayload.ReadInt32(5416)) == EmbeddedPayload.ReadInt32(5420))
             {
                 if (CellExtensions.IsCellWithinBounds(ActiveCellResolver.Invoke(ExportOptions), EmbeddedPayload.ReadInt32(5424), EmbeddedPayload.ReadInt32(5428)))
                 {

@@ -131,7 +131,7 @@ namespace App
                 {
                     // Within the count limits, the cell passes only when it has no patch and no
                     // check part but does have the SingletonHolder0224 part.
-                    if (PatchApplier.Invoke(visitor) == null && PermitChecker.Invoke(visitor) == null)
+                    if (PatchApplier.Invoke(visitor) == null && LibItemNameResult.Invoke(visitor) == null)
                     {
                         return SingletonHolder0224.Invoke(visitor) != null;
                     }
@@ -242,7 +242,7 @@ namespace App
             }
             // The check flag is set only when patch reading was requested. Otherwise it falls back
             // to the configured value.
-            outHasCheck = inReadPatch ? PermitChecker.Invoke(visitor) != null : EmbeddedPayload.ReadInt32(105440) != 0;
+            outHasCheck = inReadPatch ? LibItemNameResult.Invoke(visitor) != null : EmbeddedPayload.ReadInt32(105440) != 0;
             // Non-short-circuit OR, so every flag is combined even when an earlier one is already
             // set. The caller's result covers text, link, patch or check, whichever parts were
             // requested.

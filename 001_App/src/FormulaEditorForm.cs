@@ -960,7 +960,7 @@ namespace App
 			this.ClientSize = new global::System.Drawing.Size(EmbeddedPayload.ReadInt32(90996), EmbeddedPayload.ReadInt32(91000));
 			this.Controls.Add(this.mainSplitter);
 			this.Controls.Add(this.bottomPanel);
-			ControlEnabledSetter.Invoke(this, EmbeddedPayload.ReadInt32(91004) != 0);
+			MaximizeBoxSetter.Invoke(this, EmbeddedPayload.ReadInt32(91004) != 0);
 			InstanceHolder030.Invoke(this, EmbeddedPayload.ReadInt32(91008) != 0);
 			MetaCellMarker.Invoke(this, new global::System.Drawing.Size(EmbeddedPayload.ReadInt32(91012), EmbeddedPayload.ReadInt32(91016)));
 			this.Name = ResourceStrings.GetString(15083);

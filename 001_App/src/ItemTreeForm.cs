@@ -255,7 +255,7 @@ namespace App
 
                 if (MarkerSet.Count(groups) == EmbeddedPayload.ReadInt32(85340))
                 {
-                    TreeRefresher.Run(tl);
+                    TreeExpander.Run(tl);
                 }
             }
             finally
@@ -377,7 +377,7 @@ namespace App
                 var item1 = SingletonHolder10610.Create();
                 BarItemLinkCollection.SetText(item1, t1);
                 var item0 = SingletonHolder573.AddTitle(SingletonHolder0110.GetItems(sp), t0);
-                var ign = XmlTransformer.AddSeparator(SingletonHolder0110.GetItems(sp));
+                var ign = ToolTipSeparatorAdder.AddSeparator(SingletonHolder0110.GetItems(sp));
                 var ign2 = SingletonHolder1064.Add(SingletonHolder0110.GetItems(sp), item1);
                 InstanceHolder1256.SetSuperTip(tipinfo, sp);
                 // The path is set as the tip's object so the controller treats nodes with
@@ -404,10 +404,10 @@ namespace App
                         var items = this.CreateItemMenu(node);
                         // The built-in items are removed before adding ours, so the menu shows
                         // only the items built here.
-                        InstanceHolder1105.Clear(RegistryKeeper.GetItems(MenuSource.GetMenu(e)));
+                        InstanceHolder1105.Clear(SubMenuItems.GetItems(MenuSource.GetMenu(e)));
                         foreach (var item in items)
                         {
-                            var ign = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), item);
+                            var ign = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), item);
                         }
 
                         SingletonHolder06.SetAllow(e, EmbeddedPayload.ReadInt32(85388) != 0);
@@ -421,10 +421,10 @@ namespace App
                     if (nodeItem != null)
                     {
                         var items = this.CreateNodeMenu(nodeItem);
-                        InstanceHolder1105.Clear(RegistryKeeper.GetItems(MenuSource.GetMenu(e)));
+                        InstanceHolder1105.Clear(SubMenuItems.GetItems(MenuSource.GetMenu(e)));
                         foreach (var item in items)
                         {
-                            var ign = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), item);
+                            var ign = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), item);
                         }
 
                         SingletonHolder06.SetAllow(e, EmbeddedPayload.ReadInt32(85392) != 0);
@@ -440,10 +440,10 @@ namespace App
                         // This list is always empty, so a root node's default items are cleared
                         // and nothing is put in their place.
                         var items = this.CreateRootMenu(root);
-                        InstanceHolder1105.Clear(RegistryKeeper.GetItems(MenuSource.GetMenu(e)));
+                        InstanceHolder1105.Clear(SubMenuItems.GetItems(MenuSource.GetMenu(e)));
                         foreach (var item in items)
                         {
-                            var ign = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), item);
+                            var ign = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), item);
                         }
 
                         SingletonHolder06.SetAllow(e, EmbeddedPayload.ReadInt32(85396) != 0);
@@ -531,7 +531,7 @@ namespace App
             this.toolTipController = ToolTipControllerFactory.Create(this.components);
             Holder041.BeginInit(this.treeList);
             Holder041.BeginInit(this.smallSvgImages);
-            RosterSync.SuspendLayout(this);
+            LayoutSuspender.SuspendLayout(this);
             SingletonHolder863.SetBorderStyle(this.treeList, (DevExpress.XtraEditors.Controls.BorderStyles)EmbeddedPayload.ReadInt32(85416));
             var columns = InstanceHolder1063.GetColumns(this.treeList);
             var columnArray = new DevExpress.XtraTreeList.Columns.TreeListColumn[EmbeddedPayload.ReadInt32(85420)];
@@ -597,16 +597,16 @@ namespace App
             ColumnVisibleSetter.SetVisible(this.cellColumn, EmbeddedPayload.ReadInt32(85592) != 0);
             ColumnIndexSetter.SetVisibleIndex(this.cellColumn, EmbeddedPayload.ReadInt32(85596));
             ColumnWidthSetter.SetWidth(this.cellColumn, EmbeddedPayload.ReadInt32(85600));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47388), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174472)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47399), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174535)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47412), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174600)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47421), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174661)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(106688), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174730)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47451), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174795)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(106831), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174860)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(174925), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174936)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(14597), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(174999)));
-            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(10052), (DevExpress.Utils.Svg.SvgImage)ExportScheduler.GetObject(resources, ResourceStrings.GetString(147955)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47388), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174472)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47399), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174535)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47412), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174600)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47421), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174661)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(106688), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174730)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(47451), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174795)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(106831), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174860)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(174925), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174936)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(14597), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(174999)));
+            SingletonHolder1295.Add(this.smallSvgImages, ResourceStrings.GetString(10052), (DevExpress.Utils.Svg.SvgImage)ResourceObjectReader.GetObject(resources, ResourceStrings.GetString(147955)));
             SingletonHolder027.SetValue(this.toolTipController, EmbeddedPayload.ReadInt32(85604));
             ToolTipObjectInfoBinder.Attach(this.toolTipController, new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventHandler(this.OnToolTipGetActiveObjectInfo));
             InstanceHolder0522.SetAutoScaleDimensions(this, new System.Drawing.SizeF(EmbeddedPayload.ReadSingle(85608), EmbeddedPayload.ReadSingle(85612)));
@@ -614,7 +614,7 @@ namespace App
             Holder130.SetClientSize(this, new System.Drawing.Size(EmbeddedPayload.ReadInt32(85620), EmbeddedPayload.ReadInt32(85624)));
             StateHolder036.Add(ControlsAccessor2.GetControls(this), this.treeList);
             InstanceHolder0703.SetFormBorderStyle(this, (System.Windows.Forms.FormBorderStyle)EmbeddedPayload.ReadInt32(85628));
-            ControlEnabledSetter.Set(this, EmbeddedPayload.ReadInt32(85632) != 0);
+            MaximizeBoxSetter.Set(this, EmbeddedPayload.ReadInt32(85632) != 0);
             InstanceHolder030.Set(this, EmbeddedPayload.ReadInt32(85636) != 0);
             InstanceHolder041.SetFormName(this, ResourceStrings.GetString(15083));
             StateHolder020.Set(this, EmbeddedPayload.ReadInt32(85640) != 0);

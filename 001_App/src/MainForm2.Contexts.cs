@@ -249,7 +249,7 @@ namespace App
 					this.CurrentSheet = SingletonHolder1417.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(this.SpreadsheetControl)), EmbeddedPayload.ReadInt32(107588));
 					splash.SendLogMessage(TextFormatter.Invoke(ResourceStrings.GetString(150214), TupleItemAccessor.Invoke(group).ToDisplayText(), ResourceStrings.GetString(235201)));
 					SpreadsheetControl control = this.SpreadsheetControl;
-					List<CellRange> ranges = SpoolManager.Invoke();
+					List<CellRange> ranges = RangeListFactory.Invoke();
 					List<CellRange> rangeList = ranges;
 					Worksheet sheet = this.CurrentSheet;
 					string prefix = ResourceStrings.GetString(73228);
@@ -258,7 +258,7 @@ namespace App
 					// The row number passed to the range name is derived from the group index plus
 					// a fixed offset, so each group addresses its own row.
 					int rowNumber = index + EmbeddedPayload.ReadInt32(107592);
-					SingletonHolder055.Invoke(rangeList, StateHolder045.Invoke(sheet, SingletonHolder0885.Create(prefix, TokenIssuer.Invoke(ref rowNumber))));
+					SingletonHolder055.Invoke(rangeList, StateHolder045.Invoke(sheet, SingletonHolder0885.Create(prefix, IntegerText.Invoke(ref rowNumber))));
 					bool moved = CellRangeMover.Invoke(control, ranges);
 					// When the document reports the command as not handled, the export of this
 					// group stops here, and nothing is pasted for it.

@@ -154,8 +154,8 @@ public sealed partial class MainForm2
 			}
 			var optionsForm = new SaveOptionsForm();
 			StateHolder046.Invoke(optionsForm, InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(83314), EmbeddedPayload.ReadInt32(44436) != 0), entry.Name));
-			SearchQueryBinder.Invoke(optionsForm, prompt.Workbook);
-			BoundaryClipper.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44440) != 0);
+			HeaderSetter.Invoke(optionsForm, prompt.Workbook);
+			RemovePasswordEnabler.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44440) != 0);
 			InstanceHolder0533.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44444) != 0);
 			StateHolder060.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44448) != 0);
 			SingletonHolder0706.Invoke(optionsForm, EmbeddedPayload.ReadInt32(44452) != 0);

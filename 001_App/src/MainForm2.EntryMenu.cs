@@ -40,7 +40,7 @@ namespace App
             DXMenuItem itemMode = new DXMenuItem(Localize(ResourceStrings.GetString(81510), EmbeddedPayload.ReadInt32(43756) != 0),
                                    new EventHandler(ApplyPageMode), dicImg[item.Mode],
                                    (DXMenuItemPriority)EmbeddedPayload.ReadInt32(43760));
-            ItemImageSetter.Apply(itemMode, item.IsActive);
+            MenuItemEnabledSetter.Apply(itemMode, item.IsActive);
             // Each command item carries the entry in Tag so the shared event handlers can read it
             // back from the sender.
             itemMode.Tag = item;
@@ -77,7 +77,7 @@ namespace App
                                        new EventHandler(ApplyFilterToPage), ItemDescriptionFactory.Create(),
                                        (DXMenuItemPriority)EmbeddedPayload.ReadInt32(43800));
                 itemPageFilter.Tag = item;
-                ItemImageSetter.Apply(itemPageFilter, item.IsActive);
+                MenuItemEnabledSetter.Apply(itemPageFilter, item.IsActive);
                 lstPage.Add(itemPageFilter);
 
                 DXMenuItem itemPageSort = new DXMenuItem(Localize(ResourceStrings.GetString(81597), EmbeddedPayload.ReadInt32(43804) != 0),
@@ -106,7 +106,7 @@ namespace App
                 BeginGroup = EmbeddedPayload.ReadInt32(43824) != 0,
                 Tag = item
             };
-            ItemImageSetter.Apply(itemGroup, item.IsActive);
+            MenuItemEnabledSetter.Apply(itemGroup, item.IsActive);
             lstGroup.Add(itemGroup);
 
             DXMenuItem itemRemove = new DXMenuItem(Localize(ResourceStrings.GetString(81663), EmbeddedPayload.ReadInt32(43828) != 0),
@@ -118,7 +118,7 @@ namespace App
             };
             // The cast to object makes this a reference comparison with null, bypassing any ==
             // overload on the owner's type.
-            ItemImageSetter.Apply(itemRemove, (object)item.Owner == null);
+            MenuItemEnabledSetter.Apply(itemRemove, (object)item.Owner == null);
             lstGroup.Add(itemRemove);
             lst_Menus.AddRange(lstGroup);
 

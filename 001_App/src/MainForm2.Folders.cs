@@ -34,7 +34,7 @@ namespace App {
             }
             var editForm = new WorkbookEditForm();
             FormFlagSetter.Invoke(editForm, EmbeddedPayload.ReadInt32(42892) != 0);
-            MediaTranscoder.Invoke(editForm, new TreeNodeData());
+            WorkbookSetter.Invoke(editForm, new TreeNodeData());
             try {
                 if ((int)SingletonHolder1114.Invoke(editForm, this) == EmbeddedPayload.ReadInt32(42896)) {
                     Presenter.AddNode(pageTree, FormItemGetter.Invoke(editForm));
@@ -53,7 +53,7 @@ namespace App {
             }
             var editForm = new WorkbookEditForm();
             FormFlagSetter.Invoke(editForm, EmbeddedPayload.ReadInt32(42900) != 0);
-            MediaTranscoder.Invoke(editForm, new TreeNodeData());
+            WorkbookSetter.Invoke(editForm, new TreeNodeData());
             try {
                 if ((int)SingletonHolder1114.Invoke(editForm, this) == EmbeddedPayload.ReadInt32(42904)) {
                     string destFile;
@@ -145,7 +145,7 @@ namespace App {
                 FormFlagSetter.Invoke(editForm, EmbeddedPayload.ReadInt32(42956) != 0);
                 // For an opened file, the name is derived from the path and the key is built from
                 // that name. The form starts pre-filled rather than blank as in PrintDocument.
-                MediaTranscoder.Invoke(
+                WorkbookSetter.Invoke(
                     editForm,
                     new TreeNodeData {
                         FilePath = filePath,
@@ -208,7 +208,7 @@ namespace App {
         private void DeleteNode(TreeNodeData node) {
             var editForm = new WorkbookEditForm();
             FormFlagSetter.Invoke(editForm, EmbeddedPayload.ReadInt32(43016) != 0);
-            MediaTranscoder.Invoke(editForm, node);
+            WorkbookSetter.Invoke(editForm, node);
             TreeNodeData snapshot;
             bool changed = false;
             try {

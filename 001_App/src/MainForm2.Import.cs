@@ -25,7 +25,7 @@ private void ImportPolicies()
                 string address = ResourceStrings.GetString(82434);
                 List<string> parameters = new List<string>();
                 int token = EmbeddedPayload.GetConstant(44076);
-                parameters.Add(TokenIssuer.Invoke(ref token));
+                parameters.Add(IntegerText.Invoke(ref token));
                 parameters.Add(InstanceHolder0846.Invoke());
                 List<string> response = AppConstants.Request(address, parameters);
                 // The list is parsed only when the response has enough elements and the status
@@ -101,7 +101,7 @@ private void ImportClaims()
                 string address = ResourceStrings.GetString(82434);
                 List<string> parameters = new List<string>();
                 int token = EmbeddedPayload.GetConstant(44144);
-                parameters.Add(TokenIssuer.Invoke(ref token));
+                parameters.Add(IntegerText.Invoke(ref token));
                 parameters.Add(InstanceHolder0846.Invoke());
                 List<string> response = AppConstants.Request(address, parameters);
                 if (response.Count > EmbeddedPayload.GetConstant(44148))
@@ -174,7 +174,7 @@ private void ExportRecord(String path)
         {
             FileOverwritePrompt prompt = new FileOverwritePrompt();
             prompt.Workbook = error;
-            string fileName = PathCombiner.Invoke(path);
+            string fileName = FileNameReader.Invoke(path);
             InputDialog2 inputDialog = new InputDialog2();
             StateHolder046.Invoke(inputDialog, InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(82776), EmbeddedPayload.GetConstant(44216) != 0), fileName));
             SingletonHolder81.Invoke(inputDialog, Localize(ResourceStrings.GetString(82825), EmbeddedPayload.GetConstant(44220) != 0));

@@ -50,7 +50,7 @@ namespace App {
             if (DataFormatChecker.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop)) {
                 // The file-drop payload is expected to be a string array; anything else gets its
                 // own effect without inspecting paths.
-                if (!(MinuteAccumulator.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop) is string[] files))
+                if (!(ClipboardDataReader.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop) is string[] files))
                     SingletonHolder1169.Invoke(e, (DragDropEffects)EmbeddedPayload.ReadInt32(41572));
                 else if (!ListExists.Invoke(Marker036.Show(files), FilterCache.Default.IsLoadableText))
                     SingletonHolder1169.Invoke(e, (DragDropEffects)EmbeddedPayload.ReadInt32(41576));
@@ -65,7 +65,7 @@ namespace App {
         /// </summary>
         private void OnFormDragDrop(object sender, DragEventArgs e) {
             if (DataFormatChecker.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop)) {
-                if (!(MinuteAccumulator.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop) is string[] files)) return;
+                if (!(ClipboardDataReader.Invoke(Holder1072.Invoke(e), DataFormats.FileDrop) is string[] files)) return;
                 // Filters with IsSavableText, while the drag-enter check uses IsLoadableText, so
                 // the set accepted on enter and the set opened on drop can differ.
                 var openable = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(files, FilterCache.Default.IsSavableText));

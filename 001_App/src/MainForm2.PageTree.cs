@@ -77,7 +77,7 @@ namespace App
                                 while (EnumMoveNext.MoveNext(ref enumerator))
                                 {
                                     DevExpress.Utils.Menu.DXMenuItem menuItem = EnumeratorCurrent2.Current(ref enumerator);
-                                    int _ = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), menuItem);
+                                    int _ = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), menuItem);
                                 }
                             }
                             finally
@@ -96,7 +96,7 @@ namespace App
                             while (EnumMoveNext.MoveNext(ref enumerator))
                             {
                                 DevExpress.Utils.Menu.DXMenuItem dxmenuItem = EnumeratorCurrent2.Current(ref enumerator);
-                                int _ = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), dxmenuItem);
+                                int _ = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), dxmenuItem);
                             }
                         }
                         finally
@@ -121,7 +121,7 @@ namespace App
                     while (EnumMoveNext.MoveNext(ref enumerator))
                     {
                         DevExpress.Utils.Menu.DXMenuItem toolbarItem = EnumeratorCurrent2.Current(ref enumerator);
-                        int _ = Holder33.Add(RegistryKeeper.GetItems(MenuSource.GetMenu(e)), toolbarItem);
+                        int _ = Holder33.Add(SubMenuItems.GetItems(MenuSource.GetMenu(e)), toolbarItem);
                     }
                 }
                 finally

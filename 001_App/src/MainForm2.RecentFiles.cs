@@ -109,9 +109,9 @@ namespace App
 
 			InstanceHolder0096.SetBeginGroup(fileSubMenu, EmbeddedPayload.ReadInt32(43980) != 0);
 
-			int resetIndex = Holder33.Add(RegistryKeeper.GetItems(fileSubMenu), resetItem);
-			int saveIndex = Holder33.Add(RegistryKeeper.GetItems(fileSubMenu), saveItem);
-			Holder33.Add(RegistryKeeper.GetItems(fileSubMenu), closeItem);
+			int resetIndex = Holder33.Add(SubMenuItems.GetItems(fileSubMenu), resetItem);
+			int saveIndex = Holder33.Add(SubMenuItems.GetItems(fileSubMenu), saveItem);
+			Holder33.Add(SubMenuItems.GetItems(fileSubMenu), closeItem);
 
 			SingletonHolder1373.Add(exportList, fileSubMenu);
 
@@ -159,7 +159,7 @@ namespace App
 
 					List<string> fileNamesList = SingletonHolder050.Create();
 					int byteLength = EmbeddedPayload.ReadInt32(44008);
-					StaticSelfHolder005.Add(fileNamesList, TokenIssuer.Create(ref byteLength));
+					StaticSelfHolder005.Add(fileNamesList, IntegerText.Create(ref byteLength));
 					StaticSelfHolder005.Add(fileNamesList, InstanceHolder0846.Create());
 					var csvList = AppConstants.Request(pdfSavePath, fileNamesList);
 					if (DuneRack.Count(csvList) > EmbeddedPayload.ReadInt32(44012))
@@ -195,7 +195,7 @@ namespace App
 			{
 				if ((int)SingletonHolder1114.ShowDialog(result, this) == EmbeddedPayload.ReadInt32(44060))
 				{
-					using (IEnumerator<PackageEntry> entries = MeshSampler.GetEnumerator(SingletonHolder743.GetSelectedItems(result).Cast<PackageEntry>()))
+					using (IEnumerator<PackageEntry> entries = EnumeratorOf.GetEnumerator(SingletonHolder743.GetSelectedItems(result).Cast<PackageEntry>()))
 					{
 						while (SingletonHolder11810.MoveNext(entries))
 						{

@@ -146,7 +146,7 @@ namespace App {
           }
         }
 
-        EdgeSmoother.Apply(job.Report, EmbeddedPayload.ReadInt32(45716) != 0);
+        RequestParametersSetter.Apply(job.Report, EmbeddedPayload.ReadInt32(45716) != 0);
         ApplyItemFilter(record);
         SingletonHolder133.SetParameters(job.Report, parameters);
         // One preview form is created lazily and reused by later calls, which replace its Document

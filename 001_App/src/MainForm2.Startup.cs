@@ -240,7 +240,7 @@ namespace App
 				string text = InstanceHolder1312.Invoke(ResourceStrings.GetString(76469), JasperRelay.Invoke());
 				// The quick-access toolbar layout is restored only when the file exists; a failed
 				// read is shown to the user instead of stopping startup.
-				if (Marker018.Invoke(ZipArchiver.Invoke(text)))
+				if (Marker018.Invoke(FileInfoFactory.Invoke(text)))
 				{
 					StaticSelfHolder092.Invoke(SingletonHolder1144.Invoke(ribbonControl), text);
 				}

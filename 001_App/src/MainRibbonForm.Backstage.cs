@@ -12,7 +12,7 @@ namespace App
         private void SaveDocument()
         {
             var d = new DocumentEntry();
-            var record = AuditLedger.Invoke(Context);
+            var record = CurrentBuildingReader.Invoke(Context);
             d.Rules = record.Rules;
             // The name dialog is shown only when Holder95 accepts the record's rules. Cancelling
             // it, or a name the rules reject, ends the save before the options form appears.
@@ -47,7 +47,7 @@ namespace App
             // Context.
             var saveOptionsForm = new SaveOptionsForm();
             StateHolder046.Invoke(saveOptionsForm, InstanceHolder1312.Call(LocalizeText(ResourceStrings.GetString(163276), EmbeddedPayload.ReadInt32(78856) != 0), record.Name));
-            SearchQueryBinder.Invoke(saveOptionsForm, record.Rules);
+            HeaderSetter.Invoke(saveOptionsForm, record.Rules);
             try
             {
                 if (saveOptionsForm.ShowDialog(this) == (DialogResult)EmbeddedPayload.ReadInt32(78860))
@@ -69,18 +69,18 @@ namespace App
         private void SyncSelection()
         {
             var storageModeCloseFunc = new BuildingDialog();
-            InstanceHolder1175.Invoke(storageModeCloseFunc, AuditLedger.Invoke(Context));
+            InstanceHolder1175.Invoke(storageModeCloseFunc, CurrentBuildingReader.Invoke(Context));
             try
             {
                 // The current kind is read before the dialog opens, so the comparison below is
                 // against the building active before the user changed anything.
-                var currentKind = AuditLedger.Invoke(Context).Kind;
+                var currentKind = CurrentBuildingReader.Invoke(Context).Kind;
                 if (storageModeCloseFunc.ShowDialog(this) == (DialogResult)EmbeddedPayload.ReadInt32(78864))
                 {
                     var selectedKind = StaticSelfHolder028.Invoke(storageModeCloseFunc).Kind;
                     // The last argument comes from whether the selected kind equals the kind read
                     // before the dialog opened.
-                    Context.ChangeBuilding(storageModeCloseFunc, AuditLedger.Invoke(Context),
+                    Context.ChangeBuilding(storageModeCloseFunc, CurrentBuildingReader.Invoke(Context),
                         EmbeddedPayload.ReadInt32(78868) != 0, (selectedKind == currentKind ? 1 : 0) == EmbeddedPayload.ReadInt32(78872));
                 }
             }

@@ -21,12 +21,12 @@ namespace App
         private void InitializeMainForm()
         {
             SingletonHolder682.Invoke(this, SingletonHolder0036.Invoke());
-            CursorPager.Call(backstageSaveButton, InstanceHolder0955.Call(newButton));
-            CursorPager.Call(backstageHelpButton, InstanceHolder0955.Call(printItem));
-            CursorPager.Call(backstageOptionsButton, InstanceHolder0955.Call(exportItem));
-            CursorPager.Call(backstagePrintButton, InstanceHolder0955.Call(openButton));
-            CursorPager.Call(backstageExportButton, InstanceHolder0955.Call(closeButton));
-            CursorPager.Call(backstageLinkButton, InstanceHolder0955.Call(deleteItem));
+            SuperTipSetter.Call(backstageSaveButton, InstanceHolder0955.Call(newButton));
+            SuperTipSetter.Call(backstageHelpButton, InstanceHolder0955.Call(printItem));
+            SuperTipSetter.Call(backstageOptionsButton, InstanceHolder0955.Call(exportItem));
+            SuperTipSetter.Call(backstagePrintButton, InstanceHolder0955.Call(openButton));
+            SuperTipSetter.Call(backstageExportButton, InstanceHolder0955.Call(closeButton));
+            SuperTipSetter.Call(backstageLinkButton, InstanceHolder0955.Call(deleteItem));
 
             BarButtonItem cutButton = cutItem;
             // Copy and cut share one enabled state, set by comparing the flag with a payload

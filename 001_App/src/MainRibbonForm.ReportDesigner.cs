@@ -117,7 +117,7 @@ namespace App
                 string layoutPath = InstanceHolder1312.Combine(ResourceStrings.GetString(160823), JasperRelay.GetValue());
                 // The layout is loaded only when the resolved path passes the validity check;
                 // otherwise the default ribbon stays.
-                if (Marker018.IsValid(ZipArchiver.Resolve(layoutPath)))
+                if (Marker018.IsValid(FileInfoFactory.Resolve(layoutPath)))
                 {
                     StaticSelfHolder092.Load(SingletonHolder1144.GetTarget(ribbonControl), layoutPath);
                 }
@@ -153,8 +153,8 @@ namespace App
 
         private void OnDesignerShown(object sender, bool e)
         {
-            ToolbarRefresher.Refresh(AppSession.GetInstance());
-            ToolbarRefresher.Refresh(Marker034.GetInstance());
+            ControlShower.Show(AppSession.GetInstance());
+            ControlShower.Show(Marker034.GetInstance());
             InstanceHolder0886.Update(Marker034.GetInstance());
             Localizer child = sender as Localizer;
             ApplyRibbonAccess();

@@ -28,70 +28,70 @@ namespace App
       // backstage items and 5 to 22 go to ribbon bar items, in the order those items are
       // configured.
       SuperToolTip superToolTip1 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem1 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem1 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem1 = SingletonHolder10610.Call();
       SuperToolTip superToolTip2 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem2 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem2 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem2 = SingletonHolder10610.Call();
       SuperToolTip superToolTip3 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem3 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem3 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem3 = SingletonHolder10610.Call();
       SuperToolTip superToolTip4 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem4 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem4 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem4 = SingletonHolder10610.Call();
       SuperToolTip superToolTip5 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem5 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem5 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem5 = SingletonHolder10610.Call();
       SuperToolTip superToolTip6 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem6 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem6 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem6 = SingletonHolder10610.Call();
       SuperToolTip superToolTip7 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem7 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem7 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem7 = SingletonHolder10610.Call();
       SuperToolTip superToolTip8 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem8 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem8 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem8 = SingletonHolder10610.Call();
       SuperToolTip superToolTip9 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem9 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem9 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem9 = SingletonHolder10610.Call();
       SuperToolTip superToolTip10 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem10 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem10 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem10 = SingletonHolder10610.Call();
       SuperToolTip superToolTip11 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem11 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem11 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem11 = SingletonHolder10610.Call();
       SuperToolTip superToolTip12 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem12 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem12 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem12 = SingletonHolder10610.Call();
       SuperToolTip superToolTip13 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem13 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem13 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem13 = SingletonHolder10610.Call();
       SuperToolTip superToolTip14 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem14 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem14 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem14 = SingletonHolder10610.Call();
       SuperToolTip superToolTip15 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem15 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem15 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem15 = SingletonHolder10610.Call();
       SuperToolTip superToolTip16 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem16 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem16 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem16 = SingletonHolder10610.Call();
       SuperToolTip superToolTip17 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem17 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem17 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem17 = SingletonHolder10610.Call();
       SuperToolTip superToolTip18 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem18 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem18 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem18 = SingletonHolder10610.Call();
       SuperToolTip superToolTip19 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem19 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem19 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem19 = SingletonHolder10610.Call();
       SuperToolTip superToolTip20 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem20 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem20 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem20 = SingletonHolder10610.Call();
       SuperToolTip superToolTip21 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem21 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem21 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem21 = SingletonHolder10610.Call();
       SuperToolTip superToolTip22 = StaticSelfHolder119.Call();
-      ToolTipTitleItem toolTipTitleItem22 = PriceCellMarker.Call();
+      ToolTipTitleItem toolTipTitleItem22 = ToolTipTitleFactory.Call();
       ToolTipItem toolTipItem22 = SingletonHolder10610.Call();
       // The ribbon, backstage and status bar objects are only created here. Nothing is configured
       // until all of them exist, because several later calls link one object to another.
@@ -136,9 +136,9 @@ namespace App
       this.clockLabel = StaticItemFactory.Call();
       this.aboutButton2 = SingletonHolder1108.Call();
       this.homePage = StateHolder096.Call();
-      this.clipboardGroup = ReminderScheduler.Call();
-      this.calculatorGroup = ReminderScheduler.Call();
-      this.editGroup = ReminderScheduler.Call();
+      this.clipboardGroup = RibbonPageGroupFactory.Call();
+      this.calculatorGroup = RibbonPageGroupFactory.Call();
+      this.editGroup = RibbonPageGroupFactory.Call();
       this.viewPage = StateHolder096.Call();
       this.editPage = StateHolder096.Call();
       this.filePage = StateHolder096.Call();
@@ -146,7 +146,7 @@ namespace App
       // Takes this.components, so the container assignment above must stay before this line.
       this.shortcutHandler = new MdiTabManager(this.components);
       // These six objects each receive a call here and a matching SingletonHolder58 call at the
-      // end of the method. backstageView and backstageClient also get QuoteEngine calls there. A
+      // end of the method. backstageView and backstageClient also get LayoutResumer calls there. A
       // new object that follows this pattern must be added at both ends.
       Holder041.Invoke(this.ribbonControl);
       Holder041.Invoke(this.backstageView);
@@ -154,7 +154,7 @@ namespace App
       InstanceHolder002.Invoke(this.backstageClient);
       Holder041.Invoke(this.recentItemControl);
       Holder041.Invoke(this.shortcutHandler);
-      RosterSync.Call(this);
+      LayoutSuspender.Call(this);
       // Connects the backstage view to the ribbon before the ribbon's items and pages are filled
       // in.
       StateHolder077.Invoke(this.ribbonControl, this.backstageView);
@@ -272,20 +272,20 @@ namespace App
       Holder11.Invoke(this.recentItemControl, this.recentPanel);
       InstanceHolder041.Invoke(this.recentItemControl, ResourceStrings.GetString(163840));
       // Passes null explicitly.
-      IconRepository.Invoke(this.recentItemControl, null);
-      ScrollSetter.Invoke(this.recentItemControl, EmbeddedPayload.ReadInt32(79232) != 0);
+      SelectedTabSetter.Invoke(this.recentItemControl, null);
+      ShowTitleSetter.Invoke(this.recentItemControl, EmbeddedPayload.ReadInt32(79232) != 0);
       InstanceHolder0722.Invoke(this.recentItemControl, new Size(EmbeddedPayload.ReadInt32(79236), EmbeddedPayload.ReadInt32(79240)));
       SingletonHolder060.Invoke(this.recentItemControl, EmbeddedPayload.ReadInt32(79244));
       StateHolder115.Invoke(this.recentItemControl, EmbeddedPayload.ReadInt32(79248));
-      ControlVisibility.Invoke(this.recentItemControl, ResourceStrings.GetString(163883));
+      RecentTitleSetter.Invoke(this.recentItemControl, ResourceStrings.GetString(163883));
       Marker096.Invoke(this.recentItemControl, new MouseEventHandler(this.OnRecentItemMouseUp));
       SingletonHolder0822.Invoke(this.recentPanel, ResourceStrings.GetString(163920));
       // The same ResourceStrings key is used for the font names of both tab appearance objects,
       // while sizes and styles are read separately.
-      StaticSelfHolder078.Invoke(SingletonHolder0505.Invoke(this.backstageTab), MetricSampler.Call(ResourceStrings.GetString(163961), EmbeddedPayload.ReadSingle(79252), (FontStyle) EmbeddedPayload.ReadInt32(79256), (GraphicsUnit) EmbeddedPayload.ReadInt32(79260), (byte) EmbeddedPayload.ReadInt32(79264)));
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0505.Invoke(this.backstageTab)), EmbeddedPayload.ReadInt32(79268) != 0);
+      StaticSelfHolder078.Invoke(SingletonHolder0505.Invoke(this.backstageTab), FontFactory.Call(ResourceStrings.GetString(163961), EmbeddedPayload.ReadSingle(79252), (FontStyle) EmbeddedPayload.ReadInt32(79256), (GraphicsUnit) EmbeddedPayload.ReadInt32(79260), (byte) EmbeddedPayload.ReadInt32(79264)));
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0505.Invoke(this.backstageTab)), EmbeddedPayload.ReadInt32(79268) != 0);
       StaticSelfHolder078.Invoke(SingletonHolder0054.Invoke(this.backstageTab), SingletonHolder0555.Call(ResourceStrings.GetString(163961), EmbeddedPayload.ReadSingle(79272), (FontStyle) EmbeddedPayload.ReadInt32(79276)));
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0054.Invoke(this.backstageTab)), EmbeddedPayload.ReadInt32(79280) != 0);
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0054.Invoke(this.backstageTab)), EmbeddedPayload.ReadInt32(79280) != 0);
       StateHolder043.Invoke(this.backstageTab, ResourceStrings.GetString(163976));
       // backstageTab is associated with backstageClient, the control that hosts recentItemControl.
       InstanceHolder1194.Invoke(this.backstageTab, this.backstageClient);
@@ -351,9 +351,9 @@ namespace App
       BarItemLinkCollection.Invoke(toolTipItem1, ResourceStrings.GetString(164797));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip1), toolTipTitleItem1);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip1), toolTipItem1);
-      // Backstage items receive their tooltip through CursorPager, while ribbon bar items use
+      // Backstage items receive their tooltip through SuperTipSetter, while ribbon bar items use
       // SingletonHolder0406.
-      CursorPager.Invoke(this.backstageNewButton, superToolTip1);
+      SuperTipSetter.Invoke(this.backstageNewButton, superToolTip1);
       SingletonHolder0645.Invoke(this.backstageNewButton, new BackstageViewItemEventHandler(this.OnBackstageItem7Click));
       StateHolder043.Invoke(this.aboutButton, ResourceStrings.GetString(164892));
       ItemImageHelper.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.aboutButton)), SingletonHolder713.Call());
@@ -364,7 +364,7 @@ namespace App
       BarItemLinkCollection.Invoke(toolTipItem2, ResourceStrings.GetString(165023));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip2), toolTipTitleItem2);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip2), toolTipItem2);
-      CursorPager.Invoke(this.aboutButton, superToolTip2);
+      SuperTipSetter.Invoke(this.aboutButton, superToolTip2);
       SingletonHolder0645.Invoke(this.aboutButton, new BackstageViewItemEventHandler(this.OnBackstageItem8Click));
       StateHolder043.Invoke(this.backstageCloseButton, ResourceStrings.GetString(103623));
       ItemImageHelper.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.backstageCloseButton)), SingletonHolder1127.Call());
@@ -375,7 +375,7 @@ namespace App
       BarItemLinkCollection.Invoke(toolTipItem3, ResourceStrings.GetString(165292));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip3), toolTipTitleItem3);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip3), toolTipItem3);
-      CursorPager.Invoke(this.backstageCloseButton, superToolTip3);
+      SuperTipSetter.Invoke(this.backstageCloseButton, superToolTip3);
       SingletonHolder0645.Invoke(this.backstageCloseButton, new BackstageViewItemEventHandler(this.OnBackstageItem9Click));
       SingletonHolder1423.Invoke(this.backstageSeparatorRecent, ResourceStrings.GetString(165361));
       StateHolder043.Invoke(this.backstageAboutButton, ResourceStrings.GetString(165416));
@@ -386,7 +386,7 @@ namespace App
       BarItemLinkCollection.Invoke(toolTipItem4, ResourceStrings.GetString(165511));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip4), toolTipTitleItem4);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip4), toolTipItem4);
-      CursorPager.Invoke(this.backstageAboutButton, superToolTip4);
+      SuperTipSetter.Invoke(this.backstageAboutButton, superToolTip4);
       SingletonHolder0645.Invoke(this.backstageAboutButton, new BackstageViewItemEventHandler(this.OnBackstageItem10Click));
       // Each ribbon bar item is configured in this order: caption, optional flag, id, image,
       // optional key combination, second text, optional shortcut display text, tooltip, click
@@ -606,9 +606,9 @@ namespace App
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.clockLabel), InstanceHolder1115.Call());
       // Key 55927 supplies the font name for the clock and for every page header appearance below.
       // Changing that resource changes all of them.
-      StaticSelfHolder078.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel)), MetricSampler.Call(ResourceStrings.GetString(55927), EmbeddedPayload.ReadSingle(79568), (FontStyle) EmbeddedPayload.ReadInt32(79572), (GraphicsUnit) EmbeddedPayload.ReadInt32(79576), (byte) EmbeddedPayload.ReadInt32(79580)));
-      StateHolder102.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel)), ClockColorSource.Call());
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel))), EmbeddedPayload.ReadInt32(79584) != 0);
+      StaticSelfHolder078.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel)), FontFactory.Call(ResourceStrings.GetString(55927), EmbeddedPayload.ReadSingle(79568), (FontStyle) EmbeddedPayload.ReadInt32(79572), (GraphicsUnit) EmbeddedPayload.ReadInt32(79576), (byte) EmbeddedPayload.ReadInt32(79580)));
+      StateHolder102.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel)), ControlTextColor.Call());
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel))), EmbeddedPayload.ReadInt32(79584) != 0);
       StateHolder099.Invoke(InstanceHolder1214.Invoke(SingletonHolder0902.Invoke(SingletonHolder0173.Invoke(this.clockLabel))), EmbeddedPayload.ReadInt32(79588) != 0);
       InstanceHolder0204.Invoke(this.clockLabel, ResourceStrings.GetString(169098));
       SingletonHolder1146.Invoke(this.clockLabel, (BarItemPaintStyle) EmbeddedPayload.ReadInt32(79592));
@@ -627,7 +627,7 @@ namespace App
       // sequence. editPage sets none of these.
       StaticSelfHolder078.Invoke(SingletonHolder0175.Invoke(this.homePage), SingletonHolder0555.Call(ResourceStrings.GetString(55927), EmbeddedPayload.ReadSingle(79604), (FontStyle) EmbeddedPayload.ReadInt32(79608)));
       StateHolder102.Invoke(SingletonHolder0175.Invoke(this.homePage), StateHolder067.Call());
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.homePage)), EmbeddedPayload.ReadInt32(79612) != 0);
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.homePage)), EmbeddedPayload.ReadInt32(79612) != 0);
       StateHolder099.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.homePage)), EmbeddedPayload.ReadInt32(79616) != 0);
       RibbonPageGroupCollection homeGroups = PageGroupsGetter.Invoke(this.homePage);
       // The group array follows the same rule: the length and indices come from the payload and
@@ -672,7 +672,7 @@ namespace App
       StaticSelfHolder084.Invoke(this.editGroup, ResourceStrings.GetString(169472));
       StaticSelfHolder078.Invoke(SingletonHolder0175.Invoke(this.viewPage), SingletonHolder0555.Call(ResourceStrings.GetString(55927), EmbeddedPayload.ReadSingle(79668), (FontStyle) EmbeddedPayload.ReadInt32(79672)));
       StateHolder102.Invoke(SingletonHolder0175.Invoke(this.viewPage), StateHolder067.Call());
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.viewPage)), EmbeddedPayload.ReadInt32(79676) != 0);
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.viewPage)), EmbeddedPayload.ReadInt32(79676) != 0);
       StateHolder099.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.viewPage)), EmbeddedPayload.ReadInt32(79680) != 0);
       ItemImageHelper.Invoke(SingletonHolder193.Invoke(this.viewPage), SingletonHolder0455.Call());
       InstanceHolder0785.Invoke(SingletonHolder193.Invoke(this.viewPage), new Size(EmbeddedPayload.ReadInt32(79684), EmbeddedPayload.ReadInt32(79688)));
@@ -687,7 +687,7 @@ namespace App
       PageVisibilitySetter.Invoke(this.editPage, EmbeddedPayload.ReadInt32(79696) != 0);
       StaticSelfHolder078.Invoke(SingletonHolder0175.Invoke(this.filePage), SingletonHolder0555.Call(ResourceStrings.GetString(55927), EmbeddedPayload.ReadSingle(79700), (FontStyle) EmbeddedPayload.ReadInt32(79704)));
       StateHolder102.Invoke(SingletonHolder0175.Invoke(this.filePage), StateHolder067.Call());
-      ReadOnlySetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.filePage)), EmbeddedPayload.ReadInt32(79708) != 0);
+      UseFontSetter.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.filePage)), EmbeddedPayload.ReadInt32(79708) != 0);
       StateHolder099.Invoke(InstanceHolder1214.Invoke(SingletonHolder0175.Invoke(this.filePage)), EmbeddedPayload.ReadInt32(79712) != 0);
       ItemImageHelper.Invoke(SingletonHolder193.Invoke(this.filePage), SingletonHolder0382.Call());
       InstanceHolder0785.Invoke(SingletonHolder193.Invoke(this.filePage), new Size(EmbeddedPayload.ReadInt32(79716), EmbeddedPayload.ReadInt32(79720)));
@@ -735,8 +735,8 @@ namespace App
       // after all configuration of the same objects.
       SingletonHolder58.Invoke(this.ribbonControl);
       SingletonHolder58.Invoke(this.backstageView);
-      QuoteEngine.Invoke(this.backstageView, EmbeddedPayload.ReadInt32(79804) != 0);
-      QuoteEngine.Invoke(this.backstageClient, EmbeddedPayload.ReadInt32(79808) != 0);
+      LayoutResumer.Invoke(this.backstageView, EmbeddedPayload.ReadInt32(79804) != 0);
+      LayoutResumer.Invoke(this.backstageClient, EmbeddedPayload.ReadInt32(79808) != 0);
       SingletonHolder58.Invoke(this.recentItemControl);
       SingletonHolder58.Invoke(this.shortcutHandler);
       // The final two calls on the form come after every child object has been closed out above.

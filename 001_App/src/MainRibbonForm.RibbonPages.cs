@@ -111,7 +111,7 @@ DevExpress.XtraBars.Ribbon.RibbonMergeEventArgs e)
 PageVisibilitySetter.SetVisible(editPage,(activeForm==null?EmbeddedPayload.
 ReadInt32(78536):(object)activeForm==(object)
 Marker034.GetInstance()?1:0)!=0);
-StatusBarVisibilitySetter.Apply(
+StatusBarUnmerger.Apply(
 SingletonHolder103.GetStatusBar(ribbonControl));
 }
 private void OnRibbonMerged(object sender,
@@ -174,11 +174,11 @@ private void PositionStatusBar()
 {MemoForm panelForm=pageManager;int left =
 EmbeddedPayload.ReadInt32(78544);System.Drawing.Point location =FormLocationReader.
 GetLocation(this);int top =SingletonHolder0637.GetY(
-ref location);System.Drawing.Size size=ArchiveMapper.GetFormSize(this);int bottom=top+SingletonHolder0623.GetHeight(ref size);
+ref location);System.Drawing.Size size=FormSizeReader.GetFormSize(this);int bottom=top+SingletonHolder0623.GetHeight(ref size);
 // The size variable is reused here. From this point it holds the panel's size, not the form's.
-size=ArchiveMapper.GetSize(pageManager);
+size=FormSizeReader.GetSize(pageManager);
 SingletonHolder313.SetLocation(panelForm,new System.Drawing.Point(left,
-bottom-SingletonHolder0623.GetHeight(ref size)-HeightReader.GetHeight(statusBar)));ToolbarRefresher.Refresh(pageManager);}
+bottom-SingletonHolder0623.GetHeight(ref size)-HeightReader.GetHeight(statusBar)));ControlShower.Show(pageManager);}
 
 else ControlVisibilitySetter.SetVisible(pageManager,EmbeddedPayload.
 ReadInt32(78548)!=0);}

@@ -31,7 +31,7 @@ namespace App
                 InstanceHolder049.Invoke(chart, Translate(ResourceStrings.GetString(120627), EmbeddedPayload.ReadInt32(60320) != 0));
                 EventRouter.Invoke(chart, EmbeddedPayload.ReadInt32(60324) != 0);
                 CheckSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60328) != 0);
-                FocusSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60332) != 0);
+                EnableOnCheckedSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60332) != 0);
                 // Depends on whether a current node exists when the dialog opens. The node is read
                 // once before the dialog is built.
                 StateHolder071.Invoke(chart, current != null);
@@ -107,7 +107,7 @@ namespace App
                 InstanceHolder049.Invoke(chart, Translate(ResourceStrings.GetString(120627), EmbeddedPayload.ReadInt32(60400) != 0));
                 EventRouter.Invoke(chart, EmbeddedPayload.ReadInt32(60404) != 0);
                 CheckSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60408) != 0);
-                FocusSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60412) != 0);
+                EnableOnCheckedSetter.Invoke(chart, EmbeddedPayload.ReadInt32(60412) != 0);
                 StateHolder071.Invoke(chart, current != null);
                 SingletonHolder051.Invoke(chart, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(60416) != 0));
                 var dialog = chart;

@@ -199,7 +199,7 @@ namespace App
             // Items are appended in the order the builder yields them.
             foreach (DXMenuItem menuItem in BuildMenuItems2(columns))
             {
-                Holder33.Add(RegistryKeeper.GetItems(subMenu), menuItem);
+                Holder33.Add(SubMenuItems.GetItems(subMenu), menuItem);
             }
             // The submenu is added after search, so it comes after every fixed action.
             SingletonHolder1373.Add(ret, subMenu);

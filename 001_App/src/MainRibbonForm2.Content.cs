@@ -205,7 +205,7 @@ namespace App
                     InstanceHolder0702.GetValue(displayName)));
                 SingletonHolder1319.SetLabel(form,
                     Translate(ResourceStrings.GetString(114873), EmbeddedPayload.ReadInt32(56220) != 0));
-                NameBinder.SetValue(form, WindowSizer.GetValue(fileNode));
+                NameBinder.SetValue(form, LayerNameReader.GetValue(fileNode));
                 Holder097.SetOption(form, EmbeddedPayload.ReadInt32(56224) != 0);
                 SingletonHolder1025.SetItems(form, names);
                 // The inner finally disposes the form even when ShowDialog or the refresh throws;
@@ -217,9 +217,9 @@ namespace App
                         // The new name is written and the tree refreshed only when this comparison
                         // between the chosen text and the current value succeeds; a cancelled
                         // dialog or a failed check changes nothing.
-                        if (TextInequality.Evaluate(ObjectToText.GetValue(form) as string, WindowSizer.GetValue(fileNode)))
+                        if (TextInequality.Evaluate(ObjectToText.GetValue(form) as string, LayerNameReader.GetValue(fileNode)))
                         {
-                            EmailOutbox.SetValue(fileNode, ObjectToText.GetValue(form) as string);
+                            LayerNameSetter.SetValue(fileNode, ObjectToText.GetValue(form) as string);
                             Model.RefreshTree(treeList, item,
                                 EmbeddedPayload.ReadInt32(56232) != 0,
                                 EmbeddedPayload.ReadInt32(56236) != 0,

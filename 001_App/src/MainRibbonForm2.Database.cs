@@ -267,7 +267,7 @@ namespace App
                             Invoke(processor,
                                 width,
                                 (int) (scaledSize *
-                                       RatioCalculator.
+                                       MaxOf.
                                            Call(
                                                pageWidth, InstanceHolder1066.
                                                    Call(
@@ -508,7 +508,7 @@ namespace App
             if ((object) view != null)
             {
                 view.Item = item;
-                view.Ledger = AuditLedger.
+                view.Ledger = CurrentBuildingReader.
                     Invoke(Model);
                 // The view shares the form's controller, so WireController must already have run,
                 // or a null controller is passed.
@@ -521,7 +521,7 @@ namespace App
                         EmbeddedPayload.ReadInt32(
                             66384),
                         EmbeddedPayload.ReadInt32(66388)));
-                CacheIndex.
+                ControlSizeSetter.
                     Invoke(view, SingletonHolder244.
                         Invoke(page));
                 SingletonHolder1296.Invoke(view,

@@ -30,7 +30,7 @@ namespace App
                         {
                             while (EnumeratorAdvance.Call(ref pages))
                             {
-                                var page = IssueTracker.Call(ref pages);
+                                var page = ListEnumeratorCurrent.Call(ref pages);
                                 var item = new Drawing2
                                 {
                                     Source = sourceName,

@@ -23,7 +23,7 @@ namespace App
                     // The enumerator is a struct passed by ref, so MoveNext and GetCurrent advance
                     // and read this one copy. Passing it by value would leave it stuck on its
                     // first position.
-                    List<Drawing2>.Enumerator i = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
+                    List<Drawing2>.Enumerator i = ListEnumeratorGetter.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                     try
                     {
                         while (NodeEnumeratorAdvancer.MoveNext(ref i))
@@ -49,7 +49,7 @@ namespace App
                     {
                         // Edit runs once for every selected CellItem, in the order the collected
                         // list returns them.
-                        List<Drawing2>.Enumerator a = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
+                        List<Drawing2>.Enumerator a = ListEnumeratorGetter.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                         try
                         {
                             while (NodeEnumeratorAdvancer.MoveNext(ref a))
@@ -103,7 +103,7 @@ namespace App
             {
                 // Each selected CellItem is deleted in turn. The list is collected before the loop
                 // starts, so later deletions do not change what the loop visits.
-                List<Drawing2>.Enumerator d = AccessPolicy.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
+                List<Drawing2>.Enumerator d = ListEnumeratorGetter.GetEnumerator(TreeListHelper.CollectNodesOfType<Drawing2>(e));
                 try
                 {
                     while (NodeEnumeratorAdvancer.MoveNext(ref d))

@@ -30,7 +30,7 @@ namespace App
             // from the PrimaryValue of an item taken from the list.
             Holder34.Invoke(form, !ValueCheck.Call(ref value) ? Holder29.Invoke(items, EmbeddedPayload.GetConstant(59064)).PrimaryValue : (double)Marker041.Call(ref value));
             StaticSelfHolder055.Invoke(form, (object)XtraForm != null);
-            KernelCounter.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.GetConstant(59068) != 0));
+            OtherActionLabelSetter.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.GetConstant(59068) != 0));
             TextInputForm InputForm = form;
             try
             {
@@ -97,7 +97,7 @@ namespace App
             // from the list.
             Holder34.Invoke(form, !ValueCheck.Call(ref value) ? Holder29.Invoke(items, EmbeddedPayload.GetConstant(59144)).SecondaryValue : (double)Marker041.Call(ref value));
             StaticSelfHolder055.Invoke(form, (object)XtraForm != null);
-            KernelCounter.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.GetConstant(59148) != 0));
+            OtherActionLabelSetter.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.GetConstant(59148) != 0));
             TextInputForm InputForm = form;
             try
             {

@@ -109,7 +109,7 @@ namespace App
             var list = sender as TreeList;
             // The index map is rebuilt from the tree's new order before the model is told to
             // update.
-            AuditLedger.Invoke(Model).NodeIndexMap = TreeListHelper.BuildNodeIndexMap(list);
+            CurrentBuildingReader.Invoke(Model).NodeIndexMap = TreeListHelper.BuildNodeIndexMap(list);
             Model.Update(sender, SingletonHolder0546.Create());
         }
 

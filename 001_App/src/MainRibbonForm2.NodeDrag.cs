@@ -37,7 +37,7 @@ namespace App
 				Dictionary<string, string> captions = items.ToDictionary(new Func<PageItem, string>(DelegateCache.Instance.GetNodeName), new Func<PageItem, string>(DelegateCache.Instance.GetItemCaption));
 				// Only the items the view reports as changed are refreshed and filtered; when none
 				// changed, the tree is left untouched.
-				List<PageItem> changed = view.Resize(items, SizeFactory.Call(width, height, EmbeddedPayload.ReadDouble(67644)), applyAll);
+				List<PageItem> changed = view.Resize(items, DataPointFactory.Call(width, height, EmbeddedPayload.ReadDouble(67644)), applyAll);
 				if (SingletonHolder0512.Invoke(changed) > EmbeddedPayload.ReadInt32(67652))
 				{
 					Model.RefreshNodes(treeList2, EmbeddedPayload.ReadInt32(67656) != 0, changed, EmbeddedPayload.ReadInt32(67660) != 0, EmbeddedPayload.ReadInt32(67664) != 0, EmbeddedPayload.ReadInt32(67668) != 0);
@@ -61,7 +61,7 @@ namespace App
 			string caption = ((SingletonHolder0512.Invoke(items) <= EmbeddedPayload.ReadInt32(67672)) ? InstanceHolder1312.Call(Translate(ResourceStrings.GetString(151339), EmbeddedPayload.ReadInt32(67676) != 0), ItemAccessor.Invoke(items, EmbeddedPayload.ReadInt32(67680)).Name) : InstanceHolder1312.Call(Translate(ResourceStrings.GetString(151380), EmbeddedPayload.ReadInt32(67684) != 0), SingletonHolder0512.Invoke(items)));
 			TextInputForm form = new TextInputForm();
 			StateHolder046.Invoke(form, caption);
-			DialogFlagSetter.Invoke(form, SingletonHolder1404.Call(ResourceStrings.GetString(151421), Translate(ResourceStrings.GetString(47267), EmbeddedPayload.ReadInt32(67688) != 0), KeyWrapper.GetText(AuditLedger.Invoke(Model).Units)));
+			DialogFlagSetter.Invoke(form, SingletonHolder1404.Call(ResourceStrings.GetString(151421), Translate(ResourceStrings.GetString(47267), EmbeddedPayload.ReadInt32(67688) != 0), KeyWrapper.GetText(CurrentBuildingReader.Invoke(Model).Units)));
 			InstanceHolder010.Invoke(form, EmbeddedPayload.ReadInt32(67692) != 0);
 			Holder34.Invoke(form, EmbeddedPayload.ReadDouble(67696));
 			TextInputForm dialog = form;
@@ -139,10 +139,10 @@ namespace App
 			}
 			TextInputDialog2 form = new TextInputDialog2();
 			StateHolder046.Invoke(form, Translate(ResourceStrings.GetString(150778), EmbeddedPayload.ReadInt32(67728) != 0));
-			Holder110.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67732) != 0), ResourceStrings.GetString(151333), KeyWrapper.GetText(AuditLedger.Invoke(Model).Units)));
+			Holder110.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67732) != 0), ResourceStrings.GetString(151333), KeyWrapper.GetText(CurrentBuildingReader.Invoke(Model).Units)));
 			SingletonHolder0362.Invoke(form, EmbeddedPayload.ReadInt32(67736) != 0);
 			DoubleValueSetter.Invoke(form, EmbeddedPayload.ReadDouble(67740));
-			InstanceHolder089.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67748) != 0), ResourceStrings.GetString(151336), KeyWrapper.GetText(AuditLedger.Invoke(Model).Units)));
+			InstanceHolder089.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67748) != 0), ResourceStrings.GetString(151336), KeyWrapper.GetText(CurrentBuildingReader.Invoke(Model).Units)));
 			InstanceHolder0562.Invoke(form, EmbeddedPayload.ReadInt32(67752) != 0);
 			SingletonHolder0832.Invoke(form, EmbeddedPayload.ReadDouble(67756));
 			TextInputDialog2 dialog = form;
@@ -194,10 +194,10 @@ namespace App
 			}
 			TextInputDialog2 form = new TextInputDialog2();
 			StateHolder046.Invoke(form, Translate(ResourceStrings.GetString(150677), EmbeddedPayload.ReadInt32(67784) != 0));
-			Holder110.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67788) != 0), ResourceStrings.GetString(151333), KeyWrapper.GetText(AuditLedger.Invoke(Model).Units)));
+			Holder110.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67788) != 0), ResourceStrings.GetString(151333), KeyWrapper.GetText(CurrentBuildingReader.Invoke(Model).Units)));
 			SingletonHolder0362.Invoke(form, EmbeddedPayload.ReadInt32(67792) != 0);
 			DoubleValueSetter.Invoke(form, EmbeddedPayload.ReadDouble(67796));
-			InstanceHolder089.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67804) != 0), ResourceStrings.GetString(151336), KeyWrapper.GetText(AuditLedger.Invoke(Model).Units)));
+			InstanceHolder089.Invoke(form, SingletonHolder1404.Call(Translate(ResourceStrings.GetString(151310), EmbeddedPayload.ReadInt32(67804) != 0), ResourceStrings.GetString(151336), KeyWrapper.GetText(CurrentBuildingReader.Invoke(Model).Units)));
 			InstanceHolder0562.Invoke(form, EmbeddedPayload.ReadInt32(67808) != 0);
 			SingletonHolder0832.Invoke(form, EmbeddedPayload.ReadDouble(67812));
 			TextInputDialog2 dialog = form;

@@ -48,7 +48,7 @@ namespace App
 			// All nodes are listed in one message so that a single confirmation covers the whole
 			// removal.
 			StringBuilder message = StringBuilderFactory.Invoke();
-			SingletonHolder872.Invoke(message, SingletonHolder0885.Create(Translate(ResourceStrings.GetString(118061), EmbeddedPayload.ReadInt32(58720) != 0), HistoryLog.Invoke(ResourceStrings.GetString(6999), nodes.Select(DelegateCache.Instance.GetReportName).ToArray())));
+			SingletonHolder872.Invoke(message, SingletonHolder0885.Create(Translate(ResourceStrings.GetString(118061), EmbeddedPayload.ReadInt32(58720) != 0), TextJoiner.Invoke(ResourceStrings.GetString(6999), nodes.Select(DelegateCache.Instance.GetReportName).ToArray())));
 			foreach (NodeItem node in nodes)
 			{
 				List<Tuple<Drawing2, int>> usages = Model.GetUsages(node);
@@ -99,7 +99,7 @@ namespace App
 			StringBuilder message = StringBuilderFactory.Invoke();
 			string header = Translate(ResourceStrings.GetString(118276), EmbeddedPayload.ReadInt32(58752) != 0);
 			string separator = ResourceStrings.GetString(6999);
-			SingletonHolder872.Invoke(message, SingletonHolder0885.Create(header, HistoryLog.Invoke(separator, nodes.Select(DelegateCache.Instance.GetDetailName).ToArray())));
+			SingletonHolder872.Invoke(message, SingletonHolder0885.Create(header, TextJoiner.Invoke(separator, nodes.Select(DelegateCache.Instance.GetDetailName).ToArray())));
 			foreach (NodeItem node in nodes)
 			{
 				List<Tuple<Drawing2, int>> usages = Model.GetUsages(node);

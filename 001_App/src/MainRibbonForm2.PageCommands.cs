@@ -25,7 +25,7 @@ namespace App
             DialogFlagSetter.Invoke(param, SingletonHolder1404.Invoke(
                 ResourceStrings.GetString(151421),
                 Translate(ResourceStrings.GetString(47267), EmbeddedPayload.ReadInt32(67844) != 0),
-                KeyWrapper.Wrap(AuditLedger.Invoke(Model).Key)));
+                KeyWrapper.Wrap(CurrentBuildingReader.Invoke(Model).Key)));
 
             InstanceHolder010.Invoke(param, EmbeddedPayload.ReadInt32(67848) != 0);
 

@@ -105,7 +105,7 @@ namespace App
                     while (EnumMoveNext.MoveNext(ref enumerator))
                     {
                         DXMenuItem item = EnumeratorCurrent2.Current(ref enumerator);
-                        Holder33.Add(RegistryKeeper.GetItems(subMenu), item);
+                        Holder33.Add(SubMenuItems.GetItems(subMenu), item);
                     }
                 }
                 finally

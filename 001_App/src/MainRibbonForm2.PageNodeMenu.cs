@@ -31,7 +31,7 @@ namespace App
                     DXMenuItem Submenu3 = new DXMenuItem(Translate(ResourceStrings.GetString(150677), EmbeddedPayload.ReadInt32(67044) != 0), OnNodeOptionsClick, Holder053.Create(), (DXMenuItemPriority)EmbeddedPayload.ReadInt32(67048));
                     Submenu3.Tag = new ValueTuple<PageItem, Point>(Node, point);
                     // The options entry's state follows CanModify, while the apply entry does not.
-                    ItemImageSetter.Set(Submenu3, Enable1);
+                    MenuItemEnabledSetter.Set(Submenu3, Enable1);
                     Submenu1.Add(Submenu3);
                     Submenu.AddRange(Submenu1);
                 }

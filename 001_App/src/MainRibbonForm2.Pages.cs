@@ -28,8 +28,8 @@ namespace App {
                     Model.LogError(ex, ResourceStrings.GetString(149858));
                 }
             }
-            ToolbarRefresher.Invoke(view);
-            CacheIndex.Invoke(view, SingletonHolder244.Invoke(page));
+            ControlShower.Invoke(view);
+            ControlSizeSetter.Invoke(view, SingletonHolder244.Invoke(page));
             UpdateRibbonState(sender, drawing, groupNode);
             // Column visibility is pushed only when the column count exceeds the configured
             // threshold; otherwise the view keeps its current columns.
@@ -211,7 +211,7 @@ namespace App {
                     ActiveView.SelectedNode = node;
                     Localizer.Log(InstanceHolder1312.Call(ResourceStrings.GetString(150063), node == null ? ResourceStrings.GetString(150134) : node.Title));
                     ActiveView.SetSelection(nodes);
-                    Localizer.Log(InstanceHolder1312.Call(ResourceStrings.GetString(150143), HistoryLog.Call(ResourceStrings.GetString(55119), System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select<NodeItem, string>(nodes, DelegateCache.Instance.GetNodeTitle)))));
+                    Localizer.Log(InstanceHolder1312.Call(ResourceStrings.GetString(150143), TextJoiner.Call(ResourceStrings.GetString(55119), System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select<NodeItem, string>(nodes, DelegateCache.Instance.GetNodeTitle)))));
                 }
             }
         }

@@ -98,7 +98,7 @@ public sealed partial class MainRibbonForm2 : RibbonForm
         Holder34.Invoke(dialog, !ValueCheck.Call(ref defaultValue) ? Holder29.Invoke(items, EmbeddedPayload.ReadInt32(58904)).PageSetupValue : (double)Marker041.Call(ref defaultValue));
         StaticSelfHolder055.Invoke(dialog, current is not null);
         // This text uses the same resource as the matching line in ShowExportDialog.
-        KernelCounter.Invoke(dialog, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(58908) != 0));
+        OtherActionLabelSetter.Invoke(dialog, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(58908) != 0));
         var form = dialog;
 
         try
@@ -174,7 +174,7 @@ public sealed partial class MainRibbonForm2 : RibbonForm
         // chosen item.
         Holder34.Invoke(dialog, !ValueCheck.Call(ref defaultValue) ? Holder29.Invoke(items, EmbeddedPayload.ReadInt32(58984)).ExportValue : (double)Marker041.Call(ref defaultValue));
         StaticSelfHolder055.Invoke(dialog, current is not null);
-        KernelCounter.Invoke(dialog, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(58988) != 0));
+        OtherActionLabelSetter.Invoke(dialog, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(58988) != 0));
         var form = dialog;
 
         try

@@ -37,7 +37,7 @@ namespace App
 			InstanceHolder049.Invoke(form, Translate(ResourceStrings.GetString(120627), EmbeddedPayload.ReadInt32(60480) != 0));
 			EventRouter.Invoke(form, EmbeddedPayload.ReadInt32(60484) != 0);
 			CheckSetter.Invoke(form, EmbeddedPayload.ReadInt32(60488) != 0);
-			FocusSetter.Invoke(form, EmbeddedPayload.ReadInt32(60492) != 0);
+			EnableOnCheckedSetter.Invoke(form, EmbeddedPayload.ReadInt32(60492) != 0);
 			// The dialog is told whether a current node existed when it was opened.
 			StateHolder071.Invoke(form, (currentNode != null ));
 			SingletonHolder051.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(60496) != 0));
@@ -103,7 +103,7 @@ namespace App
 			InstanceHolder049.Invoke(form, Translate(ResourceStrings.GetString(120627), EmbeddedPayload.ReadInt32(60560) != 0));
 			EventRouter.Invoke(form, EmbeddedPayload.ReadInt32(60564) != 0);
 			CheckSetter.Invoke(form, EmbeddedPayload.ReadInt32(60568) != 0);
-			FocusSetter.Invoke(form, EmbeddedPayload.ReadInt32(60572) != 0);
+			EnableOnCheckedSetter.Invoke(form, EmbeddedPayload.ReadInt32(60572) != 0);
 			StateHolder071.Invoke(form, (currentNode != null ));
 			SingletonHolder051.Invoke(form, Translate(ResourceStrings.GetString(118766), EmbeddedPayload.ReadInt32(60576) != 0));
 			using (SummaryReport dialog = form)

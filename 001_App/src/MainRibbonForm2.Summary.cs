@@ -173,7 +173,7 @@ namespace App
             InstanceHolder049.Invoke(dialog, Translate(ResourceStrings.GetString(120627), EmbeddedPayload.ReadInt32(60264) != 0));
             EventRouter.Invoke(dialog, EmbeddedPayload.ReadInt32(60268) != 0);
             CheckSetter.Invoke(dialog, EmbeddedPayload.ReadInt32(60272) != 0);
-            FocusSetter.Invoke(dialog, EmbeddedPayload.ReadInt32(60276) != 0);
+            EnableOnCheckedSetter.Invoke(dialog, EmbeddedPayload.ReadInt32(60276) != 0);
             using (dialog)
             {
                 if ((int)SingletonHolder1114.Invoke(dialog, this) == EmbeddedPayload.ReadInt32(60280))

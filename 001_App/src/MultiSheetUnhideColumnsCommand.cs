@@ -55,7 +55,7 @@ namespace App
                     // Both bounds are inclusive, so a one-column range still gets one pass.
                     while (index <= SingletonHolder0793.Invoke(range))
                     {
-                        if (!ColumnHiddenCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
+                        if (!ColumnVisibleCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
                         {
                             bool added = KestrelRack.Invoke(initialIndices, index);
                         }
@@ -87,7 +87,7 @@ namespace App
                     {
                         // A column counts as changed only when its state after the base action
                         // differs from its recorded state before it.
-                        if (ColumnHiddenCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)) && InstanceHolder0102.Invoke(initialIndices, index))
+                        if (ColumnVisibleCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)) && InstanceHolder0102.Invoke(initialIndices, index))
                         {
                             MergeCellMarker.Invoke(changedIndices, index);
                         }

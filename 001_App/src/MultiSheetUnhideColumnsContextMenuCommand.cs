@@ -55,7 +55,7 @@ namespace App
                     // checked.
                     for (int index = SingletonHolder1342.Invoke(range); index <= SingletonHolder0793.Invoke(range); index += EmbeddedPayload.ReadInt32(105748))
                     {
-                        if (!ColumnHiddenCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
+                        if (!ColumnVisibleCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
                         {
                             bool added = KestrelRack.Invoke(initialIndices, index);
                         }
@@ -82,7 +82,7 @@ namespace App
                     {
                         // Only columns whose state has changed since the first pass, and that were
                         // recorded in it, go into the list.
-                        if (ColumnHiddenCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
+                        if (ColumnVisibleCheck.Invoke(ColumnIndexer.Invoke(RangeSource.Invoke(worksheet), index)))
                         {
                             if (InstanceHolder0102.Invoke(initialIndices, index))
                             {

@@ -44,7 +44,7 @@ namespace App
                     SingletonHolder0755.Invoke(keyMap, thirdKey, Translate(ResourceStrings.GetString(234654)));
                     aliases = keyMap;
                 }
-                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(result.Root.Rows);
+                System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = SortedListEnumerator.Invoke(result.Root.Rows);
                 System.Collections.Generic.KeyValuePair<int, PathLayer> layerEntry;
                 PathLayer layer;
                 string keyText;
@@ -131,8 +131,8 @@ namespace App
                                             // fixed offset for display.
                                             if (rowIndex >= EmbeddedPayload.ReadInt32(106948))
                                             {
-                                                System.Text.StringBuilder firstAppend = SingletonHolder0166.Invoke(firstBuilder, ResourceStrings.GetString(234706), ObjectStringifier.Stringify(BadgePrinter.Invoke(item)), rowIndex + EmbeddedPayload.ReadInt32(106952));
-                                                System.Text.StringBuilder secondAppend = SingletonHolder0166.Invoke(secondBuilder, ResourceStrings.GetString(234725), ObjectStringifier.Stringify(BadgePrinter.Invoke(item)), rowIndex + EmbeddedPayload.ReadInt32(106956));
+                                                System.Text.StringBuilder firstAppend = SingletonHolder0166.Invoke(firstBuilder, ResourceStrings.GetString(234706), ObjectStringifier.Stringify(MainCumulativeReader.Invoke(item)), rowIndex + EmbeddedPayload.ReadInt32(106952));
+                                                System.Text.StringBuilder secondAppend = SingletonHolder0166.Invoke(secondBuilder, ResourceStrings.GetString(234725), ObjectStringifier.Stringify(MainCumulativeReader.Invoke(item)), rowIndex + EmbeddedPayload.ReadInt32(106956));
                                             }
                                         }
                                     }
@@ -155,7 +155,7 @@ namespace App
                                         // The new row is placed after the highest existing row
                                         // key, so it always becomes the last row of the target
                                         // cell.
-                                        int lastRow = System.Linq.Enumerable.Last(InvoiceRounder.Invoke(targetCell.Rows));
+                                        int lastRow = System.Linq.Enumerable.Last(SortedListKeys.Invoke(targetCell.Rows));
                                         System.Collections.Generic.SortedList<int, PathLayer> rows = targetCell.Rows;
                                         int newRow = lastRow + EmbeddedPayload.ReadInt32(106976);
                                         PathLayer newLayer = new PathLayer();

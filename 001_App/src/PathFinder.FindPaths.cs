@@ -22,7 +22,7 @@ namespace App
             // layers are then appended from nextSlot onward.
             CellItem result = item.Clone(EmbeddedPayload.ReadInt32(106772) != 0);
             int nextSlot = EmbeddedPayload.ReadInt32(106776);
-            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(item.Layers);
+            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = SortedListEnumerator.Invoke(item.Layers);
             try
             {
                 while (SingletonHolder11810.Invoke(layerEnumerator))
@@ -155,7 +155,7 @@ namespace App
             // branch. Layers gathered under one name from either path are numbered in a single
             // sequence.
             System.Collections.Generic.Dictionary<string, int> counters = Marker013.Call();
-            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = GuestRoster.Invoke(item.Layers);
+            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layerEnumerator = SortedListEnumerator.Invoke(item.Layers);
             try
             {
                 while (SingletonHolder11810.Invoke(layerEnumerator))
@@ -288,7 +288,7 @@ namespace App
                                             // single layer under that name.
                                             if (!InstanceHolder1382.Invoke(groups, InstanceHolder0926.Call(ref childPair)))
                                             {
-                                                NameMapSetter.Invoke(groups, InstanceHolder0926.Call(ref childPair), FareCalculator.Call());
+                                                NameMapSetter.Invoke(groups, InstanceHolder0926.Call(ref childPair), CellInfoListFactory.Call());
                                             }
 
                                             HarborSpool.Invoke(SingletonHolder1046.Invoke(groups, InstanceHolder0926.Call(ref childPair)), Holder012.Call(ref childPair));
@@ -354,7 +354,7 @@ namespace App
                                     System.Collections.Generic.List<CellWithInfo>.Enumerator entryEnumerator = SingletonHolder0263.Invoke(groupEntries);
                                     try
                                     {
-                                        while (NoticeBoard.Call(ref entryEnumerator))
+                                        while (ListEnumeratorMoveNext.Call(ref entryEnumerator))
                                         {
                                             CellWithInfo groupItem = EntryListCurrent.Call(ref entryEnumerator);
                                             // Child entries are stored under their item's Index.

@@ -26,7 +26,7 @@ namespace App
             int count = EmbeddedPayload.ReadInt32(106836);
             // Both enumerators are disposed in finally blocks so an exception in a selector or the
             // replacement still releases them.
-            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layers = GuestRoster.Invoke(cell.Rows);
+            System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<int, PathLayer>> layers = SortedListEnumerator.Invoke(cell.Rows);
             try
             {
                 while (SingletonHolder11810.Invoke(layers))
@@ -229,11 +229,11 @@ namespace App
                         // Value getters are applied only for column indexes from a lower bound
                         // upward, and one index is excluded so that it is not overwritten by a
                         // computed cell.
-                        if (DeviceCatalog.Call(ref getter) >= EmbeddedPayload.ReadInt32(106888))
+                        if (PairKey.Call(ref getter) >= EmbeddedPayload.ReadInt32(106888))
                         {
-                            if (DeviceCatalog.Call(ref getter) != EmbeddedPayload.ReadInt32(106892))
+                            if (PairKey.Call(ref getter) != EmbeddedPayload.ReadInt32(106892))
                             {
-                                SingletonHolder0386.Invoke(layer.Cells, DeviceCatalog.Call(ref getter), new CellItem(){RowIndex = rowIndex, ColumnIndex = DeviceCatalog.Call(ref getter), Value = SingletonHolder065.Invoke(SingletonHolder12910.Call(ref getter), details.GetDetails())});
+                                SingletonHolder0386.Invoke(layer.Cells, PairKey.Call(ref getter), new CellItem(){RowIndex = rowIndex, ColumnIndex = PairKey.Call(ref getter), Value = SingletonHolder065.Invoke(SingletonHolder12910.Call(ref getter), details.GetDetails())});
                             }
                         }
                     }

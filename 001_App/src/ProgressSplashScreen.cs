@@ -236,7 +236,7 @@ namespace App
 			StateHolder046.Apply(this, ResourceStrings.GetString(234038));
 			SingletonHolder58.Apply(SingletonHolder0027.Apply(marqueeProgressBar));
 			SingletonHolder58.Apply(StaticSelfHolder041.Apply(progressBar));
-			QuoteEngine.Invoke(this, EmbeddedPayload.ReadInt32(104972) != 0);
+			LayoutResumer.Invoke(this, EmbeddedPayload.ReadInt32(104972) != 0);
 			SingletonHolder1344.Invoke(this);
 		}
 	}

@@ -48,7 +48,7 @@ namespace App
         public static void Invoke(AccessCheckForm form, Drawing2 drawing) => form.TheDrawing = drawing;
     }
 
-    public static class AccessPolicy
+    public static class ListEnumeratorGetter
     {
         public static List<T>.Enumerator GetEnumerator<T>(List<T> list) => list.GetEnumerator();
     }
@@ -183,7 +183,7 @@ namespace App
         public static SerializableAppearanceObject Invoke() => new SerializableAppearanceObject();
     }
 
-    public static class ArchiveMapper
+    public static class FormSizeReader
     {
         public static Size GetFormSize(Form form) => form.Size;
 
@@ -205,7 +205,7 @@ namespace App
         public static T Call<T>(List<T> list, int index) => list[index];
     }
 
-    public static class AuditLedger
+    public static class CurrentBuildingReader
     {
         public static Building Invoke(Localizer model) => model.CurrentBuilding;
     }
@@ -235,7 +235,7 @@ namespace App
         public static BackstageViewControl Call() => new BackstageViewControl();
     }
 
-    internal static class BadgePrinter
+    internal static class MainCumulativeReader
     {
         public static double Invoke(VtInfo item) => item.MainVtCummulative;
     }
@@ -309,7 +309,7 @@ namespace App
         public static void Invoke(PriceService service, int column) => service.PriceUnitColumn = column;
     }
 
-    public static class BoundaryClipper
+    public static class RemovePasswordEnabler
     {
         public static void Invoke(SaveOptionsForm form, bool value) => form.EnableRemovePassword = value;
     }
@@ -375,7 +375,7 @@ namespace App
         public static RepositoryItemTextEdit Call(TextEdit edit) => edit.Properties;
     }
 
-    public static class ButtonFactory
+    public static class GroupControlFactory
     {
         public static GroupControl Apply() => new GroupControl();
 

@@ -34,7 +34,7 @@ namespace App
         public static void Invoke<TKey, TValue>(Dictionary<TKey, TValue> cache, TKey key, TValue value) => cache.Add(key, value);
     }
 
-    public static class CacheIndex
+    public static class ControlSizeSetter
     {
         public static void Invoke(Control control, Size size) => control.Size = size;
     }
@@ -123,7 +123,7 @@ namespace App
         }
     }
 
-    public static class CertificateVault
+    public static class ImageColumnReader
     {
         public static int Invoke(SheetSelectionForm form) => form.ColsImage;
     }
@@ -186,7 +186,7 @@ namespace App
         public static List<ChildItem> Call() => new List<ChildItem>();
     }
 
-    public static class ClipboardDataSetter
+    public static class KeyHandledSetter
     {
         public static void Invoke(KeyEventArgs e, bool handled) => e.Handled = handled;
     }
@@ -197,7 +197,7 @@ namespace App
         public static Worksheet Invoke(ClipboardDataObtainedEventArgs e) => e.Worksheet;
     }
 
-    public static class ClockColorSource
+    public static class ControlTextColor
     {
         public static Color Call() => SystemColors.ControlText;
     }
@@ -264,7 +264,7 @@ namespace App
         public static AppearanceObject Invoke(TreeListColumn column) => column.AppearanceCell;
     }
 
-    public static class ColumnHiddenCheck
+    public static class ColumnVisibleCheck
     {
         public static bool Invoke(Column column) => column.Visible;
     }
@@ -377,7 +377,7 @@ namespace App
         public static SimpleButtonImageOptions Call(SimpleButton button) => button.ImageOptions;
     }
 
-    public static class ControlEnabledSetter
+    public static class MaximizeBoxSetter
     {
         public static void Invoke(Form form, bool value) => form.MaximizeBox = value;
 
@@ -404,7 +404,7 @@ namespace App
         public static Control.ControlCollection GetControls(Control control) => control.Controls;
     }
 
-    public static class ControlVisibility
+    public static class RecentTitleSetter
     {
         public static void Invoke(RecentItemControl control, string title) => control.Title = title;
     }
@@ -542,7 +542,7 @@ namespace App
         public static object Invoke(IEnumerator enumerator) => enumerator.Current;
     }
 
-    public static class CursorPager
+    public static class SuperTipSetter
     {
         public static void Call(BackstageViewButtonItem item, SuperToolTip toolTip) => item.SuperTip = toolTip;
 
@@ -605,7 +605,7 @@ namespace App
         public static void Invoke(DimensionX.Entity.Report.RptRowDetails details, int rowIndex) => details.SetRowIndex(rowIndex);
     }
 
-    public static class DeviceCatalog
+    public static class PairKey
     {
         public static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Key;
     }
@@ -750,7 +750,7 @@ namespace App
         public static void Invoke(TextInputDialog2 form, double value) => form.DoubleValue = value;
     }
 
-    public static class DragContext
+    public static class ModifierKeysReader
     {
         public static Keys Call() => Control.ModifierKeys;
 
@@ -802,7 +802,7 @@ namespace App
         public static int Invoke<T>(List<T> items) => items.Count;
     }
 
-    public static class EdgeSmoother
+    public static class RequestParametersSetter
     {
         public static void Apply(DevExpress.XtraReports.UI.XtraReport report, bool request) => report.RequestParameters = request;
     }
@@ -818,7 +818,7 @@ namespace App
         public static bool Invoke(SpreadsheetControl control, CellEditorEnterValueMode mode) => control.CloseCellEditor(mode);
     }
 
-    public static class EmailOutbox
+    public static class LayerNameSetter
     {
         public static void SetValue(FileNode node, string layerName) => node.LayerName = layerName;
     }
@@ -913,7 +913,7 @@ namespace App
         public static string Call(string format, object[] args) => string.Format(format, args);
     }
 
-    public static class EventHandledChecker
+    public static class ClipboardCancelReader
     {
         public static bool Invoke(ClipboardDataObtainedEventArgs e) => e.Cancel;
     }
@@ -941,7 +941,7 @@ namespace App
         public static string Apply(Exception ex) => ex.Message;
     }
 
-    public static class ExportScheduler
+    public static class ResourceObjectReader
     {
         public static object GetObject(System.ComponentModel.ComponentResourceManager resources, string name) => resources.GetObject(name);
     }
@@ -951,12 +951,12 @@ namespace App
         public static void Invoke(ReportColumn column, string expression) => column.Expression = expression;
     }
 
-    internal static class FareCalculator
+    internal static class CellInfoListFactory
     {
         public static List<CellWithInfo> Call() => new List<CellWithInfo>();
     }
 
-    public static class FeedAggregator
+    public static class DictionaryAdder
     {
         public static void Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary.Add(key, value);
     }
@@ -1032,7 +1032,7 @@ namespace App
         public static SplashForm.DelegateCache Invoke() => new SplashForm.DelegateCache();
     }
 
-    public static class FocusSetter
+    public static class EnableOnCheckedSetter
     {
         public static void Invoke(ValueInputForm2 form, bool value) => form.EnableOrDisableOnChecked = value;
     }
@@ -1151,7 +1151,7 @@ namespace App
         public static List<string> Invoke(FunctionExpressionVisitor visitor) => visitor.XGetSumDownlinePrms;
     }
 
-    public static class GeoFencer
+    public static class HeaderColumnIndexReader
     {
         public static int Invoke(CustomDrawColumnHeaderEventArgs e) => e.ColumnIndex;
     }
@@ -1231,7 +1231,7 @@ namespace App
         public static void Invoke(RibbonPageGroup group, bool visible) => group.Visible = visible;
     }
 
-    public static class GuestRoster
+    public static class SortedListEnumerator
     {
         public static IEnumerator<KeyValuePair<TKey, TValue>> Invoke<TKey, TValue>(SortedList<TKey, TValue> items) => items.GetEnumerator();
     }
@@ -1306,14 +1306,14 @@ namespace App
         public static void Call(MultiSheetHideRowsCommand command, SpreadsheetPanel panel) => command.MultiSpreadsheet = panel;
     }
 
-    public static class HistoryLog
+    public static class TextJoiner
     {
         public static string Invoke(string separator, string[] values) => string.Join(separator, values);
 
         public static string Call(string separator, string[] values) => string.Join(separator, values);
     }
 
-    public static class HotkeyMapper
+    public static class DictionaryValues
     {
         public static Dictionary<TKey, TValue>.ValueCollection Call<TKey, TValue>(Dictionary<TKey, TValue> dictionary) => dictionary.Values;
     }
@@ -1323,7 +1323,7 @@ namespace App
         public static void Invoke(ColumnMapping mapping, int column) => mapping.ColsIndex = column;
     }
 
-    public static class IconRepository
+    public static class SelectedTabSetter
     {
         public static void Invoke(RecentItemControl control, Component tab) => control.SelectedTab = tab;
     }
@@ -1393,12 +1393,12 @@ namespace App
         public static int Count<T>(List<T> items) => items.Count;
     }
 
-    public static class InvoiceRounder
+    public static class SortedListKeys
     {
         public static IList<TKey> Invoke<TKey, TValue>(SortedList<TKey, TValue> items) => items.Keys;
     }
 
-    public static class IssueTracker
+    public static class ListEnumeratorCurrent
     {
         public static T Call<T>(ref List<T>.Enumerator enumerator) => enumerator.Current;
     }
@@ -1469,7 +1469,7 @@ namespace App
         public static void Call(SimpleButtonImageOptions options, SvgImage image) => options.SvgImage = image;
     }
 
-    public static class ItemImageSetter
+    public static class MenuItemEnabledSetter
     {
         public static void Set(DXMenuItem item, bool enabled) => item.Enabled = enabled;
 
@@ -1505,7 +1505,7 @@ namespace App
         public static void Invoke(ValueInputForm form, IList items) => form.BindingList2 = items;
     }
 
-    public static class IvoryCache
+    public static class Expect100ContinueSetter
     {
         public static void Invoke(bool value) => System.Net.ServicePointManager.Expect100Continue = value;
     }

@@ -46,7 +46,7 @@ namespace App
         public static SvgImage Create() => new SvgImage();
     }
 
-    public static class KernelCounter
+    public static class OtherActionLabelSetter
     {
         public static void Invoke(TextInputForm form, string label) => form.OtherActionLabel = label;
     }
@@ -105,7 +105,7 @@ namespace App
         public static TKey Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) => pair.Key;
     }
 
-    public static class KeyVault
+    public static class GraphicsReader
     {
         public static Graphics Invoke(CustomDrawCellBackgroundEventArgs e) => e.Graphics;
 
@@ -255,7 +255,7 @@ namespace App
         public static void Call(object lockTarget) => Monitor.Exit(lockTarget);
     }
 
-    public static class LoginThrottle
+    public static class FuncInvoker
     {
         public static TResult Apply<T, TResult>(Func<T, TResult> filter, T value) => filter(value);
     }
@@ -327,7 +327,7 @@ namespace App
         public static void Invoke(RibbonControl ribbon, int id) => ribbon.MaxItemId = id;
     }
 
-    public static class MediaTranscoder
+    public static class WorkbookSetter
     {
         public static void Invoke(WorkbookEditForm form, TreeNodeData workbook) => form.TheWorkBook = workbook;
     }
@@ -383,7 +383,7 @@ namespace App
         public static void Invoke<T>(ICollection<T> items, T item) => items.Add(item);
     }
 
-    public static class MeshSampler
+    public static class EnumeratorOf
     {
         public static IEnumerator<T> GetEnumerator<T>(IEnumerable<T> items) => items.GetEnumerator();
     }
@@ -409,7 +409,7 @@ namespace App
         public static string Invoke(DrawingMetadata metadata) => metadata.DxGroupId;
     }
 
-    public static class MetricSampler
+    public static class FontFactory
     {
         public static Font Call(string familyName, float size, FontStyle style, GraphicsUnit unit, byte charSet) => new Font(familyName, size, style, unit, charSet);
 
@@ -426,7 +426,7 @@ namespace App
         public static SpreadsheetPanel Invoke(MinValueCommand command) => command.MultiSpreadsheet;
     }
 
-    public static class MinuteAccumulator
+    public static class ClipboardDataReader
     {
         public static object Invoke(IDataObject data, string format) => data.GetData(format);
     }
@@ -593,7 +593,7 @@ namespace App
         public static string Invoke(NodeState state) => state.Note;
     }
 
-    internal static class NoticeBoard
+    internal static class ListEnumeratorMoveNext
     {
         public static bool Call<T>(ref List<T>.Enumerator enumerator) => enumerator.MoveNext();
     }
@@ -749,7 +749,7 @@ namespace App
         public static ReferenceCollectorVisitor Invoke(FunctionExpressionVisitor visitor) => visitor.XternalRefVisitorResult;
     }
 
-    public static class PathCombiner
+    public static class FileNameReader
     {
         public static string Invoke(string path) => Path.GetFileName(path);
     }
@@ -779,7 +779,7 @@ namespace App
         }
     }
 
-    public static class PermitChecker
+    public static class LibItemNameResult
     {
         public static ConstantArgumentCollector Invoke(FunctionExpressionVisitor visitor) => visitor.XGetDxLibItemNameVisitorResult;
     }
@@ -819,7 +819,7 @@ namespace App
         public static object Evaluate(string text, Dictionary<string, object> values) => FormulaEvaluator.Evaluate(CriteriaOperator.Parse(text), values).Item2;
     }
 
-    public static class PriceCellMarker
+    public static class ToolTipTitleFactory
     {
         public static ToolTipTitleItem Call() => new ToolTipTitleItem();
     }
@@ -839,7 +839,7 @@ namespace App
         public static SvgImage GetImage() => new SvgImage();
     }
 
-    public static class QuoteEngine
+    public static class LayoutResumer
     {
         public static void Invoke(Control control, bool performLayout) => control.ResumeLayout(performLayout);
 
@@ -896,12 +896,12 @@ namespace App
         public static CellRange Invoke(ISpreadsheetControl control) => Get(control);
     }
 
-    public static class RatioCalculator
+    public static class MaxOf
     {
         public static float Call(float first, float second) => Math.Max(first, second);
     }
 
-    public static class ReadOnlySetter
+    public static class UseFontSetter
     {
         public static void Invoke(AppearanceOptions options, bool value) => options.UseFont = value;
 
@@ -956,12 +956,12 @@ namespace App
         public static void Invoke(PriceService service, string rangeAddress) => service.RangeAddress = rangeAddress;
     }
 
-    public static class RegistryKeeper
+    public static class SubMenuItems
     {
         public static DXMenuItemCollection GetItems(DXSubMenuItem menu) => menu.Items;
     }
 
-    public static class ReminderScheduler
+    public static class RibbonPageGroupFactory
     {
         public static RibbonPageGroup Call() => new RibbonPageGroup();
     }
@@ -1027,7 +1027,7 @@ namespace App
         public static Form GetMainForm(Form form) => form.MdiParent;
     }
 
-    public static class RosterSync
+    public static class LayoutSuspender
     {
         public static void Call(Control control) => control.SuspendLayout();
 
@@ -1048,12 +1048,12 @@ namespace App
         public static bool Invoke<T>(HashSet<T> items, T item) => items.Contains(item);
     }
 
-    public static class ScrollSetter
+    public static class ShowTitleSetter
     {
         public static void Invoke(RecentItemControl control, bool value) => control.ShowTitle = value;
     }
 
-    public static class SearchQueryBinder
+    public static class HeaderSetter
     {
         public static void Invoke(SaveOptionsForm form, FileHeader header) => form.Header = header;
     }
@@ -1109,7 +1109,7 @@ namespace App
         public static bool Call(ref SizeF size) => size.IsEmpty;
     }
 
-    public static class SizeFactory
+    public static class DataPointFactory
     {
         public static DataPoint Call(double width, double height, double value) => new DataPoint(width, height, value);
     }
@@ -1158,7 +1158,7 @@ namespace App
         public static SplitContainerControl Call() => new SplitContainerControl();
     }
 
-    public static class SpoolManager
+    public static class RangeListFactory
     {
         public static List<CellRange> Call() => new List<CellRange>();
 
@@ -1187,7 +1187,7 @@ namespace App
         public static void Invoke(RibbonForm form, RibbonStatusBar statusBar) => form.StatusBar = statusBar;
     }
 
-    public static class StatusBarVisibilitySetter
+    public static class StatusBarUnmerger
     {
         public static void Apply(RibbonStatusBar statusBar) => statusBar.UnMergeStatusBar();
     }
@@ -1224,7 +1224,7 @@ namespace App
         public static SvgImage GetImage() => new SvgImage();
     }
 
-    public static class SurveyCollector
+    public static class CharAppender
     {
         public static StringBuilder Call(StringBuilder builder, char value) => builder.Append(value);
     }
@@ -1320,7 +1320,7 @@ namespace App
         public static Thread Invoke(ThreadStart start) => new Thread(start);
     }
 
-    public static class TimelineBuilder
+    public static class RangeByReference
     {
         public static CellRange Invoke(RangeProvider ranges, string reference) => ranges[reference];
 
@@ -1342,7 +1342,7 @@ namespace App
         public static void Invoke(NameCollection header, string title) => header.Title = title;
     }
 
-    public static class TokenIssuer
+    public static class IntegerText
     {
         public static string Create(ref int number) => number.ToString();
 
@@ -1353,9 +1353,9 @@ namespace App
         public static string Format(ref int number) => number.ToString();
     }
 
-    public static class ToolbarRefresher
+    public static class ControlShower
     {
-        public static void Refresh(Control control) => control.Show();
+        public static void Show(Control control) => control.Show();
 
         public static void Invoke(Control control) => control.Show();
     }
@@ -1390,9 +1390,9 @@ namespace App
         public static void Call(TreeList treeList) => treeList.BeginUpdate();
     }
 
-    public static class TreeRefresher
+    public static class TreeExpander
     {
-        public static void Refresh(TreeList treeList) => treeList.ExpandAll();
+        public static void ExpandAll(TreeList treeList) => treeList.ExpandAll();
 
         public static void Run(TreeList treeList) => treeList.ExpandAll();
     }
@@ -1422,7 +1422,7 @@ namespace App
         public static void Invoke<T>(List<T> items, T item) => items.Add(item);
     }
 
-    public static class UpdateChannel
+    public static class EditorButtonFactory
     {
         public static EditorButton Invoke(ButtonPredefines kind) => new EditorButton(kind);
     }
@@ -1490,7 +1490,7 @@ namespace App
         public static void Invoke(Worksheet sheet) => sheet.Calculate();
     }
 
-    public static class WindowSizer
+    public static class LayerNameReader
     {
         public static string GetValue(FileNode node) => node.LayerName;
     }
@@ -1520,12 +1520,12 @@ namespace App
         public static StreamWriter Invoke(string path) => new StreamWriter(path);
     }
 
-    public static class XmlTransformer
+    public static class ToolTipSeparatorAdder
     {
         public static ToolTipSeparatorItem AddSeparator(ToolTipItemCollection items) => items.AddSeparator();
     }
 
-    public static class ZipArchiver
+    public static class FileInfoFactory
     {
         public static FileInfo Invoke(string path) => new FileInfo(path);
 

@@ -42,7 +42,7 @@ namespace App
 
             internal bool Matches(EntryRecord column)
             {
-                return LoginThrottle.Apply(Filter, SingletonHolder374.Invoke(column));
+                return FuncInvoker.Apply(Filter, SingletonHolder374.Invoke(column));
             }
         }
 
@@ -74,9 +74,9 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108692);
                 // Stored before the name is issued, so a later call continues from here even if
-                // TokenIssuer throws.
+                // IntegerText throws.
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -253,7 +253,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108696);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -290,7 +290,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108700);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -321,7 +321,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108704);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -352,7 +352,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108708);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -383,7 +383,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108712);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 
@@ -414,7 +414,7 @@ namespace App
             {
                 int next = counter + EmbeddedPayload.ReadInt32(108716);
                 counter = next;
-                return TokenIssuer.Invoke(ref next);
+                return IntegerText.Invoke(ref next);
             }
         }
 

@@ -99,7 +99,7 @@ namespace App
                 // The new value is stored back so each call on the same instance yields the next
                 // label in sequence.
                 Counter = next;
-                return TokenIssuer.Format(ref next);
+                return IntegerText.Format(ref next);
             }
 
             public int Counter;
@@ -232,7 +232,7 @@ namespace App
             {
                 int next = Counter + EmbeddedPayload.ReadInt32(108772);
                 Counter = next;
-                return TokenIssuer.Format(ref next);
+                return IntegerText.Format(ref next);
             }
 
             public int Counter;
@@ -343,7 +343,7 @@ namespace App
             {
                 int next = Counter + EmbeddedPayload.ReadInt32(108800);
                 Counter = next;
-                return TokenIssuer.Format(ref next);
+                return IntegerText.Format(ref next);
             }
 
             public int Counter;

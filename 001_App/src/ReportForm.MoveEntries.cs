@@ -94,7 +94,7 @@ namespace App
                     // The dialog keeps its width, and its height is scaled by a ratio read from
                     // the payload (height * a / b). The multiplication comes before the integer
                     // division, so the fraction is not truncated to zero first.
-                    CacheIndex.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87644) / EmbeddedPayload.ReadInt32(87648)));
+                    ControlSizeSetter.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87644) / EmbeddedPayload.ReadInt32(87648)));
                     // The text of each item in the dialog comes from ExportWrappedValues.
                     StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedValues));
                     context.sourceControl.Adding += context.OnAddPage;
@@ -212,7 +212,7 @@ namespace App
                 context.sourceControl = dialog;
                 try
                 {
-                    CacheIndex.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87704) / EmbeddedPayload.ReadInt32(87708)));
+                    ControlSizeSetter.Invoke(context.sourceControl, new Size(InstanceHolder051.Invoke(context.sourceControl), HeightReader.Invoke(context.sourceControl) * EmbeddedPayload.ReadInt32(87704) / EmbeddedPayload.ReadInt32(87708)));
                     // The text of each item in the dialog comes from ExportWrappedValues.
                     StateHolder098.Invoke(context.sourceControl, new Func<object, string>(ExportWrappedValues));
                     context.sourceControl.Adding += context.OnEditPage;

@@ -105,7 +105,7 @@ namespace App
                 // the previous one and two calls never see the same starting value.
                 int next = sequence + EmbeddedPayload.ReadInt32(108828);
                 sequence = next;
-                return TokenIssuer.ToText(ref next);
+                return IntegerText.ToText(ref next);
             }
         }
 
@@ -205,7 +205,7 @@ namespace App
                 // numbering continuous across calls on the same instance.
                 int next = sequence + EmbeddedPayload.ReadInt32(108856);
                 sequence = next;
-                return TokenIssuer.ToText(ref next);
+                return IntegerText.ToText(ref next);
             }
         }
 
@@ -306,7 +306,7 @@ namespace App
                 // formatting so repeated calls yield successive numbers.
                 int next = sequence + EmbeddedPayload.ReadInt32(108884);
                 sequence = next;
-                return TokenIssuer.ToText(ref next);
+                return IntegerText.ToText(ref next);
             }
         }
 

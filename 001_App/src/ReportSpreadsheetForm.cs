@@ -360,7 +360,7 @@ namespace App
                 {
                     SingletonHolder41.Invoke(ref bounds, EmbeddedPayload.GetConstant(31260), EmbeddedPayload.GetConstant(31264));
                 }
-                SingletonHolder284.Invoke(KeyVault.Invoke(e), brush, bounds);
+                SingletonHolder284.Invoke(GraphicsReader.Invoke(e), brush, bounds);
                 // Marking the event handled stops the control's own background from drawing over
                 // the fill.
                 e.Handled = EmbeddedPayload.GetConstant(31268) != 0;
@@ -394,7 +394,7 @@ namespace App
             if (fill)
             {
                 SingletonHolder0282.Invoke(
-                    KeyVault.Invoke(e),
+                    GraphicsReader.Invoke(e),
                     value,
                     new Font(SingletonHolder1358.Invoke(e), (FontStyle)EmbeddedPayload.GetConstant(31292)),
                     SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(e), Marker072.Invoke(e)),

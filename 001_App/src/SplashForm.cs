@@ -327,7 +327,7 @@ namespace App
 			pictureEdit = SingletonHolder392.Invoke();
 			Holder041.Apply(SingletonHolder0027.Apply(progressBar));
 			Holder041.Apply(SingletonHolder0504.Apply(pictureEdit));
-			RosterSync.Invoke(this);
+			LayoutSuspender.Invoke(this);
 			SingletonHolder1296.Apply(progressBar, AnchorStyles.None);
 			SingletonHolder0610.Apply(progressBar, 0);
 			LocationSetter.Apply(progressBar, new Point(8, 280));

@@ -36,10 +36,10 @@ namespace App
             if (CellExtensions.IsCellWithinBounds(activeCell, EmbeddedPayload.GetConstant(3984), EmbeddedPayload.GetConstant(3988)))
             {
                 SpreadsheetControl targetControl = control;
-                List<CellRange> ranges = SpoolManager.Call();
+                List<CellRange> ranges = RangeListFactory.Call();
                 // The formatted range runs from the active row plus a constant offset to the
                 // active row plus the item count.
-                SingletonHolder055.CallVirt(ranges, TimelineBuilder.CallVirt(InstanceHolder113.CallVirt(SingletonHolder1402.CallVirt(activeCell)), SingletonHolder1404.Call(ResourceStrings.GetString(10696), (object)(InstanceHolder118.CallVirt(activeCell) + EmbeddedPayload.GetConstant(3992)), (object)(InstanceHolder118.CallVirt(activeCell) + SingletonHolder86.CallVirt(ItemList)))));
+                SingletonHolder055.CallVirt(ranges, RangeByReference.CallVirt(InstanceHolder113.CallVirt(SingletonHolder1402.CallVirt(activeCell)), SingletonHolder1404.Call(ResourceStrings.GetString(10696), (object)(InstanceHolder118.CallVirt(activeCell) + EmbeddedPayload.GetConstant(3992)), (object)(InstanceHolder118.CallVirt(activeCell) + SingletonHolder86.CallVirt(ItemList)))));
                 // Single-column range from the active cell down to the active row plus the item
                 // count, less a constant.
                 SingletonHolder055.CallVirt(ranges, SingletonHolder0392.CallVirt(InstanceHolder113.CallVirt(SingletonHolder1402.CallVirt(activeCell)), SingletonHolder048.CallVirt(activeCell), InstanceHolder118.CallVirt(activeCell), SingletonHolder048.CallVirt(activeCell), InstanceHolder118.CallVirt(activeCell) + SingletonHolder86.CallVirt(ItemList) - EmbeddedPayload.GetConstant(3996)));
@@ -50,7 +50,7 @@ namespace App
             else
             {
                 SpreadsheetControl targetControl = control;
-                List<CellRange> ranges = SpoolManager.Call();
+                List<CellRange> ranges = RangeListFactory.Call();
                 SingletonHolder055.CallVirt(ranges, SingletonHolder0392.CallVirt(InstanceHolder113.CallVirt(SingletonHolder1402.CallVirt(activeCell)), SingletonHolder048.CallVirt(activeCell), InstanceHolder118.CallVirt(activeCell), SingletonHolder048.CallVirt(activeCell), InstanceHolder118.CallVirt(activeCell) + SingletonHolder86.CallVirt(ItemList) - EmbeddedPayload.GetConstant(4000)));
                 bool moved = CellRangeMover.CallVirt(targetControl, ranges);
             }

@@ -174,15 +174,15 @@ namespace App
 			{
 				// In this mode the selection is built from a column span string plus a row span
 				// derived from the active cell's row and the item count.
-				List<CellRange> ranges = SpoolManager.Call();
-				SingletonHolder055.Invoke(ranges, TimelineBuilder.Invoke(InstanceHolder113.Invoke(SingletonHolder1402.Invoke(selectedCell)), SingletonHolder1404.Call(ResourceStrings.GetString(10544), InstanceHolder118.Invoke(selectedCell) + EmbeddedPayload.ReadInt32(3632), InstanceHolder118.Invoke(selectedCell) + SingletonHolder86.Invoke(this.ItemList))));
+				List<CellRange> ranges = RangeListFactory.Call();
+				SingletonHolder055.Invoke(ranges, RangeByReference.Invoke(InstanceHolder113.Invoke(SingletonHolder1402.Invoke(selectedCell)), SingletonHolder1404.Call(ResourceStrings.GetString(10544), InstanceHolder118.Invoke(selectedCell) + EmbeddedPayload.ReadInt32(3632), InstanceHolder118.Invoke(selectedCell) + SingletonHolder86.Invoke(this.ItemList))));
 				CellRangeMover.Invoke(sheetControl, ranges);
 			}
 			else
 			{
 				// Otherwise a single column is selected: the active cell's column, from its row
 				// down to that row plus the item count, less the offset read here.
-				List<CellRange> ranges = SpoolManager.Call();
+				List<CellRange> ranges = RangeListFactory.Call();
 				SingletonHolder055.Invoke(ranges, SingletonHolder0392.Invoke(InstanceHolder113.Invoke(SingletonHolder1402.Invoke(selectedCell)), SingletonHolder048.Invoke(selectedCell), InstanceHolder118.Invoke(selectedCell), SingletonHolder048.Invoke(selectedCell), InstanceHolder118.Invoke(selectedCell) + SingletonHolder86.Invoke(this.ItemList) - EmbeddedPayload.ReadInt32(3636)));
 				CellRangeMover.Invoke(sheetControl, ranges);
 			}

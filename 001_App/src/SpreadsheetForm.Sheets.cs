@@ -26,7 +26,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 			InstanceHolder0724.Invoke(format, (StringAlignment)EmbeddedPayload.ReadInt32(16532));
 			InstanceHolder0375.Invoke(format, (StringTrimming)EmbeddedPayload.ReadInt32(16536));
 			StringFormat headerFormat = format;
-			int columnIndex = GeoFencer.Invoke(e);
+			int columnIndex = HeaderColumnIndexReader.Invoke(e);
 			// Columns missing from colorIndexMap keep the empty caption, so whether anything is
 			// drawn then depends only on the default flag read above.
 			if (colorIndexMap.TryGetValue(columnIndex, out var pageIndex))
@@ -38,7 +38,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 			}
 			if (drawCaption)
 			{
-				SingletonHolder0282.Invoke(KeyVault.Invoke(e), caption, InstanceHolder0272.Call(SingletonHolder1358.Invoke(e), (FontStyle)EmbeddedPayload.ReadInt32(16544)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(e), Marker072.Invoke(e)), SingletonHolder13510.Call(BoundsProvider.Invoke(e)), headerFormat);
+				SingletonHolder0282.Invoke(GraphicsReader.Invoke(e), caption, InstanceHolder0272.Call(SingletonHolder1358.Invoke(e), (FontStyle)EmbeddedPayload.ReadInt32(16544)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(e), Marker072.Invoke(e)), SingletonHolder13510.Call(BoundsProvider.Invoke(e)), headerFormat);
 				// The event is marked handled only after the custom caption has been drawn, so
 				// undrawn headers still get default painting.
 				HandledSetter.Invoke(e, EmbeddedPayload.ReadInt32(16548) != 0);
@@ -148,7 +148,7 @@ public sealed partial class SpreadsheetForm : RibbonForm
 				Holder70.Invoke(document, SingletonHolder802.Invoke(form));
 				SingletonHolder1177.Invoke(document, StateHolder024.Invoke(form));
 				InstanceHolder0692.Invoke(document, SingletonHolder074.Invoke(form));
-				DocumentValueSetter.Invoke(document, CertificateVault.Invoke(form));
+				DocumentValueSetter.Invoke(document, ImageColumnReader.Invoke(form));
 				LabelControl label = statusLabel;
 				string template = Localize(ResourceStrings.GetString(46624));
 				object[] args = new object[EmbeddedPayload.ReadInt32(16592)];
@@ -199,8 +199,8 @@ public sealed partial class SpreadsheetForm : RibbonForm
 				// collection before ranges are built for it.
 				InstanceHolder1186.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(spreadsheet)), worksheet);
 				Worksheet target = worksheet;
-				List<CellRange> ranges = SpoolManager.Call();
-				SingletonHolder055.Invoke(ranges, TimelineBuilder.Invoke(InstanceHolder113.Invoke(worksheet), SingletonHolder22.Invoke(document)));
+				List<CellRange> ranges = RangeListFactory.Call();
+				SingletonHolder055.Invoke(ranges, RangeByReference.Invoke(InstanceHolder113.Invoke(worksheet), SingletonHolder22.Invoke(document)));
 				RangeApplier.Invoke(target, ranges);
 			}
 			catch (Exception ex)

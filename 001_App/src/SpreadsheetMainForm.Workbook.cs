@@ -22,7 +22,7 @@ namespace App
 			InstanceHolder0724.Invoke(format, (System.Drawing.StringAlignment)EmbeddedPayload.ReadInt32(12684));
 			InstanceHolder0375.Invoke(format, (System.Drawing.StringTrimming)EmbeddedPayload.ReadInt32(12688));
 			System.Drawing.StringFormat headerFormat = format;
-			int columnIndex = GeoFencer.Invoke(args);
+			int columnIndex = HeaderColumnIndexReader.Invoke(args);
 			int headerIndex = default;
 			// A column gets a caption only if it is one of the four key columns. The stored value
 			// is the index into the caption texts, not a width.
@@ -33,7 +33,7 @@ namespace App
 			}
 			if (drawText)
 			{
-				SingletonHolder0282.Invoke(KeyVault.Invoke(args), headerText, InstanceHolder0272.Create(SingletonHolder1358.Invoke(args), (System.Drawing.FontStyle)EmbeddedPayload.ReadInt32(12696)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(args), Marker072.Invoke(args)), SingletonHolder13510.Create(BoundsProvider.Invoke(args)), headerFormat);
+				SingletonHolder0282.Invoke(GraphicsReader.Invoke(args), headerText, InstanceHolder0272.Create(SingletonHolder1358.Invoke(args), (System.Drawing.FontStyle)EmbeddedPayload.ReadInt32(12696)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(args), Marker072.Invoke(args)), SingletonHolder13510.Create(BoundsProvider.Invoke(args)), headerFormat);
 				// The event is marked handled only after custom text is drawn, so the control does
 				// not paint its own header over it.
 				HandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(12700) != 0);
@@ -165,8 +165,8 @@ namespace App
 				// The chosen sheet is activated before its range is resolved and exported.
 				InstanceHolder1186.Invoke(SingletonHolder0065.Invoke(WorkbookAccessor.Invoke(spreadsheet)), sheet);
 				DevExpress.Spreadsheet.Worksheet targetSheet = sheet;
-				List<DevExpress.Spreadsheet.CellRange> ranges = SpoolManager.Create();
-				SingletonHolder055.Invoke(ranges, TimelineBuilder.Invoke(InstanceHolder113.Invoke(sheet), RangeTextAccessor.Invoke(documentPath)));
+				List<DevExpress.Spreadsheet.CellRange> ranges = RangeListFactory.Create();
+				SingletonHolder055.Invoke(ranges, RangeByReference.Invoke(InstanceHolder113.Invoke(sheet), RangeTextAccessor.Invoke(documentPath)));
 				RangeExporter.Invoke(targetSheet, ranges);
 			}
 			catch (Exception ex)

@@ -180,7 +180,7 @@ namespace App
                 // This block runs on every exit, including the early return. Values are applied
                 // only when the event was not marked as handled. A stored copied range is copied
                 // as cells; otherwise the clipboard values are written directly.
-                if (!EventHandledChecker.Invoke(e))
+                if (!ClipboardCancelReader.Invoke(e))
                 {
                     if (copiedRange != null)
                     {

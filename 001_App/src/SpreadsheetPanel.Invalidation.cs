@@ -185,7 +185,7 @@ namespace App
 				return;
 			}
 
-			int column = GeoFencer.Invoke(args);
+			int column = HeaderColumnIndexReader.Invoke(args);
 			int captionCount = DuneRack.Invoke(captions);
 			int valueCount = EmbeddedPayload.ReadInt32(8736);
 			string[] values = default(string[]);
@@ -199,7 +199,7 @@ namespace App
 
 			// Columns beyond both the caption list (plus extra captions) and the value list are
 			// left to the default header.
-			if (GeoFencer.Invoke(args) >= Marker139.Call(captionCount + sheetInfo.ExtraCaptions.Length, valueCount))
+			if (HeaderColumnIndexReader.Invoke(args) >= Marker139.Call(captionCount + sheetInfo.ExtraCaptions.Length, valueCount))
 			{
 				HandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(8740) != 0);
 				return;
@@ -217,7 +217,7 @@ namespace App
 			InstanceHolder0724.Invoke(format, (System.Drawing.StringAlignment)EmbeddedPayload.ReadInt32(8752));
 			InstanceHolder0375.Invoke(format, (System.Drawing.StringTrimming)EmbeddedPayload.ReadInt32(8756));
 			System.Drawing.StringFormat stringFormat = format;
-			SingletonHolder0282.Invoke(KeyVault.Invoke(args), headerText, InstanceHolder0272.Call(SingletonHolder1358.Invoke(args), (System.Drawing.FontStyle)EmbeddedPayload.ReadInt32(8760)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(args), Marker072.Invoke(args)), SingletonHolder13510.Call(BoundsProvider.Invoke(args)), stringFormat);
+			SingletonHolder0282.Invoke(GraphicsReader.Invoke(args), headerText, InstanceHolder0272.Call(SingletonHolder1358.Invoke(args), (System.Drawing.FontStyle)EmbeddedPayload.ReadInt32(8760)), SingletonHolder1325.Invoke(InstanceHolder0866.Invoke(args), Marker072.Invoke(args)), SingletonHolder13510.Call(BoundsProvider.Invoke(args)), stringFormat);
 			HandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(8764) != 0);
 		}
 
@@ -239,7 +239,7 @@ namespace App
 				{
 					if ((int)MenuTypeProvider.Invoke(args) != EmbeddedPayload.ReadInt32(8848))
 					{
-						InstanceHolder1105.Invoke(RegistryKeeper.GetItems(InstanceHolder1104.Invoke(args)));
+						InstanceHolder1105.Invoke(SubMenuItems.GetItems(InstanceHolder1104.Invoke(args)));
 						StaticSelfHolder120.Invoke(InstanceHolder1104.Invoke(args), EmbeddedPayload.ReadInt32(8852) != 0);
 						return;
 					}
@@ -272,7 +272,7 @@ namespace App
 					while (EnumMoveNext.MoveNext(ref enumerator))
 					{
 						DevExpress.Utils.Menu.DXMenuItem menuItem = EnumeratorCurrent2.Current(ref enumerator);
-						Holder33.Add(RegistryKeeper.GetItems(InstanceHolder1104.Invoke(args)), menuItem);
+						Holder33.Add(SubMenuItems.GetItems(InstanceHolder1104.Invoke(args)), menuItem);
 					}
 				}
 				finally
@@ -307,7 +307,7 @@ namespace App
 					while (EnumMoveNext.MoveNext(ref enumerator))
 					{
 						DevExpress.Utils.Menu.DXMenuItem menuItem = EnumeratorCurrent2.Current(ref enumerator);
-						int position = Holder33.Add(RegistryKeeper.GetItems(InstanceHolder1104.Invoke(args)), menuItem);
+						int position = Holder33.Add(SubMenuItems.GetItems(InstanceHolder1104.Invoke(args)), menuItem);
 					}
 				}
 				finally

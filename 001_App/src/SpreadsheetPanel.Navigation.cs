@@ -26,7 +26,7 @@ namespace App
 				// Decimals come from the alignment labels so the caption number matches the
 				// precision shown elsewhere.
 				decimals = labels.Precision;
-				text = Marker068.Create(prefix, caption, sheetTitle, NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, TokenIssuer.Create(ref decimals))));
+				text = Marker068.Create(prefix, caption, sheetTitle, NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, IntegerText.Create(ref decimals))));
 			}
 			else
 			{
@@ -113,7 +113,7 @@ namespace App
 				number = NumericValueReader.Invoke(InstanceHolder0593.Invoke(binding.Cell));
 				string numberFormat = ResourceStrings.GetString(15162);
 				decimals = labels.Precision;
-				args[numberIndex] = NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, TokenIssuer.Create(ref decimals)));
+				args[numberIndex] = NumberFormatter.Create(ref number, SingletonHolder0885.Create(numberFormat, IntegerText.Create(ref decimals)));
 				text = ErrorFormatter.Create(format, args);
 			}
 
@@ -280,7 +280,7 @@ namespace App
 		{
 			if ((int)KeyCodeReader.Invoke(e) == EmbeddedPayload.ReadInt32(7724) || (int)KeyCodeReader.Invoke(e) == EmbeddedPayload.ReadInt32(7728))
 			{
-				ClipboardDataSetter.Invoke(e, (EmbeddedPayload.ReadInt32(7732) != 0));
+				KeyHandledSetter.Invoke(e, (EmbeddedPayload.ReadInt32(7732) != 0));
 			}
 		}
 		private void OnTabPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)

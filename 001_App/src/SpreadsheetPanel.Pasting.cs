@@ -117,11 +117,11 @@ namespace App {
                 // and the dialog's result decides how the key event is marked.
                 if (InstanceHolder0894.Invoke(referencedCells) > EmbeddedPayload.ReadInt32(9636)) {
                     if ((int)InstanceHolder1263.Show(InstanceHolder1312.Call(FormatCaption(ResourceStrings.GetString(17184)), MessageFormatter.Call(ResourceStrings.GetString(17320), referencedCells.Select(SelectorCache.Instance.GetCellText))), FormatCaption(ResourceStrings.GetString(15727)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(9640), (MessageBoxIcon)EmbeddedPayload.ReadInt32(9644)) == EmbeddedPayload.ReadInt32(9648)) {
-                        ClipboardDataSetter.Invoke(args, EmbeddedPayload.ReadInt32(9652) != 0);
+                        KeyHandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(9652) != 0);
                         return;
                     }
 
-                    ClipboardDataSetter.Invoke(args, EmbeddedPayload.ReadInt32(9656) != 0);
+                    KeyHandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(9656) != 0);
                 }
                 return;
             }
@@ -132,7 +132,7 @@ namespace App {
                     bool hasText = Marker134.Invoke(activeCell) && CellExtensions.TryGetCellTextParts(activeCell, out string text, out string detail)
                         ? SingletonHolder059.Call(text) == (EmbeddedPayload.ReadInt32(9660) != 0)
                         : EmbeddedPayload.ReadInt32(9664) != 0;
-                    ClipboardDataSetter.Invoke(args, TryPushRange(activeCell, hasText));
+                    KeyHandledSetter.Invoke(args, TryPushRange(activeCell, hasText));
                 }
                 return;
             }
@@ -142,12 +142,12 @@ namespace App {
                 if (CurrentIndex > EmbeddedPayload.ReadInt32(9668) && !SingletonHolder61.Invoke(spreadsheet)) {
                     SetActiveTabIndex(CurrentIndex - EmbeddedPayload.ReadInt32(9672));
                     NavigateUp();
-                    ClipboardDataSetter.Invoke(args, EmbeddedPayload.ReadInt32(9676) != 0);
+                    KeyHandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(9676) != 0);
                 }
                 return;
             }
             if ((int)key == EmbeddedPayload.ReadInt32(9624)) {
-                ClipboardDataSetter.Invoke(args, TryShowCellPopup());
+                KeyHandledSetter.Invoke(args, TryShowCellPopup());
                 return;
             }
             if ((int)key == EmbeddedPayload.ReadInt32(9620)) {
@@ -158,7 +158,7 @@ namespace App {
                     if (handler != null) {
                         SingletonHolder0083.Invoke(handler, sender, metadata);
                     }
-                    ClipboardDataSetter.Invoke(args, EmbeddedPayload.ReadInt32(9680) != 0);
+                    KeyHandledSetter.Invoke(args, EmbeddedPayload.ReadInt32(9680) != 0);
                 }
                 return;
             }

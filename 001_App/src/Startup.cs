@@ -229,7 +229,7 @@ namespace App
 
         private static void SetProtocolVersion()
         {
-            IvoryCache.Invoke(EmbeddedPayload.ReadInt32(80760) != 0);
+            Expect100ContinueSetter.Invoke(EmbeddedPayload.ReadInt32(80760) != 0);
             // The protocol is set here, before any request is made, because ServicePointManager
             // settings apply to connections created afterwards.
             ServicePointManager.SecurityProtocol = (SecurityProtocolType)EmbeddedPayload.ReadInt32(80764);

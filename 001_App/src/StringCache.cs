@@ -24,7 +24,7 @@ namespace App
     {
       try
       {
-        var file = ZipArchiver.GetRelatedFile(value);
+        var file = FileInfoFactory.GetRelatedFile(value);
 
         Set(key, InstanceHolder0816.LoadFrom(StateHolder085.LoadFrom(file)));
       }

@@ -313,7 +313,7 @@ namespace App
 			Holder041.Apply(ButtonEnabledGetter.Apply(this.textEdit));
 			Holder041.Apply(ButtonEnabledGetter.Apply(this.idEdit));
 			Holder041.Apply(InstanceHolder0815.Apply(this.autoIdCheckEdit));
-			RosterSync.Invoke(this);
+			LayoutSuspender.Invoke(this);
 			SingletonHolder1296.Apply(this.okButton, (AnchorStyles)EmbeddedPayload.ReadInt32(101384));
 			LocationSetter.Apply(this.okButton, new Point(EmbeddedPayload.ReadInt32(101388), EmbeddedPayload.ReadInt32(101392)));
 			InstanceHolder041.Apply(this.okButton, ResourceStrings.GetString(14969));
@@ -370,7 +370,7 @@ namespace App
 			StateHolder036.Apply(ControlsAccessor2.Invoke(this), this.cancelButton);
 			StateHolder036.Apply(ControlsAccessor2.Invoke(this), this.okButton);
 			InstanceHolder0703.Invoke(this, (FormBorderStyle)EmbeddedPayload.ReadInt32(101572));
-			ControlEnabledSetter.Invoke(this, EmbeddedPayload.ReadInt32(101576) != 0);
+			MaximizeBoxSetter.Invoke(this, EmbeddedPayload.ReadInt32(101576) != 0);
 			InstanceHolder030.Invoke(this, EmbeddedPayload.ReadInt32(101580) != 0);
 			InstanceHolder041.Invoke(this, ResourceStrings.GetString(15083));
 			StateHolder020.Invoke(this, EmbeddedPayload.ReadInt32(101584) != 0);

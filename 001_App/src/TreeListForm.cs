@@ -63,7 +63,7 @@ namespace App
             InstanceHolder002.Invoke(splitContainer);
             Holder041.Invoke(rightTreeList);
             Holder041.Invoke(leftTreeList);
-            RosterSync.Call(this);
+            LayoutSuspender.Call(this);
             ItemImageHelper.Invoke(ControlAnchorGetter.Invoke(simpleButton), ButtonImageSource.Call());
             LocationSetter.Invoke(simpleButton, new System.Drawing.Point(EmbeddedPayload.ReadInt32(79916), EmbeddedPayload.ReadInt32(79920)));
             SingletonHolder069.Invoke(simpleButton, new System.Windows.Forms.Padding(EmbeddedPayload.ReadInt32(79924)));
@@ -108,11 +108,11 @@ namespace App
             InstanceHolder1344.Call(this, (System.Windows.Forms.FormStartPosition)EmbeddedPayload.ReadInt32(80064));
             StateHolder046.Invoke(this, ResourceStrings.GetString(15083));
             SingletonHolder58.Invoke(Panel1Accessor.Invoke(splitContainer));
-            QuoteEngine.Invoke(Panel1Accessor.Invoke(splitContainer), EmbeddedPayload.ReadInt32(80068) != 0);
+            LayoutResumer.Invoke(Panel1Accessor.Invoke(splitContainer), EmbeddedPayload.ReadInt32(80068) != 0);
             SingletonHolder58.Invoke(StateHolder121.Invoke(splitContainer));
-            QuoteEngine.Invoke(StateHolder121.Invoke(splitContainer), EmbeddedPayload.ReadInt32(80072) != 0);
+            LayoutResumer.Invoke(StateHolder121.Invoke(splitContainer), EmbeddedPayload.ReadInt32(80072) != 0);
             SingletonHolder58.Invoke(splitContainer);
-            QuoteEngine.Invoke(splitContainer, EmbeddedPayload.ReadInt32(80076) != 0);
+            LayoutResumer.Invoke(splitContainer, EmbeddedPayload.ReadInt32(80076) != 0);
             SingletonHolder58.Invoke(rightTreeList);
             SingletonHolder58.Invoke(leftTreeList);
             SingletonHolder1119.Call(this, EmbeddedPayload.ReadInt32(80080) != 0);

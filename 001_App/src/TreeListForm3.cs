@@ -145,7 +145,7 @@ namespace App
                     // recognise this node as an openable item.
                     node.Tag = match.Target;
                 }
-                TreeRefresher.Refresh(this.fieldTree);
+                TreeExpander.ExpandAll(this.fieldTree);
             }
             finally
             {

@@ -153,8 +153,8 @@ namespace App
             // first also keeps its starting text.
             for (int i = EmbeddedPayload.ReadInt32(6812); i < EmbeddedPayload.ReadInt32(6820); i += EmbeddedPayload.ReadInt32(6816))
             {
-                SurveyCollector.Call(firstBuilder, Holder020.Call(alphabet, UserConfigStore.NextIndex(TextLengthGetter.Call(alphabet))));
-                SurveyCollector.Call(secondBuilder, Holder020.Call(alphabet, UserConfigStore.NextIndex(TextLengthGetter.Call(alphabet))));
+                CharAppender.Call(firstBuilder, Holder020.Call(alphabet, UserConfigStore.NextIndex(TextLengthGetter.Call(alphabet))));
+                CharAppender.Call(secondBuilder, Holder020.Call(alphabet, UserConfigStore.NextIndex(TextLengthGetter.Call(alphabet))));
             }
             company = InstanceHolder1045.Call(firstBuilder);
             creditCode = InstanceHolder1045.Call(secondBuilder);
