@@ -501,7 +501,7 @@ namespace App
                     {
                         throw InstanceHolder0523.Invoke(InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(77113)), path));
                     }
-                    loadedBuilding = Building.Parse(content, (string)null);
+                    loadedBuilding = Building.Parse(content, null);
                     return EmbeddedPayload.GetConstant(68440) != 0;
                 }
                 finally

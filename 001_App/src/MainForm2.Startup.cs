@@ -14,8 +14,7 @@ namespace App
 		{
 			// With substitution, one resource string is replaced by another in the combined path;
 			// without it, the path is returned as combined.
-			string text = (!applySubstitution ? InstanceHolder0735.Invoke(Localizer.BaseDirectory, fileName) : InstanceHolder1044.Invoke(InstanceHolder0735.Invoke(Localizer.BaseDirectory, fileName), ResourceStrings.GetString(6990), ResourceStrings.GetString(6999)));
-			return text;
+			return !applySubstitution ? InstanceHolder0735.Invoke(Localizer.BaseDirectory, fileName) : InstanceHolder1044.Invoke(InstanceHolder0735.Invoke(Localizer.BaseDirectory, fileName), ResourceStrings.GetString(6990), ResourceStrings.GetString(6999));
 		}
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

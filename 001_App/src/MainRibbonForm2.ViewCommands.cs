@@ -216,7 +216,7 @@ namespace App {
 				view.Delete(sender);
 				// After deleting, the ribbon is re-synced from the view's own action kind. The
 				// null sender marks this as an internal call rather than a click.
-				this.SetViewMode((object)null, view.GetActionKind());
+				this.SetViewMode(null, view.GetActionKind());
 			}
 		}
 
