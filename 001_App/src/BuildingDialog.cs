@@ -460,7 +460,7 @@ namespace App
             // Name is written to the record before the limit check. If the check fails, the method
             // returns with the new Name already stored while Description, KindId, the measures and
             // Notes keep their old values.
-            StaticSelfHolder028.Invoke(this).Name = SingletonHolder922.Apply(TextReader.Apply(this.nameTextEdit));
+            StaticSelfHolder028.Invoke(this).Name = SingletonHolder922.Apply(ControlTextReader.Apply(this.nameTextEdit));
 
             // When the check hits the limit, a message is shown and the dialog stays open, because
             // the method returns before DialogResult is set.
@@ -483,7 +483,7 @@ namespace App
 
             // Description is stored after the same text processing as Name, but no length check is
             // applied to it.
-            StaticSelfHolder028.Invoke(this).Description = SingletonHolder922.Apply(TextReader.Apply(this.descriptionTextEdit));
+            StaticSelfHolder028.Invoke(this).Description = SingletonHolder922.Apply(ControlTextReader.Apply(this.descriptionTextEdit));
 
             StaticSelfHolder028.Invoke(this).Kind = DocumentKindResolver.Apply(SingletonHolder0255.Apply(this.kindComboBox) as Template);
 
@@ -495,7 +495,7 @@ namespace App
 
             StaticSelfHolder028.Invoke(this).Dimension3 = (double)ValueConverter.Apply(this.measure3TextEdit);
 
-            StaticSelfHolder028.Invoke(this).Notes = TextReader.Apply(this.notesMemoEdit);
+            StaticSelfHolder028.Invoke(this).Notes = ControlTextReader.Apply(this.notesMemoEdit);
 
             // DialogResult is set only after every field has been copied back, so an accepted
             // dialog always leaves the record fully updated.

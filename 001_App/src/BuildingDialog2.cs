@@ -300,14 +300,14 @@ namespace App
         /// </summary>
         private void OnOkClick(object sender, EventArgs e)
         {
-            if (SingletonHolder059.Invoke(SingletonHolder922.Call(TextReader.Call(nameEdit))))
+            if (SingletonHolder059.Invoke(SingletonHolder922.Call(ControlTextReader.Call(nameEdit))))
             {
                 InstanceHolder1263.Show(Localize(ResourceStrings.GetString(151940)), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.GetConstant(68364), (MessageBoxIcon)EmbeddedPayload.GetConstant(68368));
                 return;
             }
-            InstanceHolder1242.Invoke(this).Name = SingletonHolder922.Call(TextReader.Call(nameEdit));
-            InstanceHolder1242.Invoke(this).Description = SingletonHolder922.Call(TextReader.Call(descriptionEdit));
-            string folder = TextReader.Call(folderEdit);
+            InstanceHolder1242.Invoke(this).Name = SingletonHolder922.Call(ControlTextReader.Call(nameEdit));
+            InstanceHolder1242.Invoke(this).Description = SingletonHolder922.Call(ControlTextReader.Call(descriptionEdit));
+            string folder = ControlTextReader.Call(folderEdit);
             // targetDirectory is folder plus the building name; buildingFile sits inside that
             // directory and is named after the building.
             string targetDirectory = InstanceHolder0363.Invoke(folder, InstanceHolder1242.Invoke(this).Name);
@@ -363,7 +363,7 @@ namespace App
             InstanceHolder1242.Invoke(this).Dimension1 = (double)ValueConverter.Call(dimension1Edit);
             InstanceHolder1242.Invoke(this).Dimension2 = (double)ValueConverter.Call(dimension2Edit);
             InstanceHolder1242.Invoke(this).Dimension3 = (double)ValueConverter.Call(dimension3Edit);
-            InstanceHolder1242.Invoke(this).Notes = TextReader.Call(notesMemo);
+            InstanceHolder1242.Invoke(this).Notes = ControlTextReader.Call(notesMemo);
             // The default folder setting is updated and saved when this check holds, so the next
             // new project starts from the same place.
             if (TextInequality.Invoke(folder, AlignmentLabelsSource.Invoke().DefaultFolder))
@@ -377,7 +377,7 @@ namespace App
                 DialogResultBinder.Invoke(this, (DialogResult)EmbeddedPayload.GetConstant(68428));
                 return;
             }
-            string sourcePath = TextReader.Call(sourceFileEdit);
+            string sourcePath = ControlTextReader.Call(sourceFileEdit);
             // Drawings must be copied before nodes. The page copy below only keeps pages whose
             // drawing key is already in the new building's drawings.
             if (CheckEditReader.Call(copyDrawingsCheck))

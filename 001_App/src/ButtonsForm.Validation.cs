@@ -26,12 +26,12 @@ namespace App
 					// A row stops the confirm only when its check box is off and its path text
 					// passes the SingletonHolder059 test. A checked box takes the path out of use,
 					// so its text is never looked at.
-					if (!CheckEditReader.Call(row.Item3) && SingletonHolder059.Invoke(TextReader.Call(row.Item2)))
+					if (!CheckEditReader.Call(row.Item3) && SingletonHolder059.Invoke(ControlTextReader.Call(row.Item2)))
 					{
 						// The message names the label of the first failing row. Returning here
 						// leaves the dialog open and writes nothing to the item, so the rows after
 						// it are not checked.
-						DialogResult result = InstanceHolder1263.Show(InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(155920)), TextReader.Call(row.Item1)), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(74308), (MessageBoxIcon)EmbeddedPayload.ReadInt32(74312));
+						DialogResult result = InstanceHolder1263.Show(InstanceHolder1312.Invoke(Localize(ResourceStrings.GetString(155920)), ControlTextReader.Call(row.Item1)), Localize(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(74308), (MessageBoxIcon)EmbeddedPayload.ReadInt32(74312));
 						return;
 					}
 				}
@@ -45,16 +45,16 @@ namespace App
 			// One mapper, built from the RptDxItemContext type, converts every text field below.
 			// ValidateForm receives the same instance.
 			mapper = new DisplayNameMapper(SingletonHolder145.Invoke(typeof(DimensionX.Entity.Report.RptDxItemContext).TypeHandle));
-			InstanceHolder1154.Invoke(this).PageNumber = mapper.ToDisplayCriteria(TextReader.Call(this.pageNumberEdit));
-			InstanceHolder1154.Invoke(this).Title = mapper.ToDisplayCriteria(TextReader.Call(this.titleEdit));
-			InstanceHolder1154.Invoke(this).Keywords = mapper.ToDisplayCriteria(TextReader.Call(this.keywordsEdit));
-			InstanceHolder1154.Invoke(this).Port = mapper.ToDisplayCriteria(TextReader.Call(this.portEdit));
-			InstanceHolder1154.Invoke(this).Author = mapper.ToDisplayCriteria(TextReader.Call(this.authorEdit));
-			InstanceHolder1154.Invoke(this).Date = mapper.ToDisplayCriteria(TextReader.Call(this.dateEdit));
-			InstanceHolder1154.Invoke(this).Header = mapper.ToDisplayCriteria(TextReader.Call(this.headerEdit));
-			InstanceHolder1154.Invoke(this).Footer = mapper.ToDisplayCriteria(TextReader.Call(this.footerEdit));
-			InstanceHolder1154.Invoke(this).FileType = mapper.ToDisplayCriteria(TextReader.Call(this.fileTypeEdit));
-			InstanceHolder1154.Invoke(this).DbPath = mapper.ToDisplayCriteria(TextReader.Call(this.dbPathEdit));
+			InstanceHolder1154.Invoke(this).PageNumber = mapper.ToDisplayCriteria(ControlTextReader.Call(this.pageNumberEdit));
+			InstanceHolder1154.Invoke(this).Title = mapper.ToDisplayCriteria(ControlTextReader.Call(this.titleEdit));
+			InstanceHolder1154.Invoke(this).Keywords = mapper.ToDisplayCriteria(ControlTextReader.Call(this.keywordsEdit));
+			InstanceHolder1154.Invoke(this).Port = mapper.ToDisplayCriteria(ControlTextReader.Call(this.portEdit));
+			InstanceHolder1154.Invoke(this).Author = mapper.ToDisplayCriteria(ControlTextReader.Call(this.authorEdit));
+			InstanceHolder1154.Invoke(this).Date = mapper.ToDisplayCriteria(ControlTextReader.Call(this.dateEdit));
+			InstanceHolder1154.Invoke(this).Header = mapper.ToDisplayCriteria(ControlTextReader.Call(this.headerEdit));
+			InstanceHolder1154.Invoke(this).Footer = mapper.ToDisplayCriteria(ControlTextReader.Call(this.footerEdit));
+			InstanceHolder1154.Invoke(this).FileType = mapper.ToDisplayCriteria(ControlTextReader.Call(this.fileTypeEdit));
+			InstanceHolder1154.Invoke(this).DbPath = mapper.ToDisplayCriteria(ControlTextReader.Call(this.dbPathEdit));
 			InstanceHolder1154.Invoke(this).AutoStart = CheckEditReader.Call(this.autoStartCheck);
 			InstanceHolder1154.Invoke(this).Compress = CheckEditReader.Call(this.compressCheck);
 			InstanceHolder1154.Invoke(this).Backup = CheckEditReader.Call(this.backupCheck);
@@ -71,13 +71,13 @@ namespace App
 			}
 			else
 			{
-				folder = mapper.ToDisplayCriteria(TextReader.Call(this.folderEdit));
+				folder = mapper.ToDisplayCriteria(ControlTextReader.Call(this.folderEdit));
 			}
 			item.Folder = folder;
-			InstanceHolder1154.Invoke(this).ExportName = ((!InstanceHolder1154.Invoke(this).Compress) ? mapper.ToDisplayCriteria(TextReader.Call(this.exportNameEdit)) : string.Empty);
-			InstanceHolder1154.Invoke(this).ExportDir = ((!InstanceHolder1154.Invoke(this).Backup) ? mapper.ToDisplayCriteria(TextReader.Call(this.exportDirEdit)) : string.Empty);
-			InstanceHolder1154.Invoke(this).BackupPath = ((!InstanceHolder1154.Invoke(this).Log) ? mapper.ToDisplayCriteria(TextReader.Call(this.backupPathEdit)) : string.Empty);
-			InstanceHolder1154.Invoke(this).LastPath = ((!InstanceHolder1154.Invoke(this).Sort) ? mapper.ToDisplayCriteria(TextReader.Call(this.lastPathEdit)) : string.Empty);
+			InstanceHolder1154.Invoke(this).ExportName = ((!InstanceHolder1154.Invoke(this).Compress) ? mapper.ToDisplayCriteria(ControlTextReader.Call(this.exportNameEdit)) : string.Empty);
+			InstanceHolder1154.Invoke(this).ExportDir = ((!InstanceHolder1154.Invoke(this).Backup) ? mapper.ToDisplayCriteria(ControlTextReader.Call(this.exportDirEdit)) : string.Empty);
+			InstanceHolder1154.Invoke(this).BackupPath = ((!InstanceHolder1154.Invoke(this).Log) ? mapper.ToDisplayCriteria(ControlTextReader.Call(this.backupPathEdit)) : string.Empty);
+			InstanceHolder1154.Invoke(this).LastPath = ((!InstanceHolder1154.Invoke(this).Sort) ? mapper.ToDisplayCriteria(ControlTextReader.Call(this.lastPathEdit)) : string.Empty);
 			// Every value has already been written to the item by this point. A failed validation
 			// keeps the dialog open, but it does not roll those writes back.
 			if (!this.ValidateForm(mapper))

@@ -23,7 +23,7 @@ namespace App
                 return;
             }
 
-            if (SingletonHolder059.Invoke(SingletonHolder922.Apply(TextReader.Apply(nameBox)))) {
+            if (SingletonHolder059.Invoke(SingletonHolder922.Apply(ControlTextReader.Apply(nameBox)))) {
                 InstanceHolder1263.Show(GetResourceText(ResourceStrings.GetString(55485)), GetResourceText(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(24800), (MessageBoxIcon)EmbeddedPayload.ReadInt32(24804));
                 return;
             }
@@ -36,7 +36,7 @@ namespace App
             if (Holder75.Invoke(this)) {
                 // The path is read once and reused, so every check and the final assignment see
                 // the same value.
-                string path = SingletonHolder922.Apply(TextReader.Apply(pathBox));
+                string path = SingletonHolder922.Apply(ControlTextReader.Apply(pathBox));
                 if (SingletonHolder059.Invoke(path)) {
                     InstanceHolder1263.Show(InstanceHolder1312.Invoke(GetResourceText(ResourceStrings.GetString(52547)), path), GetResourceText(ResourceStrings.GetString(11312)), (MessageBoxButtons)EmbeddedPayload.ReadInt32(24808), (MessageBoxIcon)EmbeddedPayload.ReadInt32(24812));
                     return;
@@ -73,7 +73,7 @@ namespace App
 
             // Name and type are stored before the duplicate search, so MatchesCriteria may compare
             // against these new values; declining the prompt restores the earlier values.
-            Holder73.Invoke(this).Name = SingletonHolder922.Apply(TextReader.Apply(nameBox));
+            Holder73.Invoke(this).Name = SingletonHolder922.Apply(ControlTextReader.Apply(nameBox));
             Holder73.Invoke(this).EntryType = Localizer.ParseType(ValueConverter.Apply(typeBox) as string);
 
             if (SingletonHolder084.Apply(InstanceHolder007.Invoke().Nodes, new Predicate<NodeItem>(MatchesCriteria))) {
@@ -88,7 +88,7 @@ namespace App
                 }
             }
 
-            Holder73.Invoke(this).HeightText = SingletonHolder922.Apply(TextReader.Apply(heightEdit));
+            Holder73.Invoke(this).HeightText = SingletonHolder922.Apply(ControlTextReader.Apply(heightEdit));
             Holder73.Invoke(this).AllowedValues = allowedValues.ToList();
             Holder73.Invoke(this).Mode = Marker109.Apply(ValueConverter.Apply(modeCombo) as EntryItem);
             Holder73.Invoke(this).SetCurrentPage(currentPage);

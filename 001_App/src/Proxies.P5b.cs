@@ -1291,7 +1291,7 @@ namespace App
         public static bool Invoke(string text, string extension) => text.EndsWith(extension, StringComparison.OrdinalIgnoreCase);
     }
 
-    public static class TextReader
+    public static class ControlTextReader
     {
         public static string Call(Control edit) => edit.Text;
 

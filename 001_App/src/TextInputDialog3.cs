@@ -226,7 +226,7 @@ namespace App
 			// unchecked, manual edits to the identifier survive further text changes.
 			if (CheckEditReader.Apply(this.autoIdCheckEdit))
 			{
-				SingletonHolder0610.Apply(this.idEdit, Localizer.GenerateId(TextReader.Apply(this.textEdit), SingletonHolder0522.Invoke(this)));
+				SingletonHolder0610.Apply(this.idEdit, Localizer.GenerateId(ControlTextReader.Apply(this.textEdit), SingletonHolder0522.Invoke(this)));
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace App
 		/// </summary>
 		private void okButton_Click(object sender, EventArgs e)
 		{
-			string inputText = SingletonHolder922.Apply(TextReader.Apply(this.textEdit));
+			string inputText = SingletonHolder922.Apply(ControlTextReader.Apply(this.textEdit));
 			// The identifier is stored before validating, so TextId holds the last attempted value
 			// even when a check fails.
 			TextId = ValueConverter.Apply(this.idEdit) as string;
