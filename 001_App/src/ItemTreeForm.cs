@@ -375,7 +375,7 @@ namespace App
                 var tipinfo = SingletonHolder0015.Create();
                 var sp = StaticSelfHolder119.Create();
                 var item1 = SingletonHolder10610.Create();
-                BarItemLinkCollection.SetText(item1, t1);
+                ToolTipTextSetter.SetText(item1, t1);
                 var item0 = SingletonHolder573.AddTitle(SingletonHolder0110.GetItems(sp), t0);
                 var ign = ToolTipSeparatorAdder.AddSeparator(SingletonHolder0110.GetItems(sp));
                 var ign2 = SingletonHolder1064.Add(SingletonHolder0110.GetItems(sp), item1);

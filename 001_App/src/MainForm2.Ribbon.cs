@@ -126,12 +126,12 @@ namespace App
                 // The title text is resource 76399 combined with a value taken from the item
                 // itself. This gives each command its own help title while one localized pattern
                 // is shared by all commands.
-                BarItemLinkCollection.Invoke(titleItem, Localize(InstanceHolder1312.Combine(ResourceStrings.GetString(76399), Holder78.Invoke(item)), EmbeddedPayload.ReadInt32(41264) != 0));
+                ToolTipTextSetter.Invoke(titleItem, Localize(InstanceHolder1312.Combine(ResourceStrings.GetString(76399), Holder78.Invoke(item)), EmbeddedPayload.ReadInt32(41264) != 0));
 
                 DevExpress.Utils.ToolTipItem contentItem = InstanceHolder0376.Invoke(SingletonHolder0110.Invoke(InstanceHolder0955.Invoke(item)), EmbeddedPayload.ReadInt32(41268)) as DevExpress.Utils.ToolTipItem;
                 // The description uses a different pattern (76432) and its own flag (41272), so
                 // title and description can be localized independently of each other.
-                BarItemLinkCollection.Invoke(contentItem, Localize(InstanceHolder1312.Combine(ResourceStrings.GetString(76432), Holder78.Invoke(item)), EmbeddedPayload.ReadInt32(41272) != 0));
+                ToolTipTextSetter.Invoke(contentItem, Localize(InstanceHolder1312.Combine(ResourceStrings.GetString(76432), Holder78.Invoke(item)), EmbeddedPayload.ReadInt32(41272) != 0));
             }
         }
     }

@@ -347,8 +347,8 @@ namespace App
       // Tooltip pattern: set the title text, set the body text, add the title and then the body to
       // the SuperToolTip's items, then attach it to the item. The adding order decides the display
       // order inside the tooltip.
-      BarItemLinkCollection.Invoke(toolTipTitleItem1, ResourceStrings.GetString(110043));
-      BarItemLinkCollection.Invoke(toolTipItem1, ResourceStrings.GetString(164797));
+      ToolTipTextSetter.Invoke(toolTipTitleItem1, ResourceStrings.GetString(110043));
+      ToolTipTextSetter.Invoke(toolTipItem1, ResourceStrings.GetString(164797));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip1), toolTipTitleItem1);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip1), toolTipItem1);
       // Backstage items receive their tooltip through SuperTipSetter, while ribbon bar items use
@@ -360,8 +360,8 @@ namespace App
       SingletonHolder062.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.aboutButton)), (SvgImageColorizationMode) EmbeddedPayload.ReadInt32(79388));
       InstanceHolder0785.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.aboutButton)), new Size(EmbeddedPayload.ReadInt32(79392), EmbeddedPayload.ReadInt32(79396)));
       SingletonHolder1423.Invoke(this.aboutButton, ResourceStrings.GetString(164919));
-      BarItemLinkCollection.Invoke(toolTipTitleItem2, ResourceStrings.GetString(164986));
-      BarItemLinkCollection.Invoke(toolTipItem2, ResourceStrings.GetString(165023));
+      ToolTipTextSetter.Invoke(toolTipTitleItem2, ResourceStrings.GetString(164986));
+      ToolTipTextSetter.Invoke(toolTipItem2, ResourceStrings.GetString(165023));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip2), toolTipTitleItem2);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip2), toolTipItem2);
       SuperTipSetter.Invoke(this.aboutButton, superToolTip2);
@@ -371,8 +371,8 @@ namespace App
       SingletonHolder062.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.backstageCloseButton)), (SvgImageColorizationMode) EmbeddedPayload.ReadInt32(79400));
       InstanceHolder0785.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.backstageCloseButton)), new Size(EmbeddedPayload.ReadInt32(79404), EmbeddedPayload.ReadInt32(79408)));
       SingletonHolder1423.Invoke(this.backstageCloseButton, ResourceStrings.GetString(165130));
-      BarItemLinkCollection.Invoke(toolTipTitleItem3, ResourceStrings.GetString(165195));
-      BarItemLinkCollection.Invoke(toolTipItem3, ResourceStrings.GetString(165292));
+      ToolTipTextSetter.Invoke(toolTipTitleItem3, ResourceStrings.GetString(165195));
+      ToolTipTextSetter.Invoke(toolTipItem3, ResourceStrings.GetString(165292));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip3), toolTipTitleItem3);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip3), toolTipItem3);
       SuperTipSetter.Invoke(this.backstageCloseButton, superToolTip3);
@@ -382,8 +382,8 @@ namespace App
       ItemImageHelper.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.backstageAboutButton)), AboutImageSource.Call());
       InstanceHolder0785.Invoke(SingletonHolder0586.Invoke(InstanceHolder1122.Invoke(this.backstageAboutButton)), new Size(EmbeddedPayload.ReadInt32(79412), EmbeddedPayload.ReadInt32(79416)));
       SingletonHolder1423.Invoke(this.backstageAboutButton, ResourceStrings.GetString(165427));
-      BarItemLinkCollection.Invoke(toolTipTitleItem4, ResourceStrings.GetString(165482));
-      BarItemLinkCollection.Invoke(toolTipItem4, ResourceStrings.GetString(165511));
+      ToolTipTextSetter.Invoke(toolTipTitleItem4, ResourceStrings.GetString(165482));
+      ToolTipTextSetter.Invoke(toolTipItem4, ResourceStrings.GetString(165511));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip4), toolTipTitleItem4);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip4), toolTipItem4);
       SuperTipSetter.Invoke(this.backstageAboutButton, superToolTip4);
@@ -400,11 +400,11 @@ namespace App
       SingletonHolder0272.Invoke(this.newButton, InstanceHolder015.Call((Keys) EmbeddedPayload.ReadInt32(79424)));
       InstanceHolder0204.Invoke(this.newButton, ResourceStrings.GetString(165677));
       ShortcutDisplaySetter.Invoke(this.newButton, ResourceStrings.GetString(165726));
-      BarItemLinkCollection.Invoke(toolTipTitleItem5, ResourceStrings.GetString(165743));
+      ToolTipTextSetter.Invoke(toolTipTitleItem5, ResourceStrings.GetString(165743));
       // Only the tooltip bodies of newButton, openButton, printItem and exportItem receive this
       // extra integer, always before their text is set.
       SingletonHolder1045.Invoke(toolTipItem5, EmbeddedPayload.ReadInt32(79428));
-      BarItemLinkCollection.Invoke(toolTipItem5, ResourceStrings.GetString(165786));
+      ToolTipTextSetter.Invoke(toolTipItem5, ResourceStrings.GetString(165786));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip5), toolTipTitleItem5);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip5), toolTipItem5);
       SingletonHolder0406.Invoke(this.newButton, superToolTip5);
@@ -415,9 +415,9 @@ namespace App
       SingletonHolder0272.Invoke(this.openButton, InstanceHolder015.Call((Keys) EmbeddedPayload.ReadInt32(79436)));
       InstanceHolder0204.Invoke(this.openButton, ResourceStrings.GetString(165909));
       ShortcutDisplaySetter.Invoke(this.openButton, ResourceStrings.GetString(165960));
-      BarItemLinkCollection.Invoke(toolTipTitleItem6, ResourceStrings.GetString(165977));
+      ToolTipTextSetter.Invoke(toolTipTitleItem6, ResourceStrings.GetString(165977));
       SingletonHolder1045.Invoke(toolTipItem6, EmbeddedPayload.ReadInt32(79440));
-      BarItemLinkCollection.Invoke(toolTipItem6, ResourceStrings.GetString(166028));
+      ToolTipTextSetter.Invoke(toolTipItem6, ResourceStrings.GetString(166028));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip6), toolTipTitleItem6);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip6), toolTipItem6);
       SingletonHolder0406.Invoke(this.openButton, superToolTip6);
@@ -430,9 +430,9 @@ namespace App
       SingletonHolder0272.Invoke(this.printItem, InstanceHolder015.Call((Keys) EmbeddedPayload.ReadInt32(79452)));
       InstanceHolder0204.Invoke(this.printItem, ResourceStrings.GetString(166162));
       ShortcutDisplaySetter.Invoke(this.printItem, ResourceStrings.GetString(166213));
-      BarItemLinkCollection.Invoke(toolTipTitleItem7, ResourceStrings.GetString(166230));
+      ToolTipTextSetter.Invoke(toolTipTitleItem7, ResourceStrings.GetString(166230));
       SingletonHolder1045.Invoke(toolTipItem7, EmbeddedPayload.ReadInt32(79456));
-      BarItemLinkCollection.Invoke(toolTipItem7, ResourceStrings.GetString(166265));
+      ToolTipTextSetter.Invoke(toolTipItem7, ResourceStrings.GetString(166265));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip7), toolTipTitleItem7);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip7), toolTipItem7);
       SingletonHolder0406.Invoke(this.printItem, superToolTip7);
@@ -445,9 +445,9 @@ namespace App
       SingletonHolder0272.Invoke(this.exportItem, InstanceHolder015.Call((Keys) EmbeddedPayload.ReadInt32(79468)));
       InstanceHolder0204.Invoke(this.exportItem, ResourceStrings.GetString(44464));
       ShortcutDisplaySetter.Invoke(this.exportItem, ResourceStrings.GetString(166351));
-      BarItemLinkCollection.Invoke(toolTipTitleItem8, ResourceStrings.GetString(164418));
+      ToolTipTextSetter.Invoke(toolTipTitleItem8, ResourceStrings.GetString(164418));
       SingletonHolder1045.Invoke(toolTipItem8, EmbeddedPayload.ReadInt32(79472));
-      BarItemLinkCollection.Invoke(toolTipItem8, ResourceStrings.GetString(166384));
+      ToolTipTextSetter.Invoke(toolTipItem8, ResourceStrings.GetString(166384));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip8), toolTipTitleItem8);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip8), toolTipItem8);
       SingletonHolder0406.Invoke(this.exportItem, superToolTip8);
@@ -458,8 +458,8 @@ namespace App
       ItemIdSetter.Invoke(this.closeButton, EmbeddedPayload.ReadInt32(79480));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.closeButton), SingletonHolder0174.Call());
       InstanceHolder0204.Invoke(this.closeButton, ResourceStrings.GetString(166467));
-      BarItemLinkCollection.Invoke(toolTipTitleItem9, ResourceStrings.GetString(166520));
-      BarItemLinkCollection.Invoke(toolTipItem9, ResourceStrings.GetString(166551));
+      ToolTipTextSetter.Invoke(toolTipTitleItem9, ResourceStrings.GetString(166520));
+      ToolTipTextSetter.Invoke(toolTipItem9, ResourceStrings.GetString(166551));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip9), toolTipTitleItem9);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip9), toolTipItem9);
       SingletonHolder0406.Invoke(this.closeButton, superToolTip9);
@@ -470,8 +470,8 @@ namespace App
       ItemIdSetter.Invoke(this.deleteItem, EmbeddedPayload.ReadInt32(79488));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.deleteItem), Holder073.Call());
       InstanceHolder0204.Invoke(this.deleteItem, ResourceStrings.GetString(166600));
-      BarItemLinkCollection.Invoke(toolTipTitleItem10, ResourceStrings.GetString(63609));
-      BarItemLinkCollection.Invoke(toolTipItem10, ResourceStrings.GetString(166659));
+      ToolTipTextSetter.Invoke(toolTipTitleItem10, ResourceStrings.GetString(63609));
+      ToolTipTextSetter.Invoke(toolTipItem10, ResourceStrings.GetString(166659));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip10), toolTipTitleItem10);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip10), toolTipItem10);
       SingletonHolder0406.Invoke(this.deleteItem, superToolTip10);
@@ -480,8 +480,8 @@ namespace App
       ItemIdSetter.Invoke(this.undoButton, EmbeddedPayload.ReadInt32(79492));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.undoButton), SingletonHolder0664.Call());
       InstanceHolder0204.Invoke(this.undoButton, ResourceStrings.GetString(166765));
-      BarItemLinkCollection.Invoke(toolTipTitleItem11, ResourceStrings.GetString(166730));
-      BarItemLinkCollection.Invoke(toolTipItem11, ResourceStrings.GetString(166814));
+      ToolTipTextSetter.Invoke(toolTipTitleItem11, ResourceStrings.GetString(166730));
+      ToolTipTextSetter.Invoke(toolTipItem11, ResourceStrings.GetString(166814));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip11), toolTipTitleItem11);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip11), toolTipItem11);
       SingletonHolder0406.Invoke(this.undoButton, superToolTip11);
@@ -490,8 +490,8 @@ namespace App
       ItemIdSetter.Invoke(this.redoButton, EmbeddedPayload.ReadInt32(79496));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.redoButton), RedoImageSource.Call());
       InstanceHolder0204.Invoke(this.redoButton, ResourceStrings.GetString(166938));
-      BarItemLinkCollection.Invoke(toolTipTitleItem12, ResourceStrings.GetString(166919));
-      BarItemLinkCollection.Invoke(toolTipItem12, ResourceStrings.GetString(166981));
+      ToolTipTextSetter.Invoke(toolTipTitleItem12, ResourceStrings.GetString(166919));
+      ToolTipTextSetter.Invoke(toolTipItem12, ResourceStrings.GetString(166981));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip12), toolTipTitleItem12);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip12), toolTipItem12);
       SingletonHolder0406.Invoke(this.redoButton, superToolTip12);
@@ -500,8 +500,8 @@ namespace App
       ItemIdSetter.Invoke(this.copyItem, EmbeddedPayload.ReadInt32(79500));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.copyItem), CopyImageSource.Call());
       InstanceHolder0204.Invoke(this.copyItem, ResourceStrings.GetString(167103));
-      BarItemLinkCollection.Invoke(toolTipTitleItem13, ResourceStrings.GetString(167154));
-      BarItemLinkCollection.Invoke(toolTipItem13, ResourceStrings.GetString(167211));
+      ToolTipTextSetter.Invoke(toolTipTitleItem13, ResourceStrings.GetString(167154));
+      ToolTipTextSetter.Invoke(toolTipItem13, ResourceStrings.GetString(167211));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip13), toolTipTitleItem13);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip13), toolTipItem13);
       SingletonHolder0406.Invoke(this.copyItem, superToolTip13);
@@ -511,8 +511,8 @@ namespace App
       ItemIdSetter.Invoke(this.addButton, EmbeddedPayload.ReadInt32(79508));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.addButton), AddImageSource.Call());
       InstanceHolder0204.Invoke(this.addButton, ResourceStrings.GetString(167382));
-      BarItemLinkCollection.Invoke(toolTipTitleItem14, ResourceStrings.GetString(167439));
-      BarItemLinkCollection.Invoke(toolTipItem14, ResourceStrings.GetString(167494));
+      ToolTipTextSetter.Invoke(toolTipTitleItem14, ResourceStrings.GetString(167439));
+      ToolTipTextSetter.Invoke(toolTipItem14, ResourceStrings.GetString(167494));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip14), toolTipTitleItem14);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip14), toolTipItem14);
       SingletonHolder0406.Invoke(this.addButton, superToolTip14);
@@ -521,8 +521,8 @@ namespace App
       ItemIdSetter.Invoke(this.cutItem, EmbeddedPayload.ReadInt32(79512));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.cutItem), SingletonHolder0946.Call());
       InstanceHolder0204.Invoke(this.cutItem, ResourceStrings.GetString(167769));
-      BarItemLinkCollection.Invoke(toolTipTitleItem15, ResourceStrings.GetString(167730));
-      BarItemLinkCollection.Invoke(toolTipItem15, ResourceStrings.GetString(167828));
+      ToolTipTextSetter.Invoke(toolTipTitleItem15, ResourceStrings.GetString(167730));
+      ToolTipTextSetter.Invoke(toolTipItem15, ResourceStrings.GetString(167828));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip15), toolTipTitleItem15);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip15), toolTipItem15);
       SingletonHolder0406.Invoke(this.cutItem, superToolTip15);
@@ -532,8 +532,8 @@ namespace App
       ItemIdSetter.Invoke(this.multiplyButton, EmbeddedPayload.ReadInt32(79520));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.multiplyButton), MultiplyImageSource.Call());
       InstanceHolder0204.Invoke(this.multiplyButton, ResourceStrings.GetString(168015));
-      BarItemLinkCollection.Invoke(toolTipTitleItem16, ResourceStrings.GetString(168070));
-      BarItemLinkCollection.Invoke(toolTipItem16, ResourceStrings.GetString(168113));
+      ToolTipTextSetter.Invoke(toolTipTitleItem16, ResourceStrings.GetString(168070));
+      ToolTipTextSetter.Invoke(toolTipItem16, ResourceStrings.GetString(168113));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip16), toolTipTitleItem16);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip16), toolTipItem16);
       SingletonHolder0406.Invoke(this.multiplyButton, superToolTip16);
@@ -542,8 +542,8 @@ namespace App
       ItemIdSetter.Invoke(this.divideButton, EmbeddedPayload.ReadInt32(79524));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.divideButton), SingletonHolder433.Call());
       InstanceHolder0204.Invoke(this.divideButton, ResourceStrings.GetString(168255));
-      BarItemLinkCollection.Invoke(toolTipTitleItem17, ResourceStrings.GetString(168218));
-      BarItemLinkCollection.Invoke(toolTipItem17, ResourceStrings.GetString(168318));
+      ToolTipTextSetter.Invoke(toolTipTitleItem17, ResourceStrings.GetString(168218));
+      ToolTipTextSetter.Invoke(toolTipItem17, ResourceStrings.GetString(168318));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip17), toolTipTitleItem17);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip17), toolTipItem17);
       SingletonHolder0406.Invoke(this.divideButton, superToolTip17);
@@ -558,8 +558,8 @@ namespace App
       SingletonHolder130.Invoke(this.statusLabel, EmbeddedPayload.ReadInt32(79536));
       InstanceHolder0204.Invoke(this.statusLabel, ResourceStrings.GetString(168465));
       SingletonHolder1146.Invoke(this.statusLabel, (BarItemPaintStyle) EmbeddedPayload.ReadInt32(79540));
-      BarItemLinkCollection.Invoke(toolTipTitleItem18, ResourceStrings.GetString(168508));
-      BarItemLinkCollection.Invoke(toolTipItem18, ResourceStrings.GetString(168533));
+      ToolTipTextSetter.Invoke(toolTipTitleItem18, ResourceStrings.GetString(168508));
+      ToolTipTextSetter.Invoke(toolTipItem18, ResourceStrings.GetString(168533));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip18), toolTipTitleItem18);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip18), toolTipItem18);
       SingletonHolder0406.Invoke(this.statusLabel, superToolTip18);
@@ -570,8 +570,8 @@ namespace App
       ItemIdSetter.Invoke(this.cutButton, EmbeddedPayload.ReadInt32(79548));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.cutButton), CutImageSource.Call());
       InstanceHolder0204.Invoke(this.cutButton, ResourceStrings.GetString(168644));
-      BarItemLinkCollection.Invoke(toolTipTitleItem19, ResourceStrings.GetString(110043));
-      BarItemLinkCollection.Invoke(toolTipItem19, ResourceStrings.GetString(168687));
+      ToolTipTextSetter.Invoke(toolTipTitleItem19, ResourceStrings.GetString(110043));
+      ToolTipTextSetter.Invoke(toolTipItem19, ResourceStrings.GetString(168687));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip19), toolTipTitleItem19);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip19), toolTipItem19);
       SingletonHolder0406.Invoke(this.cutButton, superToolTip19);
@@ -580,8 +580,8 @@ namespace App
       ItemIdSetter.Invoke(this.copyButton, EmbeddedPayload.ReadInt32(79552));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.copyButton), InstanceHolder1115.Call());
       InstanceHolder0204.Invoke(this.copyButton, ResourceStrings.GetString(168791));
-      BarItemLinkCollection.Invoke(toolTipTitleItem20, ResourceStrings.GetString(168838));
-      BarItemLinkCollection.Invoke(toolTipItem20, ResourceStrings.GetString(168875));
+      ToolTipTextSetter.Invoke(toolTipTitleItem20, ResourceStrings.GetString(168838));
+      ToolTipTextSetter.Invoke(toolTipItem20, ResourceStrings.GetString(168875));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip20), toolTipTitleItem20);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip20), toolTipItem20);
       SingletonHolder0406.Invoke(this.copyButton, superToolTip20);
@@ -592,8 +592,8 @@ namespace App
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.filterItem), FilterImageSource.Call());
       SingletonHolder0272.Invoke(this.filterItem, InstanceHolder015.Call((Keys) EmbeddedPayload.ReadInt32(79560)));
       InstanceHolder0204.Invoke(this.filterItem, ResourceStrings.GetString(168932));
-      BarItemLinkCollection.Invoke(toolTipTitleItem21, ResourceStrings.GetString(168977));
-      BarItemLinkCollection.Invoke(toolTipItem21, ResourceStrings.GetString(169012));
+      ToolTipTextSetter.Invoke(toolTipTitleItem21, ResourceStrings.GetString(168977));
+      ToolTipTextSetter.Invoke(toolTipItem21, ResourceStrings.GetString(169012));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip21), toolTipTitleItem21);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip21), toolTipItem21);
       SingletonHolder0406.Invoke(this.filterItem, superToolTip21);
@@ -617,8 +617,8 @@ namespace App
       ItemIdSetter.Invoke(this.aboutButton2, EmbeddedPayload.ReadInt32(79600));
       ItemImageHelper.Invoke(StaticSelfHolder130.Invoke(this.aboutButton2), ItemGroupFactory.Call());
       InstanceHolder0204.Invoke(this.aboutButton2, ResourceStrings.GetString(169162));
-      BarItemLinkCollection.Invoke(toolTipTitleItem22, ResourceStrings.GetString(169221));
-      BarItemLinkCollection.Invoke(toolTipItem22, ResourceStrings.GetString(169258));
+      ToolTipTextSetter.Invoke(toolTipTitleItem22, ResourceStrings.GetString(169221));
+      ToolTipTextSetter.Invoke(toolTipItem22, ResourceStrings.GetString(169258));
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip22), toolTipTitleItem22);
       SingletonHolder1064.Invoke(SingletonHolder0110.Invoke(superToolTip22), toolTipItem22);
       SingletonHolder0406.Invoke(this.aboutButton2, superToolTip22);

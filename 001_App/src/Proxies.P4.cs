@@ -240,7 +240,7 @@ namespace App
         public static double Invoke(VtInfo item) => item.MainVtCummulative;
     }
 
-    public static class BarItemLinkCollection
+    public static class ToolTipTextSetter
     {
         public static void Invoke(ToolTipItem item, string text) => item.Text = text;
 
