@@ -147,6 +147,8 @@ public class DrawingWindowTests : IDisposable {
         List<string> texts = Ui.Modal(() => Call("ApplyGroups", new List<NodeItem> { new NodeItem { Key = "N1", Name = "Door" } }));
 
         Assert.Single(texts);
+        // The wait screen that the search opened stays up (its controller never owns it).
+        DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
     }
 
     [Fact]

@@ -40,7 +40,7 @@ public class StartTests : IDisposable {
         Type shown = null;
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 }) {
             timer.Tick += (sender, e) => {
-                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList()) {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(form => form.Visible).ToList()) {
                     shown = form.GetType();
                     form.Close();
                 }
