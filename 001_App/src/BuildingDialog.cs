@@ -573,13 +573,13 @@ namespace App
                 );
             Holder041.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.descriptionTextEdit
                         )
                 );
             Holder041.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.nameTextEdit
                         )
                 );
@@ -592,14 +592,14 @@ namespace App
 
             Holder041.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure3TextEdit
                         )
                 );
 
             Holder041.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure2TextEdit
                         )
                 );
@@ -611,7 +611,7 @@ namespace App
                 );
             Holder041.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure1TextEdit
                         )
                 );
@@ -810,17 +810,17 @@ namespace App
             InstanceHolder041.Apply(this.measure3TextEdit, ResourceStrings.GetString(48660));
             InstanceHolder0065.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure3TextEdit)),
                 ResourceStrings.GetString(48599));
             InstanceHolder104.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure3TextEdit)),                        
                 (MaskType)EmbeddedPayload.GetConstant(30512));
             SingletonHolder0336.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure3TextEdit)),
                 EmbeddedPayload.GetConstant(30516) != 0);
             InstanceHolder0722.Apply(this.measure3TextEdit, new Size(EmbeddedPayload.GetConstant(30520), EmbeddedPayload.GetConstant(30524)));
@@ -834,17 +834,17 @@ namespace App
             InstanceHolder041.Apply(this.measure2TextEdit, ResourceStrings.GetString(49179));
             InstanceHolder0065.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure2TextEdit)),
                 ResourceStrings.GetString(48599));
             InstanceHolder104.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure2TextEdit)),
                 (MaskType)EmbeddedPayload.GetConstant(30560));
             SingletonHolder0336.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure2TextEdit)),
                 EmbeddedPayload.GetConstant(30564) != 0);
             InstanceHolder0722.Apply(this.measure2TextEdit, new Size(EmbeddedPayload.GetConstant(30568), EmbeddedPayload.GetConstant(30572)));
@@ -877,17 +877,17 @@ namespace App
             InstanceHolder041.Apply(this.measure1TextEdit, ResourceStrings.GetString(49274));
             InstanceHolder0065.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure1TextEdit)),
                 ResourceStrings.GetString(48599));
             InstanceHolder104.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure1TextEdit)),                        
                 (MaskType)EmbeddedPayload.GetConstant(30688));
             SingletonHolder0336.Apply(
                 InstanceHolder0984.Apply(
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure1TextEdit)),
                 EmbeddedPayload.GetConstant(30692) != 0);
             InstanceHolder0722.Apply(this.measure1TextEdit, new Size(EmbeddedPayload.GetConstant(30696), EmbeddedPayload.GetConstant(30700)));
@@ -1096,13 +1096,13 @@ namespace App
                 );
             SingletonHolder58.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.descriptionTextEdit
                         )
                 );
             SingletonHolder58.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.nameTextEdit
                         )
                 );
@@ -1118,13 +1118,13 @@ namespace App
 
             SingletonHolder58.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure3TextEdit
                         )
                 );
             SingletonHolder58.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure2TextEdit
                         )
                 );
@@ -1136,7 +1136,7 @@ namespace App
                 );
             SingletonHolder58.Apply
                 (
-                    ButtonEnabledGetter.Apply(
+                    TextEditPropertiesGetter.Apply(
                         this.measure1TextEdit
                         )
                 );

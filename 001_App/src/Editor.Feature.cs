@@ -13,7 +13,7 @@ namespace App
         {
             // The && means an entry that is not editable never shows the prompt and is left alone.
             // Group entries and single entries each get their own message template.
-            bool confirmed = document.IsEditable && (int)InstanceHolder1263.Show(SingletonHolder1404.Format(MenuEntryMapper.GetEntry(document).IsGroup ? Localize(ResourceStrings.GetString(84276), EmbeddedPayload.ReadInt32(44852) != 0) : Localize(ResourceStrings.GetString(84205), EmbeddedPayload.ReadInt32(44848) != 0), MenuEntryMapper.GetEntry(document).DisplayName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))), Localize(ResourceStrings.GetString(81543), EmbeddedPayload.ReadInt32(44856) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44860), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44864)) == EmbeddedPayload.ReadInt32(44868);
+            bool confirmed = document.IsEditable && (int)InstanceHolder1263.Show(SingletonHolder1404.Format(ItemOwnerGetter.GetEntry(document).IsGroup ? Localize(ResourceStrings.GetString(84276), EmbeddedPayload.ReadInt32(44852) != 0) : Localize(ResourceStrings.GetString(84205), EmbeddedPayload.ReadInt32(44848) != 0), ItemOwnerGetter.GetEntry(document).DisplayName, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))), Localize(ResourceStrings.GetString(81543), EmbeddedPayload.ReadInt32(44856) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44860), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44864)) == EmbeddedPayload.ReadInt32(44868);
             if (!confirmed)
             {
                 return;
@@ -34,9 +34,9 @@ namespace App
                 return;
             }
             var form = new TextInputForm();
-            StateHolder046.SetText(form, InstanceHolder1312.Format(Localize(ResourceStrings.GetString(84391), EmbeddedPayload.ReadInt32(44872) != 0), SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+            StateHolder046.SetText(form, InstanceHolder1312.Format(Localize(ResourceStrings.GetString(84391), EmbeddedPayload.ReadInt32(44872) != 0), SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
             DialogFlagSetter.SetLabel(form, Localize(ResourceStrings.GetString(78398), EmbeddedPayload.ReadInt32(44876) != 0));
-            StaticSelfHolder029.SetValue(form, SingletonHolder813.GetName(PagerDispatcher.GetItem(document)));
+            StaticSelfHolder029.SetValue(form, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document)));
             // The value has to be read from the dialog inside this block, before the dialog is
             // disposed.
             using (TextInputForm dialog = form)
@@ -45,7 +45,7 @@ namespace App
                 {
                     // The new name is written to the item only for the accepted dialog result. Any
                     // other result leaves the item and the tree untouched.
-                    SingletonHolder107.SetName(PagerDispatcher.GetItem(document), InstanceHolder0242.GetValue(dialog));
+                    SingletonHolder107.SetName(ItemDocumentGetter.GetItem(document), InstanceHolder0242.GetValue(dialog));
                     Presenter.RefreshNode(treeList, document, EmbeddedPayload.ReadInt32(44884) != 0);
                 }
             }
@@ -69,15 +69,15 @@ namespace App
             {
                 // Name, code and order are read before the dialog opens. The comparison below then
                 // tells which of them were changed through the dialog.
-                string oldName = SingletonHolder813.GetName(PagerDispatcher.GetItem(document));
-                string oldCode = CodeAccessor.GetCode(PagerDispatcher.GetItem(document));
-                int oldOrder = OrderAccessor.GetOrder(PagerDispatcher.GetItem(document));
+                string oldName = SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document));
+                string oldCode = CodeAccessor.GetCode(ItemDocumentGetter.GetItem(document));
+                int oldOrder = OrderAccessor.GetOrder(ItemDocumentGetter.GetItem(document));
                 if ((int)SingletonHolder1114.ShowDialog(dialog, this) == EmbeddedPayload.ReadInt32(44892))
                 {
                     // The ternary is tested first. Only when both name and code keep their old
                     // values is the order compared, and that result is checked against a stored
                     // value. If either of them changed, a fixed stored flag decides instead.
-                    bool refreshAll = !TextInequality.AreEqual(oldName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))) && !TextInequality.AreEqual(oldCode, CodeAccessor.GetCode(PagerDispatcher.GetItem(document))) ? ((oldOrder == OrderAccessor.GetOrder(PagerDispatcher.GetItem(document)) ? 1 : 0) == EmbeddedPayload.ReadInt32(44896)) : EmbeddedPayload.ReadInt32(44900) != 0;
+                    bool refreshAll = !TextInequality.AreEqual(oldName, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))) && !TextInequality.AreEqual(oldCode, CodeAccessor.GetCode(ItemDocumentGetter.GetItem(document))) ? ((oldOrder == OrderAccessor.GetOrder(ItemDocumentGetter.GetItem(document)) ? 1 : 0) == EmbeddedPayload.ReadInt32(44896)) : EmbeddedPayload.ReadInt32(44900) != 0;
                     Presenter.RefreshNode(treeList, document, refreshAll);
                 }
             }
@@ -103,7 +103,7 @@ namespace App
                         using (var splash = new SplashScreenController())
                         {
                             splash.TryInitializeSplash();
-                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44908) != 0), MenuEntryMapper.GetEntry(document).DisplayName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44908) != 0), ItemOwnerGetter.GetEntry(document).DisplayName, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                             document.LoadContent((DocumentContent)InstanceHolder0263.GetResult(editor));
                         }
                         // Saving comes after the content is loaded into the document, so it works
@@ -113,7 +113,7 @@ namespace App
                     }
                     catch (Exception ex)
                     {
-                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84471), SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84471), SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                         InstanceHolder1263.Show(ExceptionFormatter.Format(ex), Localize(ResourceStrings.GetString(84536), EmbeddedPayload.ReadInt32(44916) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44920), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44924));
                         return EmbeddedPayload.ReadInt32(44928) != 0;
                     }
@@ -138,7 +138,7 @@ namespace App
                         using (var splash = new SplashScreenController())
                         {
                             splash.TryInitializeSplash();
-                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44940) != 0), MenuEntryMapper.GetEntry(document).DisplayName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44940) != 0), ItemOwnerGetter.GetEntry(document).DisplayName, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                             document.LoadContent((DocumentContent)StaticSelfHolder124.GetResult(editor));
                         }
                         Presenter.SaveFromEditor(editor, document);
@@ -146,7 +146,7 @@ namespace App
                     }
                     catch (Exception ex)
                     {
-                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84593), SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84593), SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                         InstanceHolder1263.Show(ExceptionFormatter.Format(ex), Localize(ResourceStrings.GetString(84536), EmbeddedPayload.ReadInt32(44948) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44952), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44956));
                         return EmbeddedPayload.ReadInt32(44960) != 0;
                     }
@@ -171,7 +171,7 @@ namespace App
                         using (var splash = new SplashScreenController())
                         {
                             splash.TryInitializeSplash();
-                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44972) != 0), MenuEntryMapper.GetEntry(document).DisplayName, SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                            splash.SendLogMessage(SingletonHolder1404.Format(Localize(ResourceStrings.GetString(84428), EmbeddedPayload.ReadInt32(44972) != 0), ItemOwnerGetter.GetEntry(document).DisplayName, SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                             document.LoadContent((DocumentContent)SpreadsheetResultReader.GetResult(editor));
                         }
                         Presenter.SaveFromEditor(editor, document);
@@ -179,7 +179,7 @@ namespace App
                     }
                     catch (Exception ex)
                     {
-                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84662), SingletonHolder813.GetName(PagerDispatcher.GetItem(document))));
+                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84662), SingletonHolder813.GetName(ItemDocumentGetter.GetItem(document))));
                         InstanceHolder1263.Show(ExceptionFormatter.Format(ex), Localize(ResourceStrings.GetString(84536), EmbeddedPayload.ReadInt32(44980) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(44984), (MessageBoxIcon)EmbeddedPayload.ReadInt32(44988));
                         return EmbeddedPayload.ReadInt32(44992) != 0;
                     }

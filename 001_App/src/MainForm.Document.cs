@@ -71,8 +71,8 @@ public sealed partial class MainForm : RibbonForm {
 
   private bool TryLoadDocument() {
     #pragma warning disable
-    EntryRoot document = MenuEntryMapper.Invoke(SingletonHolder0525.Call(this));
-    PriceService bindingList = (PriceService)(object)PagerDispatcher.Invoke(SingletonHolder0525.Call(this));
+    EntryRoot document = ItemOwnerGetter.Invoke(SingletonHolder0525.Call(this));
+    PriceService bindingList = (PriceService)(object)ItemDocumentGetter.Invoke(SingletonHolder0525.Call(this));
     #pragma warning restore
     // The workbook must contain the sheet named by the model before any read is attempted;
     // otherwise the user sees that sheet name in a message.
@@ -101,8 +101,8 @@ public sealed partial class MainForm : RibbonForm {
   private bool LoadDocument() {
     if (TryLoadDocument()) {
       #pragma warning disable
-      EntryRoot document = MenuEntryMapper.Invoke(SingletonHolder0525.Call(this));
-      PriceService bindingList = (PriceService)(object)PagerDispatcher.Invoke(SingletonHolder0525.Call(this));
+      EntryRoot document = ItemOwnerGetter.Invoke(SingletonHolder0525.Call(this));
+      PriceService bindingList = (PriceService)(object)ItemDocumentGetter.Invoke(SingletonHolder0525.Call(this));
       #pragma warning restore
       // Bounds and references are copied into the price data only after a successful read, so a
       // failed load never leaves it half updated.

@@ -87,7 +87,7 @@ namespace App
 			global::App.LibraryItem item = MenuTagReader.Invoke(sender as global::DevExpress.Utils.Menu.DXMenuItem) as global::App.LibraryItem;
 			// Only Add, Create and Remove do anything. Any other kind falls through silently, and
 			// the Try results are discarded, so a failed attempt gives no feedback here.
-			switch (MenuEntryMapper.Invoke(item).Mode)
+			switch (ItemOwnerGetter.Invoke(item).Mode)
 			{
 				case global::App.PageMode.Add:
 				{
@@ -380,7 +380,7 @@ namespace App
 			{
 				// Maps the library item to its entry through the same mapper the page menu uses to
 				// decide its action kind.
-				return MenuEntryMapper.Invoke(pair.Item1);
+				return ItemOwnerGetter.Invoke(pair.Item1);
 			}
 
 			internal string GetEntryDisplay(EntryItem entry)

@@ -12,12 +12,12 @@ namespace App
         {
             // Leaves without doing anything unless the document's menu kind matches and the
             // document allows export.
-            if ((int)MenuEntryMapper.Invoke(document).Kind != EmbeddedPayload.ReadInt32(45000) || !document.CanExport)
+            if ((int)ItemOwnerGetter.Invoke(document).Kind != EmbeddedPayload.ReadInt32(45000) || !document.CanExport)
             {
                 return;
             }
             SpreadsheetMainForm form = new SpreadsheetMainForm();
-            StateHolder046.Invoke(form, SingletonHolder1404.Call(Localize(ResourceStrings.GetString(84745), EmbeddedPayload.ReadInt32(45004) != 0), MenuEntryMapper.Invoke(document).Caption, SingletonHolder813.Invoke(PagerDispatcher.Invoke(document))));
+            StateHolder046.Invoke(form, SingletonHolder1404.Call(Localize(ResourceStrings.GetString(84745), EmbeddedPayload.ReadInt32(45004) != 0), ItemOwnerGetter.Invoke(document).Caption, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document))));
             RangeBinder.Invoke(form, range);
             // The form is already filled in and bound to the range above; this block only makes
             // sure it is disposed however the dialog ends.
@@ -31,7 +31,7 @@ namespace App
                         using (SplashScreenController splash = new SplashScreenController())
                         {
                             splash.TryInitializeSplash();
-                            splash.SendLogMessage(SingletonHolder1404.Call(Localize(ResourceStrings.GetString(84822), EmbeddedPayload.ReadInt32(45016) != 0), MenuEntryMapper.Invoke(document).Caption, SingletonHolder813.Invoke(PagerDispatcher.Invoke(document))));
+                            splash.SendLogMessage(SingletonHolder1404.Call(Localize(ResourceStrings.GetString(84822), EmbeddedPayload.ReadInt32(45016) != 0), ItemOwnerGetter.Invoke(document).Caption, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document))));
                             // The title selector is built once and kept in
                             // FilterCache.GetEntryTitle, so later exports reuse the same delegate.
                             // The splash closes as soon as this block ends, before the result
@@ -40,7 +40,7 @@ namespace App
                         }
                         // The result message always comes before any report export, so the user
                         // sees the count even when nothing follows.
-                        InstanceHolder1263.Show(Marker068.Call(Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(45020) != 0), MenuEntryMapper.Invoke(document).Caption, SingletonHolder813.Invoke(PagerDispatcher.Invoke(document)), count), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(45024) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(45028), (MessageBoxIcon)EmbeddedPayload.ReadInt32(45032));
+                        InstanceHolder1263.Show(Marker068.Call(Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(45020) != 0), ItemOwnerGetter.Invoke(document).Caption, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document)), count), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(45024) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(45028), (MessageBoxIcon)EmbeddedPayload.ReadInt32(45032));
                         // A report is exported only when enough entries were added; a count at or
                         // below the threshold ends here.
                         if (count > EmbeddedPayload.ReadInt32(45036))
@@ -54,7 +54,7 @@ namespace App
                         // Any failure while adding entries or exporting is logged with the
                         // document's pager text and shown to the user, then the method returns
                         // without rethrowing.
-                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84976), SingletonHolder813.Invoke(PagerDispatcher.Invoke(document))));
+                        Presenter.LogError(ex, SingletonHolder0885.Create(ResourceStrings.GetString(84976), SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document))));
                         InstanceHolder1263.Show(ExceptionFormatter.Invoke(ex), Localize(ResourceStrings.GetString(85077), EmbeddedPayload.ReadInt32(45040) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(45044), (MessageBoxIcon)EmbeddedPayload.ReadInt32(45048));
                         return;
                     }
@@ -69,7 +69,7 @@ namespace App
             using (SplashScreenController splash = new SplashScreenController())
             {
                 splash.TryInitializeSplash();
-                string message = SingletonHolder1404.Call(Localize(ResourceStrings.GetString(85152), EmbeddedPayload.ReadInt32(45052) != 0), MenuEntryMapper.Invoke(document).Caption, SingletonHolder813.Invoke(PagerDispatcher.Invoke(document)));
+                string message = SingletonHolder1404.Call(Localize(ResourceStrings.GetString(85152), EmbeddedPayload.ReadInt32(45052) != 0), ItemOwnerGetter.Invoke(document).Caption, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document)));
                 splash.SendLogMessage(message);
                 // The enumerator is a struct, so it is advanced and read through ref; passing it
                 // by value would restart or lose its position.
@@ -78,7 +78,7 @@ namespace App
                 {
                     while (StaticSelfHolder127.Call(ref records))
                     {
-                        List<ChildItem> references = PathFinder.CollectReferences(EnumeratorCurrent.Call(ref records), (PageKind)EmbeddedPayload.ReadInt32(45056), MenuEntryMapper.Invoke(document).Key, Marker102.Invoke(PagerDispatcher.Invoke(document)));
+                        List<ChildItem> references = PathFinder.CollectReferences(EnumeratorCurrent.Call(ref records), (PageKind)EmbeddedPayload.ReadInt32(45056), ItemOwnerGetter.Invoke(document).Key, Marker102.Invoke(ItemDocumentGetter.Invoke(document)));
                         if (references.Count == 0)
                         {
                             continue;
@@ -86,10 +86,10 @@ namespace App
                         // Every record is filed under the same document key, so all collected
                         // references end up in one shared list under that key. The list is created
                         // on first use and added to on later passes.
-                        if (!Holder026.Invoke(groups, MenuEntryMapper.Invoke(document).Key, ref group))
+                        if (!Holder026.Invoke(groups, ItemOwnerGetter.Invoke(document).Key, ref group))
                         {
                             List<ChildItem> created;
-                            KestrelVault.Invoke(groups, MenuEntryMapper.Invoke(document).Key, created = ChildListFactory.Call());
+                            KestrelVault.Invoke(groups, ItemOwnerGetter.Invoke(document).Key, created = ChildListFactory.Call());
                             group = created;
                         }
                         SingletonHolder1062.Invoke(group, references);
@@ -108,7 +108,7 @@ namespace App
                 InstanceHolder1263.Show(Localize(ResourceStrings.GetString(80197), EmbeddedPayload.ReadInt32(45060) != 0), Localize(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(45064) != 0), (MessageBoxButtons)EmbeddedPayload.ReadInt32(45068), (MessageBoxIcon)EmbeddedPayload.ReadInt32(45072));
                 return;
             }
-            string title = SingletonHolder1404.Call(Localize(ResourceStrings.GetString(85219), EmbeddedPayload.ReadInt32(45076) != 0), MenuEntryMapper.Invoke(document).Caption, SingletonHolder813.Invoke(PagerDispatcher.Invoke(document)));
+            string title = SingletonHolder1404.Call(Localize(ResourceStrings.GetString(85219), EmbeddedPayload.ReadInt32(45076) != 0), ItemOwnerGetter.Invoke(document).Caption, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(document)));
             (SingletonHolder13310.Call(this) as MainRibbonForm).RestorePage(groups, (PageKind)EmbeddedPayload.ReadInt32(45080), title);
         }
 

@@ -104,14 +104,14 @@ namespace App {
             var hasNode = TreeListHelper.HasModuleRefNode(this.treeList, e);
             // Asks about reloading only when the pager lookup gives a non-default value, an item
             // is open, and the changed entry is linked.
-            if (SingletonHolder8.Invoke(PagerDispatcher.Invoke(e)) != default) {
+            if (SingletonHolder8.Invoke(ItemDocumentGetter.Invoke(e)) != default) {
                 var current = this.ActiveSheet;
                 if (current == null
-                    || !MenuEntryMapper.Invoke(e).IsLinked) return;
+                    || !ItemOwnerGetter.Invoke(e).IsLinked) return;
                 // Reopens the current item only when the message-box result equals the configured
                 // value; any other answer leaves the open item unchanged.
                 if ((int)InstanceHolder1263.Show(TextFormatter.Show(SingletonHolder1404.Show(Localize(ResourceStrings.GetString(77036), EmbeddedPayload.ReadInt32(41492) != 0),
-                    MenuEntryMapper.Invoke(e).Name, SingletonHolder813.Invoke(PagerDispatcher.Invoke(e))),
+                    ItemOwnerGetter.Invoke(e).Name, SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(e))),
                     ResourceStrings.GetString(6999),
                     InstanceHolder1312.Show(Localize(ResourceStrings.GetString(76786), EmbeddedPayload.ReadInt32(41496) != 0), current.Name)),
                     Localize(ResourceStrings.GetString(76869), EmbeddedPayload.ReadInt32(41500) != 0),
@@ -123,7 +123,7 @@ namespace App {
         private void OnModuleRefAdded(object sender, LibraryItem e) {
             // Both branches add the same node; the early return only skips the trailing local
             // assignment.
-            if (SingletonHolder8.Invoke(PagerDispatcher.Invoke(e)) != default) {
+            if (SingletonHolder8.Invoke(ItemDocumentGetter.Invoke(e)) != default) {
                 TreeListHelper.AddModuleRefNode(this.treeList, e);
                 return;
             }

@@ -306,7 +306,7 @@ namespace App
 
             // Each page mode clears its own pair of texts. This runs before the removability
             // check, so clearing happens even for entries that cannot be removed.
-            switch (MenuEntryMapper.Invoke(state).Mode)
+            switch (ItemOwnerGetter.Invoke(state).Mode)
             {
                 case PageMode.PageList:
                     formattingState.SetFilterTexts(String.Empty, String.Empty);
@@ -320,7 +320,7 @@ namespace App
             }
 
             // Non-removable entries stop here, after the texts have already been cleared.
-            if (MenuEntryMapper.Invoke(state).IsRemovable == false)
+            if (ItemOwnerGetter.Invoke(state).IsRemovable == false)
                 return;
 
             RecordItem selectedAddressBook = ActiveSheet;
@@ -333,8 +333,8 @@ namespace App
                     TextFormatter.Invoke(
                         SingletonHolder1404.Invoke(
                             Localize(ResourceStrings.GetString(76961), EmbeddedPayload.ReadInt32(41440) != 0),
-                            MenuEntryMapper.Invoke(state).Name,
-                            SingletonHolder813.Invoke(PagerDispatcher.Invoke(state))),
+                            ItemOwnerGetter.Invoke(state).Name,
+                            SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(state))),
                         ResourceStrings.GetString(6999),
                         InstanceHolder1312.Invoke(
                             Localize(ResourceStrings.GetString(76786), EmbeddedPayload.ReadInt32(41444) != 0),
@@ -354,8 +354,8 @@ namespace App
                     TextFormatter.Invoke(
                         SingletonHolder1404.Invoke(
                             Localize(ResourceStrings.GetString(76961), EmbeddedPayload.ReadInt32(41464) != 0),
-                            MenuEntryMapper.Invoke(state).Name,
-                            SingletonHolder813.Invoke(PagerDispatcher.Invoke(state))),
+                            ItemOwnerGetter.Invoke(state).Name,
+                            SingletonHolder813.Invoke(ItemDocumentGetter.Invoke(state))),
                         ResourceStrings.GetString(6999),
                         InstanceHolder1312.Invoke(
                             Localize(ResourceStrings.GetString(76786), EmbeddedPayload.ReadInt32(41468) != 0),

@@ -18,7 +18,7 @@ namespace App
             /// </summary>
             internal string BuildFirstCaption((LibraryItem, int) item)
             {
-                return Marker068.Invoke(SingletonHolder0885.Create(ResourceStrings.GetString(235243), MainForm2.Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(107692) != 0)), Source.Name, SingletonHolder813.Get(PagerDispatcher.Get(item.Item1)), item.Item2);
+                return Marker068.Invoke(SingletonHolder0885.Create(ResourceStrings.GetString(235243), MainForm2.Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(107692) != 0)), Source.Name, SingletonHolder813.Get(ItemDocumentGetter.Get(item.Item1)), item.Item2);
             }
         }
         private sealed class RowContext
@@ -29,7 +29,7 @@ namespace App
             }
             internal string BuildSecondCaption((LibraryItem, int) item)
             {
-                return Marker068.Invoke(SingletonHolder0885.Create(ResourceStrings.GetString(235243), MainForm2.Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(107696) != 0)), Source.Name, SingletonHolder813.Get(PagerDispatcher.Get(item.Item1)), item.Item2);
+                return Marker068.Invoke(SingletonHolder0885.Create(ResourceStrings.GetString(235243), MainForm2.Localize(ResourceStrings.GetString(84907), EmbeddedPayload.ReadInt32(107696) != 0)), Source.Name, SingletonHolder813.Get(ItemDocumentGetter.Get(item.Item1)), item.Item2);
             }
         }
         private sealed class ConfirmDialogContext

@@ -368,7 +368,7 @@ namespace App
         public static RepositoryItemButtonEdit Invoke(ButtonEdit edit) => edit.Properties;
     }
 
-    public static class ButtonEnabledGetter
+    public static class TextEditPropertiesGetter
     {
         public static RepositoryItemTextEdit Apply(TextEdit edit) => edit.Properties;
 

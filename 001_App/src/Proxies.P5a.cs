@@ -386,7 +386,7 @@ namespace App
         public static void Set(Form form, bool value) => form.MaximizeBox = value;
     }
 
-    public static class ControlsAccessor
+    public static class EditorBindingListGetter
     {
         public static IList Invoke(TreeListEditorForm editor) => editor.BindingList;
 

@@ -332,7 +332,7 @@ namespace App
         public static void Invoke(WorkbookEditForm form, TreeNodeData workbook) => form.TheWorkBook = workbook;
     }
 
-    public static class MenuEntryMapper
+    public static class ItemOwnerGetter
     {
         public static EntryRoot Invoke(LibraryItem item) => item.Owner;
 
@@ -703,7 +703,7 @@ namespace App
         }
     }
 
-    public static class PagerDispatcher
+    public static class ItemDocumentGetter
     {
         public static DocumentInfo Invoke(LibraryItem item) => item.Document;
 

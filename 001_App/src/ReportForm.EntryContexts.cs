@@ -40,7 +40,7 @@ namespace App
                     // The duplicate test compares key names only, so an entry whose value differs
                     // still counts as a duplicate. The items are copied to a list first; Cast
                     // throws if any item in the list is not a KeyValuePair<string, EntryRecord>.
-                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(ControlsAccessor.GetItems(ListBox))), matcher.MatchesEntryKey))
+                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(EditorBindingListGetter.GetItems(ListBox))), matcher.MatchesEntryKey))
                     {
                         System.Windows.Forms.DialogResult result = InstanceHolder1263.Show(ReportForm.GetLocalizedText(ResourceStrings.GetString(178581), EmbeddedPayload.ReadInt32(108724) != 0), ReportForm.GetLocalizedText(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(108728) != 0), (System.Windows.Forms.MessageBoxButtons)EmbeddedPayload.ReadInt32(108732), (System.Windows.Forms.MessageBoxIcon)EmbeddedPayload.ReadInt32(108736));
                         // Returning here leaves the list unchanged, so this handler never adds a
@@ -48,7 +48,7 @@ namespace App
                         return;
                     }
 
-                    System.Collections.IList items = ControlsAccessor.GetItems(ListBox);
+                    System.Collections.IList items = EditorBindingListGetter.GetItems(ListBox);
                     string key = matcher.EntryKey.Name;
                     EntryRecord record = new EntryRecord(item.Name, item.Value);
                     // Options are applied to the record before it is added, so the list never
@@ -185,13 +185,13 @@ namespace App
                     NodeItem item = InstanceHolder098.GetSecond(selection) as NodeItem;
                     // Same key-name-only duplicate check as the page handler, here against a
                     // region selection.
-                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(ControlsAccessor.GetItems(ListBox))), matcher.MatchesEntryKey))
+                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(EditorBindingListGetter.GetItems(ListBox))), matcher.MatchesEntryKey))
                     {
                         InstanceHolder1263.Show(ReportForm.GetLocalizedText(ResourceStrings.GetString(178805), EmbeddedPayload.ReadInt32(108752) != 0), ReportForm.GetLocalizedText(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(108756) != 0), (System.Windows.Forms.MessageBoxButtons)EmbeddedPayload.ReadInt32(108760), (System.Windows.Forms.MessageBoxIcon)EmbeddedPayload.ReadInt32(108764));
                         return;
                     }
 
-                    System.Collections.IList items = ControlsAccessor.GetItems(ListBox);
+                    System.Collections.IList items = EditorBindingListGetter.GetItems(ListBox);
                     string key = matcher.EntryKey.Name;
                     // The new entry's key is the selected Building's name, and its record is built
                     // from the NodeItem's name and value.
@@ -299,14 +299,14 @@ namespace App
                     RecordItem item = InstanceHolder098.GetSecond(selection) as RecordItem;
                     // A selected group whose Building name is already a key in the list produces
                     // the warning instead of an add.
-                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(ControlsAccessor.GetItems(ListBox))), matcher.MatchesEntryKey))
+                    if (ListQuery.Exists(System.Linq.Enumerable.ToList<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(System.Linq.Enumerable.Cast<System.Collections.Generic.KeyValuePair<string, EntryRecord>>(EditorBindingListGetter.GetItems(ListBox))), matcher.MatchesEntryKey))
                     {
                         System.Windows.Forms.DialogResult result = InstanceHolder1263.Show(ReportForm.GetLocalizedText(ResourceStrings.GetString(236035), EmbeddedPayload.ReadInt32(108780) != 0), ReportForm.GetLocalizedText(ResourceStrings.GetString(11312), EmbeddedPayload.ReadInt32(108784) != 0), (System.Windows.Forms.MessageBoxButtons)EmbeddedPayload.ReadInt32(108788), (System.Windows.Forms.MessageBoxIcon)EmbeddedPayload.ReadInt32(108792));
                         return;
                     }
                     // For groups the record carries only the item's name and value; no options are
                     // applied before it is added.
-                    int index = ListAdder.Add(ControlsAccessor.GetItems(ListBox), new System.Collections.Generic.KeyValuePair<string, EntryRecord>(matcher.EntryKey.Name, new EntryRecord(item.Name, item.Value)));
+                    int index = ListAdder.Add(EditorBindingListGetter.GetItems(ListBox), new System.Collections.Generic.KeyValuePair<string, EntryRecord>(matcher.EntryKey.Name, new EntryRecord(item.Name, item.Value)));
                     ListBox.RefreshTree();
                 }
             }

@@ -25,7 +25,7 @@ namespace App
                 // A duplicate check runs before anything is added. If any existing ExpressionItem
                 // matches the picked page and store, a message is shown and the editor's list is
                 // left unchanged.
-                if (SingletonHolder0542.Invoke(ControlsAccessor.Invoke(editor).Cast<ExpressionItem>().ToList(), new Predicate<ExpressionItem>(filter.FindExisting)))
+                if (SingletonHolder0542.Invoke(EditorBindingListGetter.Invoke(editor).Cast<ExpressionItem>().ToList(), new Predicate<ExpressionItem>(filter.FindExisting)))
                 {
                     InstanceHolder1263.Show(
                         GetLocalizedText(ResourceStrings.GetString(178975), EmbeddedPayload.ReadInt32(87600) != 0),
@@ -34,7 +34,7 @@ namespace App
                         (MessageBoxIcon)EmbeddedPayload.ReadInt32(87612));
                     return;
                 }
-                IList items = ControlsAccessor.Invoke(editor);
+                IList items = EditorBindingListGetter.Invoke(editor);
                 Dictionary<string, EntryRecord> entries = new();
                 string name = filter.page.Name;
                 // A new entry always starts with exactly one pair, keyed by the page name and
@@ -109,7 +109,7 @@ namespace App
                         // and removals made in the dialog through the Adding and Editing handlers
                         // are what survive. Entries that are not KeyValuePair<string, EntryRecord>
                         // are skipped.
-                        foreach (object current in ControlsAccessor.Invoke(context.sourceControl))
+                        foreach (object current in EditorBindingListGetter.Invoke(context.sourceControl))
                         {
                             if (current is KeyValuePair<string, EntryRecord> entry)
                             {
@@ -121,7 +121,7 @@ namespace App
                         // MoveEntry returns early for a count of zero.
                         if (CountReader.Invoke(InstanceHolder0743.Invoke(item)) == 0)
                         {
-                            ListRemover.Invoke(ControlsAccessor.Invoke(editor), item);
+                            ListRemover.Invoke(EditorBindingListGetter.Invoke(editor), item);
                         }
                         else
                         {
@@ -157,7 +157,7 @@ namespace App
                 DuplicateContext context = new DuplicateContext();
                 context.page = SingletonHolder653.Invoke(source) as Building;
                 context.renameStore = InstanceHolder098.Invoke(source) as EntryRoot;
-                if (SingletonHolder0542.Invoke(ControlsAccessor.Invoke(editor).Cast<ExpressionItem>().ToList(), new Predicate<ExpressionItem>(context.HasName)))
+                if (SingletonHolder0542.Invoke(EditorBindingListGetter.Invoke(editor).Cast<ExpressionItem>().ToList(), new Predicate<ExpressionItem>(context.HasName)))
                 {
                     InstanceHolder1263.Show(
                         GetLocalizedText(ResourceStrings.GetString(179045), EmbeddedPayload.ReadInt32(87660) != 0),
@@ -166,7 +166,7 @@ namespace App
                         (MessageBoxIcon)EmbeddedPayload.ReadInt32(87672));
                     return;
                 }
-                IList items = ControlsAccessor.Invoke(editor);
+                IList items = EditorBindingListGetter.Invoke(editor);
                 Dictionary<string, EntryRecord> entries = new();
                 string name = context.page.Name;
                 StaticSelfHolder132.Invoke(entries, name, new EntryRecord(context.renameStore.Code, context.renameStore.Caption));
@@ -220,7 +220,7 @@ namespace App
                     if ((int)SingletonHolder1114.Invoke(context.sourceControl, editor) == EmbeddedPayload.ReadInt32(87712))
                     {
                         DictionaryClearer.Invoke(InstanceHolder0743.Invoke(item));
-                        foreach (object current in ControlsAccessor.Invoke(context.sourceControl))
+                        foreach (object current in EditorBindingListGetter.Invoke(context.sourceControl))
                         {
                             if (current is KeyValuePair<string, EntryRecord> entry)
                             {
@@ -229,7 +229,7 @@ namespace App
                         }
                         if (CountReader.Invoke(InstanceHolder0743.Invoke(item)) == 0)
                         {
-                            ListRemover.Invoke(ControlsAccessor.Invoke(editor), item);
+                            ListRemover.Invoke(EditorBindingListGetter.Invoke(editor), item);
                         }
                         else
                         {

@@ -56,7 +56,7 @@ namespace App
                     DuplicateNameMatcher matcher = new DuplicateNameMatcher();
                     matcher.page = SingletonHolder653.GetFirst(pair) as Building;
                     TreeNodeData node = InstanceHolder098.GetSecond(pair) as TreeNodeData;
-                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)ControlsAccessor.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
+                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)EditorBindingListGetter.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
                     // Only the key is compared here, so any existing entry with this page name
                     // blocks the add, whatever its column.
                     if (EntryListSearch.Exists(entries, new Predicate<KeyValuePair<string, EntryRecord>>(matcher.MatchesPageName)))
@@ -71,7 +71,7 @@ namespace App
                     }
                     // The new entry is keyed by the page name and records the chosen column's name
                     // and display name.
-                    ItemListAdder.Add(ControlsAccessor.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(matcher.page.Name, new EntryRecord(node.ColumnName, node.DisplayName)));
+                    ItemListAdder.Add(EditorBindingListGetter.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(matcher.page.Name, new EntryRecord(node.ColumnName, node.DisplayName)));
                     // The tree does not show new items until it is refreshed.
                     sourceControl.RefreshTree();
                 }
@@ -160,7 +160,7 @@ namespace App
                     MatchesPageNameContext matcher = new MatchesPageNameContext();
                     matcher.page = SingletonHolder653.GetFirst(pair) as Building;
                     EntryRoot root = InstanceHolder098.GetSecond(pair) as EntryRoot;
-                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)ControlsAccessor.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
+                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)EditorBindingListGetter.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
                     // A duplicate page name is refused before anything is added, whatever the
                     // column.
                     if (EntryListSearch.Exists(entries, new Predicate<KeyValuePair<string, EntryRecord>>(matcher.MatchesEditedName)))
@@ -174,7 +174,7 @@ namespace App
                     }
                     // The item is added only after the duplicate check passes, and the tree is
                     // refreshed so it appears.
-                    ItemListAdder.Add(ControlsAccessor.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(matcher.page.Name, new EntryRecord(root.ColumnName, root.DisplayName)));
+                    ItemListAdder.Add(EditorBindingListGetter.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(matcher.page.Name, new EntryRecord(root.ColumnName, root.DisplayName)));
                     sourceControl.RefreshTree();
                 }
             }
@@ -261,7 +261,7 @@ namespace App
                     filter.options = SingletonHolder653.GetFirst(pair) as Building;
                     // If the second part is not CalculatedFields, this cast gives null.
                     CalculatedFields fields = InstanceHolder098.GetSecond(pair) as CalculatedFields;
-                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)ControlsAccessor.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
+                    List<KeyValuePair<string, EntryRecord>> entries = ((System.Collections.IEnumerable)EditorBindingListGetter.GetItems(sourceControl)).Cast<KeyValuePair<string, EntryRecord>>().ToList();
                     // A name already present blocks the change and shows the localized warning
                     // instead.
                     if (EntryListSearch.Exists(entries, new Predicate<KeyValuePair<string, EntryRecord>>(filter.Matches)))
@@ -275,7 +275,7 @@ namespace App
                     }
                     // The entry is stored under the page name together with the field's column and
                     // display names.
-                    ItemListAdder.Add(ControlsAccessor.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(filter.options.Name, new EntryRecord(fields.ColumnName, fields.DisplayName)));
+                    ItemListAdder.Add(EditorBindingListGetter.GetItems(sourceControl), new KeyValuePair<string, EntryRecord>(filter.options.Name, new EntryRecord(fields.ColumnName, fields.DisplayName)));
                     sourceControl.RefreshTree();
                 }
             }

@@ -40,7 +40,7 @@ namespace App
                         // finishes, so a failure while reading leaves the old activeRecords in
                         // place.
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(EditorBindingListGetter.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -108,7 +108,7 @@ namespace App
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(EditorBindingListGetter.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -166,7 +166,7 @@ namespace App
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(EditorBindingListGetter.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -221,7 +221,7 @@ namespace App
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(EditorBindingListGetter.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))
@@ -280,7 +280,7 @@ namespace App
                     try
                     {
                         System.Collections.Generic.List<ExpressionItem> items = SingletonHolder0516.Create();
-                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(ControlsAccessor.Invoke(request.Item));
+                        System.Collections.IEnumerator enumerator = StateHolder027.Invoke(EditorBindingListGetter.Invoke(request.Item));
                         try
                         {
                             while (SingletonHolder11810.Invoke(enumerator))

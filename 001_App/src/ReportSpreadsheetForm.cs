@@ -132,8 +132,8 @@ namespace App
                 if (this.modified != value)
                 {
                     this.modified = value;
-                    EntryRoot entry = MenuEntryMapper.Invoke(Holder033.Invoke(this));
-                    LibraryContent content = (LibraryContent)PagerDispatcher.Invoke(Holder033.Invoke(this));
+                    EntryRoot entry = ItemOwnerGetter.Invoke(Holder033.Invoke(this));
+                    LibraryContent content = (LibraryContent)ItemDocumentGetter.Invoke(Holder033.Invoke(this));
                     // The caption is the same formatted text OnShown writes, with a marker
                     // appended while there are unsaved changes.
                     this.Text = SingletonHolder0885.Create(
@@ -204,8 +204,8 @@ namespace App
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            EntryRoot entry = MenuEntryMapper.Invoke(Holder033.Invoke(this));
-            LibraryContent content = (LibraryContent)PagerDispatcher.Invoke(Holder033.Invoke(this));
+            EntryRoot entry = ItemOwnerGetter.Invoke(Holder033.Invoke(this));
+            LibraryContent content = (LibraryContent)ItemDocumentGetter.Invoke(Holder033.Invoke(this));
             // A fresh mapping is created on every show. It is the one passed to LoadInto and later
             // edited by the mapping dialog.
             this.columnMapping = new ColumnMapping();
@@ -526,7 +526,7 @@ namespace App
                     (MessageBoxIcon)EmbeddedPayload.GetConstant(31412));
                 return EmbeddedPayload.GetConstant(31416) != 0;
             }
-            LibraryContent content = (LibraryContent)PagerDispatcher.Invoke(Holder033.Invoke(this));
+            LibraryContent content = (LibraryContent)ItemDocumentGetter.Invoke(Holder033.Invoke(this));
             // The old flag is kept so it can be restored if saving throws, leaving the content as
             // it was before.
             bool previousFlag = ContentFlagReader.Invoke(content);

@@ -75,8 +75,8 @@ namespace App
                 if (isDirty != value)
                 {
                     isDirty = value;
-                    EntryRoot wdname = MenuEntryMapper.Invoke(InstanceHolder0875.Invoke(this));
-                    DocumentInfo fileObj = PagerDispatcher.Invoke(InstanceHolder0875.Invoke(this));
+                    EntryRoot wdname = ItemOwnerGetter.Invoke(InstanceHolder0875.Invoke(this));
+                    DocumentInfo fileObj = ItemDocumentGetter.Invoke(InstanceHolder0875.Invoke(this));
                     SpreadsheetForm br = this;
                     string wtile = string.Format(Localize(ResourceStrings.GetString(46381)), wdname.Name, SingletonHolder813.Invoke(fileObj));
                     string lab;
@@ -154,7 +154,7 @@ namespace App
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            EntryRoot wdname = MenuEntryMapper.Invoke(InstanceHolder0875.Invoke(this));
+            EntryRoot wdname = ItemOwnerGetter.Invoke(InstanceHolder0875.Invoke(this));
             // Only spreadsheet entries can be shown; any other kind throws before any document
             // state is built.
             if (wdname.EntryType != EntryKind.Spreadsheet)
@@ -163,7 +163,7 @@ namespace App
             }
             // The cast uses "as", so a source of another type yields null and reaches the state
             // manager as null.
-            SpreadsheetSource ffiGeData = PagerDispatcher.Invoke(InstanceHolder0875.Invoke(this)) as SpreadsheetSource;
+            SpreadsheetSource ffiGeData = ItemDocumentGetter.Invoke(InstanceHolder0875.Invoke(this)) as SpreadsheetSource;
 
             if (InstanceHolder0875.Invoke(this).CanEdit == false)
             {

@@ -205,9 +205,9 @@ namespace App
 			{
 				// Numeric mode: the edit gets the caller's NumberMask and shows DoubleValue
 				// instead of TextValue.
-				InstanceHolder104.Apply(InstanceHolder0984.Apply(ButtonEnabledGetter.Apply(this.textEdit)), (MaskType)EmbeddedPayload.ReadInt32(101336));
-				InstanceHolder0065.Apply(InstanceHolder0984.Apply(ButtonEnabledGetter.Apply(this.textEdit)), InstanceHolder0296.Invoke(this));
-				SingletonHolder0336.Apply(InstanceHolder0984.Apply(ButtonEnabledGetter.Apply(this.textEdit)), EmbeddedPayload.ReadInt32(101340) != 0);
+				InstanceHolder104.Apply(InstanceHolder0984.Apply(TextEditPropertiesGetter.Apply(this.textEdit)), (MaskType)EmbeddedPayload.ReadInt32(101336));
+				InstanceHolder0065.Apply(InstanceHolder0984.Apply(TextEditPropertiesGetter.Apply(this.textEdit)), InstanceHolder0296.Invoke(this));
+				SingletonHolder0336.Apply(InstanceHolder0984.Apply(TextEditPropertiesGetter.Apply(this.textEdit)), EmbeddedPayload.ReadInt32(101340) != 0);
 				SingletonHolder0610.Apply(this.textEdit, DisplayValueProvider.Invoke(this));
 			}
 			else
@@ -310,8 +310,8 @@ namespace App
 			this.idEdit = TextEditFactory.Invoke();
 			this.idLabelControl = SingletonHolder1252.Invoke();
 			this.autoIdCheckEdit = SingletonHolder0524.Invoke();
-			Holder041.Apply(ButtonEnabledGetter.Apply(this.textEdit));
-			Holder041.Apply(ButtonEnabledGetter.Apply(this.idEdit));
+			Holder041.Apply(TextEditPropertiesGetter.Apply(this.textEdit));
+			Holder041.Apply(TextEditPropertiesGetter.Apply(this.idEdit));
 			Holder041.Apply(InstanceHolder0815.Apply(this.autoIdCheckEdit));
 			LayoutSuspender.Invoke(this);
 			SingletonHolder1296.Apply(this.okButton, (AnchorStyles)EmbeddedPayload.ReadInt32(101384));
@@ -335,15 +335,15 @@ namespace App
 			StateHolder046.Apply(this.textLabelControl, ResourceStrings.GetString(171498));
 			LocationSetter.Apply(this.textEdit, new Point(EmbeddedPayload.ReadInt32(101456), EmbeddedPayload.ReadInt32(101460)));
 			InstanceHolder041.Apply(this.textEdit, ResourceStrings.GetString(74372));
-			HarborPivot.Apply(InstanceHolder1214.Apply(InstanceHolder0332.Apply(ButtonEnabledGetter.Apply(this.textEdit))), EmbeddedPayload.ReadInt32(101464) != 0);
-			Holder49.Apply(FrostVault.Apply(InstanceHolder0332.Apply(ButtonEnabledGetter.Apply(this.textEdit))), (DevExpress.Utils.HorzAlignment)EmbeddedPayload.ReadInt32(101468));
+			HarborPivot.Apply(InstanceHolder1214.Apply(InstanceHolder0332.Apply(TextEditPropertiesGetter.Apply(this.textEdit))), EmbeddedPayload.ReadInt32(101464) != 0);
+			Holder49.Apply(FrostVault.Apply(InstanceHolder0332.Apply(TextEditPropertiesGetter.Apply(this.textEdit))), (DevExpress.Utils.HorzAlignment)EmbeddedPayload.ReadInt32(101468));
 			InstanceHolder0722.Apply(this.textEdit, new Size(EmbeddedPayload.ReadInt32(101472), EmbeddedPayload.ReadInt32(101476)));
 			StateHolder115.Apply(this.textEdit, EmbeddedPayload.ReadInt32(101480));
 			SingletonHolder424.Apply(this.textEdit, new EventHandler(this.textEdit_EditValueChanged));
 			LocationSetter.Apply(this.idEdit, new Point(EmbeddedPayload.ReadInt32(101484), EmbeddedPayload.ReadInt32(101488)));
 			InstanceHolder041.Apply(this.idEdit, ResourceStrings.GetString(53187));
-			InstanceHolder0065.Apply(InstanceHolder0984.Apply(ButtonEnabledGetter.Apply(this.idEdit)), ResourceStrings.GetString(53206));
-			InstanceHolder104.Apply(InstanceHolder0984.Apply(ButtonEnabledGetter.Apply(this.idEdit)), (MaskType)EmbeddedPayload.ReadInt32(101492));
+			InstanceHolder0065.Apply(InstanceHolder0984.Apply(TextEditPropertiesGetter.Apply(this.idEdit)), ResourceStrings.GetString(53206));
+			InstanceHolder104.Apply(InstanceHolder0984.Apply(TextEditPropertiesGetter.Apply(this.idEdit)), (MaskType)EmbeddedPayload.ReadInt32(101492));
 			InstanceHolder0722.Apply(this.idEdit, new Size(EmbeddedPayload.ReadInt32(101496), EmbeddedPayload.ReadInt32(101500)));
 			StateHolder115.Apply(this.idEdit, EmbeddedPayload.ReadInt32(101504));
 			LocationSetter.Apply(this.idLabelControl, new Point(EmbeddedPayload.ReadInt32(101508), EmbeddedPayload.ReadInt32(101512)));
@@ -376,8 +376,8 @@ namespace App
 			StateHolder020.Invoke(this, EmbeddedPayload.ReadInt32(101584) != 0);
 			InstanceHolder1344.Invoke(this, (FormStartPosition)EmbeddedPayload.ReadInt32(101588));
 			StateHolder046.Apply(this, ResourceStrings.GetString(74196));
-			SingletonHolder58.Apply(ButtonEnabledGetter.Apply(this.textEdit));
-			SingletonHolder58.Apply(ButtonEnabledGetter.Apply(this.idEdit));
+			SingletonHolder58.Apply(TextEditPropertiesGetter.Apply(this.textEdit));
+			SingletonHolder58.Apply(TextEditPropertiesGetter.Apply(this.idEdit));
 			SingletonHolder58.Apply(InstanceHolder0815.Apply(this.autoIdCheckEdit));
 			SingletonHolder1119.Invoke(this, EmbeddedPayload.ReadInt32(101592) != 0);
 			SingletonHolder1344.Invoke(this);
