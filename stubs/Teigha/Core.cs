@@ -1,4 +1,4 @@
-// Stand-in for the Teigha.Core managed types of the native CAD SDK that 002_TeighaVisualize uses:
+// Stand-in for the Teigha.Core managed types of the native CAD SDK that Teigha.Visualize uses:
 // handle classes over objects of the stand-in's native side (TV_GlobalsPINVOKE), the wrapper
 // factory helpers and the memory manager. Only the members 002 calls.
 namespace Teigha.Core {

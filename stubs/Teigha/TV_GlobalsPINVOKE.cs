@@ -1,4 +1,4 @@
-// Stand-in for the native entry points of the CAD visualisation SDK behind 002_TeighaVisualize.
+// Stand-in for the native entry points of the CAD visualisation SDK behind Teigha.Visualize.
 // The native side is a table of objects: new_X hands out a fresh handle, delete_X drops it, a
 // setter or field _set stores its value for that handle and the matching getter or _get reads it
 // back, create/find keep named objects per owner, a filer module holds one filer, and a call that
