@@ -1,4 +1,4 @@
-// Call proxies (list p3): each static class stands for one plain operation the decompiled code
+// Call proxies: each static class stands for one plain operation the decompiled code
 // calls through it (a property get or set, a framework call, a constructor, an event subscription).
 using System;
 using System.Collections.Generic;

@@ -25,7 +25,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
-// Call proxies of list p5: each stands for one plain operation of the code that calls it.
+// Call proxies: each stands for one plain operation of the code that calls it.
 namespace App
 {
 

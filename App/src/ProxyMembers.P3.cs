@@ -1,4 +1,4 @@
-// Members of the program's own classes that the call proxies of list p3 read or write and that
+// Members of the program's own classes that the call proxies read or write and that
 // the classes did not have yet.
 namespace App
 {

@@ -2,7 +2,7 @@ using System;
 
 namespace App
 {
-    // Members of the program's own types that the P4 call proxies reach and that no other file
+    // Members of the program's own types that the call proxies reach and that no other file
     // declares.
 
     public partial class ColumnMapping

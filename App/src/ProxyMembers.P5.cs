@@ -1,4 +1,4 @@
-// Members of program classes that the p5 call proxies stand for.
+// Members of program classes that the call proxies stand for.
 
 // The cell functions reach the open project's lookups under this name.
 global using WorkbookManager = App.Localizer;

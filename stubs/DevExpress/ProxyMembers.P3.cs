@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress suite: members of the stand-in types that the program's call
-// proxies (list p3) use and the types did not have yet.
+// proxies use and the types did not have yet.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

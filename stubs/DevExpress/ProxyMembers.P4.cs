@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms suite: members the program reaches through the P4 call
+// Stand-in for the DevExpress WinForms suite: members the program reaches through the call
 // proxies that the other stand-in files do not hold. Plain state, as the rest of the stand-in.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Members of the DevExpress stand-in that the p5 call proxies of the program need. Plain state,
+// Members of the DevExpress stand-in that the call proxies of the program need. Plain state,
 // as the rest of the stand-in.
 namespace DevExpress.XtraReports.UI
 {

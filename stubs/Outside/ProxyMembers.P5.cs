@@ -1,4 +1,4 @@
-// Members of the report entity stand-in that the p5 call proxies of the program need.
+// Members of the report entity stand-in that the call proxies of the program need.
 namespace DimensionX.Entity.Report
 {
     public partial class RptRowDetails
