@@ -1,6 +1,6 @@
 // Stand-in for the Teigha.Core managed types of the native CAD SDK that Teigha.Visualize uses:
 // handle classes over objects of the stand-in's native side (TV_GlobalsPINVOKE), the wrapper
-// factory helpers and the memory manager. Only the members 002 calls.
+// factory helpers and the memory manager. Only the members Teigha.Visualize calls.
 namespace Teigha.Core {
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the types of the native CAD visualisation SDK that Teigha.Visualize uses but does
 // not hold: ids, iterators, arrays, values and base classes, as handle classes over objects of the
-// stand-in's native side (TV_GlobalsPINVOKE). Only the members 002 calls.
+// stand-in's native side (TV_GlobalsPINVOKE). Only the members Teigha.Visualize calls.
 namespace Teigha.Visualize {
 using System;
 using Teigha.Core;
