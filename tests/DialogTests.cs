@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -256,6 +257,15 @@ public class DialogTests {
             Ui.Click(form, "okButton_Click");
 
             Assert.Equal(3.5, form.DoubleValue);
+
+            // The numeric mask may hold a decimal, and a cleared box holds null.
+            Ui.Get<BaseEdit>(form, "valueTextEdit").EditValue = 4.5m;
+            Ui.Click(form, "okButton_Click");
+            Assert.Equal(4.5, form.DoubleValue);
+            form.TextAllowEmpty = true;
+            Ui.Get<BaseEdit>(form, "valueTextEdit").EditValue = null;
+            Ui.Click(form, "okButton_Click");
+            Assert.Equal(0, form.DoubleValue);
         }
     }
 
@@ -732,6 +742,19 @@ public class DialogTests {
 
             Assert.Equal(new[] { message }, Ui.Press(dialog, "OnOkClick"));
             Assert.Equal(DialogResult.None, dialog.DialogResult);
+        }
+    }
+
+    [Fact]
+    public void ReportImport_Again_ListsImportedFiles() {
+        using (var form = new ReportForm()) {
+            // As the first import leaves them: each file under the fresh key of its building.
+            typeof(ReportForm).GetField("labels", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new Dictionary<string, string> { { Guid.NewGuid().ToString(), "a.qsx" } });
+            IList listed = null;
+
+            Ui.Modal(() => Ui.Click(form, "ImportReport"), editor => listed = ((TreeListEditorForm)editor).BindingList);
+
+            Assert.Equal(new[] { "a.qsx" }, listed.Cast<string>());
         }
     }
 

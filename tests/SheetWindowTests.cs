@@ -220,6 +220,22 @@ public class SheetWindowTests : IDisposable {
     }
 
     [Fact]
+    public void Packages_EnterInReferencePanel_RequestsDownload() {
+        // The sheet window runs the package download on the reference panel's action.
+        using (var panel = new SearchGridPanel()) {
+            var raised = new List<string>();
+            panel.ActionRequested += (s, e) => raised.Add("action");
+            panel.CancelRequested += (s, e) => raised.Add("cancel");
+
+            foreach (Keys key in new[] { Keys.Enter, Keys.Escape }) {
+                Ui.Call(panel, "ProcessCmdKey", new Message(), key);
+            }
+
+            Assert.Equal(new[] { "action", "cancel" }, raised);
+        }
+    }
+
+    [Fact]
     public void CuttingList_PiecesOnStock_RecordAdded() {
         Worksheet pieces = Sheet("Cut", new object[] { "Code", "Length", "Count" }, new object[] { "P1", 2500.0, 2 }, new object[] { "P2", 1000.0, 1 });
         Worksheet bars = Sheet("Stock", new object[] { "Code", "Length", "Count" }, new object[] { "Bar", 6000.0, 2 });

@@ -71,6 +71,15 @@ namespace Tests
         }
 
         [Fact]
+        public void FormulaText_XYWithRequirements_NamesXYFunction()
+        {
+            // As the expand tool writes a dropped group with tags.
+            string text = RegisteredCustomFunction03.FormatText("P", "Plan", "tag");
+
+            Assert.DoesNotContain("YX", text);
+        }
+
+        [Fact]
         public void Drop_DrawingGroup_GivesExpandToolWithProjectGroup()
         {
             NodeItem node = OpenProject();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using App;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
+using SystemCommunicator.Resource.Resources;
 using Xunit;
 
 namespace Tests {
@@ -83,6 +84,8 @@ public class TreeFormTests : IDisposable {
     public void ListEditor_Delete_RemovesCheckedOnlyWhenConfirmed(DialogResult answer, string[] left) {
         var items = new List<string> { "a", "b", "c" };
         using (TreeListEditorForm form = ListEditor(items)) {
+            Assert.Equal(DeleteListStrings.BtnDelete, Ui.Get<Control>(form, "btnDelete").Text);
+            Assert.Equal(DeleteListStrings.BtnEdit, Ui.Get<Control>(form, "btnEdit").Text);
             Ui.Get<TreeList>(form, "treeList").Nodes[0].SetValue(Ui.Get<object>(form, "colChecked"), true);
 
             Assert.Single(Ui.Press(form, "OnDeleteClick", answer));

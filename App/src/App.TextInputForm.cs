@@ -239,9 +239,9 @@ namespace App {
 			}
 			if (this.IsNumeric) {
 				// Reads EditValue, not Text, because the numeric mask makes Text the formatted
-				// display string. The cast assumes the editor holds a boxed double, as set in
-				// OnShown.
-				this.DoubleValue = (double)this.valueTextEdit.EditValue;
+				// display string. The mask may hold a decimal, and a cleared box holds null,
+				// which reads as 0.
+				this.DoubleValue = Convert.ToDouble(this.valueTextEdit.EditValue);
 				if (this.CheckNumberFunc != null) {
 					// A false result from the caller's check leaves the dialog open with no
 					// message, so the check must tell the user itself.

@@ -457,21 +457,20 @@ namespace App
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            // Name is written to the record before the limit check. If the check fails, the method
-            // returns with the new Name already stored while Description, KindId, the measures and
-            // Notes keep their old values.
-            StaticSelfHolder028.Invoke(this).Name = SingletonHolder922.Apply(ControlTextReader.Apply(this.nameTextEdit));
+            // The name is checked before anything is written to the record, so a refused name
+            // leaves the record as it was.
+            string name = SingletonHolder922.Apply(ControlTextReader.Apply(this.nameTextEdit));
 
             // When the check hits the limit, a message is shown and the dialog stays open, because
             // the method returns before DialogResult is set.
             if (SingletonHolder1110.Apply(
-                StaticSelfHolder028.Invoke(this).Name,
+                name,
                 InstanceHolder0094.Invoke()
                 ) >= EmbeddedPayload.GetConstant(30236))
            {
 
                 InstanceHolder1263.Show(InstanceHolder1312.Invoke(
-                    Localize(ResourceStrings.GetString(62794)), StaticSelfHolder028.Invoke(this).Name),
+                    Localize(ResourceStrings.GetString(62794)), name),
                     Localize(ResourceStrings.GetString(11312)),
                     (MessageBoxButtons)EmbeddedPayload.GetConstant(30240),
                     (MessageBoxIcon)EmbeddedPayload.GetConstant(30244)
@@ -480,6 +479,7 @@ namespace App
                 return;
             }
 
+            StaticSelfHolder028.Invoke(this).Name = name;
 
             // Description is stored after the same text processing as Name, but no length check is
             // applied to it.
@@ -487,13 +487,13 @@ namespace App
 
             StaticSelfHolder028.Invoke(this).Kind = DocumentKindResolver.Apply(SingletonHolder0255.Apply(this.kindComboBox) as Template);
 
-            // The cast unboxes the editor's value, so it throws InvalidCastException unless that
-            // value is a boxed double.
-            StaticSelfHolder028.Invoke(this).Dimension1 = (double)ValueConverter.Apply(this.measure1TextEdit);
+            // The editor's value may be a double, a decimal from the numeric mask, or null for a
+            // cleared box, which reads as 0.
+            StaticSelfHolder028.Invoke(this).Dimension1 = Convert.ToDouble(ValueConverter.Apply(this.measure1TextEdit));
 
-            StaticSelfHolder028.Invoke(this).Dimension2 = (double)ValueConverter.Apply(this.measure2TextEdit);
+            StaticSelfHolder028.Invoke(this).Dimension2 = Convert.ToDouble(ValueConverter.Apply(this.measure2TextEdit));
 
-            StaticSelfHolder028.Invoke(this).Dimension3 = (double)ValueConverter.Apply(this.measure3TextEdit);
+            StaticSelfHolder028.Invoke(this).Dimension3 = Convert.ToDouble(ValueConverter.Apply(this.measure3TextEdit));
 
             StaticSelfHolder028.Invoke(this).Notes = ControlTextReader.Apply(this.notesMemoEdit);
 

@@ -171,7 +171,7 @@ App
         public static string FormatText(string itemName, string drawingName = null, string requirements = null) {
             if ( // validate inputs
               !string.IsNullOrWhiteSpace(requirements)) {
-                string format = "InterpolateYX(\"{0}\", {1}, {2}, {3})";
+                string format = "InterpolateXY(\"{0}\", {1}, {2}, {3})";
                 object[] args = new object[5];
                 args[0] = FunctionResources._functionname__interpolatexy_function__name_;
                 args[1] = itemName;

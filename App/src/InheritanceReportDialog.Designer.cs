@@ -99,7 +99,7 @@ namespace App
             // buttonOk
             // 
             this.buttonOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonOk.Location = new System.Drawing.Point(529, 288);
+            this.buttonOk.Location = new System.Drawing.Point(529, 480);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(86, 22);
             this.buttonOk.TabIndex = 4;
@@ -110,7 +110,7 @@ namespace App
             // 
             this.buttonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(621, 288);
+            this.buttonCancel.Location = new System.Drawing.Point(621, 480);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(86, 22);
             this.buttonCancel.TabIndex = 12;
@@ -219,7 +219,7 @@ namespace App
             this.groupInfo.Controls.Add(this.labelCreateTime);
             this.groupInfo.Controls.Add(this.labelTimeCaption1);
             this.groupInfo.Controls.Add(this.labelTimeCaption2);
-            this.groupInfo.Location = new System.Drawing.Point(9, 213);
+            this.groupInfo.Location = new System.Drawing.Point(9, 363);
             this.groupInfo.Name = "groupInfo";
             this.groupInfo.Size = new System.Drawing.Size(761, 108);
             this.groupInfo.TabIndex = 25;
@@ -261,7 +261,7 @@ namespace App
             // 
             this.groupInherit.Controls.Add(this.comboInheritReport);
             this.groupInherit.Controls.Add(this.checkInherits);
-            this.groupInherit.Location = new System.Drawing.Point(9, 319);
+            this.groupInherit.Location = new System.Drawing.Point(9, 254);
             this.groupInherit.Name = "groupInherit";
             this.groupInherit.Size = new System.Drawing.Size(761, 103);
             this.groupInherit.TabIndex = 31;
@@ -293,7 +293,7 @@ namespace App
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(711, 323);
+            this.ClientSize = new System.Drawing.Size(711, 514);
             this.Controls.Add(this.groupInherit);
             this.Controls.Add(this.groupInfo);
             this.Controls.Add(this.groupBasic);

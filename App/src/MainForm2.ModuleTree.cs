@@ -136,9 +136,10 @@ namespace App
 
             switch (e.KeyCode)
             {
-                case Keys.Up:
+                case Keys.Delete:
                 {
-                    // Each key acts on EntryRoot nodes first and LibraryItem nodes second.
+                    // Each key acts on EntryRoot nodes first and LibraryItem nodes second. The
+                    // arrow keys are left to the tree's navigation.
                     var nodes = TreeListHelper.CollectNodesOfType<EntryRoot>(list);
 
                     foreach (var node in nodes)
@@ -155,7 +156,7 @@ namespace App
 
                     break;
                 }
-                case Keys.Down:
+                case Keys.F2:
                 {
                     var nodes = TreeListHelper.CollectNodesOfType<EntryRoot>(list);
 
@@ -173,7 +174,7 @@ namespace App
 
                     break;
                 }
-                case Keys.Delete:
+                case Keys.Enter:
                     {
                         var nodes = TreeListHelper.CollectNodesOfType<EntryRoot>(list);
 

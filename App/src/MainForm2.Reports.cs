@@ -109,7 +109,7 @@ namespace App
                             // A design change forces the update flag on even when no record field
                             // differs from the snapshot.
                             défaut |= command.IsUpdateOrgFile;
-                            this.Presenter.UpdateNode(this.treeList, file, défaut, command.IsUpdateOrgFile);
+                            this.Presenter.UpdateNode(this.treeList2, file, défaut, command.IsUpdateOrgFile);
                         } catch (Exception ex) {
                             XtraMessageBox.Show(ex.Message, Localize(ResourceStrings.GetString(11541), false), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }

@@ -280,15 +280,16 @@ namespace App
         }
         /// <summary>
         /// When the form is already loaded, the close is cancelled or allowed by the flag read from
-        /// the payload, exit is confirmed and resources released, and the settings save in the
-        /// other branch is skipped.
+        /// the payload, exit is confirmed, and resources are released only when the exit is
+        /// confirmed and the close goes ahead; the settings save in the other branch is skipped.
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e) {
             if (isLoaded) {
                 SingletonHolder1162.Call(e, EmbeddedPayload.ReadInt32(77912) != 0);
                 try {
-                    Context.ConfirmExit();
-                    ReleaseResources();
+                    if (Context.ConfirmExit() && !e.Cancel) {
+                        ReleaseResources();
+                    }
                 } catch (System.Exception ex) {
                     Context.LogException(ex, ResourceStrings.GetString(160723));
                 }

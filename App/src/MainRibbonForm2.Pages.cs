@@ -18,9 +18,9 @@ namespace App {
             // Read-only state is set when either the stored setting or the path match asks for it,
             // so a matching path forces read-only on.
             view.SetReadOnly(drawing.Settings.IsReadOnly || TextMatcher.Invoke(SingletonHolder0787.Invoke(drawing.FilePath), ResourceStrings.GetString(114919)));
-            // SetLocked runs only when the drawing is unlocked, so it always receives false; a
-            // failure there is logged and the page still opens.
-            if (!drawing.Settings.IsLocked) {
+            // SetLocked runs only when the drawing is locked; a failure there is logged and the
+            // page still opens.
+            if (drawing.Settings.IsLocked) {
                 try {
                     view.SetLocked(drawing.Settings.IsLocked);
                 }

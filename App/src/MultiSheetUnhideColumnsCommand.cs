@@ -106,7 +106,7 @@ namespace App
             // state.
             if (SingletonHolder1265.Invoke(changedIndices) > EmbeddedPayload.ReadInt32(105732))
             {
-                SingletonHolder302.Call(this).RaiseVisibleRowsChanged(InstanceHolder0012.Call(this), changedIndices);
+                SingletonHolder302.Call(this).RaiseColumnsVisibilityChanged(InstanceHolder0012.Call(this), changedIndices);
             }
         }
     }

@@ -102,7 +102,7 @@ namespace App
             // The panel is notified only when at least one column changed.
             if (SingletonHolder1265.Invoke(changedIndices) > EmbeddedPayload.ReadInt32(105756))
             {
-                InstanceHolder020.Call(this).RaiseVisibleRowsChanged(InstanceHolder0012.Call(this), changedIndices);
+                InstanceHolder020.Call(this).RaiseColumnsVisibilityChanged(InstanceHolder0012.Call(this), changedIndices);
             }
         }
     }

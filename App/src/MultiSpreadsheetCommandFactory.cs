@@ -163,7 +163,7 @@ return base.CreateCommand(id); // Возвращаем стандартную к
             // base command hid nothing, listeners get no call.
             if (columnsToHide.Count > 0)
  {
-                MultiSpreadsheet.RaiseHiddenRowsChanged(Control, columnsToHide);
+                MultiSpreadsheet.RaiseColumnsVisibilityChanged(Control, columnsToHide);
             }
         }
     }
@@ -227,7 +227,7 @@ public sealed class HideColumnsContextMenuItemMultiSpreadsheetCommand : HideColu
 
             if (columnsToHide.Count > 0)
  {
-                MultiSpreadsheet.RaiseHiddenRowsChanged(Control, columnsToHide);
+                MultiSpreadsheet.RaiseColumnsVisibilityChanged(Control, columnsToHide);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace App
             editor.NoteToolTip = GetLocalizedText(ResourceStrings.GetString(177657), EmbeddedPayload.ReadInt32(86912) != 0);
             editor.EnableEditing = EmbeddedPayload.ReadInt32(86916) != 0;
             editor.EnableReOrder = EmbeddedPayload.ReadInt32(86920) != 0;
-            editor.BindingList = labels.Keys.ToList();
+            editor.BindingList = labels.Values.ToList();
             context.Item = editor;
 
             // The editor is disposed when the block ends, whether or not the dialog was accepted.

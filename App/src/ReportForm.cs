@@ -178,8 +178,8 @@ namespace App
                 // their state carries over between loads.
                 Localizer.Collect(this.pages, new Predicate<EntryRecord>(descFilter.Matches), ref this.loadedPages, ref this.activeRecords, ref this.addedPages, ref this.matchedItems, ref this.aggregateItems, ref this.archivedPages);
 
-                // The expression text is refreshed before the project field is set, so the refresh
-                // still sees the previous value of projectEdit.
+                // The expression text is built from the lists just collected; it does not read
+                // projectEdit.
                 this.RefreshExpressionText();
                 // The field is only updated after a successful collect, so a failed load leaves
                 // the last accepted expression in place.

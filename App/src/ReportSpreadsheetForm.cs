@@ -219,7 +219,6 @@ namespace App
             // custom-draw handlers that read it.
             this.BuildColumnIndexMap();
             this.Text = string.Format(Translate(ResourceStrings.GetString(46381)), entry.Caption, SingletonHolder813.Invoke(content));
-            this.UpdateInfoLabel();
             this.optionCheckEdit.Checked = ContentFlagReader.Invoke(content);
             // Loading runs while a splash screen is shown; disposing the controller closes the
             // splash even if loading throws.
@@ -230,6 +229,9 @@ namespace App
                 // The mapping is passed as the document model, so the load can fill the mapping
                 // from the stored item.
                 Holder033.Invoke(this).LoadDocument(this.spreadsheetControl, (DocumentModel)this.columnMapping);
+                // The load may have changed the mapping, so the map and label follow it.
+                this.BuildColumnIndexMap();
+                this.UpdateInfoLabel();
                 bool visible = EmbeddedPayload.GetConstant(31200) != 0;
                 this.formulaBar.Visible = visible;
                 this.spreadsheetControl.Visible = visible;

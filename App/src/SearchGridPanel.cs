@@ -72,13 +72,13 @@ namespace App
             // key still reaches the base handler.
             if (keyData == Keys.Enter && !btn.Focused)
             {
-                if (CancelRequested != null)
-                    CancelRequested(this, new EventArgs());
+                if (ActionRequested != null)
+                    ActionRequested(this, new EventArgs());
             }
             else if (keyData == Keys.Escape)
             {
-                if (ActionRequested != null)
-                    ActionRequested(this, new EventArgs());
+                if (CancelRequested != null)
+                    CancelRequested(this, new EventArgs());
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }

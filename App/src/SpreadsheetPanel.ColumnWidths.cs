@@ -93,6 +93,24 @@ namespace App
             }
         }
 
+        /// <summary>
+        /// Called with column indexes the sheet has just hidden or shown; the bound item's
+        /// HiddenColumns is made to match the sheet for each of them.
+        /// </summary>
+        protected internal void RaiseColumnsVisibilityChanged(object sender, List<int> columns)
+        {
+            Worksheet sheet = (sender as SpreadsheetControl).ActiveWorksheet;
+            CellValueBinding info;
+            if (!CellExtensions.IsSheetVisible(sheet) || !CellExtensions.TryGetSheetInfo(sheet, out info) || info.Item == null)
+                return;
+
+            foreach (int column in columns)
+            {
+                ApplyColumnVisibility(info.Item, sheet, column, column);
+            }
+            cellsChanged?.Invoke(this, CurrentSheetInfo);
+        }
+
         private void ApplyColumnVisibility(CellItem item, Worksheet sheet, int firstColumn, int lastColumn)
         {
             // Makes the hidden set mirror grid visibility over the range. The Contains check

@@ -118,8 +118,8 @@ namespace App
             btnOk.Text = Translate(DeleteListStrings.BtnOk);
             btnCancel.Text = Translate(DeleteListStrings.BtnCancel);
             btnAdd.Text = Translate(DeleteListStrings.BtnAdd);
-            btnDelete.Text = Translate(DeleteListStrings.BtnUp);
-            btnEdit.Text = Translate(DeleteListStrings.BtnDown);
+            btnDelete.Text = Translate(DeleteListStrings.BtnDelete);
+            btnEdit.Text = Translate(DeleteListStrings.BtnEdit);
             btnDetails.Text = Translate(DeleteListStrings.BtnObjectDetails);
             btnMoveUp.Text = Translate(DeleteListStrings.BtnUpClone);
             btnMoveDown.Text = Translate(DeleteListStrings.BtnDownClone);

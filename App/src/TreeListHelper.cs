@@ -412,11 +412,11 @@ namespace App
 			TreeListNode node = FindNodeByRecord(treeList, item);
 			if (node == null)
 				return null;
-			LinkItemNode(node);
 			// The tag is replaced only when it refers to a different object with the same key. The
-			// caption is refreshed from the old tag before that swap.
+			// caption is then refreshed from the new tag.
 			if (!ReferenceEquals(item, node.Tag))
 				node.Tag = item;
+			LinkItemNode(node);
 			return node;
 		}
 

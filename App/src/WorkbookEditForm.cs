@@ -229,8 +229,9 @@ namespace App
                 {
                     return;
                 }
-                // Workbooks from the loaded building are appended to the combo's items. The
-                // selection is cleared so a stale choice does not keep copying details.
+                // Workbooks from the loaded building replace the combo's items. The selection is
+                // cleared so a stale choice does not keep copying details.
+                cmbSource.Properties.Items.Clear();
                 foreach (TreeNodeData item in building.TreeNodes.Values)
                 {
                     cmbSource.Properties.Items.Add(item);

@@ -19,9 +19,9 @@ namespace SystemCommunicator.Resource.Resources
 
         public static string BtnAdd { get { return "BtnAdd"; } }
 
-        public static string BtnUp { get { return "BtnUp"; } }
+        public static string BtnDelete { get { return "BtnDelete"; } }
 
-        public static string BtnDown { get { return "BtnDown"; } }
+        public static string BtnEdit { get { return "BtnEdit"; } }
 
         public static string BtnObjectDetails { get { return "BtnObjectDetails"; } }
 
